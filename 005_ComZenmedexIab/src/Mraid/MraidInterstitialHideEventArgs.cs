@@ -1,0 +1,20 @@
+using System;
+
+namespace Com.Zenmedex.Iab.Mraid {
+
+	/// <summary>
+	/// Carries the ad passed with the hide callback to managed event handlers.
+	/// </summary>
+	public class MraidInterstitialHideEventArgs : global::System.EventArgs {
+
+		public MraidInterstitialHideEventArgs (global::Com.Zenmedex.Iab.Mraid.MRAIDInterstitial p0)
+		{
+			this.p0 = p0;
+		}
+
+		global::Com.Zenmedex.Iab.Mraid.MRAIDInterstitial p0;
+		public global::Com.Zenmedex.Iab.Mraid.MRAIDInterstitial P0 {
+			get { return p0; }
+		}
+	}
+}

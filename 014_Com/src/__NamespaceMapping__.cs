@@ -1,0 +1,15 @@
+delegate void _JniMarshal_PPF_V (nint jnienv, nint klass, float p0);
+delegate void _JniMarshal_PPIJ_V (nint jnienv, nint klass, int p0, long p1);
+delegate void _JniMarshal_PPLJ_V (nint jnienv, nint klass, nint p0, long p1);
+delegate void _JniMarshal_PPLL_V (nint jnienv, nint klass, nint p0, nint p1);
+delegate void _JniMarshal_PPLZ_V (nint jnienv, nint klass, nint p0, bool p1);
+delegate nint _JniMarshal_PPL_L (nint jnienv, nint klass, nint p0);
+delegate void _JniMarshal_PPL_V (nint jnienv, nint klass, nint p0);
+delegate bool _JniMarshal_PPL_Z (nint jnienv, nint klass, nint p0);
+delegate nint _JniMarshal_PPZ_L (nint jnienv, nint klass, bool p0);
+delegate void _JniMarshal_PPZ_V (nint jnienv, nint klass, bool p0);
+delegate sbyte _JniMarshal_PP_B (nint jnienv, nint klass);
+delegate int _JniMarshal_PP_I (nint jnienv, nint klass);
+delegate nint _JniMarshal_PP_L (nint jnienv, nint klass);
+delegate void _JniMarshal_PP_V (nint jnienv, nint klass);
+delegate bool _JniMarshal_PP_Z (nint jnienv, nint klass);

@@ -1,0 +1,29 @@
+using WELDAZO.CraftLib;
+using WELDAZO.TCraft;
+using XCraft.Craft.Assets.RestorePoint;
+using XCraft.Craft.Items;
+using XCraft.Craft.Utilities.GameObject;
+
+namespace Craft
+{
+    class IceSlopeBlock : SpecialSlopeBlock
+    {
+        public override ItemId ItemId => ItemId.SlopeIce;
+
+        public IceSlopeBlock() : base(ItemId.Ice, int.MaxValue)
+        {
+        }
+
+        /// <summary>
+        /// The ice tile is tied to SlopeSpecial only outside test mode, before base initialization.
+        /// </summary>
+        public override void Initialize()
+        {
+            if (!Core.XSettings.TestModeEnable)
+            {
+                TileMap.SetTileMap(TileMap.TileIds.Ice, ItemId.SlopeSpecial);
+            }
+            base.Initialize();
+        }
+    }
+}

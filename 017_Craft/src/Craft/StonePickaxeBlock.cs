@@ -1,0 +1,26 @@
+using Core;
+using Core.Graphics;
+using XCraft;
+using XCraft.Craft;
+using XCraft.Craft.Items;
+using XCraft.Craft.Gui.Recipe;
+using WELDAZO.CraftLib;
+
+namespace Craft
+{
+    public class StonePickaxeBlock : PickaxeBlock
+	{
+        public override ItemId ItemId => ItemId.Stone_Pickaxe;
+
+        public StonePickaxeBlock() : base(0, 16)
+		{
+		}
+
+		public override void Initialize()
+		{
+			base.Initialize();
+			// Set after base.Initialize so it replaces any slot the base assigns.
+			DefaultTextureSlot = 230;
+		}
+	}
+}

@@ -1,0 +1,55 @@
+using Core;
+using WELDAZO.CraftLib;
+using XCraft.Craft.Helpers;
+using XCraft.Craft.Items;
+
+namespace Craft
+{
+    /// <summary>
+    /// Trapdoor made of wood. The model path goes to the base constructor; Initialize then sets
+    /// icon, hand, texture and sound values after the base defaults.
+    /// </summary>
+    public class WoodenTrapdoorBlock : TrapdoorBlock
+    {
+        public override ItemId ItemId => ItemId.Wooden_Trapdoor;
+
+        private int[] _textCoords = { 210, 210, 210, 210, 211, 211 };
+
+        public WoodenTrapdoorBlock() : base("Models/WoodenTrapdoor")
+        {
+
+        }
+
+        public override void Initialize()
+        {
+            base.Initialize();
+            DefaultIconBlockOffset = new Vector3(0, 0.8f, 0);
+            FirstPersonScale = 0.3f;
+            FirstPersonOffset = new Vector3(-0.6f, -0.5f, -1.6f);
+            FirstPersonRotation = new Vector3(10.0f, 0f, 10f);
+            InHandScale = 0.25f;
+            InHandRotation = new Vector3(90f, 0f, 0f);
+            IsTransparent = true;
+            DefaultTextureSlot = 115;
+            PlaceSoundMaterial = "Common";
+            ImpactSoundMaterial = "Wood";
+            DestroySoundMaterial = "Common";
+            FootstepSoundMaterial = "Wood";
+        }
+
+        public override int GetFaceTextureSlot(int face, int value)
+        {
+            // face and value are not used. Each call picks an entry of _textCoords at random, so
+            // the same face can get slot 210 or 211 on different calls.
+            return _textCoords[RandomManager.Next(0,6)];
+        }
+      
+        /// <summary>
+        /// Always 2, whatever the item holds.
+        /// </summary>
+        public override int GetHiddenSlotContent(Item item)
+        {
+            return 2;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using TorvaLin.Craft.Components;
+using WELDAZO.CraftLib.Network;
+
+namespace TorvaLin.Craft.Game.GameLogic.Brewing
+{
+    /// <summary>
+    /// Instant potion with no effect of its own beyond PotionInstant.
+    /// </summary>
+    public class PotionThick : PotionInstant
+    {
+        public PotionThick(PotionType potionType, int lvl) : base(potionType, lvl)
+        {
+        }
+    }
+}

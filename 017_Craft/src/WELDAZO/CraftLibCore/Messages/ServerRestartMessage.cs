@@ -1,0 +1,41 @@
+using System;
+using WELDAZO.CraftLibCore.Helpers;
+
+namespace WELDAZO.CraftLibCore.Messages
+{
+    public struct ServerRestartMessage
+    {
+        public const byte SupportedClientVersion = 1;
+        public byte Version;
+        public MessageType MsgType;
+        public long Timestamp;
+
+        public byte[] Serialize(byte version)
+        {
+            if (version < 1)
+            {
+                return new byte[] { };
+            }
+            
+            var data = new byte[1 + 1 + 8];
+            var offset = 0;
+            offset += ByteConverter.ToByteArray(version, data, offset);
+            offset += ByteConverter.ToByteArray((byte)MessageType.ServerRestart, data, offset);
+            offset += ByteConverter.ToByteArray(DateTime.UtcNow.Ticks, data, offset);
+            return data;
+        }
+
+        public ServerRestartMessage Deserialize(byte[] data)
+        {
+            var offset = 0;
+
+            offset += ByteConverter.FromByteArray(data, offset, out byte byteAsBool);
+            Version = (byte)byteAsBool;
+            offset += ByteConverter.FromByteArray(data, offset, out byteAsBool);
+            MsgType = (MessageType)byteAsBool;
+            offset += ByteConverter.FromByteArray(data, offset, out long longAsLong);
+            Timestamp = longAsLong;
+            return this;
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using Craft;
+using WELDAZO.CraftLib;
+using XCraft.Craft.Items.Types;
+using Vector3 = Core.Vector3;
+
+namespace XCraft.Craft.Items.Blocks.Normal
+{
+	/// <summary>
+	/// Non-placeable cooked food item; shares the flat-item hand pose, icon slot 117.
+	/// </summary>
+	public class CookedChickenBlock : ItemBaseDisplay
+	{
+		public override ItemId ItemId => ItemId.Cooked_Chicken;
+
+		public CookedChickenBlock() : base(AtlasNumber.Second)
+		{
+		}
+
+		/// <summary>
+		/// Overrides follow base.Initialize, so reordering would let base defaults win.
+		/// </summary>
+		public override void Initialize()
+		{
+			base.Initialize();
+			DefaultIconViewOffset = new Vector3(0f, 0f, -1f);
+			FirstPersonScale = 0.2f;
+			FirstPersonOffset = new Vector3(-0.8f, -0.5f, -1.3f);
+			FirstPersonRotation = new Vector3(-10f, -5f, 0f);
+			InHandRotation = new Vector3(0f, 0f, 45f);
+			IsCollidable = false;
+			IsPlaceable = false;
+			IsPlacementTransparent = true;
+			IsFluidBlocker = false;
+			IsTransparent = true;
+			LightAttenuation = 1;
+			DefaultTextureSlot = 117;
+			PlaceSoundMaterial = "None";
+			ImpactSoundMaterial = "None";
+			DestroySoundMaterial = "None";
+			FootstepSoundMaterial = "None";
+		}
+	}
+}

@@ -1,0 +1,43 @@
+using Craft;
+using WELDAZO.CraftLib;
+using XCraft.Craft.Items.Types;
+using Vector3 = Core.Vector3;
+
+namespace XCraft.Craft.Items.Blocks.Normal
+{
+	/// <summary>
+	/// Food item that cannot be placed or collided with; icon slot 195 on the second atlas.
+	/// </summary>
+	public class RawRabbitBlock : ItemBaseDisplay
+	{
+		public override ItemId ItemId => ItemId.Raw_Rabbit;
+
+		public RawRabbitBlock() : base(AtlasNumber.Second)
+		{
+		}
+
+		/// <summary>
+		/// base.Initialize runs first so every field below overrides its default.
+		/// </summary>
+		public override void Initialize()
+		{
+			base.Initialize();
+			DefaultIconViewOffset = new Vector3(0f, 0f, -1f);
+			FirstPersonScale = 0.2f;
+			FirstPersonOffset = new Vector3(-0.8f, -0.5f, -1.3f);
+			FirstPersonRotation = new Vector3(-10f, -5f, 0f);
+			InHandRotation = new Vector3(0f, 0f, 45f);
+			IsCollidable = false;
+			IsPlaceable = false;
+			IsPlacementTransparent = true;
+			IsFluidBlocker = false;
+			IsTransparent = true;
+			LightAttenuation = 1;
+			DefaultTextureSlot = 195;
+			PlaceSoundMaterial = "None";
+			ImpactSoundMaterial = "None";
+			DestroySoundMaterial = "None";
+			FootstepSoundMaterial = "None";
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using Craft.Common;
+using Craft.Engine;
+using Craft.Engine.Graphics;
+using Craft.Utils.Graphics;
+using Craft.Utils.Images.PNG;
+using System.Drawing;
+using System.Drawing.Imaging;
+
+namespace XCraft.Craft.Widgets.Primitives.BlockIcon
+{
+	/// <summary>
+	/// None is zero, so it is the value of an unset DrawState field.
+	/// </summary>
+	public enum DrawState
+	{
+		None,
+		Rectangle,
+		Common,
+	}
+
+}

@@ -1,0 +1,781 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using Craft;
+using CoreEntity;
+using LibNbt;
+using WELDAZO.CraftLib;
+using WELDAZO.CraftLib.Minigames;
+using WELDAZO.CraftLib.Network;
+using WELDAZO.CraftLibCore;
+using WELDAZO.CraftLibCore.Helpers;
+using WELDAZO.CraftLibCore.Minigames;
+using WELDAZO.TCraft;
+using WELDAZO.TCraft.Infrastructure;
+using WELDAZO.TCraft.Minigames;
+using WELDAZO.TCraft.Multiplayer;
+using WELDAZO.TCraft.Portals;
+using WELDAZO.TCraft.Serialization.Extensions;
+using XmlUtilities;
+using Core;
+using System.Collections.Generic;
+using TemplatesDatabase;
+using XCraft.Core;
+using XCraft.Craft.TCraft.CraftLib.Multiplayer;
+using XCraft.Craft.TCraft.Infrastructure.Peer2Peer;
+
+namespace XCraft.Craft.WorldConverter
+{
+    public static class LevelToWorldSerializer
+    {
+        private const string ROOT = "WorldData";
+        private const string DATA_VERSION = "DataVersion";
+        private const string BIOME_MAP_VERSION = "BiomeMapVersion";
+        private const string WORLD_NAME = "WorldName";
+        private const string WORLD_ID = "WorldId";
+        private const string IS_MULTIPLAYER = "IsMultiplayer";
+        private const string SPAWN_POS_X = "SpawnPosX";
+        private const string SPAWN_POS_Y = "SpawnPosY";
+        private const string SPAWN_POS_Z = "SpawnPosZ";
+        private const string SPAWN_X = "SpawnX";
+        private const string SPAWN_Y = "Spawny";
+        private const string SPAWN_Z = "Spawnz";
+        private const string TIME = "Time";
+        private const string DAY_TIME = "DayTime";
+        private const string PLAYER = "Player";
+        private const string PLAYERS = "Players";
+        private const string WORLD_TYPE = "WorldType";
+        private const string GAME_TYPE = "GameType";
+        private const string ALWAYS_DAY = "AlwaysDay";
+        private const string SEED = "Seed";
+        private const string IS_NEW = "IsNew";
+        private const string SIZE = "Size";
+        private const string LAST_PLAYED = "Last_played";
+        private const string PRIMARY = "level";
+        private const string SECONDARY = "level_buff";
+        private const string WEATHER_DATA = "WeatherData";
+        private const string WEATHER_TYPE = "WeatherType";
+        private const string WEATHER_TIME_TO_START = "WeatherTimeToStart";
+        private const string WEATHER_TIME_TO_END = "WeatherTimeToEnd";
+        private const string CREATIVE_WEATHER_TYPE = "CreativeWeatherType";
+        private const string WAS_CREATIVE = "WasCreative";
+        private const string DIFFICULTY = "Difficulty";
+        private const string PORTALS = "Portals";
+        private const string PORTAL_X = "X";
+        private const string PORTAL_Y = "Y";
+        private const string PORTAL_Z = "Z";
+        private const string PORTAL_IS_DIRECTION_X = "IsDirectionX";
+        private const string DIMENTION_TYPE = "DimensionType";
+        private const string PORTAL_PLAYER_X = "PlayerX";
+        private const string PORTAL_PLAYER_Y = "PlayerY";
+        private const string PORTAL_PLAYER_Z = "PlayerZ";
+        private const string PORTAL_CORNERS = "PortalCorners";
+        private const string PORTAL_CORNER_X = "CornerX";
+        private const string PORTAL_CORNER_Y = "CornerY";
+        private const string PORTAL_CORNER_Z = "CornerZ";
+        private const string PREGENERATED_ID = "PregeneratedId";
+        private const string IS_REVIEWED = "IsReviewed";
+        private const string SHARING_TYPE = "SharingType";
+        private const string IS_BENCHMARK = "BenchmarkWorld";
+        private const string LIKES = "Likes";
+        private const string DOWNLOADS = "Downloads";
+        private const string CHANGED_BLOCKS_COUNT = "ChangedBlocksCount";
+        private const string ICON_DIGEST = "IconDigest";
+
+        public static void CreateLevelFromWorld(Project project, WorldInfo worldInfo)
+        {
+            var level = Storage.GetSystemPath(Storage.CombinePaths(worldInfo.GetUnityPath(), PRIMARY));
+            var gameData = new WELDAZO.TCraft.GameData
+            {
+                WorldData =
+                {
+                    DataVersion = 4, BiomeMapVersion = 3,
+                    WorldName = worldInfo.WorldSettings.WorldData.WorldName,
+                    WorldSpawnPosition =
+                        project.FindSubsystem<SubsystemPlayers>().PlayersData[0].ComponentPlayer.Body.Position.ToV3i(),
+                    RandomSeed = worldInfo.WorldSettings.WorldData.RandomSeed,
+                    WorldType = worldInfo.WorldSettings.WorldData.WorldType,
+                    GameType = GameType.Creative
+                }
+            };
+            Serialize(gameData, level, worldInfo);
+        }
+
+        public static void CreateSharedWorldDataFromLevel(ref WorldInfo worldInfo, WELDAZO.TCraft.GameData gameData)
+        {
+            var firstTime = true;
+            var filePath = Storage.CombinePaths(worldInfo.GetUnityPath(), "world");
+            if (Storage.FileExists(filePath))
+            {
+                var xamarinPath = Storage.CombinePaths(worldInfo.DirectoryName, "world");
+                Storage.DeleteFile(xamarinPath);
+                Storage.CopyFile(filePath, xamarinPath);
+                firstTime = false;
+            }
+
+
+            using (var stream = Storage.OpenFile(Storage.CombinePaths(worldInfo.DirectoryName, "world"), OpenFileMode.ReadWrite))
+            {
+                var xNode = XmlUtils.LoadXmlFromStream(stream, null, true);
+                var vd = new ValuesDictionary();
+                var projectData = new ProjectData(DatabaseManager.GameDatabase, xNode, vd, true);
+                var gameInfo = projectData.ValuesDictionary.GetValue<ValuesDictionary>("GameInfo");
+
+                if (firstTime)
+                {
+                    var level = Storage.CombinePaths(worldInfo.GetUnityPath(), PRIMARY);
+                    var gd = new WELDAZO.TCraft.GameData();
+                    DeserializeUnityWorld(gd, level);
+                    SetExtendedDataInfoToGameData(gameData, gd);
+                    worldInfo.WorldSettings.FillSharedWorldDataFromWorldInUnity(gd);
+                    worldInfo.WorldSettings.Save(gameInfo);
+                    TCraftToXCraftPlayer(gd, projectData);
+                }
+                else
+                {
+                    worldInfo.WorldSettings.FillSharedWorldDataFromWorldInXamarin(gameInfo, gameData.WorldData.SharedInfo.UniqeId);
+                    worldInfo.WorldSettings.Save(gameInfo);
+                }
+
+                var projectNode = new XElement("Project");
+                projectData.Save(projectNode);
+
+                stream.Seek(0, SeekOrigin.Begin);
+                stream.SetLength(0);
+                XmlUtils.SaveXmlToStream(projectNode, stream, null, true);
+            }
+
+            worldInfo.WorldSettings.IsConverterNeeded = true;
+            worldInfo = WorldsManager.GetWorldInfo(worldInfo.DirectoryName);
+            WorldsManager.UpdateWorld(worldInfo);
+        }
+
+        private static void SetExtendedDataInfoToGameData(WELDAZO.TCraft.GameData gameData, WELDAZO.TCraft.GameData data)
+        {
+            data.WorldData.SharedInfo.UniqeId = gameData.WorldData.SharedInfo.UniqeId;
+            data.WorldData.SharedInfo.ServerVersion = gameData.WorldData.SharedInfo.ServerVersion;
+            data.WorldData.MultiplayerType = gameData.WorldData.MultiplayerType;
+            data.WorldData.SharedInfo.SharingType = gameData.WorldData.SharedInfo.SharingType;
+        }
+
+        private static void TCraftToXCraftPlayer(WELDAZO.TCraft.GameData gd, ProjectData projectData)
+        {
+            projectData.ValuesDictionary.GetValue<ValuesDictionary>(PLAYERS).SetValue("GlobalSpawnPosition",
+                WELDAZO.TCraft.Helpers.Utils.ToV3(gd.WorldData.WorldSpawnPosition));
+
+            var players = projectData.ValuesDictionary.GetValue<ValuesDictionary>(PLAYERS);
+            var newPlayersData = new ValuesDictionary();
+            players.SetValue(PLAYERS, newPlayersData);
+            for (var i = 0; i < MathUtils.Min(1, gd.PlayerData.Count); ++i)
+            {
+                var pd = gd.PlayerData[i];
+                if (pd != null)
+                {
+                    var newPlayerData = new ValuesDictionary();
+                    newPlayersData.SetValue((i + 1).ToString(CultureInfo.InvariantCulture), newPlayerData);
+                    newPlayerData.SetValue("SpawnPosition", WELDAZO.TCraft.Helpers.Utils.ToV3(pd.SpawnPosition));
+                    newPlayerData.SetValue(DIMENTION_TYPE, pd.DimensionType);
+                    newPlayerData.SetValue("WorldSpawnPosition", WELDAZO.TCraft.Helpers.Utils.ToV3(pd.RespawnPosition));
+                }
+            }
+        }
+
+        public static void PushWorldFile(WorldInfo worldInfo)
+        {
+            var xamarinPath = Storage.CombinePaths(worldInfo.DirectoryName, "world");
+            var unityPath = Storage.CombinePaths(worldInfo.GetUnityPath(), "world");
+            Storage.CopyFile(xamarinPath, unityPath);
+        }
+
+        private static void Serialize(WELDAZO.TCraft.GameData gameData, string path, WorldInfo worldInfo)
+        {
+            var data = gameData.WorldData;
+            var position = 0;
+
+            try
+            {
+                //WorldData
+                position += ByteConverter.ToByteArray(data.DataVersion, _buffer, position);
+                position += ByteConverter.ToByteArray(data.WorldId, _buffer, position);
+
+                var length = ByteConverter.ToByteArray(worldInfo.WorldSettings.WorldData.WorldName, _buffer, position + 4);
+                position += ByteConverter.ToByteArray(length, _buffer, position) + length;
+
+                position += ByteConverter.ToByteArray(data.BiomeMapVersion, _buffer, position);
+                _buffer[position++] = 0;
+
+                position += ByteConverter.ToByteArray(data.WorldSpawnPosition, _buffer, position);
+
+                long time = data.Time;
+                position += ByteConverter.ToByteArray(time, _buffer, position);
+                //day time
+                position += ByteConverter.ToByteArray(0, _buffer, position);
+
+                position += ByteConverter.ToByteArray(data.RandomSeed, _buffer, position);
+
+                _buffer[position++] = data.AlwaysDay ? (byte) 1 : (byte) 0;
+
+
+                position += ByteConverter.ToByteArray(1, _buffer, position);
+
+                //CraftUuid
+                var cu = string.Empty;
+                length = ByteConverter.ToByteArray(cu, _buffer, position + 4);
+                position += ByteConverter.ToByteArray(length, _buffer, position) + length;
+
+                _buffer[position++] = 0;
+                _buffer[position++] = 0;
+
+                position += ByteConverter.ToByteArray(0, _buffer, position);
+                position += ByteConverter.ToByteArray(0, _buffer, position);
+                position += ByteConverter.ToByteArray(0, _buffer, position);
+
+                position += ByteConverter.ToByteArray((int) data.WorldType, _buffer, position);
+
+                _buffer[position++] = data.IsNew ? (byte) 1 : (byte) 0;
+
+                position += ByteConverter.ToByteArray(data.Size, _buffer, position);
+
+                position += ByteConverter.ToByteArray(System.DateTime.Now.Ticks, _buffer, position);
+
+                position += ByteConverter.ToByteArray(0, _buffer, position);
+                position += ByteConverter.ToByteArray(0L, _buffer, position);
+                position += ByteConverter.ToByteArray(0L, _buffer, position);
+
+                //weather
+                position += ByteConverter.ToByteArray(4, _buffer, position);
+                position += ByteConverter.ToByteArray(0, _buffer, position);
+
+                //LevelDifficulty
+                position += ByteConverter.ToByteArray(3, _buffer, position);
+
+                var iconDigest = data.IconDigest ?? string.Empty;
+                length = ByteConverter.ToByteArray(iconDigest, _buffer, position + 4);
+                position += ByteConverter.ToByteArray(length, _buffer, position) + length;
+
+                _buffer[position++] = 1;
+
+                position += ByteConverter.ToByteArray(data.ChangedBlocksCount, _buffer, position);
+
+                //statistics
+                position += ByteConverter.ToByteArray(0L, _buffer, position);
+                position += ByteConverter.ToByteArray(0, _buffer, position);
+
+
+                var uid = string.Empty;
+                length = ByteConverter.ToByteArray(uid, _buffer, position + 4);
+                position += ByteConverter.ToByteArray(length, _buffer, position) + length;
+
+                position += ByteConverter.ToByteArray(0, _buffer, position);
+                //peertopeerenabled
+                position += ByteConverter.ToByteArray(0, _buffer, position);
+
+                position += ByteConverter.ToByteArray(0, _buffer, position);
+            }
+            catch (Exception e)
+            {
+            }
+
+            try
+            {
+                using (var stream = File.Open(path, FileMode.CreateNew, FileAccess.Write, FileShare.ReadWrite))
+                    stream.Write(_buffer, 0, position);
+            }
+            catch (Exception e)
+            {
+            }
+        }
+
+        private static void DeserializeUnityWorld(WELDAZO.TCraft.GameData gameData, string levelPath)
+        {
+            if (DeserializeNbt(gameData, levelPath))
+                return;
+            DeserializeBinary(gameData, levelPath);
+        }
+
+        private static void DeserializeBinary(WELDAZO.TCraft.GameData gameData, string levelPath)
+        {
+            var source = Storage.ReadAllBytes(levelPath);
+            try
+            {
+                var position = 0;
+                var worldData = gameData.WorldData;
+                position += ByteConverter.FromByteArray(source, position, out worldData.DataVersion);
+                position += ByteConverter.FromByteArray(source, position, out worldData.WorldId);
+                int length;
+                position += ByteConverter.FromByteArray(source, position, out length);
+                position += ByteConverter.FromByteArray(source, position, length, out worldData.WorldName);
+                position += ByteConverter.FromByteArray(source, position, out worldData.BiomeMapVersion);
+                position++;
+                position += ByteConverter.FromByteArray(source, position, out worldData.WorldSpawnPosition);
+                position += ByteConverter.FromByteArray(source, position, out worldData.Time);
+                int num;
+                position += ByteConverter.FromByteArray(source, position, out num);
+                for (var i = 0; i < num; ++i)
+                {
+                    PlayerData player;
+                    position += DeserializePlayer(source, position, out player);
+                    gameData.PlayerData.Add(player);
+                }
+
+                position += ByteConverter.FromByteArray(source, position, out worldData.RandomSeed);
+                worldData.AlwaysDay = source[position++] == 1;
+                int num2;
+                position += ByteConverter.FromByteArray(source, position, out num2);
+                worldData.GameType = (GameType) num2;
+                position += ByteConverter.FromByteArray(source, position, out length);
+                string uniqueId;
+                position += ByteConverter.FromByteArray(source, position, length, out uniqueId);
+                gameData.WorldData.SharedInfo.UniqeId = uniqueId;
+                if (gameData.WorldData.SharedInfo.IsShared)
+                    gameData.WorldData.SharedInfo.IsDownloaded = true;
+                gameData.WorldData.SharedInfo.IsBenchmark = source[position++] == 1;
+                gameData.WorldData.SharedInfo.IsReviewed = source[position++] == 1;
+                int num3;
+                position += ByteConverter.FromByteArray(source, position, out num3);
+                if (worldData.DataVersion < 8)
+                    switch (num3)
+                    {
+                        case 0:
+                            num3 = -1;
+                            break;
+                        case 1:
+                            num3 = 0;
+                            break;
+                        case 2:
+                            num3 = 4;
+                            break;
+                    }
+
+                gameData.WorldData.SharedInfo.SharingType = (SharedWorldSortType)num3;
+                int num4;
+                position += ByteConverter.FromByteArray(source, position, out num4);
+                gameData.WorldData.SharedInfo.Likes = num4;
+                int num5;
+                position += ByteConverter.FromByteArray(source, position, out num5);
+                gameData.WorldData.SharedInfo.Downloads = num5;
+                int num6;
+                position += ByteConverter.FromByteArray(source, position, out num6);
+                worldData.WorldType = (WorldType) num6;
+                worldData.IsNew = source[position++] == 1;
+                position += ByteConverter.FromByteArray(source, position, out worldData.Size);
+                position += ByteConverter.FromByteArray(source, position, out worldData.LastTimePlayed);
+                int num7;
+                position += ByteConverter.FromByteArray(source, position, out num7);
+                worldData.WeatherData.WeatherType = (WeatherType) num7;
+                position += ByteConverter.FromByteArray(source, position,
+                    out worldData.WeatherData.TimeWhenStartWeatherEvent);
+                position += ByteConverter.FromByteArray(source, position,
+                    out worldData.WeatherData.TimeWhenEndWeatherEvent);
+                int num8;
+                position += ByteConverter.FromByteArray(source, position, out num8);
+                worldData.WeatherData.CreativeWeatherType = (WeatherType) num8;
+                int num9;
+                position += ByteConverter.FromByteArray(source, position, out num9);
+                for (var j = 0; j < num9; ++j)
+                {
+                    var portalData = new PortalData();
+                    position += ByteConverter.FromByteArray(source, position, out portalData.Position);
+                    portalData.IsDirectionX = source[position++] == 1;
+                    int num10;
+                    position += ByteConverter.FromByteArray(source, position, out num10);
+                    portalData.DimensionType = (DimensionType) (short) num10;
+                    position += ByteConverter.FromByteArray(source, position, out portalData.PlayerPosition);
+                    int num11;
+                    position += ByteConverter.FromByteArray(source, position, out num11);
+                    CheckCount(source, position, num11);
+                    portalData.Corners = new Vector3i[num11];
+                    for (var n = 0; n < num11; ++n)
+                        position += ByteConverter.FromByteArray(source, position, out portalData.Corners[n]);
+                }
+
+                int num12;
+                position += ByteConverter.FromByteArray(source, position, out num12);
+                worldData.LevelDifficulty = (LevelDifficulty) num12;
+                position += ByteConverter.FromByteArray(source, position, out length);
+                position += ByteConverter.FromByteArray(source, position, length, out worldData.IconDigest);
+                worldData.WasCreative = source[position++] == 1;
+                position += ByteConverter.FromByteArray(source, position, out worldData.ChangedBlocksCount);
+                position += BlueprintManager.Deserialize(source, position, gameData);
+                if (worldData.DataVersion < 4)
+                    return;
+                position += ByteConverter.FromByteArray(source, position, out length);
+                string peer2PeerId;
+                position += ByteConverter.FromByteArray(source, position, length, out peer2PeerId);
+                gameData.Peer2PeerId = peer2PeerId;
+                int num13;
+                position += ByteConverter.FromByteArray(source, position, out num13);
+                gameData.IsPeer2PeerClient = num13 == 1;
+                int num14;
+                position += ByteConverter.FromByteArray(source, position, out num14);
+                gameData.IsPeer2PeerEnabled = num14 == 1;
+                position += gameData.Diffs.Deserialize(source, position);
+                if (worldData.DataVersion < 5)
+                    return;
+                byte num15;
+                position += ByteConverter.FromByteArray(source, position, out num15);
+                worldData.MultiplayerType = (MultiplayerType) num15;
+                position += ByteConverter.FromByteArray(source, position, out worldData.LoadWholeWorld);
+                byte num16;
+                position += ByteConverter.FromByteArray(source, position, out num16);
+                for (var k = 0; k < num16; ++k)
+                {
+                    byte num17;
+                    position += ByteConverter.FromByteArray(source, position, out num17);
+                    Vector3i key;
+                    position += ByteConverter.FromByteArray(source, position, out key);
+                    worldData.TeamSpawnPoints.Add((Team) num17, key);
+                }
+
+                byte num18;
+                position += ByteConverter.FromByteArray(source, position, out num18);
+                for (var l = 0; l < num18; ++l)
+                {
+                    byte id;
+                    position += ByteConverter.FromByteArray(source, position, out id);
+                    Vector3i dropPosition;
+                    position += ByteConverter.FromByteArray(source, position, out dropPosition);
+                    worldData.DropPoints.Add(new DropPointData
+                    {
+                        Team = (Team) id,
+                        DropPosition = dropPosition
+                    });
+                }
+
+                byte num19;
+                position += ByteConverter.FromByteArray(source, position, out num19);
+                for (var m = 0; m < num19; ++m)
+                {
+                    byte num20;
+                    position += ByteConverter.FromByteArray(source, position, out num20);
+                    Vector3i vector3i;
+                    position += ByteConverter.FromByteArray(source, position, out vector3i);
+                    worldData.TeamSacredObjectPoints.Add((Team) num20, vector3i);
+                }
+
+                byte num21;
+                position += ByteConverter.FromByteArray(source, position, out num21);
+                for (var n = 0; n < num21; ++n)
+                {
+                    byte id;
+                    position += ByteConverter.FromByteArray(source, position, out id);
+                    byte tier;
+                    position += ByteConverter.FromByteArray(source, position, out tier);
+                    Vector3i position1;
+                    position += ByteConverter.FromByteArray(source, position, out position1);
+                    Vector3i dropPosition;
+                    position += ByteConverter.FromByteArray(source, position, out dropPosition);
+                    worldData.Distributors.Add(new DistributorData
+                    {
+                        Id = (EntityId) id,
+                        Tier = tier,
+                        Position = position1,
+                        DropPosition = dropPosition
+                    });
+                }
+
+                byte num22;
+                position += ByteConverter.FromByteArray(source, position, out num22);
+                for (var i = 0; i < num22; ++i)
+                {
+                    byte id;
+                    position += ByteConverter.FromByteArray(source, position, out id);
+                    byte team;
+                    position += ByteConverter.FromByteArray(source, position, out team);
+                    Vector3i vector3i1;
+                    position += ByteConverter.FromByteArray(source, position, out vector3i1);
+                    worldData.Traders.Add(new TraderData
+                    {
+                        Id = (EntityId) id,
+                        Team = (Team) team,
+                        Position = vector3i1
+                    });
+                }
+
+                if (worldData.DataVersion < 6)
+                    return;
+                position += gameData.Diffs.DeserializeTileEntities(source, position);
+            }
+            catch(Exception e)
+            {
+            }
+        }
+
+        private static bool DeserializeNbt(WELDAZO.TCraft.GameData gameData, string levelPath)
+        {
+            NbtCompound nbtCompound;
+            try
+            {
+                var nbtFile = new NbtFile(Storage.GetSystemPath(levelPath));
+                nbtCompound = nbtFile.RootTag;
+            }
+            catch (Exception e)
+            {
+                return false;
+            }
+
+            gameData.WorldData.WorldSpawnPosition = Vector3i.Zero;
+            var nbtInt1 = nbtCompound.Get<NbtInt>(SPAWN_POS_X);
+            if (nbtInt1 == null) return false;
+            gameData.WorldData.WorldSpawnPosition.X = nbtInt1.Value;
+            var nbtInt2 = nbtCompound.Get<NbtInt>(SPAWN_POS_Y);
+            if (nbtInt2 == null) return false;
+            gameData.WorldData.WorldSpawnPosition.Y = nbtInt2.Value;
+            var nbtInt3 = nbtCompound.Get<NbtInt>(SPAWN_POS_Z);
+            if (nbtInt3 == null) return false;
+            gameData.WorldData.WorldSpawnPosition.Z = nbtInt3.Value;
+            var nbtLong1 = nbtCompound.Get<NbtLong>(SEED);
+            if (nbtLong1 == null) return false;
+            gameData.WorldData.RandomSeed = nbtLong1.Value;
+            var nbtCompound1 = nbtCompound.Get<NbtCompound>(PLAYER);
+            if (nbtCompound1 != null)
+            {
+                gameData.WorldData.WorldSpawnPosition.X = nbtCompound1[SPAWN_X].IntValue;
+                gameData.WorldData.WorldSpawnPosition.Y = nbtCompound1[SPAWN_Y].IntValue;
+                gameData.WorldData.WorldSpawnPosition.Z = nbtCompound1[SPAWN_Z].IntValue;
+            }
+
+            var nbtList = nbtCompound.Get<NbtList>(PLAYERS);
+            if (nbtList != null)
+                foreach (var nbtCompound2 in nbtList.OfType<NbtCompound>())
+                {
+                    if (nbtCompound2 == null) continue;
+                    gameData.WorldData.WorldSpawnPosition.X = nbtCompound2[SPAWN_X].IntValue;
+                    gameData.WorldData.WorldSpawnPosition.Y = nbtCompound2[SPAWN_Y].IntValue;
+                    gameData.WorldData.WorldSpawnPosition.Z = nbtCompound2[SPAWN_Z].IntValue;
+                    break;
+                }
+
+            return true;
+        }
+        
+        private static int DeserializePlayer(byte[] source, int offset, out PlayerData player)
+        {
+            player = new PlayerData();
+            var position = offset;
+            short num1;
+            position += ByteConverter.FromByteArray(source, position, out num1);
+            int length;
+            position += ByteConverter.FromByteArray(source, position, out length);
+            position += ByteConverter.FromByteArray(source, position, length, out player.PlayerId);
+            position += ByteConverter.FromByteArray(source, position, out player.SpawnPosition);
+            position += ByteConverter.FromByteArray(source, position, out player.PreviousSpawnPosition);
+            position += ByteConverter.FromByteArray(source, position, out player.PreviousPlayerSafePosition);
+            position += ByteConverter.FromByteArray(source, position, out player.RespawnPosition);
+            position += ByteConverter.FromByteArray(source, position, out player.PortalPosition);
+            position += ByteConverter.FromByteArray(source, position, out player.PlayerRotation.X);
+            position += ByteConverter.FromByteArray(source, position, out player.PlayerRotation.Y);
+            player.PlayerRotation.Z = 0.0f;
+            position += ByteConverter.FromByteArray(source, position, out player.HealthLevel);
+            position += ByteConverter.FromByteArray(source, position, out player.TotalExperience);
+            position += ByteConverter.FromByteArray(source, position, out player.FoodLevel);
+            position += ByteConverter.FromByteArray(source, position, out player.ExhaustionLevel);
+            position += ByteConverter.FromByteArray(source, position, out player.SaturationLevel);
+            position += ByteConverter.FromByteArray(source, position, out player.Absorption);
+            position += ByteConverter.FromByteArray(source, position, out player.ArmorLevel);
+            position += ByteConverter.FromByteArray(source, position, out player.OxygenLevel);
+            position += ByteConverter.FromByteArray(source, position, out player.IsFlying);
+            int num2;
+            position += ByteConverter.FromByteArray(source, position, out num2);
+            player.DimensionType = (DimensionType) (short) num2;
+            position += ByteConverter.FromByteArray(source, position, out player.TeleportationIsInProgress);
+            Vector3i position1;
+            position += ByteConverter.FromByteArray(source, position, out position1);
+            Vector3i dropPosition;
+            position += ByteConverter.FromByteArray(source, position, out dropPosition);
+            position += ByteConverter.FromByteArray(source, position, out num2);
+            int num3;
+            position += ByteConverter.FromByteArray(source, position, out num3);
+            int num4;
+            position += ByteConverter.FromByteArray(source, position, out num4);
+            int num5;
+            position += ByteConverter.FromByteArray(source, position, out num5);
+            for (var index = 0; index < num5; ++index)
+                if (num1 < 3)
+                    position += LegacyDeserializeItem(source, position);
+                else if (num1 < 4)
+                    position += DeserializeItem(source, position, 1);
+                else
+                    position += DeserializeItem(source, position, 2);
+            int num6;
+            position += ByteConverter.FromByteArray(source, position, out num6);
+            for (var index = 0; index < num6; ++index)
+                position += DeserializeEnchantmentTableRecords(source, position);
+            int num7;
+            position += ByteConverter.FromByteArray(source, position, out num7);
+            for (var index = 0; index < num7; ++index)
+            {
+                int num8;
+                position += ByteConverter.FromByteArray(source, position, out num8);
+            }
+
+            int num9;
+            position += ByteConverter.FromByteArray(source, position, out num9);
+            for (var index = 0; index < num9; ++index)
+                if (num1 < 3)
+                    position += LegacyDeserializeItem(source, position);
+                else if (num1 < 4)
+                    position += DeserializeItem(source, position, 1);
+                else
+                    position += DeserializeItem(source, position, 2);
+            int num10;
+            position += ByteConverter.FromByteArray(source, position, out num10);
+            for (var index = 0; index < num10; ++index)
+                position += DeserializeQuest(source, position);
+            int num11;
+            position += ByteConverter.FromByteArray(source, position, out num11);
+            for (var index = 0; index < num11; ++index)
+            {
+                int num8;
+                position += ByteConverter.FromByteArray(source, position, out num8);
+            }
+
+            int num12;
+            position += ByteConverter.FromByteArray(source, position, out num12);
+            for (var index = 0; index < num12; ++index)
+            {
+                int num8;
+                position += ByteConverter.FromByteArray(source, position, out num8);
+            }
+
+            position += ByteConverter.FromByteArray(source, position, out player.SelectedId);
+            int num13;
+            position += ByteConverter.FromByteArray(source, position, out num13);
+            PotionData potionData = default;
+            for (var index = 0; index < num13; ++index)
+            {
+                int num8;
+                position += ByteConverter.FromByteArray(source, position, out num8);
+                potionData.PotionType = (PotionType) num8;
+                position += ByteConverter.FromByteArray(source, position, out potionData.Lvl);
+                position += ByteConverter.FromByteArray(source, position, out potionData.Duration);
+                position += ByteConverter.FromByteArray(source, position, out potionData.FullDuration);
+            }
+
+            position += ByteConverter.FromByteArray(source, position, out player.FireDuration);
+            int num14;
+            position += ByteConverter.FromByteArray(source, position, out num14);
+            CheckCount(source, position, num14);
+            if (num1 == 1)
+            {
+                for (var index = 0; index < num14; ++index)
+                {
+                    EntityData entity;
+                    position += DeserializeMobEntityData(source, position, out entity);
+                }
+            }
+            else
+            {
+                var entityDataList = new List<EntityData>(num14);
+                for (var index = 0; index < num14; ++index)
+                    position += EntitySerializerExtensions.DeserializeEntity(source, position, entityDataList, int.MaxValue);
+            }
+
+
+            return position - offset;
+        }
+
+        private static int DeserializeItem(byte[] source, int offset, byte version)
+        {
+            return ItemSerializerExtensions.DeserializeItem(source, offset, version);
+        }
+
+        private static unsafe int LegacyDeserializeItem(byte[] source, int offset)
+        {
+            if (offset < 0 || offset >= source.Length || source.Length - offset < sizeof(ItemSerializer.ItemCfg))
+                throw new InvalidDataException("Item data exceeds the level data.");
+            fixed (byte* sourcePtr = &source[offset])
+            {
+                var size = ItemSerializer.Deserialize_U((ItemSerializer.ItemCfg*) sourcePtr);
+                if (size < 0 || size > source.Length - offset)
+                    throw new InvalidDataException("Item data exceeds the level data.");
+                return size;
+            }
+        }
+
+        private static void CheckCount(byte[] source, int position, int count)
+        {
+            if (count < 0 || position < 0 || count > source.Length - position)
+                throw new InvalidDataException("Element count exceeds the level data.");
+        }
+
+        private static int DeserializeEnchantmentTableRecords(byte[] source, int offset)
+        {
+            var position = offset;
+            short num1;
+            position += ByteConverter.FromByteArray(source, position, out num1);
+            position += 4;
+            position += 4;
+            int num2;
+            position += ByteConverter.FromByteArray(source, position, out num2);
+            int num3;
+            position += ByteConverter.FromByteArray(source, position, out num3);
+            int num4;
+            position += ByteConverter.FromByteArray(source, position, out num4);
+            int num5;
+            position += ByteConverter.FromByteArray(source, position, out num5);
+            int num6;
+            position += ByteConverter.FromByteArray(source, position, out num6);
+            int num7;
+            position += ByteConverter.FromByteArray(source, position, out num7);
+            for (var index = 0; index < num7; ++index)
+            {
+                int num8;
+                position += ByteConverter.FromByteArray(source, position, out num8);
+                int num9;
+                position += ByteConverter.FromByteArray(source, position, out num9);
+                for (var local = 0; local < num9; ++local)
+                {
+                    int num10;
+                    position += ByteConverter.FromByteArray(source, position, out num10);
+                    int num11;
+                    position += ByteConverter.FromByteArray(source, position, out num11);
+                }
+            }
+
+            return position - offset;
+        }
+
+        private static int DeserializeQuest(byte[] source, int offset)
+        {
+            var position = offset;
+            short num1;
+            position += ByteConverter.FromByteArray(source, position, out num1);
+            position += 4;
+            int num2;
+            long num3;
+            position += ByteConverter.FromByteArray(source, position, out num3);
+            position += ByteConverter.FromByteArray(source, position, out num2);
+            for (var index = 0; index < num2; ++index)
+            {
+                int num4;
+                position += ByteConverter.FromByteArray(source, position, out num4);
+                position += 4;
+                position += 4;
+                position += 12;
+                position += 4;
+                position += 4;
+            }
+
+            return position - offset;
+        }
+
+        private static unsafe int DeserializeMobEntityData(byte[] source, int offset, out EntityData entity)
+        {
+            if (offset < 0 || offset >= source.Length)
+                throw new InvalidDataException("Entity data exceeds the level data.");
+            fixed (byte* sourcePtr = &source[offset])
+            {
+                entity = new EntityData();
+                var size = EntitySerializer.LoadEntity_U((IntPtr) sourcePtr, ref entity);
+                if (size < 0 || size > source.Length - offset)
+                    throw new InvalidDataException("Entity data exceeds the level data.");
+                return size;
+            }
+        }
+
+        private static readonly byte[] _buffer = new byte[4096];
+    }
+}
