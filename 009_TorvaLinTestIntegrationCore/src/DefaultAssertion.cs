@@ -99,5 +99,23 @@ namespace TorvaLin.Test.Integration.Core
             }
             _collector.AddAssert();
         }
+
+        /// <summary>
+        /// Passes when the action throws TException; any other exception goes on to the runner.
+        /// </summary>
+        public void Catch<TException>(System.Action action) where TException : System.Exception
+        {
+            _collector.AddAssert();
+            try
+            {
+                action();
+            }
+            catch (TException exception)
+            {
+                _collector.WriteLine($"The expected exception `{typeof(TException).Name}` was caught: {exception.Message}");
+                return;
+            }
+            throw new AssertionException($"Expected `{typeof(TException).Name}` but nothing was thrown.");
+        }
     }
 }

@@ -17,6 +17,7 @@ namespace TorvaLin.Test.Integration.Core
         protected CaseStatistics CaseStatistics { get;
             private set;
         }
+        protected IAssertionCreator Assert { get; private set; }
 
         public sealed override void BeginRunning()
         {
@@ -38,6 +39,7 @@ namespace TorvaLin.Test.Integration.Core
                     var testCaseParameters = attributeCase.TestCaseParameters;
                     var caseResultData = new CaseStatistics(testCaseMethodInfo, testCaseParameters, attributeCase.IsOptional, GetType().Name);
                     CaseStatistics = caseResultData;
+                    Assert = new DefaultAssertion(caseResultData);
                     BeginRunning();
                     var task = Task.Run(() =>
                     {

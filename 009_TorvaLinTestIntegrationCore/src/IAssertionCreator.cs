@@ -14,9 +14,9 @@ namespace TorvaLin.Test.Integration.Core
         void Condition(bool condition, bool equal);
         void Condition(bool condition, bool equal, string conName, string exceptionMessage);
         void Fail(string msg);
-        void Fail(Exception exception);
+        void Fail(System.Exception exception);
         void Skip(string message);
         void Pass(); void Pass(string msg);
-        void Catch<TException>(Action action) where TException : Exception;
+        void Catch<TException>(Action action) where TException : System.Exception;
     }
 }

@@ -5,9 +5,9 @@ namespace TorvaLin.Test.Integration.Contract
     public enum TestCaseState
     {
         Passed,
-        FailedAssertion,
-        FailedException,
-        FailedTimeout,
+        Failed,
+        Exception,
+        Inconclusive,
         Skipped
     }
 

@@ -17,5 +17,8 @@ namespace TorvaLin.Test.Integration.Core.Enum
         AfterPlaying = 0x8,
 
         Anything = BeforePlaying | Playing | AfterPlaying,
+
+        // Screen (menu) fixtures run before any world is played.
+        Gui = BeforePlaying,
     }
 }

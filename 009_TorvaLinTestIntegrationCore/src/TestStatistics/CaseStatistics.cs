@@ -9,7 +9,7 @@ using TorvaLin.Test.Integration.Core.Exception;
 
 namespace TorvaLin.Test.Integration.Core.TestStatistics
 {
-    public sealed class CaseStatistics : ICaseStatistics
+    public sealed class CaseStatistics : ICaseStatistics, IAssertionCollector
     {
         public string Id { get; } = Guid.NewGuid().ToString();
         public string Name { get; }
@@ -62,6 +62,10 @@ namespace TorvaLin.Test.Integration.Core.TestStatistics
         {
             WriteLineOutput(exception.ToString());
         }
+
+        void IAssertionCollector.WriteLine(string output) => WriteLineOutput(output);
+
+        void IAssertionCollector.AddAssert() => Asserts++;
 
         public void WriteActionResult(string result)
         {

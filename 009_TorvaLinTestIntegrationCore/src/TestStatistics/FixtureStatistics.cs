@@ -41,7 +41,7 @@ namespace TorvaLin.Test.Integration.Core.TestStatistics
 
             Name = fixtureType.Name;
             FullName = fixtureType.FullName;
-            Result = TestFixtureState.Pass;
+            Result = TestFixtureState.Passed;
             CreatedAt = DateTime.UtcNow;
         }
 
@@ -74,7 +74,7 @@ namespace TorvaLin.Test.Integration.Core.TestStatistics
                     Inconclusive++;
                 }
 
-                Result = TestFixtureState.Fail;
+                Result = TestFixtureState.Failed;
                 result.WriteLineOutput($"The exception (`TestCaseState.{result.TestCaseResult}`) was in `{result.FullName}`.");
             }
             else

@@ -68,7 +68,7 @@ namespace TorvaLin.Test.Integration.Core.TestStatistics
             // Lists fixtures that failed or have optional failures, with every non-passed case
             // (skipped included) as full name, two spaces, then reason.
             FailedFixtures = Fixtures.Where(kvp => kvp.Value.Result == TestFixtureState.Failed || kvp.Value.OptionalFailed != 0).ToDictionary(kvp => kvp.Key, kvp => kvp.Value.DetailInformation.Values.SelectMany(caseStatistic => caseStatistic).Where(caseStatistic => caseStatistic.TestCaseResult != TestCaseState.Passed).Select(caseStatistic => caseStatistic.FullName + "  " + caseStatistic.FailReason).ToList());
-            SkippedFixtures = Fixtures.Where(kvp => kvp.Value.Skipped != 0).ToDictionary(kvp => kvp.Key, kvp => kvp.Value.DetailInformation.Values.SelectMany(caseStatistic => caseStatistic).Where(caseStatistic => caseStatistic.TestCaseResult == TestCaseState.Skip).Select(caseStatistic => caseStatistic.FullName + "  " + caseStatistic.SkippReason).ToList());
+            SkippedFixtures = Fixtures.Where(kvp => kvp.Value.Skipped != 0).ToDictionary(kvp => kvp.Key, kvp => kvp.Value.DetailInformation.Values.SelectMany(caseStatistic => caseStatistic).Where(caseStatistic => caseStatistic.TestCaseResult == TestCaseState.Skipped).Select(caseStatistic => caseStatistic.FullName + "  " + caseStatistic.SkippReason).ToList());
         }
 
         public void PushResult(FixtureStatistics fixtureResult)

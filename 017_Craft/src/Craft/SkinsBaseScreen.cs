@@ -24,8 +24,7 @@ using XCraft.Craft.Helpers;
 using XCraft.Craft.Widgets;
 using XCraft.Craft.Widgets.Enums.UI.Screen;
 using XCraft.Craft.Widgets.UIComponents.Widgets;
-using XCraft.Test.Integration.Core;
-using XCraft.Test.Integration.Core.Logger;
+using TorvaLin.Test.Integration.Core;
 using FirebaseAnalyticsManager = XCraft.Craft.Analytics.FirebaseAnalytics.FirebaseAnalyticsManager;
 
 namespace Craft

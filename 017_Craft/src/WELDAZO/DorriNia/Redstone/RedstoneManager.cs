@@ -7,7 +7,7 @@ using XCraft.Craft.Extensions;
 using XCraft.Craft.Items.Blocks;
 using XCraft.Craft.SubsystemRedstone;
 using XCraft.Craft.Utils;
-using XCraft.Test.Integration.Contract;
+using TorvaLin.Test.Integration.Contract;
 using WELDAZO.CraftLib;
 using WELDAZO.DorriNia.Blocks;
 using WELDAZO.DorriNia.Headers;

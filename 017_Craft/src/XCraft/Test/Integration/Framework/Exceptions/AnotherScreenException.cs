@@ -1,5 +1,5 @@
 using System;
-using Core = XCraft.Test.Integration.Core.Exception;
+using Core = TorvaLin.Test.Integration.Core.Exception;
 
 namespace XCraft.Test.Integration.Framework.Exceptions
 {

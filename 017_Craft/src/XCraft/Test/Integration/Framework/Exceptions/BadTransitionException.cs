@@ -1,6 +1,6 @@
 using System;
 using System.Reflection;
-using Core = XCraft.Test.Integration.Core.Exception;
+using Core = TorvaLin.Test.Integration.Core.Exception;
 
 namespace XCraft.Test.Integration.Framework.Exceptions
 {

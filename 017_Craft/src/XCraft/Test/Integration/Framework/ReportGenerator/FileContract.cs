@@ -1,4 +1,4 @@
-using XCraft.Test.Integration.Contract;
+using TorvaLin.Test.Integration.Contract;
 
 namespace XCraft.Test.Integration.Framework.ReportGenerator
 {

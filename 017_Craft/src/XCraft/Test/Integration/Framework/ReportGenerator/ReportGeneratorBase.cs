@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using Core;
 using XCraft.Craft.HardwareInfo;
-using XCraft.Test.Integration.Contract;
+using TorvaLin.Test.Integration.Contract;
 
 namespace XCraft.Test.Integration.Framework.ReportGenerator
 {

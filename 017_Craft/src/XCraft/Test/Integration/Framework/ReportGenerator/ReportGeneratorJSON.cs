@@ -3,7 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Text;
 using Newtonsoft.Json;
-using XCraft.Test.Integration.Contract;
+using TorvaLin.Test.Integration.Contract;
 
 namespace XCraft.Test.Integration.Framework.ReportGenerator
 {

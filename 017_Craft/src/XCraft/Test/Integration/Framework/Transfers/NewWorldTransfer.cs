@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using XCraft.Craft.Widgets.Enums.UI.Screen;
 using XCraft.Test.Integration.Framework.Attributes;
 using XCraft.Test.Integration.Framework.Fixtures;
-using XCraft.Test.Integration.Core.Extension;
+using TorvaLin.Test.Integration.Core.Extension;
 using XCraft.Test.Integration.Framework.Transfers.Base;
 using WidgetsManager = global::Craft.WidgetsManager;
 

@@ -4,7 +4,7 @@ using System.Linq;
 using Craft;
 using WELDAZO.CraftLib;
 using XCraft.Test.Integration.Cases.Tests.BenchmaTest;
-using XCraft.Test.Integration.Core.Exception;
+using TorvaLin.Test.Integration.Core.Exception;
 using XCraft.Test.Integration.Framework.Attributes;
 using XCraft.Test.Integration.Framework.Exceptions;
 using XCraft.Test.Integration.Framework.Extension;

@@ -1,7 +1,7 @@
 using Craft;
 using WELDAZO.CraftLib;
-using XCraft.Test.Integration.Core.Attribute;
-using XCraft.Test.Integration.Core.Enum;
+using TorvaLin.Test.Integration.Core.Attribute;
+using TorvaLin.Test.Integration.Core.Enum;
 using XCraft.Test.Integration.Framework.Fixtures;
 using XCraft.Test.Integration.Framework.Helpers;
 

@@ -3,7 +3,7 @@ using Core;
 using XCraft.Craft.Widgets;
 using XCraft.Test.Integration.Framework.Fixtures.GameFixtures.PlayerInGameToggles;
 using XCraft.Test.Integration.Framework.Fixtures.GameFixtures.PlayerInGameToggles.GameWindow;
-using XCraft.Test.Integration.Core;
+using TorvaLin.Test.Integration.Core;
 
 namespace XCraft.Test.Integration.Framework.Fixtures.GameFixtures.BenchmarkFixtures;
 

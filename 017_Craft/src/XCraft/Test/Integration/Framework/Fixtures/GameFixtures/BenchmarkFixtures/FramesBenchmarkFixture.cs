@@ -4,7 +4,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using XCraft.Test.Integration.Core;
+using TorvaLin.Test.Integration.Core;
 
 namespace XCraft.Test.Integration.Framework.Fixtures.GameFixtures.BenchmarkFixtures;
 

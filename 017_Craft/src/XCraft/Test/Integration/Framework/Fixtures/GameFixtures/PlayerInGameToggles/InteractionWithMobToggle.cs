@@ -3,7 +3,7 @@ using Core;
 using Craft;
 using WELDAZO.CraftLib;
 using WELDAZO.CraftLib.Network;
-using XCraft.Test.Integration.Core.Extension;
+using TorvaLin.Test.Integration.Core.Extension;
 using XCraft.Craft.Widgets;
 using static XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen.BottomContainer;
 using XCraft.Test.Integration.Framework.Extension;

@@ -2,7 +2,7 @@ using XCraft.Craft.Items;
 using XCraft.Craft.Widgets;
 using Core;
 using Craft;
-using XCraft.Test.Integration.Core.Extension;
+using TorvaLin.Test.Integration.Core.Extension;
 using XCraft.Test.Integration.Framework.Extension;
 
 namespace XCraft.Test.Integration.Framework.Fixtures.GameFixtures.PlayerInGameToggles.GameWindow;

@@ -1,0 +1,10 @@
+namespace Core
+{
+    public static class LoggerFactory
+    {
+        public static IXCraftLogger GetLogger<T>(string category)
+        {
+            return new XCraftLogger(category + "." + typeof(T).Name);
+        }
+    }
+}

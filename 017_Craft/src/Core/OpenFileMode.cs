@@ -1,0 +1,10 @@
+namespace Core
+{
+    public enum OpenFileMode
+    {
+        Read,
+        ReadWrite,
+        Create,
+        CreateOrOpen
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Core.Serialization
+{
+    public interface ISerializer
+    {
+        object Read(InputArchive archive, Type type);
+
+        void Write(OutputArchive archive, object value);
+    }
+}
