@@ -85,7 +85,7 @@ namespace Com.Galvono.Ads
 		// Both the field and that handler must keep the same connector name as the Register
 		// attribute on the property.
 		static Delegate cb_getAppStateChangeListener;
-		protected virtual global::Com.Galvono.Ads.Unified.IUnifiedAppStateChangeListener AppStateChangeListener {
+		protected virtual unsafe global::Com.Galvono.Ads.Unified.IUnifiedAppStateChangeListener AppStateChangeListener {
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.galvono.ads']/class[@name='AdNetwork']/method[@name='getAppStateChangeListener' and count(parameter)=0]"
 			[Register ("getAppStateChangeListener", "()Lcom/galvono/ads/unified/UnifiedAppStateChangeListener;", "GetGetAppStateChangeListenerHandler")]
 			get {

@@ -299,7 +299,7 @@ namespace Com.Ralvato.Sdk.Flow
 			const string __id = "error.(Ljava/lang/Throwable;)Lcom/ralvato/sdk/flow/Flow;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((error == null) ? IntPtr.Zero : ((global::Java.Lang.Object) error).Handle);
+				__args [0] = new JniArgumentValue ((error == null) ? IntPtr.Zero : error.Handle);
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Ralvato.Sdk.Flow.Flow> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {

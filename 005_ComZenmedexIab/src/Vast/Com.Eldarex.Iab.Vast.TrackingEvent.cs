@@ -2,7 +2,6 @@ using System;
 using Android.Runtime;
 using Android.Views;
 using Com.Zenmedex.Iab.Utils;
-using Com.Zenmedex.Iab.Vast.Activity;
 using Com.Zenmedex.Iab.Vast.Tags;
 using Java.Interop;
 using Java.Lang;

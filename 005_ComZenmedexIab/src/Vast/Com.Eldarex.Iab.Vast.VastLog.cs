@@ -2,7 +2,6 @@ using System;
 using Android.Runtime;
 using Android.Views;
 using Com.Zenmedex.Iab.Utils;
-using Com.Zenmedex.Iab.Vast.Activity;
 using Com.Zenmedex.Iab.Vast.Tags;
 using Java.Interop;
 using Java.Lang;
@@ -137,7 +136,7 @@ namespace Com.Zenmedex.Iab.Vast
 				__args [0] = new JniArgumentValue (native_subTag);
 				__args [1] = new JniArgumentValue (native_msg);
 				// A null throwable is passed as a null Java reference.
-				__args [2] = new JniArgumentValue ((throwable == null) ? IntPtr.Zero : ((global::Java.Lang.Object) throwable).Handle);
+				__args [2] = new JniArgumentValue ((throwable == null) ? IntPtr.Zero : throwable.Handle);
 				_members.StaticMethods.InvokeVoidMethod ("e.(Ljava/lang/String;Ljava/lang/String;Ljava/lang/Throwable;)V", __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_subTag);
@@ -157,7 +156,7 @@ namespace Com.Zenmedex.Iab.Vast
 				var __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue (native_msg);
 				// This overload takes no subTag, so the throwable is the second JNI argument.
-				__args [1] = new JniArgumentValue ((throwable == null) ? IntPtr.Zero : ((global::Java.Lang.Object) throwable).Handle);
+				__args [1] = new JniArgumentValue ((throwable == null) ? IntPtr.Zero : throwable.Handle);
 				_members.StaticMethods.InvokeVoidMethod ("e.(Ljava/lang/String;Ljava/lang/Throwable;)V", __args);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_msg);

@@ -77,7 +77,7 @@ namespace Com.Belverix.Torranor.Sdk.External
 				__args [0] = new JniArgumentValue (((object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
 				// A null cause becomes a Java null, which gives the same effect as the
 				// single-argument constructor as far as this code shows.
-				__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p1).Handle);
+				__args [1] = new JniArgumentValue ((p1 == null) ? IntPtr.Zero : p1.Handle);
 				JniObjectReference o;
 				o = _members.InstanceMethods.StartCreateInstance ("(Lcom/belverix/torranor/sdk/external/TorranorErrorCode;Ljava/lang/Throwable;)V", this.GetType (), __args);
 				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
@@ -151,7 +151,7 @@ namespace Com.Belverix.Torranor.Sdk.External
 			set {
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : ((global::Java.Lang.Object) value).Handle);
+					__args [0] = new JniArgumentValue ((value == null) ? IntPtr.Zero : value.Handle);
 					_members.InstanceMethods.InvokeVirtualVoidMethod ("setCause.(Ljava/lang/Throwable;)V", this, __args);
 				} finally {
 					// Keeps the value's wrapper alive until Java has received the handle.

@@ -2,7 +2,6 @@ using Core;
 using Core.Graphics;
 using Core.Input;
 using Core.Media;
-using Core.Reflection;
 using SkiaSharp;
 using System.Xml.Linq;
 using XCraft.Craft.Items;

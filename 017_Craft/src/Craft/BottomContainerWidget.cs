@@ -3,7 +3,7 @@ using System.Linq;
 namespace Craft {
     using Core;
     using XCraft.Craft.Widgets;
-    using XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
+    using static XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
 
     /// <summary>
     /// Bottom bar holding the hotbar, the inventory and action buttons and the small message. The

@@ -3,7 +3,6 @@ using WELDAZO.TCraft;
 using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Headers;
 using Core;
-using Core.Collections;
 using Core.Graphics;
 using Core.Windows2D;
 using XCraft.Craft.Items;

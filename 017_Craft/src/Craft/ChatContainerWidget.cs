@@ -1,6 +1,6 @@
 using Core;
 using Core.Input;
-using XCraft.Craft.Widgets.Enums.UI.Screen;
+using static XCraft.Craft.Widgets.Enums.UI.Screen;
 
 namespace Craft
 {

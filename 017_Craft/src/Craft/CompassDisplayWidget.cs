@@ -6,7 +6,7 @@ using WELDAZO.CraftLib.Network;
 using WELDAZO.TCraft.Helpers;
 using WELDAZO.TCraft.Portals;
 using XCraft.Craft.Extensions;
-using XCraft.Craft.Widgets.Enums.UI.Screen;
+using static XCraft.Craft.Widgets.Enums.UI.Screen;
 
 namespace Craft
 {

@@ -1,4 +1,5 @@
 using Core;
+using Random = Core.Random;
 using System;
 using System.Linq;
 using TemplatesDatabase;

@@ -1,6 +1,7 @@
 using System;
 using TemplatesDatabase;
 using Core;
+using Random = Core.Random;
 using WELDAZO.CraftLib;
 using XCraft.Craft.Game.GameLogic.Quests.QuestConditions;
 using WELDAZO.TCraft;

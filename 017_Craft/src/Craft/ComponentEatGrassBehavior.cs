@@ -1,6 +1,7 @@
 using System;
 using System.Xml.Linq;
 using Core;
+using Random = Core.Random;
 using WELDAZO.CraftLib;
 
 namespace Craft

@@ -1,5 +1,6 @@
 using Core;
-using Game;
+using Random = Core.Random;
+using Craft;
 using System;
 using TemplatesDatabase;
 using WELDAZO.CraftLib;

@@ -1,5 +1,6 @@
 using System;
 using Core;
+using Random = Core.Random;
 using Core.Serialization;
 using Serilog;
 using WELDAZO.CraftLib;

@@ -2,6 +2,7 @@ using System;
 
 using Core.Graphics;
 using Core;
+using Random = Core.Random;
 
 namespace Craft
 {

@@ -1,7 +1,7 @@
 using System;
 
 using Core.Graphics;
-using GameEntitySystem;
+using CoreEntity;
 using Core;
 
 namespace Craft

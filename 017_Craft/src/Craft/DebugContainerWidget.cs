@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using Core;
-using Core.Collections;
+using Random = Core.Random;
 using Core.Input;
 using Core.Input.Gesture;
 using Core.Input.MotionSensor;
@@ -20,7 +20,7 @@ using XCraft.Craft.Controllers;
 using XCraft.Craft.Controllers.Coins;
 using XCraft.Craft.Controllers.GameLoggers;
 using XCraft.Craft.Widgets;
-using XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
+using static XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
 
 namespace Craft
 {

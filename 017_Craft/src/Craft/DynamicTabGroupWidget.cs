@@ -4,7 +4,7 @@ using System.Linq;
 using System.Xml.Linq;
 using XCraft.Craft.Widgets;
 using Core;
-using Game;
+using Craft;
 using XCraft.Craft.Widgets.Buttons;
 using XCraft.Craft.Controllers;
 using TM.BalancerApi.Domain.Models.ViewModels;

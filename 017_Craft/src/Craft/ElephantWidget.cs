@@ -2,7 +2,7 @@ using TemplatesDatabase;
 using WELDAZO.TCraft;
 using WELDAZO.TCraft.Subsystems.Crafting.Behaviors;
 using XCraft.Craft.Widgets;
-using XCraft.Craft.Widgets.Enums.UI.GameWindow;
+using static XCraft.Craft.Widgets.Enums.UI.GameWindow;
 
 namespace Craft
 {

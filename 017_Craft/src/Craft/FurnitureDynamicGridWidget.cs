@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using WELDAZO.BalancerApi.Domain.Models;
-using WELDAZO.BalancerApi.Domain.Models.EditModels;
-using WELDAZO.BalancerApi.Domain.Models.ViewModels;
+using TM.BalancerApi.Domain.Models;
+using TM.BalancerApi.Domain.Models.EditModels;
+using TM.BalancerApi.Domain.Models.ViewModels;
 using WELDAZO.TCraft;
 using XCraft.Craft.Controllers;
 using XCraft.Craft.Widgets.DynamicGrid;

@@ -12,7 +12,7 @@ using XCraft.Craft.Helpers;
 using XCraft.Craft.Items;
 using XCraft.Craft.Subsystems.Furniture;
 using XCraft.Craft.Widgets;
-using XCraft.Craft.Widgets.Enums.UI.GameWindow;
+using static XCraft.Craft.Widgets.Enums.UI.GameWindow;
 
 namespace Craft
 {

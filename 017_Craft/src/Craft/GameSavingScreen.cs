@@ -1,6 +1,6 @@
 using B9Lib.Lua.Helpers;
 using Core;
-using Game;
+using Craft;
 using System;
 using System.Threading.Tasks;
 using WELDAZO.TCraft;

@@ -1,7 +1,7 @@
 using System.Xml.Linq;
 using Core;
 using Craft.Widgets.Container;
-using XCraft.Craft.Widgets.Enums.UI.Screen;
+using static XCraft.Craft.Widgets.Enums.UI.Screen;
 
 namespace Craft
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WELDAZO.BalancerApi.Domain.Models;
+using TM.BalancerApi.Domain.Models;
 using WELDAZO.TCraft;
 using XCraft.Craft.Controllers;
 using XCraft.Craft.Items;

@@ -1,6 +1,6 @@
 using System.Linq;
 using System.Text;
-using XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
+using static XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
 
 namespace Craft
 {

@@ -1,7 +1,7 @@
 namespace Craft {
     using Core;
     using WELDAZO.Network;
-    using XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
+    using static XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
 
     /// <summary>
     /// Health and armour bars for a mini-game player, fed by MinigameManager events.

@@ -2,7 +2,7 @@ using System;
 using TemplatesDatabase;
 using WELDAZO.CraftLib;
 using XCraft.Craft.Controllers;
-using XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
+using static XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
 using XCraft.Craft.Widgets.InGameCantainer.MinigameResurrect;
 using WELDAZO.TCraft;
 using Core;

@@ -4,7 +4,6 @@ using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Content;
 using WELDAZO.TCraft.Headers;
 using Core;
-using Core.Collections;
 using Core.Graphics;
 using Core.Windows2D;
 

@@ -1,5 +1,5 @@
 using Core;
-using Game;
+using Craft;
 using System;
 using WELDAZO.CraftLib.Network;
 using WELDAZO.TCraft;

@@ -1,5 +1,4 @@
 using Core;
-using Core.Reflection;
 using System.Xml.Linq;
 using XCraft.Craft.Diary;
 

@@ -1,6 +1,6 @@
 using System.Xml.Linq;
 using Core;
-using WELDAZO.BalancerApi.Domain.Models;
+using TM.BalancerApi.Domain.Models;
 using XCraft.Craft.Controllers.SkinsManager;
 using XCraft.Craft.Enums;
 using XCraft.Craft.Extensions;

@@ -22,7 +22,7 @@ using XCraft.Craft.Controllers.SkinsManager;
 using XCraft.Craft.Extensions;
 using XCraft.Craft.Helpers;
 using XCraft.Craft.Widgets;
-using XCraft.Craft.Widgets.Enums.UI.Screen;
+using static XCraft.Craft.Widgets.Enums.UI.Screen;
 using XCraft.Craft.Widgets.UIComponents.Widgets;
 using TorvaLin.Test.Integration.Core;
 using FirebaseAnalyticsManager = XCraft.Craft.Analytics.FirebaseAnalytics.FirebaseAnalyticsManager;

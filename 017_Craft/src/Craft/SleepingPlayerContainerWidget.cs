@@ -1,5 +1,5 @@
 namespace Craft {
-    using XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
+    using static XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
 
     /// <summary>
     /// Wake-up button shown only while the player sleeps.

@@ -1,6 +1,6 @@
 using System.Text;
 
-using GameEntitySystem;
+using CoreEntity;
 using System.Xml.Linq;
 using Core;
 using Core.Graphics;

@@ -1,8 +1,9 @@
 using System;
 
 using Core.Graphics;
-using GameEntitySystem;
+using CoreEntity;
 using Core;
+using Random = Core.Random;
 
 namespace Craft
 {

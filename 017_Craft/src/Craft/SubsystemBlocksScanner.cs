@@ -1,8 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Engine;
-using Engine.Media;
+using Core;
+using Random = Core.Random;
+using Core.Media;
 using TemplatesDatabase;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft;
@@ -10,7 +11,6 @@ using WELDAZO.TCraft.Components;
 using XCraft.Craft.Game.EntityComps;
 using XCraft.Craft.Items;
 using XCraft.Craft.Game.Subsystems;
-using Craft.Core;
 using XCraft.Craft.Game.GameLogic.Evolution;
 using XCraft.Craft.Game.GameLogic.Growing;
 

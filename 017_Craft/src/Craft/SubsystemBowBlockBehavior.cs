@@ -1,5 +1,5 @@
 using System.Linq;
-using Engine;
+using Core;
 using WELDAZO.TCraft;
 using WELDAZO.CraftLib;
 using Craft;

@@ -2,10 +2,9 @@ using WELDAZO.CraftLib;
 using WELDAZO.CraftLib.Json;
 using WELDAZO.TCraft;
 using Craft;
-using Craft.Core;
 using XCraft.Craft.Items;
-using Engine;
-using Engine.Media;
+using Core;
+using Core.Media;
 using WELDAZO.TCraft.Components;
 using Items = XCraft.Craft.Items;
 

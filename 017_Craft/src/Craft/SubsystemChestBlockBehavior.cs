@@ -13,6 +13,7 @@ using XCraft.Craft.Items;
 using WELDAZO.TCraft;
 using WELDAZO.CraftLib;
 using Core;
+using Random = Core.Random;
 using XCraft.Craft.Game.Subsystems.Blueprints;
 
 public class SubsystemChestBlockBehavior : SubsystemBlockBehavior

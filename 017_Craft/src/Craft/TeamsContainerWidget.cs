@@ -4,7 +4,7 @@ namespace Craft {
     using Core;
     using WELDAZO.CraftLib.Network;
     using WELDAZO.Network;
-    using XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
+    using static XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
 
     /// <summary>
     /// Team rosters for mini-game worlds. Each team gets one widget the first time it is seen.

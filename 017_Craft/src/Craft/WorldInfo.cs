@@ -1,5 +1,4 @@
 using Core;
-using Engine;
 using System;
 using System.IO;
 using System.IO.Compression;

@@ -1,5 +1,4 @@
 using Core;
-using Engine;
 using System.Globalization;
 using System.Runtime;
 using TemplatesDatabase;

@@ -1,5 +1,4 @@
 using Core;
-using Engine;
 using WELDAZO.CraftLib.Network;
 
 namespace Craft

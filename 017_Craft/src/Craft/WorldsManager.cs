@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using Core;
+using Random = Core.Random;
 using TemplatesDatabase;
 using TM;
 using WELDAZO.CraftLib.Network;

@@ -233,10 +233,10 @@ namespace Com.Zenmedex.Iab.Vast.Tags {
 			global::Com.Zenmedex.Iab.Vast.Tags.LinearCreativeTag __this = global::Java.Lang.Object.GetObject<global::Com.Zenmedex.Iab.Vast.Tags.LinearCreativeTag> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The map's values are lists of strings keyed by tracking event. Both levels are
 			// converted to Java collections for the caller.
-			return global::Android.Runtime.JavaDictionary<global::Com.Zenmedex.Iab.Vast.Tags.TrackingEvent, global::System.Collections.Generic.IList<string?>?>.ToLocalJniHandle (__this.TrackingEventListMap);
+			return global::Android.Runtime.JavaDictionary<global::Com.Zenmedex.Iab.Vast.TrackingEvent, global::System.Collections.Generic.IList<string?>?>.ToLocalJniHandle (__this.TrackingEventListMap);
 		}
 		
-		public unsafe virtual global::System.Collections.Generic.IDictionary<global::Com.Zenmedex.Iab.Vast.Tags.TrackingEvent, global::System.Collections.Generic.IList<string?>?>? TrackingEventListMap {
+		public unsafe virtual global::System.Collections.Generic.IDictionary<global::Com.Zenmedex.Iab.Vast.TrackingEvent, global::System.Collections.Generic.IList<string?>?>? TrackingEventListMap {
 			[global::Android.Runtime.Register ("getTrackingEventListMap", "()Ljava/util/Map;", "GetGetTrackingEventListMapHandler")]
 			get {
 				const string __id = "getTrackingEventListMap.()Ljava/util/Map;";
@@ -244,7 +244,7 @@ namespace Com.Zenmedex.Iab.Vast.Tags {
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 				// Values may be null lists, as the nullable generic argument allows, so callers
 				// should check each entry before using it.
-				return global::Android.Runtime.JavaDictionary<global::Com.Zenmedex.Iab.Vast.Tags.TrackingEvent, global::System.Collections.Generic.IList<string?>?>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Android.Runtime.JavaDictionary<global::Com.Zenmedex.Iab.Vast.TrackingEvent, global::System.Collections.Generic.IList<string?>?>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 

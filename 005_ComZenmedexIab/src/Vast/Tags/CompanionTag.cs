@@ -319,18 +319,18 @@ namespace Com.Zenmedex.Iab.Vast.Tags {
 			global::Com.Zenmedex.Iab.Vast.Tags.CompanionTag __this = global::Java.Lang.Object.GetObject<global::Com.Zenmedex.Iab.Vast.Tags.CompanionTag> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
 			// Keys are TrackingEvent objects and each value is a list of strings, both marshaled
 			// to their Java forms.
-			return global::Android.Runtime.JavaDictionary<global::Com.Zenmedex.Iab.Vast.Tags.TrackingEvent, global::System.Collections.Generic.IList<string>>.ToLocalJniHandle (__this.TrackingEventListMap);
+			return global::Android.Runtime.JavaDictionary<global::Com.Zenmedex.Iab.Vast.TrackingEvent, global::System.Collections.Generic.IList<string>>.ToLocalJniHandle (__this.TrackingEventListMap);
 		}
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.zenmedex.iab.vast.tags']/class[@name='CompanionTag']/method[@name='getTrackingEventListMap' and count(parameter)=0]"
-		public virtual unsafe global::System.Collections.Generic.IDictionary<global::Com.Zenmedex.Iab.Vast.Tags.TrackingEvent, global::System.Collections.Generic.IList<string>>? TrackingEventListMap {
+		public virtual unsafe global::System.Collections.Generic.IDictionary<global::Com.Zenmedex.Iab.Vast.TrackingEvent, global::System.Collections.Generic.IList<string>>? TrackingEventListMap {
 			[Register ("getTrackingEventListMap", "()Ljava/util/Map;", "GetGetTrackingEventListMapHandler")]
 			get {
 				const string __id = "getTrackingEventListMap.()Ljava/util/Map;";
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
 				// Wraps the Java map; its lists are converted as entries are read.
-				return global::Android.Runtime.JavaDictionary<global::Com.Zenmedex.Iab.Vast.Tags.TrackingEvent, global::System.Collections.Generic.IList<string>>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+				return global::Android.Runtime.JavaDictionary<global::Com.Zenmedex.Iab.Vast.TrackingEvent, global::System.Collections.Generic.IList<string>>.FromJniHandle (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			}
 		}
 		static Delegate? cb_getWidth;

@@ -67,14 +67,14 @@ namespace Com.Belverix.Torranor.Sdk.Config.Enums {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.belverix.torranor.sdk.config.enums']/class[@name='Vendor']/method[@name='toString' and count(parameter)=0]"
 		[Register ("toString", "()Ljava/lang/String;", "")]
-		public override sealed string ToString ()
+		public override sealed unsafe string ToString ()
 		{
 			return global::Android.Runtime.JNIEnv.GetString (_members.InstanceMethods.InvokeNonvirtualObjectMethod ("toString.()Ljava/lang/String;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.belverix.torranor.sdk.config.enums']/class[@name='Vendor']/method[@name='value' and count(parameter)=0]"
 		[Register ("value", "()Ljava/lang/String;", "")]
-		public string Value ()
+		public unsafe string Value ()
 		{
 			return global::Android.Runtime.JNIEnv.GetString (_members.InstanceMethods.InvokeNonvirtualObjectMethod ("value.()Ljava/lang/String;", this, null).Handle, JniHandleOwnership.TransferLocalRef);
 		}

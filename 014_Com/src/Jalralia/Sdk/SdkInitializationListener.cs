@@ -132,7 +132,7 @@ namespace Com.Jalralia.Sdk {
 				id_onInitializationComplete_Ljava_lang_Error_ = JNIEnv.GetMethodID (class_ref, "onInitializationComplete", "(Ljava/lang/Error;)V");
 			JValue* __args = stackalloc JValue [1];
 			// A null error is sent to Java as a null reference.
-			__args [0] = new JValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			__args [0] = new JValue (p0 == null ? IntPtr.Zero : p0.Handle);
 			JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_onInitializationComplete_Ljava_lang_Error_, __args);
 		}
 

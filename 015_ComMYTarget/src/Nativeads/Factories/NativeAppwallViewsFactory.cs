@@ -1,14 +1,10 @@
 using Android.Content;
-using Android.Content.Res;
 using Android.Graphics;
-using Android.Graphics.Drawables;
-using Android.Graphics.Drawables.Shapes;
 using Android.Runtime;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Com.MY.Target.Common;
-using Com.MY.Target.Common.Models;
 using Com.MY.Target.Nativeads.Banners;
 using Com.MY.Target.Nativeads.Factories;
 using Com.MY.Target.Nativeads.Views;

@@ -1,19 +1,14 @@
 using Android.Content;
 using Android.Runtime;
 using System;
-using Android.Content.Res;
 using Android.Views;
-using Android.Views.Animations;
 using Android.Graphics;
 using Android.Locations;
 using Android.OS;
 using Android.Net;
-using Android.Database;
 using Android.Widget;
 using Android.Webkit;
 using Android.Media;
-using Android.Database.Sqlite;
-using Android.Provider;
 using Java.Lang;
 
 namespace Com.MY.Target.Nativeads.Views

@@ -3,8 +3,8 @@ namespace WELDAZO.TCraft
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using BalancerApi.Domain.Models.EditModels;
-    using BalancerApi.Domain.Models.ViewModels;
+    using TM.BalancerApi.Domain.Models.EditModels;
+    using TM.BalancerApi.Domain.Models.ViewModels;
     using WELDAZO.Helpers;
     using Newtonsoft.Json;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
-using Engine;
+using Core;
 using XCraft.Craft.Extensions;
 using XCraft.Craft.Items.Blocks;
 using XCraft.Craft.SubsystemRedstone;

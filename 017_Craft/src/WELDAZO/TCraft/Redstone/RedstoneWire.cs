@@ -1,5 +1,5 @@
-using Game;
-using GameEntitySystem;
+using Craft;
+using CoreEntity;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

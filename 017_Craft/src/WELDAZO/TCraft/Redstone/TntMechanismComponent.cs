@@ -1,4 +1,4 @@
-using Game;
+using Craft;
 
 namespace WELDAZO.TCraft.Redstone
 {

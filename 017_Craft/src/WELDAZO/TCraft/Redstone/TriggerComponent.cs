@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Game;
+using Craft;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft.Blocks;
 using static WELDAZO.TCraft.Redstone.RedstoneHelpers;

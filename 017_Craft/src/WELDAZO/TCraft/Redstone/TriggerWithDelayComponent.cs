@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Game;
+using Craft;
 using WELDAZO.TCraft.Blocks;
 
 namespace WELDAZO.TCraft.Redstone

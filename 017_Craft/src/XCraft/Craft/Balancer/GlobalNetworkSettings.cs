@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using Newtonsoft.Json;
 using WELDAZO.TCraft;
-using XCraft.Core;
+using Core;
 
 namespace XCraft.Craft.Balancer
 {

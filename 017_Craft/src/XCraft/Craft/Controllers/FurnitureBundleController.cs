@@ -17,7 +17,7 @@ using WELDAZO.CraftLib.Network;
 using WELDAZO.TCraft.Serialization;
 using WELDAZO.TCraft.Serialization.Furniture;
 using XCraft;
-using XCraft.Core;
+using Core;
 using XCraft.Core.Media;
 using XCraft.Craft.Game.Subsystems.Furniture;
 using XCraft.Craft.Items;

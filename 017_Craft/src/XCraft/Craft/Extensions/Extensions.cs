@@ -7,7 +7,7 @@ using WELDAZO.CraftLib.Network;
 using WELDAZO.TCraft;
 using XCraft.Craft.Game.Languages;
 using XCraft.Craft.Helpers;
-using XCraft.Core;
+using Core;
 using XCraft.Craft.GameMode.Sharedworld;
 using XCraft.Craft.Items;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Craft;
 using XCraft.Craft.Api;
-using XCraft.Craft.Core;
+using Core;
 using XCraft.Craft.Events;
 using XCraft.Api.Entity;
 using XCraft.Factory;

@@ -22,7 +22,6 @@ using XmlUtilities;
 using Core;
 using System.Collections.Generic;
 using TemplatesDatabase;
-using XCraft.Core;
 using XCraft.Craft.TCraft.CraftLib.Multiplayer;
 using XCraft.Craft.TCraft.Infrastructure.Peer2Peer;
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using WELDAZO.CraftLib;
 using WELDAZO.CraftLib.Network;
 using XCraft.Craft.Game.GameLogic.Enchantment;
-using XCraft.Core;
+using Core;
 
 namespace XCraft.Craft.WorldConverter
 {

@@ -12,7 +12,7 @@ using WELDAZO.TCraft.Chunks;
 using WELDAZO.TCraft.Serialization;
 using XCraft.Craft.Game.Subsystems.Furniture;
 using XCraft.Craft.TCraft.Serialization.Furniture;
-using XCraft.Core;
+using Core;
 
 namespace XCraft.Craft.WorldConverter
 {

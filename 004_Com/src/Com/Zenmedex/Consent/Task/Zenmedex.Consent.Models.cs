@@ -33,7 +33,7 @@ namespace Com.Zenmedex.Consent.Task {
             if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
                 return;
 
-            ((global::Java.Lang.Object) this).SetHandle (
+            SetHandle (
                 _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null).Handle,
                 global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
             _members.InstanceMethods.FinishCreateInstance ("()V", this, null);
@@ -121,7 +121,7 @@ namespace Com.Zenmedex.Consent.Task {
                 if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
                     return;
 
-                ((global::Java.Lang.Object) this).SetHandle (
+                SetHandle (
                     _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null).Handle,
                     global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
                 _members.InstanceMethods.FinishCreateInstance ("()V", this, null);

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using static EncryptionLib.Encryption;
+using static Core.Network.SocketDefinition.Encryption;
 
 namespace WELDAZO.TCraft.Serialization.Furniture
 {

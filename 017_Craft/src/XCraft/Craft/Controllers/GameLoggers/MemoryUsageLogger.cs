@@ -1,4 +1,4 @@
-using XCraft.Craft.Core;
+using Core;
 
 namespace XCraft.Craft.Controllers.GameLoggers
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using WELDAZO.CraftLibCore.Messages;
 using XCraft.Craft.Controllers.Performance.TimeAnalyzer;
-using XCraft.Craft.Core;
+using Core;
 
 namespace XCraft.Craft.Controllers.GameLoggers
 {

@@ -86,7 +86,7 @@ namespace Com.Iab.Omid.Library.Jalralia.Adsession
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.iab.omid.library.jalralia.adsession']/class[@name='AdSession']/method[@name='error' and count(parameter)=2 and parameter[1][@type='com.iab.omid.library.jalralia.adsession.ErrorType'] and parameter[2][@type='java.lang.String']]"
 		[Register ("error", "(Lcom/iab/omid/library/jalralia/adsession/ErrorType;Ljava/lang/String;)V", "GetError_Lcom_iab_omid_library_jalralia_adsession_ErrorType_Ljava_lang_String_Handler")]
-		public abstract void Error (global::Com.Iab.Omid.Library.Jalralia.Adsession.ErrorType? p0, string? p1);
+		public abstract void Error (global::Com.Iab.Omid.Library.Dralavel.Adsession.ErrorType? p0, string? p1);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.iab.omid.library.jalralia.adsession']/class[@name='AdSession']/method[@name='finish' and count(parameter)=0]"
 		[Register ("finish", "()V", "GetFinishHandler")]
@@ -125,7 +125,6 @@ namespace Com.Iab.Omid.Library.Jalralia.Adsession
 		/// Entry point Java calls when getAdSessionId is invoked on an instance implemented in
 		/// managed code.
 		/// </summary>
-		[System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_L))]
 		static nint n_GetAdSessionId (nint jnienv, nint native__this)
 		{
 			// DoNotTransfer because the reference belongs to the calling JNI frame. The lookup
@@ -143,7 +142,6 @@ namespace Com.Iab.Omid.Library.Jalralia.Adsession
 			return cb_getAdSessionStatePublisher;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_L))]
 		static nint n_GetAdSessionStatePublisher (nint jnienv, nint native__this)
 		{
 			global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSession __this = global::Java.Lang.Object.GetObject<global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSession> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -160,7 +158,6 @@ namespace Com.Iab.Omid.Library.Jalralia.Adsession
 			return cb_addFriendlyObstruction_Landroid_view_View_;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PPL_V))]
 		static void n_AddFriendlyObstruction_Landroid_view_View_ (nint jnienv, nint native__this, nint native_p0)
 		{
 			global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSession __this = global::Java.Lang.Object.GetObject<global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSession> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -173,7 +170,7 @@ namespace Com.Iab.Omid.Library.Jalralia.Adsession
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.iab.omid.library.jalralia.adsession']/class[@name='AdSession']/method[@name='createAdSession' and count(parameter)=2 and parameter[1][@type='com.iab.omid.library.jalralia.adsession.AdSessionConfiguration'] and parameter[2][@type='com.iab.omid.library.jalralia.adsession.AdSessionContext']]"
 		[Register ("createAdSession", "(Lcom/iab/omid/library/jalralia/adsession/AdSessionConfiguration;Lcom/iab/omid/library/jalralia/adsession/AdSessionContext;)Lcom/iab/omid/library/jalralia/adsession/AdSession;", "")]
-		public static unsafe global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSession? CreateAdSession (global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSessionConfiguration? p0, global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSessionContext? p1)
+		public static unsafe global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSession? CreateAdSession (global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSessionConfiguration? p0, global::Com.Iab.Omid.Library.Dralavel.Adsession.AdSessionContext? p1)
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
@@ -204,11 +201,10 @@ namespace Com.Iab.Omid.Library.Jalralia.Adsession
 			return cb_error_Lcom_iab_omid_library_jalralia_adsession_ErrorType_Ljava_lang_String_;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PPLL_V))]
 		static void n_Error_Lcom_iab_omid_library_jalralia_adsession_ErrorType_Ljava_lang_String_ (nint jnienv, nint native__this, nint native_p0, nint native_p1)
 		{
 			global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSession __this = global::Java.Lang.Object.GetObject<global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSession> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Iab.Omid.Library.Jalralia.Adsession.ErrorType? p0 = global::Java.Lang.Object.GetObject<global::Com.Iab.Omid.Library.Jalralia.Adsession.ErrorType> (native_p0, JniHandleOwnership.DoNotTransfer)!;
+			global::Com.Iab.Omid.Library.Dralavel.Adsession.ErrorType? p0 = global::Java.Lang.Object.GetObject<global::Com.Iab.Omid.Library.Dralavel.Adsession.ErrorType> (native_p0, JniHandleOwnership.DoNotTransfer)!;
 			// Copies the Java string into a managed string and leaves the caller's reference
 			// untouched. A null Java string gives null.
 			string? p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer)!;
@@ -223,7 +219,6 @@ namespace Com.Iab.Omid.Library.Jalralia.Adsession
 			return cb_finish;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_V))]
 		static void n_Finish (nint jnienv, nint native__this)
 		{
 			global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSession __this = global::Java.Lang.Object.GetObject<global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSession> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -238,7 +233,6 @@ namespace Com.Iab.Omid.Library.Jalralia.Adsession
 			return cb_registerAdView_Landroid_view_View_;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PPL_V))]
 		static void n_RegisterAdView_Landroid_view_View_ (nint jnienv, nint native__this, nint native_p0)
 		{
 			global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSession __this = global::Java.Lang.Object.GetObject<global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSession> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -254,7 +248,6 @@ namespace Com.Iab.Omid.Library.Jalralia.Adsession
 			return cb_removeAllFriendlyObstructions;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_V))]
 		static void n_RemoveAllFriendlyObstructions (nint jnienv, nint native__this)
 		{
 			global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSession __this = global::Java.Lang.Object.GetObject<global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSession> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -269,7 +262,6 @@ namespace Com.Iab.Omid.Library.Jalralia.Adsession
 			return cb_removeFriendlyObstruction_Landroid_view_View_;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PPL_V))]
 		static void n_RemoveFriendlyObstruction_Landroid_view_View_ (nint jnienv, nint native__this, nint native_p0)
 		{
 			global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSession __this = global::Java.Lang.Object.GetObject<global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSession> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -285,7 +277,6 @@ namespace Com.Iab.Omid.Library.Jalralia.Adsession
 			return cb_start;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_V))]
 		static void n_Start (nint jnienv, nint native__this)
 		{
 			global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSession __this = global::Java.Lang.Object.GetObject<global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSession> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;

@@ -60,7 +60,6 @@ namespace Com.Iab.Omid.Library.Jalralia.Adsession
 			return cb_isNativeImpressionOwner;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_Z))]
 		static bool n_IsNativeImpressionOwner (nint jnienv, nint native__this)
 		{
 			// Java reads the managed override's value here. A C# bool maps directly to a JNI
@@ -85,7 +84,6 @@ namespace Com.Iab.Omid.Library.Jalralia.Adsession
 			return cb_isNativeVideoEventsOwner;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_Z))]
 		static bool n_IsNativeVideoEventsOwner (nint jnienv, nint native__this)
 		{
 			global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSessionConfiguration __this = global::Java.Lang.Object.GetObject<global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSessionConfiguration> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
@@ -94,7 +92,7 @@ namespace Com.Iab.Omid.Library.Jalralia.Adsession
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.iab.omid.library.jalralia.adsession']/class[@name='AdSessionConfiguration']/method[@name='createAdSessionConfiguration' and count(parameter)=2 and parameter[1][@type='com.iab.omid.library.jalralia.adsession.Owner'] and parameter[2][@type='com.iab.omid.library.jalralia.adsession.Owner']]"
 		[Register ("createAdSessionConfiguration", "(Lcom/iab/omid/library/jalralia/adsession/Owner;Lcom/iab/omid/library/jalralia/adsession/Owner;)Lcom/iab/omid/library/jalralia/adsession/AdSessionConfiguration;", "")]
-		public static unsafe global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSessionConfiguration? CreateAdSessionConfiguration (global::Com.Iab.Omid.Library.Jalralia.Adsession.Owner? p0, global::Com.Iab.Omid.Library.Jalralia.Adsession.Owner? p1)
+		public static unsafe global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSessionConfiguration? CreateAdSessionConfiguration (global::Com.Iab.Omid.Library.Dralavel.Adsession.Owner? p0, global::Com.Iab.Omid.Library.Dralavel.Adsession.Owner? p1)
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
@@ -113,7 +111,7 @@ namespace Com.Iab.Omid.Library.Jalralia.Adsession
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.iab.omid.library.jalralia.adsession']/class[@name='AdSessionConfiguration']/method[@name='createAdSessionConfiguration' and count(parameter)=3 and parameter[1][@type='com.iab.omid.library.jalralia.adsession.Owner'] and parameter[2][@type='com.iab.omid.library.jalralia.adsession.Owner'] and parameter[3][@type='boolean']]"
 		[Register ("createAdSessionConfiguration", "(Lcom/iab/omid/library/jalralia/adsession/Owner;Lcom/iab/omid/library/jalralia/adsession/Owner;Z)Lcom/iab/omid/library/jalralia/adsession/AdSessionConfiguration;", "")]
-		public static unsafe global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSessionConfiguration? CreateAdSessionConfiguration (global::Com.Iab.Omid.Library.Jalralia.Adsession.Owner? p0, global::Com.Iab.Omid.Library.Jalralia.Adsession.Owner? p1, bool p2)
+		public static unsafe global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSessionConfiguration? CreateAdSessionConfiguration (global::Com.Iab.Omid.Library.Dralavel.Adsession.Owner? p0, global::Com.Iab.Omid.Library.Dralavel.Adsession.Owner? p1, bool p2)
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
@@ -151,7 +149,6 @@ namespace Com.Iab.Omid.Library.Jalralia.Adsession
 			return cb_toJsonObject;
 		}
 
-		[System.Runtime.InteropServices.UnmanagedFunctionPointerAttribute (typeof (_JniMarshal_PP_L))]
 		static nint n_ToJsonObject (nint jnienv, nint native__this)
 		{
 			global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSessionConfiguration __this = global::Java.Lang.Object.GetObject<global::Com.Iab.Omid.Library.Jalralia.Adsession.AdSessionConfiguration> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;

@@ -1,7 +1,7 @@
 using WELDAZO.CraftLib;
 using WELDAZO.CraftLib.Network;
-using TorvaLin.Craft.Game.GameLogic.Food;
-using TorvaLin.Craft.Helpers;
+using XCraft.Craft.Game.GameLogic.Food;
+using XCraft.Craft.Helpers;
 
 namespace TorvaLin.Craft.Game.GameLogic.Brewing
 {

@@ -1,6 +1,6 @@
 using Craft;
 using TorvaLin.Craft.Components;
-using TorvaLin.Craft.Helpers;
+using XCraft.Craft.Helpers;
 using WELDAZO.CraftLib.Network;
 
 namespace TorvaLin.Craft.Game.GameLogic.Brewing

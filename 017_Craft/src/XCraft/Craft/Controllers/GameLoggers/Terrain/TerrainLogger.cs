@@ -8,7 +8,7 @@ using Newtonsoft.Json;
 using XCraft.Craft.Controllers.Performance;
 using Craft;
 using Craft.Utilities;
-using XCraft.Craft.Core;
+using Core;
 
 namespace XCraft.Craft.Controllers.GameLoggers.Terrain
 {

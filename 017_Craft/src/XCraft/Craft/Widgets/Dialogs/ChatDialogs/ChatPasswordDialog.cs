@@ -2,7 +2,7 @@ using System;
 using Craft;
 using Craft.Net.Client;
 using WELDAZO.TCraft;
-using XCraft.Craft.Widgets.Enums.UI.Dialog;
+using static XCraft.Craft.Widgets.Enums.UI.Dialog;
 
 namespace XCraft.Craft.Widgets.Dialogs.ChatDialogs
 {

@@ -9,7 +9,7 @@ using WELDAZO.TCraft.Serialization.Furniture;
 using XCraft.Craft.Controllers;
 using XCraft.Craft.Items;
 using XCraft.Craft.Widgets.Dialogs.FurnitureBundleSelectDialog;
-using WELDAZO.BalancerApi.Domain.Models;
+using TM.BalancerApi.Domain.Models;
 using Image = Core.Media.Image;
 
 namespace XCraft.Craft.Widgets.Dialogs.NetworLoadingData

@@ -1,6 +1,6 @@
 using Craft.Common;
-using Craft.Engine;
-using Craft.Engine.Graphics;
+using Core;
+using Core.Graphics;
 using Craft.Utils.Graphics;
 using Craft.Utils.Images.PNG;
 using System.Drawing;

@@ -51,7 +51,7 @@ namespace Com.Iab.Omid.Library.Dralavel.Adsession
         }
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.iab.omid.library.dralavel.adsession']/class[@name='VerificationScriptResource']/method[@name='getResourceUrl' and count(parameter)=0]"
-        public Java.Net.URL ResourceUrl {
+        public unsafe Java.Net.URL ResourceUrl {
             [Register ("getResourceUrl", "()Ljava/net/URL;", "")]
             get {
                 const string __id = "getResourceUrl.()Ljava/net/URL;";
@@ -66,7 +66,7 @@ namespace Com.Iab.Omid.Library.Dralavel.Adsession
         }
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.iab.omid.library.dralavel.adsession']/class[@name='VerificationScriptResource']/method[@name='getVendorKey' and count(parameter)=0]"
-        public string VendorKey {
+        public unsafe string VendorKey {
             [Register ("getVendorKey", "()Ljava/lang/String;", "")]
             get {
                 const string __id = "getVendorKey.()Ljava/lang/String;";
@@ -79,7 +79,7 @@ namespace Com.Iab.Omid.Library.Dralavel.Adsession
         }
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.iab.omid.library.dralavel.adsession']/class[@name='VerificationScriptResource']/method[@name='getVerificationParameters' and count(parameter)=0]"
-        public string VerificationParameters {
+        public unsafe string VerificationParameters {
             [Register ("getVerificationParameters", "()Ljava/lang/String;", "")]
             get {
                 const string __id = "getVerificationParameters.()Ljava/lang/String;";

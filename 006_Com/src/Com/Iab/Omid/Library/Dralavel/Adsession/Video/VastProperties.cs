@@ -43,7 +43,7 @@ namespace Com.Iab.Omid.Library.Dralavel.Adsession.Video
         }
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.iab.omid.library.dralavel.adsession.video']/class[@name='VastProperties']/method[@name='isAutoPlay' and count(parameter)=0]"
-        public bool IsAutoPlay {
+        public unsafe bool IsAutoPlay {
             [Register ("isAutoPlay", "()Z", "")]
             get {
                 const string __id = "isAutoPlay.()Z";
@@ -56,7 +56,7 @@ namespace Com.Iab.Omid.Library.Dralavel.Adsession.Video
         }
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.iab.omid.library.dralavel.adsession.video']/class[@name='VastProperties']/method[@name='isSkippable' and count(parameter)=0]"
-        public bool IsSkippable {
+        public unsafe bool IsSkippable {
             [Register ("isSkippable", "()Z", "")]
             get {
                 const string __id = "isSkippable.()Z";
@@ -67,7 +67,7 @@ namespace Com.Iab.Omid.Library.Dralavel.Adsession.Video
         }
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.iab.omid.library.dralavel.adsession.video']/class[@name='VastProperties']/method[@name='getPosition' and count(parameter)=0]"
-        public Com.Iab.Omid.Library.Dralavel.Adsession.Video.Position Position {
+        public unsafe Com.Iab.Omid.Library.Dralavel.Adsession.Video.Position Position {
             [Register ("getPosition", "()Lcom/iab/omid/library/dralavel/adsession/video/Position;", "")]
             get {
                 const string __id = "getPosition.()Lcom/iab/omid/library/dralavel/adsession/video/Position;";
@@ -79,7 +79,7 @@ namespace Com.Iab.Omid.Library.Dralavel.Adsession.Video
         }
 
         // Metadata.xml XPath method reference: path="/api/package[@name='com.iab.omid.library.dralavel.adsession.video']/class[@name='VastProperties']/method[@name='getSkipOffset' and count(parameter)=0]"
-        public Java.Lang.Float SkipOffset {
+        public unsafe Java.Lang.Float SkipOffset {
             [Register ("getSkipOffset", "()Ljava/lang/Float;", "")]
             get {
                 const string __id = "getSkipOffset.()Ljava/lang/Float;";

@@ -1,0 +1,31 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Galvono.Ads {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.galvono.ads']/class[@name='AdType']"
+	[global::Android.Runtime.Register ("com/galvono/ads/AdType", DoNotGenerateAcw=true)]
+	public sealed class AdType : global::Java.Lang.Enum {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/galvono/ads/AdType", typeof (AdType));
+
+		internal static new IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal AdType (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

@@ -1,0 +1,31 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Seltanor.Sdk {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.seltanor.sdk']/class[@name='BannerView']"
+	[global::Android.Runtime.Register ("com/seltanor/sdk/BannerView", DoNotGenerateAcw=true)]
+	public class BannerView : global::Android.Views.View {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/seltanor/sdk/BannerView", typeof (BannerView));
+
+		internal static new IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected BannerView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

@@ -1,0 +1,1 @@
+delegate nint _JniMarshal_PP_L (nint jnienv, nint klass);

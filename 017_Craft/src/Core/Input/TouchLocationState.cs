@@ -1,0 +1,10 @@
+namespace Core.Input
+{
+    public enum TouchLocationState
+    {
+        Pressed,
+        Moved,
+        Released,
+        New = Pressed
+    }
+}

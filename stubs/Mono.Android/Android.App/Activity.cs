@@ -1,0 +1,36 @@
+// Stand-in for Mono.Android: android.app.Activity; Android.App.AndroidHost runs its lifecycle.
+using System;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+
+namespace Android.App {
+	[Register ("android/app/Activity", DoNotGenerateAcw=true)]
+	public partial class Activity : Context {
+		public Activity () {}
+
+		protected Activity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		public bool IsFinishing { get; private set; }
+
+		public bool IsDestroyed { get; private set; }
+
+		/// <summary>The view set by SetContentView.</summary>
+		public View ContentView { get; private set; }
+
+		protected internal virtual void OnCreate (Bundle savedInstanceState) {}
+		protected internal virtual void OnStart () {}
+		protected internal virtual void OnResume () {}
+		protected internal virtual void OnPause () {}
+		protected internal virtual void OnStop () {}
+		protected internal virtual void OnDestroy () => IsDestroyed = true;
+
+		public virtual void Finish () => IsFinishing = true;
+
+		public virtual void SetContentView (View view) => ContentView = view;
+
+		/// <summary>Runs at once on the UI thread, else on the UI thread before the next frame.</summary>
+		public void RunOnUiThread (Action action) => AndroidHost.RunOnUiThread (action);
+	}
+}

@@ -1,0 +1,87 @@
+// Stand-in for the Android OS: starts the app's launcher activity, runs its lifecycle and its frames.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Android.Views;
+
+namespace Android.App {
+	public static partial class AndroidHost {
+		const long FrameNanos = 1_000_000_000L / 60;
+		static readonly Queue<Action> uiActions = new Queue<Action> ();
+		static Thread uiThread;
+
+		/// <summary>The activity the host runs.</summary>
+		public static Activity CurrentActivity { get; private set; }
+
+		/// <summary>Creates the activity marked [Activity (MainLauncher = true)] in app, runs it until it
+		/// finishes or for the frames given by --frames N (default 60), then stops it.</summary>
+		public static int Run (Assembly app, string [] args)
+		{
+			int frames = 60;
+			int i = Array.IndexOf (args, "--frames");
+			if (i >= 0 && i + 1 < args.Length)
+				frames = int.Parse (args [i + 1]);
+
+			var type = app.GetTypes ().FirstOrDefault (t => typeof (Activity).IsAssignableFrom (t) && t.GetCustomAttribute<ActivityAttribute> ()?.MainLauncher == true);
+			if (type == null) {
+				Console.Error.WriteLine ($"no launcher activity in {app.GetName ().Name}");
+				return 1;
+			}
+
+			uiThread = Thread.CurrentThread;
+			lock (uiActions)
+				uiActions.Clear ();
+			Choreographer.Instance.Reset ();
+			var activity = CurrentActivity = (Activity) Activator.CreateInstance (type);
+			Console.WriteLine ($"started activity {type.FullName}");
+			activity.OnCreate (null);
+			activity.OnStart ();
+			activity.OnResume ();
+
+			var clock = Stopwatch.StartNew ();
+			int ran = 0;
+			while (!activity.IsFinishing && ran < frames) {
+				RunUiActions ();
+				long due = ran * FrameNanos;
+				long now = clock.Elapsed.Ticks * 100;
+				if (now < due)
+					Thread.Sleep (TimeSpan.FromTicks ((due - now) / 100));
+				Choreographer.Instance.DoFrame (clock.Elapsed.Ticks * 100);
+				ran++;
+			}
+			RunUiActions ();
+
+			activity.OnPause ();
+			activity.OnStop ();
+			activity.OnDestroy ();
+			Console.WriteLine ($"ran {ran} frames");
+			return 0;
+		}
+
+		internal static void RunOnUiThread (Action action)
+		{
+			if (uiThread == null || Thread.CurrentThread == uiThread) {
+				action ();
+				return;
+			}
+			lock (uiActions)
+				uiActions.Enqueue (action);
+		}
+
+		static void RunUiActions ()
+		{
+			while (true) {
+				Action action;
+				lock (uiActions) {
+					if (uiActions.Count == 0)
+						return;
+					action = uiActions.Dequeue ();
+				}
+				action ();
+			}
+		}
+	}
+}

@@ -1,0 +1,14 @@
+// Stand-in for Mono.Android: android.content.Context.
+using System;
+using Android.Runtime;
+
+namespace Android.Content {
+	[Register ("android/content/Context", DoNotGenerateAcw=true)]
+	public abstract partial class Context : Java.Lang.Object {
+		protected Context () {}
+
+		protected Context (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		public virtual Context ApplicationContext => this;
+	}
+}

@@ -1,0 +1,12 @@
+// Stand-in for Mono.Android: the member table of a bound Java class (Xamarin.Android flavour).
+using System;
+using Java.Interop;
+
+namespace Android.Runtime {
+	public partial class XAPeerMembers : JniPeerMembers {
+		public XAPeerMembers (string jniPeerTypeName, Type managedPeerType, bool isInterface = false)
+			: base (jniPeerTypeName, managedPeerType, isInterface)
+		{
+		}
+	}
+}

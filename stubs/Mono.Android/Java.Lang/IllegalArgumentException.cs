@@ -1,0 +1,16 @@
+// Stand-in for Mono.Android / the JVM: java.lang.IllegalArgumentException.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang {
+	[Register ("java/lang/IllegalArgumentException", DoNotGenerateAcw=true)]
+	public partial class IllegalArgumentException : RuntimeException {
+		public IllegalArgumentException () {}
+
+		public IllegalArgumentException (string message) : base (message) {}
+
+		public IllegalArgumentException (string message, Throwable cause) : base (message, cause) {}
+
+		protected IllegalArgumentException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

@@ -1,0 +1,16 @@
+// Stand-in for Mono.Android / the JVM: java.lang.RuntimeException.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang {
+	[Register ("java/lang/RuntimeException", DoNotGenerateAcw=true)]
+	public partial class RuntimeException : Exception {
+		public RuntimeException () {}
+
+		public RuntimeException (string message) : base (message) {}
+
+		public RuntimeException (string message, Throwable cause) : base (message, cause) {}
+
+		protected RuntimeException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
