@@ -19,7 +19,7 @@ namespace Core
             Dispatcher.MainThread = Thread.CurrentThread;
             var view = new View(this);
             SetContentView(view);
-            Window.Initialize(view);
+            Core.Window.Initialize(view);
             Choreographer.Instance.PostFrameCallback(this);
         }
 
@@ -27,7 +27,7 @@ namespace Core
         {
             Time.BeforeFrame();
             Dispatcher.ExecuteActionsOnCurrentThread();
-            Window.RaiseFrame();
+            Core.Window.RaiseFrame();
             if (!IsFinishing)
                 Choreographer.Instance.PostFrameCallback(this);
         }

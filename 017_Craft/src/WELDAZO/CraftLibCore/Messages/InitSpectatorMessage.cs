@@ -22,7 +22,7 @@ namespace WELDAZO.CraftLibCore.Messages
             var data = new byte[1 + 1 + 8 + 1 + 1 + 1 + 12];
             var offset = 0;
             offset += ByteConverter.ToByteArray(version, data, offset);
-            offset += ByteConverter.ToByteArray((byte)MessageType.InitSpectatorMessage, data, offset);
+            offset += ByteConverter.ToByteArray((byte)MessageType.InitSpectator, data, offset);
             offset += ByteConverter.ToByteArray(DateTime.UtcNow.Ticks, data, offset);
             offset += ByteConverter.ToByteArray(ReconnectTimeoutInSec, data, offset);
             offset += ByteConverter.ToByteArray(RoomSize, data, offset);

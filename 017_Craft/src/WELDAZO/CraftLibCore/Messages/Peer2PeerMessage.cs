@@ -24,7 +24,7 @@ namespace WELDAZO.CraftLibCore.Messages
             var data = new byte[1 + 1 + 8 + 8 + 1 + 1 + 1 + 8 + 4 + RawMessage.Length];
             var offset = 0;
             offset += ByteConverter.ToByteArray(version, data, offset);
-            offset += ByteConverter.ToByteArray((byte)MessageType.Peer2PeerMessage, data, offset);
+            offset += ByteConverter.ToByteArray((byte)MessageType.Peer2Peer, data, offset);
             offset += ByteConverter.ToByteArray(DateTime.UtcNow.Ticks, data, offset);
             offset += ByteConverter.ToByteArray(UserId, data, offset);
             offset += ByteConverter.ToByteArray(Peer2PeerMessageType, data, offset);

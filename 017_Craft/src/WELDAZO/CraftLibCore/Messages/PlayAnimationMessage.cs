@@ -21,7 +21,7 @@ namespace WELDAZO.CraftLibCore.Messages
             var data = new byte[1 + 1 + 8 + 8 + 1 + 1];
             var offset = 0;
             offset += ByteConverter.ToByteArray(version, data, offset);
-            offset += ByteConverter.ToByteArray((byte)MessageType.PlayAnimationMessage, data, offset);
+            offset += ByteConverter.ToByteArray((byte)MessageType.PlayAnimation, data, offset);
             offset += ByteConverter.ToByteArray(DateTime.UtcNow.Ticks, data, offset);
             offset += ByteConverter.ToByteArray(UserId, data, offset);
             offset += ByteConverter.ToByteArray((byte)AnimationType, data, offset);

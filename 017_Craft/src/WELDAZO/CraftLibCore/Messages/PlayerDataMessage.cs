@@ -41,7 +41,7 @@ namespace WELDAZO.CraftLibCore.Messages
         {
             var data = new byte[1 + 1 + 8 + 8 + 8 + 8 + 8 + 4 + 4 + 4 + 4];
             data[0] = version;
-            data[1] = (byte)MessageType.PlayerDataMessage;
+            data[1] = (byte)MessageType.PlayerData;
             Array.Copy(BitConverter.GetBytes(DateTime.UtcNow.Ticks), 0, data, 2, 8);
             Array.Copy(BitConverter.GetBytes(UserId), 0, data, 10, 8);
             Array.Copy(BitConverter.GetBytes((long)0), 0, data, 18, 8);
@@ -60,7 +60,7 @@ namespace WELDAZO.CraftLibCore.Messages
             var data = new byte[size];
             int offset = 0;
             offset += ByteConverter.ToByteArray(version, data, offset);
-            offset += ByteConverter.ToByteArray((byte)MessageType.PlayerDataMessage, data, offset);
+            offset += ByteConverter.ToByteArray((byte)MessageType.PlayerData, data, offset);
             offset += ByteConverter.ToByteArray(DateTime.UtcNow.Ticks, data, offset);
             offset += ByteConverter.ToByteArray(UserId, data, offset);
             offset += ByteConverter.ToByteArray(Filter, data, offset);
@@ -78,7 +78,7 @@ namespace WELDAZO.CraftLibCore.Messages
             var data = new byte[size];
             int offset = 0;
             offset += ByteConverter.ToByteArray(version, data, offset);
-            offset += ByteConverter.ToByteArray((byte)MessageType.PlayerDataMessage, data, offset);
+            offset += ByteConverter.ToByteArray((byte)MessageType.PlayerData, data, offset);
             offset += ByteConverter.ToByteArray(DateTime.UtcNow.Ticks, data, offset);
             offset += ByteConverter.ToByteArray(UserId, data, offset);
             offset += ByteConverter.ToByteArray(Filter, data, offset);

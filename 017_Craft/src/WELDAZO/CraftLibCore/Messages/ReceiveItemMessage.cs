@@ -21,7 +21,7 @@ namespace WELDAZO.CraftLibCore.Messages
             var data = new byte[1 + 1 + 8 + Item.SerializationSize(version) + 8];
             var offset = 0;
             offset += ByteConverter.ToByteArray(version, data, offset);
-            offset += ByteConverter.ToByteArray((byte)MessageType.ReceiveItemMessage, data, offset);
+            offset += ByteConverter.ToByteArray((byte)MessageType.ReceiveItem, data, offset);
             offset += ByteConverter.ToByteArray(DateTime.UtcNow.Ticks, data, offset);
             offset += ByteConverter.ToByteArray(Item.Serialize(version), data, offset);
             offset += ByteConverter.ToByteArray(UserId, data, offset);

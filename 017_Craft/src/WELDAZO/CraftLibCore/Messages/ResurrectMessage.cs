@@ -19,7 +19,7 @@ namespace WELDAZO.CraftLibCore.Messages
             var data = new byte[1 + 1 + 8 + 8];
             var offset = 0;
             offset += ByteConverter.ToByteArray(version, data, offset);
-            offset += ByteConverter.ToByteArray((byte)MessageType.ResurrectMessage, data, offset);
+            offset += ByteConverter.ToByteArray((byte)MessageType.Resurrect, data, offset);
             offset += ByteConverter.ToByteArray(DateTime.UtcNow.Ticks, data, offset);
             offset += ByteConverter.ToByteArray(UserId, data, offset);
             return data;

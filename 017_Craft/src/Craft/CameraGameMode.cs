@@ -1,0 +1,11 @@
+namespace Craft
+{
+	public enum CameraGameMode
+	{
+		FirstPerson,
+		ThirdPerson,
+		ThirdPersonFront,
+		OrbitCamera,
+		FixedCamera
+	}
+}

@@ -1,0 +1,8 @@
+namespace Craft
+{
+	public enum PlayerClass
+	{
+		Male,
+		Female
+	}
+}

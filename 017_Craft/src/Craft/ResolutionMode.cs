@@ -1,0 +1,9 @@
+namespace Craft
+{
+	public enum ResolutionMode
+	{
+		Low,
+		Medium,
+		High
+	}
+}

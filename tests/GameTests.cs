@@ -1,0 +1,33 @@
+using WELDAZO.CraftLibCore.Messages;
+using Xunit;
+
+namespace Tests
+{
+    public class GameTests
+    {
+        [Fact]
+        public void NicknameMessageRoundTripsMultiByteText()
+        {
+            var sent = new UpdateNicknameMessage { UserId = 42, Nickname = "Steve-Стив" };
+            byte[] data = sent.Serialize(1);
+            var got = new UpdateNicknameMessage().Deserialize(data);
+            Assert.Equal(MessageType.UpdateNickname, got.MsgType);
+            Assert.Equal(42, got.UserId);
+            Assert.Equal("Steve-Стив", got.Nickname);
+            Assert.Empty(sent.Serialize(0));
+        }
+
+        [Theory]
+        [InlineData(0)]
+        [InlineData(1)]
+        [InlineData(2)]
+        public void PlayerDataMessageRoundTripsEveryLayout(byte version)
+        {
+            var sent = new PlayerDataMessage { UserId = 7, Filter = 3, PosX = 1.5f, PosY = 64f, PosZ = -2.25f, Yaw = 90f, Dimension = 1 };
+            var got = new PlayerDataMessage().Deserialize(sent.Serialize(version));
+            Assert.Equal(version, got.Version);
+            Assert.Equal(MessageType.PlayerData, got.MsgType);
+            Assert.Equal((7L, 3L, 1.5f, 64f, -2.25f, 90f, (byte)1), (got.UserId, got.Filter, got.PosX, got.PosY, got.PosZ, got.Yaw, got.Dimension));
+        }
+    }
+}

@@ -1,0 +1,108 @@
+using System;
+using System.IO;
+using System.Linq;
+using Android.App;
+using Core;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The host's state is process-wide: these runs must not overlap another test's host run.
+    /// </summary>
+    [CollectionDefinition("AndroidHost", DisableParallelization = true)]
+    public class AndroidHostCollection
+    {
+    }
+
+    [Collection("AndroidHost")]
+    public class StartTests
+    {
+        static int Start(int frames, Action onFrame)
+        {
+            Window.Frame += onFrame;
+            try
+            {
+                return AndroidHost.Run(typeof(XCraft_App.MainActivity).Assembly, new[] { "--frames", frames.ToString() });
+            }
+            finally
+            {
+                Window.Frame -= onFrame;
+            }
+        }
+
+        [Fact]
+        public void LauncherRunsFramesThroughTheEngine()
+        {
+            int firstFrame = Time.FrameIndex;
+            int frameEvents = 0;
+            bool dispatchedRan = false;
+            Dispatcher.Dispatch(() => dispatchedRan = frameEvents == 0);
+
+            Assert.Equal(0, Start(30, () => frameEvents++));
+
+            Assert.IsType<XCraft_App.MainActivity>(EngineActivity.Activity);
+            Assert.Same(EngineActivity.Activity, Window.View.Context);
+            Assert.Equal(30, frameEvents);
+            Assert.Equal(firstFrame + 30, Time.FrameIndex);
+            Assert.True(dispatchedRan);
+            Assert.True(EngineActivity.Activity.IsDestroyed);
+        }
+
+        [Fact]
+        public void WindowCloseEndsTheRun()
+        {
+            int frameEvents = 0;
+
+            Assert.Equal(0, Start(1000, () =>
+            {
+                if (++frameEvents == 3)
+                    Window.Close();
+            }));
+
+            Assert.Equal(3, frameEvents);
+            Assert.True(EngineActivity.Activity.IsFinishing);
+        }
+
+        [Fact]
+        public void StorageMapsDataPathsToFiles()
+        {
+            string directory = "data:/StartTests-" + Guid.NewGuid().ToString("N");
+            Storage.CreateDirectory(directory);
+            string file = Storage.CombinePaths(directory, "note.txt");
+
+            Storage.WriteAllText(file, "saved");
+
+            Assert.Equal("saved", Storage.ReadAllText(file));
+            Assert.Equal(new[] { "note.txt" }, Storage.ListFileNames(directory).ToArray());
+            Assert.True(File.Exists(Storage.GetSystemPath(file)));
+            Storage.DeleteDirectory(directory, true);
+            Assert.False(Storage.DirectoryExists(directory));
+        }
+
+        [Fact]
+        public void ContentManagerReadsShippedFilesByName()
+        {
+            string name = "StartTests/Sample" + Guid.NewGuid().ToString("N");
+            Storage.CreateDirectory("app:/Content/StartTests");
+            Storage.WriteAllText("app:/Content/" + name + ".xml", "<Screen Name=\"Sample\" />");
+            try
+            {
+                Assert.Contains(ContentManager.List(), info => info.Name == name);
+                Assert.Equal("Sample", ContentManager.Get<System.Xml.Linq.XElement>(name).Attribute("Name").Value);
+                Assert.Throws<InvalidOperationException>(() => ContentManager.Get<System.Xml.Linq.XElement>(name + "Missing"));
+            }
+            finally
+            {
+                Storage.DeleteDirectory("app:/Content/StartTests", true);
+            }
+        }
+
+        [Fact]
+        public void StorageRejectsPathWithoutKnownPrefix()
+        {
+            Assert.Throws<InvalidOperationException>(() => Storage.FileExists("cache:/note.txt"));
+            Assert.Throws<InvalidOperationException>(() => Storage.OpenFile("note.txt", OpenFileMode.Read));
+        }
+    }
+}
