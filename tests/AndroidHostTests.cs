@@ -35,6 +35,7 @@ namespace Tests {
 		}
 	}
 
+	[Xunit.Collection ("AndroidHost")]
 	public class AndroidHostTests {
 		static List<string> Run (int finishAtFrame, bool repost, params string [] args)
 		{

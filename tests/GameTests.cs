@@ -1,4 +1,8 @@
+using Craft;
+using WELDAZO.CraftLib;
 using WELDAZO.CraftLibCore.Messages;
+using WELDAZO.TCraft.InteractableItems;
+using XCraft.Craft.Items.Types;
 using Xunit;
 
 namespace Tests
@@ -28,6 +32,30 @@ namespace Tests
             Assert.Equal(version, got.Version);
             Assert.Equal(MessageType.PlayerData, got.MsgType);
             Assert.Equal((7L, 3L, 1.5f, 64f, -2.25f, 90f, (byte)1), (got.UserId, got.Filter, got.PosX, got.PosY, got.PosZ, got.Yaw, got.Dimension));
+        }
+    
+        [Fact]
+        public void BlocksManagerRegistersEachItemAtItsIdInitialized()
+        {
+            foreach (var load in BlocksManager.Initialize())
+                load();
+            var armor = BlocksManager.Blocks[(int)ItemId.ElephantArmorIron];
+            Assert.Equal(ItemId.ElephantArmorIron, armor.ItemId);
+            Assert.Equal(143, armor.GetFaceTextureSlot(0, 0));
+            Assert.Equal(AtlasNumber.Third, ((ItemBaseDisplay)armor).AtlasNumber);
+            Assert.False(armor.IsPlaceable);
+            Assert.Equal(4, BlocksManager.Blocks[(int)ItemId.Seeds].GetHiddenSlotContent(null));
+            Assert.Equal(-1, BlocksManager.Blocks[(int)ItemId.Apple].GetHiddenSlotContent(null));
+        }
+
+        [Fact]
+        public void PistonBreaksRailsOnlyWhenPushedVertically()
+        {
+            Assert.True(PistonBlocksInteractions.IsDestroyable(ItemId.Rail, Direction.Up));
+            Assert.False(PistonBlocksInteractions.IsDestroyable(ItemId.Rail, Direction.East));
+            Assert.True(PistonBlocksInteractions.IsDropping(ItemId.Rail));
+            Assert.False(PistonBlocksInteractions.IsPushable(ItemId.Obsidian));
+            Assert.True(PistonBlocksInteractions.IsSticky(ItemId.Slime));
         }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using Android.App;
 using Core;
 using Xunit;
@@ -62,6 +64,19 @@ namespace Tests
 
             Assert.Equal(3, frameEvents);
             Assert.True(EngineActivity.Activity.IsFinishing);
+        }
+
+        [Fact]
+        public void DispatchWaitingFromAnotherThreadRunsOnTheFrameLoop()
+        {
+            Thread mainThread = Thread.CurrentThread;
+            Thread ranOn = null;
+            Task waiting = null;
+
+            Start(30, () => waiting ??= Task.Run(() => Dispatcher.Dispatch(() => ranOn = Thread.CurrentThread, true)));
+
+            Assert.True(waiting.Wait(1000));
+            Assert.Same(mainThread, ranOn);
         }
 
         [Fact]

@@ -12,5 +12,10 @@ namespace Core
         public static bool CreatureSpawnEnable = true;
 
         public static bool EvolutionEnable = true;
+
+        /// <summary>
+        /// Base address of the game's REST backend (RestApiClient).
+        /// </summary>
+        public static string ServerUrl = "http://127.0.0.1:5080/";
     }
 }

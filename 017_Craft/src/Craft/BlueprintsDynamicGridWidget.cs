@@ -8,6 +8,7 @@ using XCraft.Craft.Widgets.DynamicGrid;
 using XCraft.Craft.Widgets.DynamicGrid.Data;
 using XCraft.Craft.Widgets.DynamicGrid.Models;
 using XCraft.Craft.Widgets.GridPlate;
+using XCraft.Craft.Controllers;
 
 namespace Craft
 {

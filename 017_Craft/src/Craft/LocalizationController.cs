@@ -1,7 +1,6 @@
 using Craft.Quests;
 using Core;
 using Java.Util;
-using Serilog.Events;
 using System;
 using System.Collections.Generic;
 using System.Linq;

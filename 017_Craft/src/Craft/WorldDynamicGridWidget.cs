@@ -11,6 +11,7 @@ using XCraft.Craft.Widgets.DynamicGrid.Models;
 using XCraft.Craft.Widgets.GridPlate;
 using CraftLib = WELDAZO.CraftLib;
 using TCraft = WELDAZO.TCraft;
+using XCraft.Craft.Controllers;
 
 namespace Craft
 {

@@ -10,6 +10,7 @@ using XCraft.Craft.Widgets;
 using XCraft.Craft.Widgets.Buttons;
 using XCraft.Craft.Widgets.DynamicTabGroup;
 using XCraft.Craft.Widgets.ScreenAndGameWindow.EntranceParameter.WorldsGridScreen;
+using XCraft.Craft.Controllers;
 
 namespace Craft
 {

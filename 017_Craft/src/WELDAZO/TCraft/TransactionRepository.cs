@@ -6,6 +6,7 @@ namespace WELDAZO.TCraft
     using TM.BalancerApi.Domain.Models.EditModels;
     using TM.BalancerApi.Domain.Models.ViewModels;
     using WELDAZO.Helpers;
+    using XCraft.Craft.Controllers;
     using Newtonsoft.Json;
 
     public class TransactionRepository

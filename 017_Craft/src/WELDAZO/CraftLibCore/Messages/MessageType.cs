@@ -50,6 +50,7 @@ namespace WELDAZO.CraftLibCore.Messages
         InitSkyWars = 103,
 		
         ServerHealthCheck = 250,
+        ServerRestart = 251,
         Default = 255,
     }
 }

@@ -1,4 +1,3 @@
-using WELDAZO.CraftLib.Common;
 
 namespace WELDAZO.TCraft.Serialization
 {

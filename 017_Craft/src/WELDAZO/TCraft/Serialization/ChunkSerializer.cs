@@ -23,20 +23,15 @@ namespace WELDAZO.TCraft.Serialization
         private static readonly object _lock = new object();
 
 
-        [DllImport("NativePlugin", CallingConvention = CallingConvention.Cdecl)]
-        private static extern unsafe int OpenStore(ref StoreXCfg x_cfg, byte* f_name);
+        private static unsafe int OpenStore(ref StoreXCfg x_cfg, byte* f_name) => NativePlugin.OpenStore(ref x_cfg.store_ptr, ref x_cfg.store_size, f_name);
 
-        [DllImport("NativePlugin", CallingConvention = CallingConvention.Cdecl)]
-        private static extern unsafe int CloseStore(ref StoreXCfg x_cfg, byte* f_name);
+        private static unsafe int CloseStore(ref StoreXCfg x_cfg, byte* f_name) => NativePlugin.CloseStore(ref x_cfg.store_ptr, ref x_cfg.store_size, f_name);
 
-        [DllImport("NativePlugin", CallingConvention = CallingConvention.Cdecl)]
-        private static extern unsafe void CodeBlockDataX(ref StoreXCfg x_cfg, int* b_data, long bd_type);
+        private static unsafe void CodeBlockDataX(ref StoreXCfg x_cfg, int* b_data, long bd_type) => NativePlugin.CodeBlockDataX(ref x_cfg.store_ptr, ref x_cfg.store_size, b_data, bd_type);
 
-        [DllImport("NativePlugin", CallingConvention = CallingConvention.Cdecl)]
-        private static extern unsafe void CodeBlob(ref StoreXCfg x_cfg, void* blob_ptr, int blob_size, int blob_type);
+        private static unsafe void CodeBlob(ref StoreXCfg x_cfg, void* blob_ptr, int blob_size, int blob_type) => NativePlugin.CodeBlob(ref x_cfg.store_ptr, ref x_cfg.store_size, blob_ptr, blob_size, blob_type);
 
-        [DllImport("NativePlugin", CallingConvention = CallingConvention.Cdecl)]
-        private static extern unsafe int DecodeData(ref StoreXCfg x_cfg, void* dst_ptr, int dst_size, int d_type);
+        private static unsafe int DecodeData(ref StoreXCfg x_cfg, void* dst_ptr, int dst_size, int d_type) => NativePlugin.DecodeData(ref x_cfg.store_ptr, ref x_cfg.store_size, dst_ptr, dst_size, d_type);
 
 
         /// <summary>
@@ -85,6 +80,35 @@ namespace WELDAZO.TCraft.Serialization
                             }
                         }
                     }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Reads a chunk written by SerializeX: the cells, then the 8-byte header blob from the store
+        /// LoadChunkDataX left loaded. Returns false when the file could not be opened.
+        /// </summary>
+        public static unsafe bool DeserializeX(Craft.TerrainChunk chunk)
+        {
+            lock (_lock)
+            {
+                fixed (byte* storeBuffer = _packBuf)
+                {
+                    var xcfg = new StoreXCfg { store_ptr = storeBuffer, store_size = 0 };
+                    if (!LoadChunkDataX(ref xcfg, chunk))
+                    {
+                        return false;
+                    }
+
+                    var header = stackalloc byte[8];
+                    if (OpenStore(ref xcfg, null) >= 0 && DecodeData(ref xcfg, header, 8, 101) == 8)
+                    {
+                        chunk.BiomeInitedCounter = ItemSerializer.DeserializeInt(header);
+                        chunk._hasVillage = ItemSerializer.DeserializeInt(header + 4);
+                    }
+
+                    CloseStore(ref xcfg, null);
+                    return true;
                 }
             }
         }

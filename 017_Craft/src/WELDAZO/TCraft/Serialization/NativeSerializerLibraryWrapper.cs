@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 
-using WELDAZO.CraftLib.Common;
 
 namespace WELDAZO.TCraft.Serialization
 {

@@ -9,6 +9,7 @@ using Core;
 using Craft;
 using TM.BalancerApi.Domain.Models.EditModels;
 using XCraft.Craft.Analytics;
+using XCraft.Craft.Controllers;
 using XCraft.Craft.Controllers.Coins;
 
 namespace XCraft.Craft.Helpers

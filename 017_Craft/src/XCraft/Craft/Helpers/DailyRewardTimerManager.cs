@@ -3,7 +3,6 @@ using Core;
 using Craft;
 using TM.BalancerApi.Domain.Models.ViewModels;
 using XCraft.Craft.Controllers.Coins;
-using XCraft.Craft.Controllers.Skins;
 
 namespace XCraft.Craft.Helpers
 {

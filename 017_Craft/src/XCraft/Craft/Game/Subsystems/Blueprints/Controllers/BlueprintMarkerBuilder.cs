@@ -12,6 +12,7 @@ using XCraft.Craft.Analytics.FirebaseAnalytics;
 using XCraft.Craft.Analytics.FirebaseAnalytics.Events;
 using XCraft.Craft.Analytics.FirebaseAnalytics.Events.Enums;
 using XCraft.Craft.Controllers.Coins;
+using XCraft.Craft.Controllers;
 
 namespace XCraft.Craft.Game.Subsystems.Blueprints.Controllers
 {

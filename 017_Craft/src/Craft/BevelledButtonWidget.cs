@@ -1,0 +1,75 @@
+using Core;
+using Core.Media;
+
+namespace Craft
+{
+    /// <summary>
+    /// A button drawn as a bevelled rectangle with a centred label; it darkens while pressed or
+    /// checked.
+    /// </summary>
+    public class BevelledButtonWidget : ButtonWidget
+    {
+        private readonly BevelledRectangleWidget _rectangle;
+
+        private readonly LabelWidget _label;
+
+        private readonly ClickableWidget _clickable;
+
+        public BevelledButtonWidget()
+        {
+            _rectangle = new BevelledRectangleWidget();
+            _label = new LabelWidget { HorizontalAlignment = WidgetAlignment.Center, VerticalAlignment = WidgetAlignment.Center };
+            _clickable = new ClickableWidget();
+            Children.Add(_rectangle);
+            Children.Add(_label);
+            Children.Add(_clickable);
+        }
+
+        public Color CenterColor { get; set; } = Color.Gray;
+
+        public object Data { get; set; }
+
+        public override bool IsClicked => _clickable.IsClicked;
+
+        public override bool IsChecked
+        {
+            get => _clickable.IsChecked;
+            set => _clickable.IsChecked = value;
+        }
+
+        public override bool IsAutoCheckingEnabled
+        {
+            get => _clickable.IsAutoCheckingEnabled;
+            set => _clickable.IsAutoCheckingEnabled = value;
+        }
+
+        public override string Text
+        {
+            get => _label.Text;
+            set => _label.Text = value;
+        }
+
+        public override BitmapFont Font
+        {
+            get => _label.Font;
+            set => _label.Font = value;
+        }
+
+        public override Color Color
+        {
+            get => _label.Color;
+            set => _label.Color = value;
+        }
+
+        public override void Click()
+        {
+            _clickable.Click();
+        }
+
+        public override void MeasureOverride(Vector2 parentAvailableSize)
+        {
+            _rectangle.CenterColor = _clickable.IsPressed || IsChecked ? Color.MultiplyColorOnly(CenterColor, 0.6f) : CenterColor;
+            base.MeasureOverride(parentAvailableSize);
+        }
+    }
+}

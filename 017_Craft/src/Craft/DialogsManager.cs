@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Craft
+{
+    /// <summary>
+    /// The dialogs shown, in showing order. A dialog lies over its parent (the current screen when
+    /// none is given) as its last child.
+    /// </summary>
+    public static class DialogsManager
+    {
+        private static readonly List<Dialog> _dialogs = new List<Dialog>();
+
+        public static IReadOnlyList<Dialog> Dialogs => _dialogs;
+
+        public static void ShowDialog(ContainerWidget parentWidget, Dialog dialog)
+        {
+            if (_dialogs.Contains(dialog))
+                return;
+            (parentWidget ?? ScreensManager.CurrentScreen).Children.Add(dialog);
+            _dialogs.Add(dialog);
+        }
+
+        public static void HideDialog(Dialog dialog)
+        {
+            if (!_dialogs.Remove(dialog))
+                return;
+            dialog.ParentWidget?.Children.Remove(dialog);
+        }
+
+        public static void HideAllDialogs()
+        {
+            foreach (Dialog dialog in _dialogs.ToArray())
+                HideDialog(dialog);
+        }
+
+        public static bool HasDialogs(Widget parentWidget, Type dialogType)
+        {
+            return _dialogs.Any(d => d.ParentWidget == parentWidget && dialogType.IsInstanceOfType(d));
+        }
+    }
+}

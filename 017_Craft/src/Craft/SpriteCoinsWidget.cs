@@ -1,0 +1,9 @@
+namespace Craft
+{
+    /// <summary>
+    /// The layer over a screen where coin sprites fly; screens add it with AddSpriteCoinsWidget.
+    /// </summary>
+    public class SpriteCoinsWidget : CanvasWidget
+    {
+    }
+}

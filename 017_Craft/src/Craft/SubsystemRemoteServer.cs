@@ -1,0 +1,64 @@
+using System;
+using System.Security.Cryptography;
+using Core;
+using TM.BalancerApi.Domain.Models.EditModels;
+using TM.BalancerApi.Domain.Models.ViewModels;
+using XCraft.Craft.Controllers;
+
+namespace Craft
+{
+    /// <summary>
+    /// The game's link to its backend: signs the player in with the stored key pair (registering a
+    /// new pair on first start) and keeps the server's feature config.
+    /// </summary>
+    public class SubsystemRemoteServer : CoreEntity.Subsystem
+    {
+        public static ServerAppConfig ServerAppConfig { get; private set; } = new ServerAppConfig();
+
+        public static bool Authorized { get; private set; }
+
+        /// <summary>
+        /// Raised on the main thread when a config arrives.
+        /// </summary>
+        public static event Action<ServerAppConfig> OnSuccesGetConfig;
+
+        public static void Initialize()
+        {
+            if (SettingsManager.PlayerRegistered)
+            {
+                RestApiClient.Instance.Login(new LoginEditModel
+                {
+                    Login = SettingsManager.PlayerPublicKey,
+                    Password = SettingsManager.PlayerPrivateKey,
+                    UserName = SettingsManager.NickName
+                }, (statusCode, response) => Authorized = true, statusCode => { });
+            }
+            else
+            {
+                var editModel = new LoginEditModel
+                {
+                    Login = Guid.NewGuid().ToString("N"),
+                    Password = Convert.ToBase64String(RandomNumberGenerator.GetBytes(32)),
+                    UserName = SettingsManager.NickName
+                };
+                RestApiClient.Instance.Register(editModel, (statusCode, response) =>
+                {
+                    SettingsManager.PlayerPublicKey = editModel.Login;
+                    SettingsManager.PlayerPrivateKey = editModel.Password;
+                    SettingsManager.PlayerRegistered = true;
+                    Authorized = true;
+                }, statusCode => { });
+            }
+            GetRemoteConfig();
+        }
+
+        public static void GetRemoteConfig()
+        {
+            RestApiClient.Instance.RequestConfig((statusCode, config) =>
+            {
+                ServerAppConfig = config;
+                Dispatcher.Dispatch(() => OnSuccesGetConfig?.Invoke(config));
+            }, statusCode => { });
+        }
+    }
+}

@@ -1,0 +1,222 @@
+using System;
+using Core;
+using CoreEntity;
+using TemplatesDatabase;
+using WELDAZO.CraftLib;
+using WELDAZO.CraftLib.Network;
+
+namespace Craft
+{
+	/// <summary>
+	/// The world's cells: loads chunks from their files or generates them, keeps their sky light,
+	/// and changes cells for the game.
+	/// </summary>
+	public class SubsystemTerrain : Subsystem
+	{
+		public static bool IsLoggerEnable;
+
+		public static bool IsDisableDrawing;
+
+		public Terrain Terrain { get; private set; } = new Terrain();
+
+		public TerrainContentsGenerator TerrainContentsGenerator { get; set; }
+
+		public TerrainSerializer TerrainSerializer { get; set; }
+
+		public DimensionType DimensionType { get; set; } = DimensionType.Upper;
+
+		public int ModificationCounter { get; private set; }
+
+		/// <summary>
+		/// Allocates the chunk at chunk coordinates (x, z): its saved cells when it has a file,
+		/// else generated contents, then sky light.
+		/// </summary>
+		public TerrainChunk LoadChunk(int chunkX, int chunkZ)
+		{
+			TerrainChunk chunk = Terrain.GetChunkAtCoords(chunkX, chunkZ);
+			if (chunk != null)
+			{
+				return chunk;
+			}
+			chunk = new TerrainChunk(chunkX, chunkZ, this, DimensionType);
+			chunk.State = TerrainChunkState.InvalidContents;
+			TerrainContentsGenerator?.GenerateShafts(chunk);
+			if (TerrainSerializer == null || !TerrainSerializer.LoadChunkBlocks(chunk))
+			{
+				TerrainContentsGenerator?.GenerateChunkContents(chunk);
+			}
+			chunk.State = TerrainChunkState.InvalidLight;
+			UpdateLight(chunk);
+			return Terrain.AllocateChunk(chunkX, chunkZ, chunk);
+		}
+
+		public void SaveChunks()
+		{
+			foreach (TerrainChunk chunk in Terrain.AllocatedChunks)
+			{
+				TerrainSerializer.SaveChunkBlocks(chunk);
+			}
+		}
+
+		public override void Save(ValuesDictionary valuesDictionary)
+		{
+			SaveChunks();
+		}
+
+		/// <summary>
+		/// Recomputes the top heights and the sky light of every column: full light down to the topmost
+		/// cell, dark below it.
+		/// </summary>
+		public void UpdateLight(TerrainChunk chunk)
+		{
+			for (int x = 0; x < TerrainChunk.Size; x++)
+			{
+				for (int z = 0; z < TerrainChunk.Size; z++)
+				{
+					UpdateColumnLight(chunk, x, z);
+				}
+			}
+			chunk.State = TerrainChunkState.InvalidVertices;
+		}
+
+		private static void UpdateColumnLight(TerrainChunk chunk, int x, int z)
+		{
+			int topHeight = chunk.CalculateTopmostCellHeight(x, z);
+			chunk.SetShaftValueFast(x, z, Terrain.ReplaceTopHeight(chunk.GetShaftValueFast(x, z), topHeight));
+			int index = TerrainChunk.CalculateCellIndex(x, 0, z);
+			for (int y = 0; y < TerrainChunk.Height; y++, index++)
+			{
+				chunk.Cells[index] = Terrain.ReplaceLight(chunk.Cells[index], y > topHeight ? 15 : 0);
+			}
+		}
+
+		public void ChangeCell(int x, int y, int z, int value, bool updateModificationCounter = true, Component changer = null, bool notifyBehaviors = true, bool dontChangeSoundMaterial = false, bool ignoreAllTerrainOperationModes = false)
+		{
+			if (!Terrain.IsCellValid(x, y, z))
+			{
+				return;
+			}
+			TerrainChunk chunk = Terrain.GetChunkAtCell(x, z);
+			if (chunk == null)
+			{
+				return;
+			}
+			int oldValue = chunk.GetCellValueFast(x & 15, y, z & 15);
+			value = Terrain.ReplaceLight(value, Terrain.ExtractLight(oldValue));
+			if (value == oldValue)
+			{
+				return;
+			}
+			chunk.SetCellValueFast(x & 15, y, z & 15, value);
+			UpdateColumnLight(chunk, x & 15, z & 15);
+			if (chunk.State > TerrainChunkState.InvalidVertices)
+			{
+				chunk.State = TerrainChunkState.InvalidVertices;
+			}
+			if (updateModificationCounter)
+			{
+				ModificationCounter++;
+			}
+		}
+
+		public void ChangeCell(Vector3i p, int value, bool updateModificationCounter = true, Component changer = null, bool notifyBehaviors = true, bool dontChangeSoundMaterial = false, bool ignoreAllTerrainOperationModes = false)
+		{
+			ChangeCell(p.X, p.Y, p.Z, value, updateModificationCounter, changer, notifyBehaviors, dontChangeSoundMaterial, ignoreAllTerrainOperationModes);
+		}
+
+		public void DestroyCell(int x, int y, int z, int newValue = 0, bool noDrop = false, bool noParticleSystem = false, Component destroyer = null, bool updateModificationCounter = true, bool dontChangeSoundMaterial = false, bool ignoreAllTerrainOperationModes = false)
+		{
+			ChangeCell(x, y, z, newValue, updateModificationCounter, destroyer, true, dontChangeSoundMaterial, ignoreAllTerrainOperationModes);
+		}
+
+		public void DestroyCell(Vector3i p, int newValue = 0, bool noDrop = false, bool noParticleSystem = false)
+		{
+			DestroyCell(p.X, p.Y, p.Z, newValue, noDrop, noParticleSystem);
+		}
+
+		/// <summary>
+		/// The values of the four horizontal neighbours, in the order of Vector3i.Directions4.
+		/// </summary>
+		public int[] GetValuesNeighborsFour(Vector3i p)
+		{
+			var values = new int[Vector3i.Directions4.Length];
+			for (int i = 0; i < values.Length; i++)
+			{
+				values[i] = Terrain.GetCellValue(p + Vector3i.Directions4[i]);
+			}
+			return values;
+		}
+
+		/// <summary>
+		/// Walks the cells the segment start-end passes through, in order, and returns the first one
+		/// that action accepts (action gets the cell value, the distance from start and the cell).
+		/// Air is skipped when skipAirBlocks is set, not-built blueprint cells when checkBlueprint is
+		/// set. Cells count as whole cubes; the faces are the ones the segment enters by.
+		/// </summary>
+		public TerrainRaycastResult? Raycast(Vector3 start, Vector3 end, bool useInteractionBoxes, bool skipAirBlocks, Func<int, float, Vector3i?, bool> action, bool checkBlueprint = false)
+		{
+			Vector3 delta = end - start;
+			float length = delta.Length();
+			Vector3 direction = length > 0f ? delta / length : Vector3.Zero;
+			int x = Terrain.ToCell(start.X);
+			int y = Terrain.ToCell(start.Y);
+			int z = Terrain.ToCell(start.Z);
+			int stepX = Math.Sign(direction.X), stepY = Math.Sign(direction.Y), stepZ = Math.Sign(direction.Z);
+			float tDeltaX = stepX != 0 ? 1f / Math.Abs(direction.X) : float.PositiveInfinity;
+			float tDeltaY = stepY != 0 ? 1f / Math.Abs(direction.Y) : float.PositiveInfinity;
+			float tDeltaZ = stepZ != 0 ? 1f / Math.Abs(direction.Z) : float.PositiveInfinity;
+			float tMaxX = stepX != 0 ? ((stepX > 0 ? x + 1 - start.X : start.X - x) * tDeltaX) : float.PositiveInfinity;
+			float tMaxY = stepY != 0 ? ((stepY > 0 ? y + 1 - start.Y : start.Y - y) * tDeltaY) : float.PositiveInfinity;
+			float tMaxZ = stepZ != 0 ? ((stepZ > 0 ? z + 1 - start.Z : start.Z - z) * tDeltaZ) : float.PositiveInfinity;
+			int face = 4;
+			float t = 0f;
+			while (true)
+			{
+				int value = Terrain.GetCellValue(x, y, z);
+				if ((!skipAirBlocks || Terrain.ExtractContents(value) != 0)
+					&& (!checkBlueprint || Terrain.ExtractBlueprint(value) != (int)WELDAZO.TCraft.BlueprintState.NotBuilt)
+					&& action(value, t, new Vector3i(x, y, z)))
+				{
+					return new TerrainRaycastResult
+					{
+						CellFace = new CellFace(x, y, z, face),
+						Value = value,
+						Distance = t,
+						RaycastStart = start,
+						RaycastEnd = end
+					};
+				}
+				if (tMaxX <= tMaxY && tMaxX <= tMaxZ)
+				{
+					t = tMaxX;
+					x += stepX;
+					tMaxX += tDeltaX;
+					face = stepX > 0 ? 3 : 1;
+				}
+				else if (tMaxY <= tMaxZ)
+				{
+					t = tMaxY;
+					y += stepY;
+					tMaxY += tDeltaY;
+					face = stepY > 0 ? 5 : 4;
+				}
+				else
+				{
+					t = tMaxZ;
+					z += stepZ;
+					tMaxZ += tDeltaZ;
+					face = stepZ > 0 ? 2 : 0;
+				}
+				if (t > length)
+				{
+					return null;
+				}
+			}
+		}
+
+		public override void Dispose()
+		{
+			Terrain.Dispose();
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace TM.BalancerApi.Domain.Models.ViewModels
+{
+    public class SkinsViewModel
+    {
+        public List<ShopSkin> Skins { get; set; }
+    }
+}

@@ -1,0 +1,73 @@
+using System.Runtime.InteropServices;
+using Craft;
+using WELDAZO.CraftLib;
+
+namespace WELDAZO.TCraft.Blocks
+{
+    /// <summary>
+    /// One cell of a TCraft chunk or blueprint, 8 bytes: item id, decor, the face and overlay
+    /// directions (four bits each), height and width in sixteenths (four bits each, 15 is full),
+    /// and three bytes of block state.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct BlockData
+    {
+        public ItemId ItemId;
+        public byte DecorId;
+        private byte _directions;
+        private byte _size;
+        public byte StateData;
+        public byte AdditionalData;
+        public byte ExtraData;
+
+        public BlockData(ItemId itemId, byte decorId = 0, int height = 15, int width = 15)
+            : this(itemId, decorId, Direction.North, height, width, Direction.North, 0)
+        {
+        }
+
+        public BlockData(ItemId itemId, byte decorId, Direction faceDirection, int height, int width, Direction overlayDirection, byte additionalData)
+        {
+            ItemId = itemId;
+            DecorId = decorId;
+            _directions = 0;
+            _size = 0;
+            StateData = 0;
+            AdditionalData = additionalData;
+            ExtraData = 0;
+            FaceDirection = faceDirection;
+            OverlayDirection = overlayDirection;
+            CodeHeight(height);
+            CodeWidth(width);
+        }
+
+        public Direction FaceDirection
+        {
+            get => (Direction)(_directions & 15);
+            set => _directions = (byte)((_directions & 0xF0) | ((byte)value & 15));
+        }
+
+        public Direction OverlayDirection
+        {
+            get => (Direction)(_directions >> 4);
+            set => _directions = (byte)((_directions & 15) | (((byte)value & 15) << 4));
+        }
+
+        public Block Block => BlocksManager.Blocks[(int)ItemId];
+
+        public void CodeHeight(int height)
+        {
+            _size = (byte)((_size & 0xF0) | (height & 15));
+        }
+
+        public void CodeWidth(int width)
+        {
+            _size = (byte)((_size & 15) | ((width & 15) << 4));
+        }
+
+        public int GetHeight() => _size & 15;
+
+        public int GetWidth() => _size >> 4;
+
+        public int DecodeWidth() => GetWidth();
+    }
+}

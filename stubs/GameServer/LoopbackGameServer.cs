@@ -1,0 +1,233 @@
+// Stand-in for the game's REST backend: answers RestApiClient's calls on 127.0.0.1 from what it was sent.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace GameServer
+{
+    public class ReceivedRequest
+    {
+        public string Method;
+        public string Path;
+        public string Body;
+        public string Authorization;
+    }
+
+    /// <summary>
+    /// Players register and log in with a key pair and get a token; coins, skins and purchases are
+    /// kept per player in memory. Shared lists hold what was uploaded. Error codes: 1 NotEnoughCoins,
+    /// 2 AlreadyBought.
+    /// </summary>
+    public class LoopbackGameServer : IDisposable
+    {
+        private class Player
+        {
+            public string Login, Password, UserName, Token, ProviderKey;
+            public int Coins;
+            public readonly HashSet<string> Transactions = new HashSet<string>();
+            public readonly HashSet<string> PurchaseTokens = new HashSet<string>();
+            public readonly List<JObject> Skins = new List<JObject>();
+        }
+
+        private const int InstantBuildPrice = 50;
+        private readonly HttpListener _listener = new HttpListener();
+        private readonly List<Player> _players = new List<Player>();
+        private readonly List<JObject> _furniture = new List<JObject>();
+        private readonly Dictionary<string, JObject> _pendingFurniture = new Dictionary<string, JObject>();
+
+        public string Url { get; }
+
+        /// <summary>The answer to api/config.</summary>
+        public JObject Config = new JObject();
+
+        /// <summary>News items ({ "Id": n, "Text": ... }); api/news/{id} answers the newest one above id.</summary>
+        public readonly List<JObject> News = new List<JObject>();
+
+        public readonly List<ReceivedRequest> Received = new List<ReceivedRequest>();
+
+        public LoopbackGameServer()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            Url = $"http://127.0.0.1:{port}/";
+            _listener.Prefixes.Add(Url);
+            _listener.Start();
+            _listener.BeginGetContext(OnContext, null);
+        }
+
+        private void OnContext(IAsyncResult result)
+        {
+            HttpListenerContext context;
+            try
+            {
+                context = _listener.EndGetContext(result);
+                _listener.BeginGetContext(OnContext, null);
+            }
+            catch (Exception)
+            {
+                return;
+            }
+            string body;
+            using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                body = reader.ReadToEnd();
+            var request = new ReceivedRequest
+            {
+                Method = context.Request.HttpMethod,
+                Path = context.Request.Url.AbsolutePath.TrimStart('/'),
+                Body = body,
+                Authorization = context.Request.Headers["Authorization"]
+            };
+            int status;
+            JToken answer;
+            lock (Received)
+            {
+                Received.Add(request);
+                try
+                {
+                    (status, answer) = Answer(request, string.IsNullOrEmpty(body) ? new JObject() : JObject.Parse(body));
+                }
+                catch (JsonException)
+                {
+                    (status, answer) = (400, null);
+                }
+            }
+            context.Response.StatusCode = status;
+            var bytes = Encoding.UTF8.GetBytes(answer?.ToString(Formatting.None) ?? string.Empty);
+            context.Response.ContentType = "application/json";
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            context.Response.Close();
+        }
+
+        private static (int, JToken) Error(int errorCode) =>
+            (400, new JObject { ["Errors"] = new JArray(new JObject { ["ErrorCode"] = errorCode }) });
+
+        private static JObject CoinsOf(Player player) => new JObject { ["Coins"] = player.Coins };
+
+        private static JObject LoginOf(Player player) =>
+            new JObject { ["UserName"] = player.UserName, ["Token"] = player.Token, ["Coins"] = CoinsOf(player) };
+
+        private static JObject Page(IEnumerable<JObject> items, JObject page)
+        {
+            var search = (string)page["SearchString"];
+            var found = items.Where(i => string.IsNullOrEmpty(search) || ((string)i["Name"] ?? "").IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0);
+            var start = Math.Max(1, (int?)page["PageStartIndex"] ?? 1);
+            var end = (int?)page["PageEndIndex"] ?? int.MaxValue;
+            return new JObject { ["Infos"] = new JArray(found.Take(end).Skip(start - 1)) };
+        }
+
+        private (int, JToken) Answer(ReceivedRequest request, JObject body)
+        {
+            var route = request.Method + " " + request.Path;
+            // Calls anyone may make.
+            switch (route)
+            {
+                case "POST api/account/register":
+                    if (_players.Any(p => p.Login == (string)body["Login"]))
+                        return (409, null);
+                    var created = new Player { Login = (string)body["Login"], Password = (string)body["Password"], UserName = (string)body["UserName"], Token = Guid.NewGuid().ToString("N") };
+                    _players.Add(created);
+                    return (200, LoginOf(created));
+                case "POST api/account/login":
+                case "POST api/account/authorization":
+                    var known = _players.FirstOrDefault(p => p.Login == (string)body["Login"] && p.Password == (string)body["Password"]);
+                    if (known == null)
+                        return (401, null);
+                    known.ProviderKey = (string)body["ProviderKey"] ?? known.ProviderKey;
+                    return (200, LoginOf(known));
+                case "GET api/config":
+                    return (200, Config);
+                case "POST api/shared/worlds":
+                case "POST api/shared/blueprints":
+                    return (200, Page(Enumerable.Empty<JObject>(), body));
+                case "POST api/shared/furniture":
+                    return (200, Page(_furniture, body));
+                case "GET api/multiplayer/online":
+                    return (200, new JObject { ["Onlines"] = new JArray() });
+            }
+            if (request.Path.StartsWith("api/shared/categories/"))
+                return (200, new JObject { ["Categories"] = new JArray() });
+            var news = Regex.Match(request.Path, "^api/news/(-?[0-9]+)$");
+            if (news.Success)
+            {
+                var newest = News.Where(n => (int)n["Id"] > int.Parse(news.Groups[1].Value)).OrderBy(n => (int)n["Id"]).LastOrDefault();
+                return newest == null ? (404, null) : (200, newest);
+            }
+
+            // Calls of a logged-in player.
+            var player = _players.FirstOrDefault(p => request.Authorization == "Bearer " + p.Token);
+            if (player == null)
+                return (401, null);
+            switch (route)
+            {
+                case "PUT api/account/name":
+                    player.UserName = (string)body["UserName"];
+                    return (200, null);
+                case "GET api/coins":
+                    return (200, CoinsOf(player));
+                case "POST api/coins":
+                    // A transaction id counts once.
+                    if (player.Transactions.Add((string)body["TransactionId"]))
+                        player.Coins += (int)body["Coins"];
+                    return (200, CoinsOf(player));
+                case "GET api/coins/daily-reward":
+                    return (200, new JObject { ["TimeLeft"] = TimeSpan.Zero.ToString(), ["CanClaim"] = true });
+                case "POST api/purchases/validate":
+                    // The coins bought are the number in the product id, e.g. coins_500.
+                    var amount = Regex.Match((string)body["SKU"] ?? "", "[0-9]+$");
+                    if (!amount.Success || string.IsNullOrEmpty((string)body["Token"]))
+                        return (400, null);
+                    if (!player.PurchaseTokens.Add((string)body["Token"]))
+                        return Error(2);
+                    player.Coins += int.Parse(amount.Value);
+                    return (200, CoinsOf(player));
+                case "GET api/skins":
+                    return (200, new JObject { ["Skins"] = new JArray(player.Skins) });
+                case "POST api/skins/buy":
+                    var skin = (JObject)body["Item"];
+                    if (player.Skins.Any(s => (int)s["SkinIndex"] == (int)skin["SkinIndex"] && (int)s["Gender"] == (int)skin["Gender"]))
+                        return Error(2);
+                    if (player.Coins < (int)skin["Price"])
+                        return Error(1);
+                    player.Coins -= (int)skin["Price"];
+                    skin["IsPurchased"] = true;
+                    player.Skins.Add(skin);
+                    return (200, CoinsOf(player));
+                case "POST api/blueprints/buy-instant-build":
+                    if (player.Coins < InstantBuildPrice)
+                        return Error(1);
+                    player.Coins -= InstantBuildPrice;
+                    return (200, CoinsOf(player));
+                case "POST api/furniture/upload":
+                    var id = Guid.NewGuid().ToString("N");
+                    _pendingFurniture[id] = new JObject { ["UniqeId"] = id, ["Name"] = body["Name"], ["FurnitureCount"] = body["FurnitureCount"], ["Url"] = Url + "files/" + id, ["Likes"] = 0, ["Downloads"] = 0 };
+                    return (200, new JObject { ["Id"] = id, ["ServerUrl"] = Url + "files/", ["FolderName"] = id });
+                case "POST api/furniture/upload/complete":
+                    if (!_pendingFurniture.Remove((string)body["Id"] ?? "", out var uploaded))
+                        return (404, null);
+                    _furniture.Add(uploaded);
+                    return (200, null);
+            }
+            var furniture = Regex.Match(request.Path, "^api/furniture/([^/]+)/(like|download)$");
+            var bundle = furniture.Success ? _furniture.FirstOrDefault(f => (string)f["UniqeId"] == Uri.UnescapeDataString(furniture.Groups[1].Value)) : null;
+            if (request.Method != "POST" || bundle == null)
+                return (404, null);
+            var counter = furniture.Groups[2].Value == "like" ? "Likes" : "Downloads";
+            bundle[counter] = (int)bundle[counter] + 1;
+            return (200, null);
+        }
+
+        public void Dispose()
+        {
+            _listener.Close();
+        }
+    }
+}

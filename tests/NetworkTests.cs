@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Core;
+using Craft;
+using GameServer;
+using Newtonsoft.Json.Linq;
+using TM.BalancerApi.Domain.Models;
+using TM.BalancerApi.Domain.Models.EditModels;
+using TM.BalancerApi.Domain.Models.ViewModels;
+using WELDAZO.CraftLib;
+using WELDAZO.CraftLibCore.Messages;
+using WELDAZO.CraftLibCore.Minigames;
+using WELDAZO.TCraft;
+using XCraft.Craft.Controllers;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("RestApiClient")]
+    public class NetworkTests
+    {
+        private static T Wait<T>(Task<T> task)
+        {
+            Assert.True(task.Wait(TimeSpan.FromSeconds(10)), "no answer");
+            return task.Result;
+        }
+
+        private static LoopbackGameServer StartServer()
+        {
+            var server = new LoopbackGameServer();
+            XSettings.ServerUrl = server.Url;
+            return server;
+        }
+
+        private static TransactionRepository NewRepository()
+        {
+            if (Storage.FileExists("data:/Transactions/transactions.json"))
+                Storage.DeleteFile("data:/Transactions/transactions.json");
+            return new TransactionRepository();
+        }
+
+        private static void Register(string login)
+        {
+            var done = new TaskCompletionSource<long>();
+            RestApiClient.Instance.Register(new LoginEditModel { Login = login, Password = "secret", UserName = "Steve" },
+                (statusCode, response) => done.SetResult(statusCode), statusCode => done.SetResult(statusCode));
+            Assert.Equal(200, Wait(done.Task));
+        }
+
+        [Fact]
+        public void SetBlockMessageV3CarriesPositionAndReferenceBlock()
+        {
+            var sent = new SetBlockMessage
+            {
+                UserId = 5,
+                Dimension = WELDAZO.CraftLib.Network.DimensionType.Nether,
+                WorldPos = new Vector3i(10, 64, -3),
+                CurrentBlock = new MinigameBlock { ItemId = ItemId.Cobblestone, DecorId = 2 },
+                ReferenceBlock = new MinigameBlock { ItemId = ItemId.Dirt }
+            };
+            var got = new SetBlockMessage().Deserialize(sent.Serialize(3));
+            Assert.Equal((MessageType.SetBlock, 5L, WELDAZO.CraftLib.Network.DimensionType.Nether, new Vector3i(10, 64, -3)), (got.MsgType, got.UserId, got.Dimension, got.WorldPos));
+            Assert.Equal((ItemId.Cobblestone, (byte)2), (got.CurrentBlock.ItemId, got.CurrentBlock.DecorId));
+            Assert.Equal(ItemId.Dirt, got.ReferenceBlock.ItemId);
+        }
+
+        [Fact]
+        public void SetBlockMessageV2CarriesPositionInsideTheBlock()
+        {
+            var sent = new SetBlockMessage { WorldPos = new Vector3i(1, 2, 3), CurrentBlock = new MinigameBlock { ItemId = ItemId.Stone } };
+            var got = new SetBlockMessage().Deserialize(sent.Serialize(2));
+            Assert.Equal(new Vector3i(1, 2, 3), got.WorldPos);
+            Assert.Equal(ItemId.Stone, got.CurrentBlock.ItemId);
+            Assert.Null(got.ReferenceBlock);
+            Assert.Empty(sent.Serialize(1));
+        }
+
+        [Fact]
+        public void UpdateInventoryMessageRoundTripsArmorAndItems()
+        {
+            MinigameItem Item(ItemId id, int count) => new MinigameItem { ItemId = id, Count = count };
+            var sent = new UpdateInventoryMessage
+            {
+                UserId = 9,
+                Helmet = Item(ItemId.Air, 0), Chestplate = Item(ItemId.Dirt, 1), Leggings = Item(ItemId.Air, 0), Boots = Item(ItemId.Stone, 1),
+                Items = new List<MinigameItem> { Item(ItemId.Cobblestone, 64), Item(ItemId.Dirt, 3) }
+            };
+            var got = new UpdateInventoryMessage().Deserialize(sent.Serialize(1));
+            Assert.Equal((ItemId.Dirt, ItemId.Stone), (got.Chestplate.ItemId, got.Boots.ItemId));
+            Assert.Equal(new[] { (ItemId.Cobblestone, 64), (ItemId.Dirt, 3) }, got.Items.Select(i => (i.ItemId, i.Count)));
+        }
+
+        [Fact]
+        public void UpdateInventoryMessageRejectsACountLargerThanItsData()
+        {
+            var empty = new MinigameItem();
+            var data = new UpdateInventoryMessage { Helmet = empty, Chestplate = empty, Leggings = empty, Boots = empty, Items = new List<MinigameItem>() }.Serialize(1);
+            BitConverter.TryWriteBytes(new Span<byte>(data, data.Length - 4, 4), 1);
+            Assert.Throws<ArgumentOutOfRangeException>(() => new UpdateInventoryMessage().Deserialize(data));
+        }
+
+        [Fact]
+        public void RemoteServerRegistersThePlayerAndReadsTheConfig()
+        {
+            using var server = StartServer();
+            server.Config["EggWars"] = true;
+            SettingsManager.PlayerRegistered = false;
+            SubsystemRemoteServer.Initialize();
+            SpinWait.SpinUntil(() => SubsystemRemoteServer.Authorized && SettingsManager.PlayerRegistered && SubsystemRemoteServer.ServerAppConfig.EggWars, TimeSpan.FromSeconds(10));
+            var register = JObject.Parse(server.Received.Single(r => r.Path == "api/account/register").Body);
+            Assert.True(SubsystemRemoteServer.Authorized);
+            Assert.Equal((string)register["Login"], SettingsManager.PlayerPublicKey);
+            Assert.Equal((string)register["Password"], SettingsManager.PlayerPrivateKey);
+            Assert.True(SubsystemRemoteServer.ServerAppConfig.EggWars);
+        }
+
+        [Fact]
+        public void TransactionIsSentWithTheTokenAndCountsOnce()
+        {
+            using var server = StartServer();
+            Register("player-tx");
+            var repository = NewRepository();
+            var transaction = new Transaction { TransactionId = Guid.NewGuid(), Type = "Reward", Amount = 30 };
+            for (var i = 0; i < 2; i++)
+            {
+                var coins = new TaskCompletionSource<int>();
+                repository.Create(transaction, response => coins.SetResult(response.Coins), statusCode => coins.SetResult(-(int)statusCode));
+                Assert.Equal(30, Wait(coins.Task));
+            }
+            var sent = server.Received.Last(r => r.Path == "api/coins");
+            Assert.Equal(transaction.TransactionId.ToString(), (string)JObject.Parse(sent.Body)["TransactionId"]);
+            Assert.StartsWith("Bearer ", sent.Authorization);
+            Assert.False(repository.Any());
+        }
+
+        [Fact]
+        public void RefusedTransactionIsKeptForLater()
+        {
+            using var server = StartServer();
+            var repository = NewRepository();
+            var transaction = new Transaction { TransactionId = Guid.NewGuid(), Type = "Reward", Amount = 10 };
+            var failed = new TaskCompletionSource<long>();
+            repository.Create(transaction, response => failed.SetResult(0), statusCode => failed.SetResult(statusCode));
+            Assert.Equal(401, Wait(failed.Task));
+            Assert.True(repository.Any());
+            Assert.True(new TransactionRepository().Any());
+        }
+
+        [Fact]
+        public void RefusedPurchaseReportsTheServersErrorCode()
+        {
+            using var server = StartServer();
+            Register("player-skin");
+            var failed = new TaskCompletionSource<(long, ErrorViewModel)>();
+            RestApiClient.Instance.BuySkin(new SkinsBuyEditModel { Item = new ShopSkin { SkinIndex = 4, Price = 100 } },
+                (statusCode, response) => failed.SetResult((statusCode, null)), (statusCode, error) => failed.SetResult((statusCode, error)));
+            var (code, errorModel) = Wait(failed.Task);
+            Assert.Equal(400, code);
+            Assert.Equal(ErrorCode.NotEnoughCoins, errorModel.Errors.Single().ErrorCode);
+        }
+
+        [Fact]
+        public void NoServerGivesHttpErrorCode()
+        {
+            using (var server = StartServer()) { }
+            var failed = new TaskCompletionSource<long>();
+            RestApiClient.Instance.RequestSkins((statusCode, response) => failed.SetResult(statusCode), statusCode => failed.SetResult(statusCode));
+            Assert.Equal(RestApiClient.Instance.HttpErrorCode, Wait(failed.Task));
+        }
+    }
+}

@@ -1,0 +1,154 @@
+using Core;
+using Craft;
+using WELDAZO.CraftLib;
+using Xunit;
+
+namespace Tests
+{
+    public class TerrainTests
+    {
+        private static SubsystemTerrain NewTerrain(long seed = 1234)
+        {
+            return new SubsystemTerrain { TerrainContentsGenerator = new TerrainContentsGenerator(seed) };
+        }
+
+        [Fact]
+        public void CellChangedInWorldReadsBackThroughItsChunk()
+        {
+            SubsystemTerrain st = NewTerrain();
+            st.LoadChunk(-1, 2);
+            int value = Terrain.MakeBlockValue((int)ItemId.Cobblestone, 0, 37);
+            st.ChangeCell(-1, 120, 40, value);
+
+            TerrainChunk chunk = st.Terrain.GetChunkAtCell(-1, 40);
+            Assert.Equal(new Vector2i(-16, 32), chunk.Origin);
+            int stored = chunk.GetCellValueFast(15, 120, 8);
+            Assert.Equal((int)ItemId.Cobblestone, Terrain.ExtractContents(stored));
+            Assert.Equal(37, Terrain.ExtractData(stored));
+            Assert.Equal(stored, st.Terrain.GetCellValue(-1, 120, 40));
+            Assert.Equal(1, st.ModificationCounter);
+        }
+
+        [Fact]
+        public void ValuePackingKeepsEveryFieldAtItsLimits()
+        {
+            int value = Terrain.MakeBlockValue(1023, 15, 0xFFFF, (int)WELDAZO.TCraft.BlueprintState.Built);
+            Assert.Equal((1023, 15, 0xFFFF, 3), (Terrain.ExtractContents(value), Terrain.ExtractLight(value), Terrain.ExtractData(value), Terrain.ExtractBlueprint(value)));
+
+            int replaced = Terrain.ReplaceData(Terrain.ReplaceContents(value, 5), 2);
+            Assert.Equal((5, 15, 2, 3), (Terrain.ExtractContents(replaced), Terrain.ExtractLight(replaced), Terrain.ExtractData(replaced), Terrain.ExtractBlueprint(replaced)));
+        }
+
+        [Fact]
+        public void NegativeCoordinatesFloorToTheirCellAndChunk()
+        {
+            Assert.Equal(-1, Terrain.ToCell(-0.5f));
+            Assert.Equal(new Vector2i(-1, 0), Terrain.ToChunk(new Vector2(-0.01f, 15.99f)));
+            Assert.Equal(new Vector2i(-2, 1), Terrain.ToChunk(new Vector2(-17f, 16f)));
+        }
+
+        [Fact]
+        public void CellsOutsideHeightOrLoadedChunksReadAsAirAndIgnoreChanges()
+        {
+            SubsystemTerrain st = NewTerrain();
+            st.LoadChunk(0, 0);
+            Assert.Equal((int)ItemId.Bedrock, Terrain.ExtractContents(st.Terrain.GetCellValue(3, 0, 3)));
+            Assert.Equal(0, st.Terrain.GetCellValue(3, -1, 3));
+            Assert.Equal(0, st.Terrain.GetCellValue(3, 128, 3));
+            Assert.Equal(0, st.Terrain.GetCellValue(16, 10, 3));
+
+            st.ChangeCell(16, 10, 3, Terrain.MakeBlockValue((int)ItemId.Stone));
+            st.ChangeCell(3, 128, 3, Terrain.MakeBlockValue((int)ItemId.Stone));
+            Assert.Equal(0, st.ModificationCounter);
+        }
+
+        [Fact]
+        public void GeneratedWorldIsTheSameForTheSameSeedAndLitFromTheSky()
+        {
+            TerrainChunk a = NewTerrain(77).LoadChunk(3, -4);
+            TerrainChunk b = NewTerrain(77).LoadChunk(3, -4);
+            Assert.Equal(a.Cells, b.Cells);
+            Assert.NotEqual(a.Cells, NewTerrain(78).LoadChunk(3, -4).Cells);
+
+            int top = a.GetTopHeightFast(5, 5);
+            Assert.Equal(top, a.CalculateTopmostCellHeight(5, 5));
+            Assert.Equal(15, Terrain.ExtractLight(a.GetCellValueFast(5, top + 1, 5)));
+            Assert.Equal(0, Terrain.ExtractLight(a.GetCellValueFast(5, top, 5)));
+            Assert.Equal(TerrainChunkState.InvalidVertices, a.State);
+        }
+
+        [Fact]
+        public void BlockPlacedAboveGroundShadesTheColumnBelowIt()
+        {
+            SubsystemTerrain st = NewTerrain();
+            TerrainChunk chunk = st.LoadChunk(0, 0);
+            int top = chunk.GetTopHeightFast(4, 4);
+            st.ChangeCell(4, 126, 4, Terrain.MakeBlockValue((int)ItemId.Stone));
+            Assert.Equal(126, st.Terrain.GetTopHeight(4, 4));
+            Assert.Equal(0, st.Terrain.GetCellLight(4, top + 1, 4));
+            Assert.Equal(15, st.Terrain.GetCellLight(4, 127, 4));
+        }
+
+        [Fact]
+        public void RaycastHitsPlacedBlockOnTheFaceItEnters()
+        {
+            SubsystemTerrain st = NewTerrain();
+            st.LoadChunk(0, 0);
+            st.ChangeCell(5, 120, 5, Terrain.MakeBlockValue((int)ItemId.Stone));
+
+            TerrainRaycastResult? down = st.Raycast(new Vector3(5.5f, 125.5f, 5.5f), new Vector3(5.5f, 110f, 5.5f), false, true, (v, d, p) => true);
+            Assert.True(down.HasValue);
+            Assert.Equal(new Vector3i(5, 120, 5), down.Value.CellFace.Point);
+            Assert.Equal(4, down.Value.CellFace.Face);
+            Assert.Equal(4.5f, down.Value.Distance, 3);
+            Assert.Equal(new Vector3i(5, 121, 5), down.Value.CellFace.GetOppositeCell());
+
+            TerrainRaycastResult? side = st.Raycast(new Vector3(1.5f, 120.5f, 5.5f), new Vector3(9.5f, 120.5f, 5.5f), false, true, (v, d, p) => true);
+            Assert.Equal(3, side.Value.CellFace.Face);
+
+            Assert.False(st.Raycast(new Vector3(1.5f, 120.5f, 5.5f), new Vector3(4.9f, 120.5f, 5.5f), false, true, (v, d, p) => true).HasValue);
+            Assert.False(st.Raycast(new Vector3(5.5f, 125.5f, 5.5f), new Vector3(5.5f, 110f, 5.5f), false, true, (v, d, p) => false).HasValue);
+        }
+        [Fact]
+        public void ChunkSavedToItsFileLoadsBackInsteadOfBeingGenerated()
+        {
+            string dir = "data:/TerrainTests-" + System.Guid.NewGuid().ToString("N");
+            Storage.CreateDirectory(dir);
+            SubsystemTerrain saved = NewTerrain(5);
+            saved.TerrainSerializer = new TerrainSerializer(dir);
+            TerrainChunk chunk = saved.LoadChunk(-2, 1);
+            saved.ChangeCell(-30, 100, 20, Terrain.MakeBlockValue((int)ItemId.Wood, 0, 3, 2));
+            chunk.BiomeInitedCounter = 15;
+            chunk._hasVillage = 1;
+            saved.SaveChunks();
+            Assert.True(Storage.FileExists(dir + "/c.-32.16.xc"));
+
+            SubsystemTerrain loaded = NewTerrain(6);
+            loaded.TerrainSerializer = new TerrainSerializer(dir);
+            TerrainChunk back = loaded.LoadChunk(-2, 1);
+            Assert.Equal(chunk.Cells, back.Cells);
+            Assert.Equal((15, 1), (back.BiomeInitedCounter, back._hasVillage));
+            Assert.Equal(2, Terrain.ExtractBlueprint(loaded.Terrain.GetCellValue(-30, 100, 20)));
+
+            Assert.Equal(NewTerrain(6).LoadChunk(-2, 2).Cells, loaded.LoadChunk(-2, 2).Cells);
+            Storage.DeleteDirectory(dir, true);
+        }
+
+        [Fact]
+        public void ChunkStoreRefusesChunkThatDoesNotFitAndLeavesNoFile()
+        {
+            string dir = "data:/TerrainTests-" + System.Guid.NewGuid().ToString("N");
+            Storage.CreateDirectory(dir);
+            SubsystemTerrain st = NewTerrain();
+            st.TerrainSerializer = new TerrainSerializer(dir);
+            TerrainChunk chunk = st.LoadChunk(0, 0);
+            for (int i = 0; i < chunk.Cells.Length; i++)
+            {
+                chunk.Cells[i] = i;
+            }
+            Assert.Throws<System.IO.IOException>(() => st.SaveChunks());
+            Assert.False(Storage.FileExists(dir + "/c.0.0.xc"));
+            Storage.DeleteDirectory(dir, true);
+        }
+    }
+}
