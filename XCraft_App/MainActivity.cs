@@ -1,5 +1,8 @@
 using Android.App;
 using Android.Content.PM;
+using Android.OS;
+using Craft;
+using XCraft.Craft.Helpers;
 
 namespace XCraft_App
 {
@@ -9,5 +12,27 @@ namespace XCraft_App
     [Activity(Label = "XCraft", MainLauncher = true, ScreenOrientation = ScreenOrientation.SensorLandscape)]
     public class MainActivity : Core.EngineActivity
     {
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            SettingsManager.Initialize();
+            BillingManager.InitBillingManager();
+            DailyRewardTimerManager.Initialize();
+            Core.Window.Frame += OnFrame;
+        }
+
+        protected override void OnDestroy()
+        {
+            Core.Window.Frame -= OnFrame;
+            base.OnDestroy();
+        }
+
+        private void OnFrame()
+        {
+            BillingManager.Instance.Update();
+            DailyRewardTimerManager.Instance.Update();
+            ScreensManager.Update();
+            ScreensManager.Draw();
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
@@ -13,6 +14,7 @@ using TM.BalancerApi.Domain.Models.ViewModels;
 using WELDAZO.CraftLib;
 using WELDAZO.CraftLibCore.Messages;
 using WELDAZO.CraftLibCore.Minigames;
+using WELDAZO.Network;
 using WELDAZO.TCraft;
 using XCraft.Craft.Controllers;
 using Xunit;
@@ -160,6 +162,74 @@ namespace Tests
             var (code, errorModel) = Wait(failed.Task);
             Assert.Equal(400, code);
             Assert.Equal(ErrorCode.NotEnoughCoins, errorModel.Errors.Single().ErrorCode);
+        }
+
+        [Fact]
+        public void SharedFurnitureIsUploadedListedAndDownloaded()
+        {
+            using var server = StartServer();
+            Register("player-furniture");
+            Storage.WriteAllText("data:/manifest.json", "{\"Token\":\"t1\"}");
+            var initialized = new TaskCompletionSource<UploadFurnitureInitializeViewModel>();
+            RestApiClient.Instance.UploadFurnitureInitialize(new UploadFurnitureInitializeEditModel { Name = "Chairs", FurnitureCount = 2 },
+                (statusCode, response) => initialized.SetResult(response), statusCode => initialized.SetResult(null));
+            var upload = Wait(initialized.Task);
+            FileLoadController.GetInstance.UploadFileAsync(upload.FolderName, "data:/manifest.json", new Uri(upload.ServerUrl)).Wait();
+            var completed = new TaskCompletionSource<long>();
+            RestApiClient.Instance.UploadFurnitureComplete(new UploadFurnitureCompleteEditModel { Id = upload.Id }, completed.SetResult, completed.SetResult);
+            Assert.Equal(200, Wait(completed.Task));
+
+            var listed = new TaskCompletionSource<SharedViewModel<SharedFurnitureInfo>>();
+            RestApiClient.Instance.RequestFurniture(new SharedEditModel { PageStartIndex = 1, PageEndIndex = 10, SearchString = "chair" },
+                (statusCode, response) => listed.SetResult(response), statusCode => listed.SetResult(null), false);
+            var info = Wait(listed.Task).Infos.Single();
+            Assert.Equal(("Chairs", 2), (info.Name, info.FurnitureCount));
+            Assert.Null(server.Received.Last().Authorization);
+            var files = Wait(FileLoadController.GetInstance.DownloadFilesAsync(info.Url + '/', CancellationToken.None, null));
+            Assert.Equal("{\"Token\":\"t1\"}", System.Text.Encoding.UTF8.GetString(files["manifest.json"]));
+        }
+
+        [Fact]
+        public void MultiplayerClientSendsMovementAndSubscriptionsToOtherPlayers()
+        {
+            using var relay = new MultiplayerRelay();
+            var sender = new MultiplayerClient();
+            var receiver = new MultiplayerClient();
+            var received = new BlockingCollection<byte[]>();
+            receiver.MessageReceived += received.Add;
+            foreach (var client in new[] { sender, receiver })
+            {
+                client.Init(relay.Host, relay.Port, 20);
+                client.Start();
+            }
+            sender.AddSubscription(7, new Chunk2i(16, -32, 0));
+            sender.UpdateMovementData(new PlayerDataMessage { UserId = 7, PosX = 1.5f, PosY = 70f, PosZ = -4f });
+            var got = new List<MessageType>();
+            PlayerDataMessage movement = default;
+            while (got.Count < 2 && received.TryTake(out var data, TimeSpan.FromSeconds(10)))
+            {
+                got.Add((MessageType)data[1]);
+                if ((MessageType)data[1] == MessageType.PlayerData)
+                    movement = new PlayerDataMessage().Deserialize(data);
+            }
+            Assert.Equal(new[] { MessageType.PlayerData, MessageType.Subscribe }, got.OrderBy(t => t));
+            Assert.Equal((MultiplayerClient.Version, 7L, 1.5f, 70f, -4f), (movement.Version, movement.UserId, movement.PosX, movement.PosY, movement.PosZ));
+            sender.Close();
+            receiver.Close();
+        }
+
+        [Fact]
+        public void MultiplayerClientReportsALostServer()
+        {
+            var relay = new MultiplayerRelay();
+            var client = new MultiplayerClient();
+            var error = new ManualResetEventSlim();
+            client.ErrorOccurred += error.Set;
+            client.Init(relay.Host, relay.Port, 20);
+            client.Start();
+            relay.Dispose();
+            Assert.True(error.Wait(TimeSpan.FromSeconds(10)));
+            client.Close();
         }
 
         [Fact]

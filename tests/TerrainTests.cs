@@ -110,6 +110,20 @@ namespace Tests
             Assert.False(st.Raycast(new Vector3(5.5f, 125.5f, 5.5f), new Vector3(5.5f, 110f, 5.5f), false, true, (v, d, p) => false).HasValue);
         }
         [Fact]
+        public void FacesPairWithTheirOppositeAndNameTheStepToTheNeighbour()
+        {
+            for (int face = 0; face < 6; face++)
+            {
+                int opposite = CellFace.OppositeFace(face);
+                Assert.Equal(face, CellFace.OppositeFace(opposite));
+                Assert.Equal(Vector3i.Zero, CellFace.FaceToPoint3(face) + CellFace.FaceToPoint3(opposite));
+                var cell = new Vector3i(-3, 40, 7);
+                Assert.Equal((WELDAZO.CraftLib.Direction)face, Terrain.GetDirectionToBlock(cell, new CellFace(cell.X, cell.Y, cell.Z, face).GetOppositeCell()));
+            }
+            Assert.Equal(WELDAZO.CraftLib.Direction.None, Terrain.GetDirectionToBlock(Vector3i.Zero, new Vector3i(1, 1, 0)));
+        }
+
+        [Fact]
         public void ChunkSavedToItsFileLoadsBackInsteadOfBeingGenerated()
         {
             string dir = "data:/TerrainTests-" + System.Guid.NewGuid().ToString("N");

@@ -46,4 +46,18 @@ namespace XCraft.Craft.Analytics.FirebaseAnalytics.Events
 		{
 		}
 	}
+
+	public class WorldCreatedEvent
+	{
+		public void SendEvent(GameType gameType, string source, WorldType worldType, LevelDifficulty levelDifficulty)
+		{
+		}
+	}
+
+	public class WorldExitEvent
+	{
+		public void SendEvent(WorldData worldData, LevelDifficulty levelDifficulty, OperationResultEnum result)
+		{
+		}
+	}
 }

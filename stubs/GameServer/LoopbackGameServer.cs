@@ -41,6 +41,7 @@ namespace GameServer
         private readonly List<Player> _players = new List<Player>();
         private readonly List<JObject> _furniture = new List<JObject>();
         private readonly Dictionary<string, JObject> _pendingFurniture = new Dictionary<string, JObject>();
+        private readonly Dictionary<string, SortedDictionary<string, byte[]>> _folders = new Dictionary<string, SortedDictionary<string, byte[]>>();
 
         public string Url { get; }
 
@@ -76,13 +77,19 @@ namespace GameServer
             {
                 return;
             }
-            string body;
-            using (var reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
-                body = reader.ReadToEnd();
+            var input = new MemoryStream();
+            context.Request.InputStream.CopyTo(input);
+            var path = context.Request.Url.AbsolutePath.TrimStart('/');
+            if (path.StartsWith("files/"))
+            {
+                Answer(context, AnswerFile(context.Request.HttpMethod, path, input.ToArray()));
+                return;
+            }
+            var body = Encoding.UTF8.GetString(input.ToArray());
             var request = new ReceivedRequest
             {
                 Method = context.Request.HttpMethod,
-                Path = context.Request.Url.AbsolutePath.TrimStart('/'),
+                Path = path,
                 Body = body,
                 Authorization = context.Request.Headers["Authorization"]
             };
@@ -100,11 +107,42 @@ namespace GameServer
                     (status, answer) = (400, null);
                 }
             }
-            context.Response.StatusCode = status;
-            var bytes = Encoding.UTF8.GetBytes(answer?.ToString(Formatting.None) ?? string.Empty);
-            context.Response.ContentType = "application/json";
-            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            Answer(context, (status, Encoding.UTF8.GetBytes(answer?.ToString(Formatting.None) ?? string.Empty)));
+        }
+
+        private static void Answer(HttpListenerContext context, (int Status, byte[] Body) answer)
+        {
+            context.Response.StatusCode = answer.Status;
+            context.Response.OutputStream.Write(answer.Body, 0, answer.Body.Length);
             context.Response.Close();
+        }
+
+        /// <summary>
+        /// files/{folder}/{name}: PUT stores a file, GET reads it; GET files/{folder}/ lists the folder.
+        /// </summary>
+        private (int, byte[]) AnswerFile(string method, string path, byte[] body)
+        {
+            var parts = path.Split('/');
+            if (parts.Length != 3)
+                return (404, Array.Empty<byte>());
+            var folderName = Uri.UnescapeDataString(parts[1]);
+            var name = Uri.UnescapeDataString(parts[2]);
+            lock (_folders)
+            {
+                _folders.TryGetValue(folderName, out var folder);
+                if (method == "PUT" && name != "")
+                {
+                    if (folder == null)
+                        _folders[folderName] = folder = new SortedDictionary<string, byte[]>();
+                    folder[name] = body;
+                    return (200, Array.Empty<byte>());
+                }
+                if (method != "GET" || folder == null)
+                    return (404, Array.Empty<byte>());
+                if (name == "")
+                    return (200, Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(folder.Keys)));
+                return folder.TryGetValue(name, out var file) ? (200, file) : (404, Array.Empty<byte>());
+            }
         }
 
         private static (int, JToken) Error(int errorCode) =>

@@ -14,9 +14,26 @@ namespace Core
 
         public T[] Array => m_array;
 
-        public int Count => m_count;
+        /// <summary>
+        /// Setting a larger count grows the array; the new items are default until written.
+        /// </summary>
+        public int Count
+        {
+            get => m_count;
+            set
+            {
+                if (value > m_array.Length)
+                {
+                    System.Array.Resize(ref m_array, System.Math.Max(value, m_array.Length * 2));
+                }
+                m_count = value;
+            }
+        }
 
-        public T this[int index]
+        /// <summary>
+        /// Returns the item by reference, so vertex fields can be filled in place.
+        /// </summary>
+        public ref T this[int index]
         {
             get
             {
@@ -24,15 +41,7 @@ namespace Core
                 {
                     throw new System.IndexOutOfRangeException();
                 }
-                return m_array[index];
-            }
-            set
-            {
-                if (index >= m_count)
-                {
-                    throw new System.IndexOutOfRangeException();
-                }
-                m_array[index] = value;
+                return ref m_array[index];
             }
         }
 

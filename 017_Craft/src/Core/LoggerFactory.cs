@@ -6,5 +6,10 @@ namespace Core
         {
             return new XCraftLogger(category + "." + typeof(T).Name);
         }
+
+        public static IXCraftLogger GetLogger(string category)
+        {
+            return new XCraftLogger(category);
+        }
     }
 }

@@ -54,7 +54,11 @@ namespace Core
 
         public static float Log(float x) => MathF.Log(x);
 
+        public static float Log(float x, float newBase) => MathF.Log(x, newBase);
+
         public static float Sin(float x) => MathF.Sin(x);
+
+        public static double Sin(double x) => Math.Sin(x);
 
         public static float Cos(float x) => MathF.Cos(x);
 

@@ -1,5 +1,7 @@
 using Core;
 using WELDAZO.CraftLib;
+using WELDAZO.TCraft;
+using WELDAZO.TCraft.Blocks;
 using XCraft.Craft.Items;
 
 namespace Craft
@@ -11,6 +13,11 @@ namespace Craft
     public abstract class Block
     {
         public abstract ItemId ItemId { get; }
+
+        /// <summary>
+        /// The contents part of the cell values of this block.
+        /// </summary>
+        public int BlockIndex => (int)ItemId;
 
         /// <summary>
         /// Number of variants told apart by the decor id; 1 for a plain block.
@@ -50,12 +57,101 @@ namespace Craft
         }
 
         /// <summary>
+        /// The variant (decor id) kept in the data of a cell value, and back.
+        /// </summary>
+        public virtual int GetType(int data)
+        {
+            return data;
+        }
+
+        public virtual int SetType(int type)
+        {
+            return type;
+        }
+
+        public virtual int GetRotation(int data)
+        {
+            return 0;
+        }
+
+        public virtual int SetRotation(int data, int rotation)
+        {
+            return data;
+        }
+
+        /// <summary>
+        /// A block of a blueprint that is not built yet (pre-built) is walked through; one built or
+        /// waiting to be built collides like the block.
+        /// </summary>
+        public virtual bool GetCollidable(int value)
+        {
+            var state = (BlueprintState)Terrain.ExtractBlueprint(value);
+            return IsCollidable && (state == BlueprintState.None || state.IsCollidable());
+        }
+
+        public virtual bool GetTransparent(int value)
+        {
+            var state = (BlueprintState)Terrain.ExtractBlueprint(value);
+            return IsTransparent || (state != BlueprintState.None && state.IsTransparent());
+        }
+
+        public virtual int GetEmittedLightAmount(int value)
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// Height of the block in sixteenths, 15 for a full block.
+        /// </summary>
+        public virtual int Height(int value)
+        {
+            return 15;
+        }
+
+        public virtual int ConvertItemToBlockValue(Item item)
+        {
+            return Terrain.MakeBlockValue((int)item.ItemId, 0, SetType(item.DecorId));
+        }
+
+        /// <summary>
+        /// Writes the cell value v as a TCraft block: id, variant and blueprint state.
+        /// </summary>
+        public virtual unsafe void ToTCraft(int v, BlockData* bdata)
+        {
+            bdata->ItemId = (ItemId)(short)Terrain.ExtractContents(v);
+            bdata->DecorId = (byte)GetType(Terrain.ExtractData(v));
+            bdata->StateData = (byte)Terrain.ExtractBlueprint(v);
+        }
+
+        /// <summary>
+        /// The cell value of a TCraft block.
+        /// </summary>
+        public virtual unsafe int FromTCraft(BlockData* bdata)
+        {
+            return Terrain.MakeBlockValue((int)bdata->ItemId, 0, SetType(bdata->DecorId), bdata->StateData);
+        }
+
+        /// <summary>
         /// How many units of hidden content the creative inventory slot of this item holds; -1 for
         /// none.
         /// </summary>
         public virtual int GetHiddenSlotContent(Item item)
         {
             return -1;
+        }
+
+        /// <summary>
+        /// The creative inventory's categories, one tab each; the last stands for none.
+        /// </summary>
+        public enum CategoryInventoryType
+        {
+            Blocks,
+            Decoration,
+            Mechanisms,
+            Food,
+            Equipment,
+            Other,
+            None
         }
     }
 }

@@ -21,5 +21,13 @@ namespace Craft
         public abstract Color Color { get; set; }
 
         public abstract void Click();
+
+        /// <summary>
+        /// An inactive button takes no clicks.
+        /// </summary>
+        public void SetActive(bool isActive)
+        {
+            IsEnabled = isActive;
+        }
     }
 }

@@ -34,6 +34,18 @@ namespace Craft
 			return new Vector3(p.X, p.Y, p.Z);
 		}
 
+		/// <summary>
+		/// TCraft block facings follow the same order as the faces (North is +Z, face 0); a facing
+		/// that is no face (None, Default...) reads as face 0.
+		/// </summary>
+		public static int FromTCraftFaceNorthSouth(Direction direction) => direction <= Direction.Down ? (int)direction : 0;
+
+		public static Direction ToTCraftFaceNorthSouth(int face) => (Direction)face;
+
+		public static int FromTCraftFaceEastWest(Direction direction) => FromTCraftFaceNorthSouth(direction);
+
+		public static Direction ToTCraftFaceEastWest(int face) => ToTCraftFaceNorthSouth(face);
+
 		public static int OppositeFace(int face) => face < 4 ? (face + 2) % 4 : 9 - face;
 
 		/// <summary>

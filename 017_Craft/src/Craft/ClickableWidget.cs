@@ -4,12 +4,12 @@ namespace Craft
 {
     /// <summary>
     /// An invisible area that turns touches into a press and a click. A click is a touch that
-    /// starts and ends on it (nothing above it in the way); Click() makes one by hand for the next
-    /// frame.
+    /// starts and ends on it (nothing above it in the way), read in the frame it ends; Click()
+    /// makes one by hand for the next frame.
     /// </summary>
     public class ClickableWidget : Widget
     {
-        private bool _isManualClick;
+        private int _manualClickFrame = -1;
 
         public string SoundName { get; set; } = "Audio/UI/ButtonClick";
 
@@ -17,25 +17,24 @@ namespace Craft
 
         public bool IsChecked { get; set; }
 
-        public bool IsPressed { get; private set; }
+        public bool IsPressed => Input.Press.HasValue && WidgetsManager.IsHit(this, Input.Press.Value);
 
-        public bool IsClicked { get; private set; }
+        public bool IsClicked => _manualClickFrame == WidgetsManager.FrameIndex
+            || (Input.Click.HasValue && WidgetsManager.IsHit(this, Input.Click.Value.Start) && WidgetsManager.IsHit(this, Input.Click.Value.End));
 
         public void Click()
         {
-            _isManualClick = true;
+            _manualClickFrame = WidgetsManager.FrameIndex + 1;
         }
 
         public override void Update()
         {
-            WidgetInput input = Input;
-            IsPressed = input.Press.HasValue && WidgetsManager.IsHit(this, input.Press.Value);
-            IsClicked = _isManualClick || (input.Click.HasValue
-                && WidgetsManager.IsHit(this, input.Click.Value.Start)
-                && WidgetsManager.IsHit(this, input.Click.Value.End));
-            _isManualClick = false;
-            if (IsClicked && IsAutoCheckingEnabled)
+            if (!IsClicked)
+                return;
+            if (IsAutoCheckingEnabled)
                 IsChecked = !IsChecked;
+            if (!string.IsNullOrEmpty(SoundName))
+                AudioManager.PlaySound(SoundName, 1f, 0f, 0f);
         }
     }
 }

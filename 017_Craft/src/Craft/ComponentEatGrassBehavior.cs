@@ -142,7 +142,7 @@ namespace Craft
             if (type2 == ItemId.Grass_Block || type2 == ItemId.Grass_Path)
             {
                 if (!willEat) return true;
-                var dirt = Terrain.MakeBlockValue((int)ItemId.Dirt_Block);
+                var dirt = Terrain.MakeBlockValue((int)ItemId.Dirt);
                 m_subsystemTerrain.ChangeCell(underpos.X, underpos.Y, underpos.Z, dirt, true, null, true, false, true);
                 EatHandler?.Invoke();
                 return true;

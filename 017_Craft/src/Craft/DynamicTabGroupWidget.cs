@@ -7,6 +7,7 @@ using Core;
 using Craft;
 using XCraft.Craft.Widgets.Buttons;
 using XCraft.Craft.Controllers;
+using XCraft.Craft.Controllers.WebManagerComponents;
 using TM.BalancerApi.Domain.Models.ViewModels;
 using WELDAZO.TCraft;
 

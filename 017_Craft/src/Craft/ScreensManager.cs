@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using Core.Input;
 
 namespace Craft
 {
@@ -76,9 +75,9 @@ namespace Craft
         /// <summary>
         /// Once a frame: the widgets take this frame's input and update.
         /// </summary>
-        public static void Update(IReadOnlyList<TouchLocation> touches, bool back)
+        public static void Update()
         {
-            WidgetsManager.Update(touches, back);
+            WidgetsManager.Update();
         }
 
         public static void Draw()

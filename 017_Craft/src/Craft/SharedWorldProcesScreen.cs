@@ -2,6 +2,7 @@ using System.Threading;
 using Core;
 using XCraft.Craft.Analytics.FirebaseAnalytics.Events.Enums;
 using XCraft.Craft.Controllers;
+using XCraft.Craft.Controllers.WebManagerComponents;
 using XCraft.Craft.Controllers.SharedWorld;
 using XCraft.Craft.Widgets;
 using EventsFirebaseAnalytics = XCraft.Craft.Analytics.FirebaseAnalytics.Events;

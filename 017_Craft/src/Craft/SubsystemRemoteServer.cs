@@ -8,8 +8,9 @@ using XCraft.Craft.Controllers;
 namespace Craft
 {
     /// <summary>
-    /// The game's link to its backend: signs the player in with the stored key pair (registering a
-    /// new pair on first start) and keeps the server's feature config.
+    /// The game's link to its backend: signs the player in with the stored key pair (taking over the
+    /// balancer-era pair, or registering a new pair on first start) and keeps the server's feature
+    /// config.
     /// </summary>
     public class SubsystemRemoteServer : CoreEntity.Subsystem
     {
@@ -24,6 +25,14 @@ namespace Craft
 
         public static void Initialize()
         {
+            // A key pair kept by the balancer-era settings is taken over instead of registering anew.
+            var legacySettings = XCraft.Craft.Balancer.GlobalNetworkSettings.GetInstance();
+            if (!SettingsManager.PlayerRegistered && !string.IsNullOrEmpty(legacySettings.PublicKey))
+            {
+                SettingsManager.PlayerPublicKey = legacySettings.PublicKey;
+                SettingsManager.PlayerPrivateKey = legacySettings.PrivateKey;
+                SettingsManager.PlayerRegistered = true;
+            }
             if (SettingsManager.PlayerRegistered)
             {
                 RestApiClient.Instance.Login(new LoginEditModel

@@ -123,6 +123,15 @@ namespace Craft
 			return result;
 		}
 
+		/// <summary>
+		/// The facing that leads from one cell to a face neighbour; None when they are no neighbours.
+		/// </summary>
+		public static Direction GetDirectionToBlock(Vector3i from, Vector3i to)
+		{
+			int index = Array.IndexOf(Vector3i.Directions6, to - from);
+			return index >= 0 ? (Direction)index : Direction.None;
+		}
+
 		public int GetShaftValue(int x, int z)
 		{
 			TerrainChunk chunk = GetChunkAtCell(x, z);

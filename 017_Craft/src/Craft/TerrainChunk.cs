@@ -1,5 +1,8 @@
+using System.Collections.Generic;
 using WELDAZO.CraftLib;
 using WELDAZO.CraftLib.Network;
+using WELDAZO.TCraft;
+using WELDAZO.TCraft.Blocks;
 
 namespace Craft
 {
@@ -97,6 +100,62 @@ namespace Craft
 				}
 			}
 			return 0;
+		}
+
+		/// <summary>
+		/// The cell as a TCraft block (its contents, data and blueprint state converted by its block).
+		/// </summary>
+		public unsafe BlockData GetBlock(int x, int y, int z)
+		{
+			int value = GetCellValueFast(x, y, z);
+			var data = new BlockData();
+			BlocksManager.Blocks[Terrain.ExtractContents(value)].ToTCraft(value, &data);
+			return data;
+		}
+
+		public BlockData GetBlock(Vector3i p) => GetBlock(p.X & 15, p.Y, p.Z & 15);
+
+		/// <summary>
+		/// Cells above or below the world read as air.
+		/// </summary>
+		public ItemId GetBlockId(int x, int y, int z)
+		{
+			return y >= 0 && y < Height ? (ItemId)Terrain.ExtractContents(GetCellValueFast(x & 15, y, z & 15)) : ItemId.Air;
+		}
+
+		public ItemId GetBlockId(Vector3i p) => GetBlockId(p.X, p.Y, p.Z);
+
+		/// <summary>
+		/// Writes TCraft blocks at world positions in this chunk: through the terrain when updateCell
+		/// is set, else straight into the cells for drawing only. With checkBlueprint, cells holding a
+		/// blueprint ghost (not built or pre-built) are left as they are.
+		/// </summary>
+		public unsafe void SetBlock(List<Vector3i> worldPositions, List<BlockData> newBlocks, bool updateCell, bool checkBlueprint)
+		{
+			for (int i = 0; i < worldPositions.Count; i++)
+			{
+				Vector3i p = worldPositions[i];
+				int current = GetCellValueFast(p.X & 15, p.Y, p.Z & 15);
+				var blueprint = (BlueprintState)Terrain.ExtractBlueprint(current);
+				if (checkBlueprint && (blueprint == BlueprintState.NotBuilt || blueprint == BlueprintState.PreBuilt))
+				{
+					continue;
+				}
+				BlockData data = newBlocks[i];
+				int value = BlocksManager.Blocks[(int)data.ItemId].FromTCraft(&data);
+				if (updateCell)
+				{
+					m_subsystemTerrain.ChangeCell(p.X, p.Y, p.Z, value);
+				}
+				else
+				{
+					SetCellValueFast(p.X & 15, p.Y, p.Z & 15, Terrain.ReplaceLight(value, Terrain.ExtractLight(current)));
+					if (State > TerrainChunkState.InvalidVertices)
+					{
+						State = TerrainChunkState.InvalidVertices;
+					}
+				}
+			}
 		}
 	}
 }

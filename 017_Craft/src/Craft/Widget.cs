@@ -49,7 +49,12 @@ namespace Craft
 
         public Widget RootWidget => ParentWidget == null ? this : ParentWidget.RootWidget;
 
-        public WidgetInput Input => WidgetsManager.Input;
+        /// <summary>
+        /// The frame's input; while a dialog is shown, only the widgets in the last one get it.
+        /// </summary>
+        public WidgetInput Input => DialogsManager.Dialogs.Count == 0 || IsChildWidgetOf(DialogsManager.Dialogs[DialogsManager.Dialogs.Count - 1])
+            ? WidgetsManager.Input
+            : WidgetInput.None;
 
         /// <summary>
         /// Setting a style loads its attributes and children into this widget.

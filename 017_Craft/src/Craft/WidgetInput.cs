@@ -12,6 +12,11 @@ namespace Craft
     /// </summary>
     public class WidgetInput
     {
+        /// <summary>
+        /// No input: what the widgets under a dialog get.
+        /// </summary>
+        public static readonly WidgetInput None = new WidgetInput();
+
         private readonly Dictionary<int, Vector2> _touchStarts = new Dictionary<int, Vector2>();
 
         private readonly Dictionary<int, Vector2> _lastPositions = new Dictionary<int, Vector2>();

@@ -7,6 +7,7 @@ using System.Xml.Linq;
 using Core;
 using Core.Graphics;
 using Core.Input;
+using Core.Input.Touch;
 
 namespace Craft
 {
@@ -25,6 +26,11 @@ namespace Craft
         public static readonly PrimitivesRenderer2D PrimitivesRenderer2D = new PrimitivesRenderer2D();
 
         /// <summary>
+        /// Counts the updates.
+        /// </summary>
+        public static int FrameIndex { get; private set; }
+
+        /// <summary>
         /// Screen pixels per layout unit.
         /// </summary>
         public static float GetScreenScale => 1f;
@@ -40,12 +46,15 @@ namespace Craft
         }
 
         /// <summary>
-        /// One frame: takes this frame's touches and back key, lays the tree out on the screen and
-        /// updates every widget, children before their parent.
+        /// One frame: takes this frame's touches and back key from the devices, lays the tree out
+        /// on the screen and updates every widget, each before its children.
         /// </summary>
-        public static void Update(IReadOnlyList<TouchLocation> touches, bool back)
+        public static void Update()
         {
-            Input.Update(touches, back);
+            FrameIndex++;
+            TouchInput.Update();
+            Keyboard.Update();
+            Input.Update(TouchInput.TouchLocations, Keyboard.BackPressed);
             Vector2 size = GetScreenSize;
             RootWidget.Measure(size);
             RootWidget.Arrange(Vector2.Zero, size);
@@ -60,12 +69,12 @@ namespace Craft
 
         private static void UpdateWidget(Widget widget)
         {
+            widget.Update();
             if (widget is ContainerWidget container)
             {
                 foreach (Widget child in container.Children.ToArray())
                     UpdateWidget(child);
             }
-            widget.Update();
         }
 
         private static void DrawWidget(Widget widget)

@@ -5,7 +5,6 @@ using System.Security.Cryptography;
 using TemplatesDatabase;
 using WELDAZO.CraftLib;
 using WELDAZO.CraftLib.Network;
-using WELDAZO.CraftLib.Network.Models;
 using WELDAZO.TCraft;
 using XCraft.Craft.Extensions;
 

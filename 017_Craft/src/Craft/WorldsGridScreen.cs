@@ -3,8 +3,6 @@ using System.Threading.Tasks;
 using Core;
 using TM.BalancerApi.Domain.Models.ViewModels;
 using WELDAZO.CraftLib.Network;
-using XCraft.Craft.Controllers.RestApi.Multyplayer;
-using XCraft.Craft.Controllers.RestApi.Singleplayer.Base;
 using XCraft.Craft.Extensions;
 using XCraft.Craft.Widgets;
 using XCraft.Craft.Widgets.Buttons;

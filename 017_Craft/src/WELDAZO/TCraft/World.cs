@@ -4,6 +4,7 @@ using System.Linq;
 using Craft;
 using WELDAZO.CraftLib;
 using WELDAZO.CraftLib.Network;
+using WELDAZO.CraftLibCore.Helpers;
 using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Headers;
 using XCraft.Craft;
@@ -56,16 +57,16 @@ namespace WELDAZO.TCraft {
             }
 
             var dimensionType = playersData[0].DimensionType;
-            return GetChunk(chunkPos.x, chunkPos.z, dimensionType);
+            return GetChunk(chunkPos.X, chunkPos.Y, dimensionType);
         }
 
         public TerrainChunk GetChunk(Chunk2i worldPos) {
-            return _ssTerrain.Terrain.GetChunkAtCell(worldPos.Pos.x, worldPos.Pos.z);
+            return _ssTerrain.Terrain.GetChunkAtCell(worldPos.Pos.X, worldPos.Pos.Y);
         }
 
         public TerrainChunk GetChunk(Vector3i worldPos, DimensionType dimType) {
             var chunkPos = worldPos.WorldToChunkPosition();
-            return GetChunk(chunkPos.x, chunkPos.z, dimType);
+            return GetChunk(chunkPos.X, chunkPos.Y, dimType);
         }
 
         /// <summary>
@@ -79,7 +80,7 @@ namespace WELDAZO.TCraft {
 
             var dimensionType = playersData[0].DimensionType;
             var chunkPos = worldPos.WorldToChunkPosition();
-            return GetChunk(chunkPos.x, chunkPos.z, dimensionType);
+            return GetChunk(chunkPos.X, chunkPos.Y, dimensionType);
         }
 
         public TerrainChunk GetChunk(int x, int z, DimensionType dimensionType) {
@@ -98,7 +99,7 @@ namespace WELDAZO.TCraft {
             var chunk = GetChunk(chunkPos);
             var chunkArrayPos = worldPos.WorldToBlockArrayPos();
             if (chunk == null) {
-                return new BlockData(new ItemId(ItemName.Air));
+                return new BlockData(ItemId.Air);
             }
 
             return chunk.GetBlock(chunkArrayPos.X, chunkArrayPos.Y, chunkArrayPos.Z);
@@ -224,7 +225,7 @@ namespace WELDAZO.TCraft {
         /// </summary>
         public BlockDataPosition GetBlockDataPosition(TerrainChunk chunk, Vector3i localPos) {
             // Local Y is used as world Y, and X and Z are offset by the chunk origin.
-            var worldPos = new Vector3i(chunk.Origin.x + localPos.X, localPos.Y, chunk.Origin.z + localPos.Z);
+            var worldPos = new Vector3i(chunk.Origin.X + localPos.X, localPos.Y, chunk.Origin.Y + localPos.Z);
             if (TerrainChunk.IsInRange(localPos)) {
                 return new BlockDataPosition {WorldPos = worldPos, Chunk = chunk, InChunkPos = localPos};
             }
@@ -278,7 +279,7 @@ namespace WELDAZO.TCraft {
             var dataInfo = GetBlockDataPosition(position);
             // An out-of-height position or an unloaded chunk reads as air.
             if (dataInfo.Chunk is null || position.Y is < 0 or >= 128) {
-                return new BlockData(new ItemId(ItemName.Air));
+                return new BlockData(ItemId.Air);
             }
 
             return dataInfo.Chunk.GetBlock(dataInfo.InChunkPos);
@@ -294,7 +295,7 @@ namespace WELDAZO.TCraft {
             }
 
             if (localPos.Y is < 0 or >= 128) {
-                return new BlockData(new ItemId(ItemName.Air));
+                return new BlockData(ItemId.Air);
             }
 
             var targetChunk = chunk;
@@ -309,7 +310,7 @@ namespace WELDAZO.TCraft {
             }
 
             if (targetChunk == null) {
-                return new BlockData(new ItemId(ItemName.Air));
+                return new BlockData(ItemId.Air);
             }
 
             var toZ = localPos.Z;
@@ -323,7 +324,7 @@ namespace WELDAZO.TCraft {
             }
 
             if (targetChunk == null) {
-                return new BlockData(new ItemId(ItemName.Air));
+                return new BlockData(ItemId.Air);
             }
 
             return targetChunk.GetBlock(toX, localPos.Y, toZ);

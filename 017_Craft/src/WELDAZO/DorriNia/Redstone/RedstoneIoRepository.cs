@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using WELDAZO.CraftLib;
 
-namespace WELDAZO.DorriNia.Redstone {
+namespace WELDAZO.TCraft.Redstone {
     /// <summary>
     /// Repository to group inputs and outputs.
     /// Automatically accumulates aggregated information about inputs.

@@ -1,7 +1,7 @@
 using WELDAZO.CraftLib;
-using WELDAZO.DorriNia.Blocks;
+using WELDAZO.TCraft.Blocks;
 
-namespace WELDAZO.DorriNia.Redstone {
+namespace WELDAZO.TCraft.Redstone {
     public class RedstoneLamp : OpaqueMechanismComponent {
         public RedstoneLamp(RedstoneSettings settings) : base(settings) {
             ActivatedBlockData = new BlockData(ItemId.Active_Redstone_Lamp, 0);

@@ -1,9 +1,7 @@
 using XCraft.Craft.Extensions;
-using XCraft.Craft.Mechanisms;
-using XCraft.Craft.Utils;
 using WELDAZO.CraftLib;
 
-namespace WELDAZO.DorriNia.Redstone {
+namespace WELDAZO.TCraft.Redstone {
     public sealed class RedstoneLever : TriggerComponent {
         public RedstoneLever(RedstoneSettings settings) : base(settings) {
             var flag = settings.BlockData.AdditionalData;

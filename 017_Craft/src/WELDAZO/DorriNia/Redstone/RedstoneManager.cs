@@ -5,16 +5,15 @@ using System.Linq;
 using Core;
 using XCraft.Craft.Extensions;
 using XCraft.Craft.Items.Blocks;
-using XCraft.Craft.SubsystemRedstone;
-using XCraft.Craft.Utils;
+using Craft;
 using TorvaLin.Test.Integration.Contract;
 using WELDAZO.CraftLib;
-using WELDAZO.DorriNia.Blocks;
-using WELDAZO.DorriNia.Headers;
+using WELDAZO.TCraft.Blocks;
+using WELDAZO.TCraft.Headers;
+using XCraft.Craft;
 
-using Logger = WELDAZO.DorriNia.Utilities.LogProvider.BaseLogProvider;
 
-namespace WELDAZO.DorriNia.Redstone {
+namespace WELDAZO.TCraft.Redstone {
     /// <summary>
     /// Terrain changes, saves and activations are queued on concurrent queues and drained only
     /// inside Tick, so components are changed only during a signal tick.
@@ -316,14 +315,14 @@ namespace WELDAZO.DorriNia.Redstone {
             if (_isDisabled)
                 return;
 
-            var chunkOriginV3I = Utils.ToV3i(chunk.Origin, 0);
+            var chunkOriginV3I = new Vector3i(chunk.Origin.X, 0, chunk.Origin.Y);
 
 
             // Each match goes through the save queue and is registered at the next signal tick.
-            for (int index = 0; index < chunk.Blocks.Length; index++) {
-                var blockData = chunk.Blocks[index];
+            for (int index = 0; index < chunk.Cells.Length; index++) {
+                var blockData = BlockData.ToTCraft(chunk.Cells[index]);
                 if (IsRedstone(blockData.ItemId, blockData.DecorId, blockData.ExtraData)) {
-                    var relativePos = index.ToV3i();
+                    var relativePos = new Vector3i(index / TerrainChunk.Height % TerrainChunk.Size, index % TerrainChunk.Height, index / (TerrainChunk.Height * TerrainChunk.Size));
                     var worldPos = chunkOriginV3I + relativePos;
 
                     RegisterFromSave(chunk, worldPos, blockData);
@@ -487,7 +486,7 @@ namespace WELDAZO.DorriNia.Redstone {
             foreach (var key in keys) {
                 // Masking with -16 rounds down to a multiple of 16, also for negatives: X = -3
                 // gives -16, and X = 37 gives 32. Y is not checked.
-                if ((key.X & -16) == origin.x && (key.Z & -16) == origin.z) {
+                if ((key.X & -16) == origin.X && (key.Z & -16) == origin.Y) {
                     _toRemove.Add(key);
                 }
             }

@@ -1,13 +1,11 @@
 using System.Collections.Generic;
 using WELDAZO.CraftLib;
-using WELDAZO.DorriNia.Blocks;
+using WELDAZO.TCraft.Blocks;
 using XCraft.Craft.Extensions;
 using XCraft.Craft.Items.Blocks;
-using XCraft.Craft.Mechanisms;
-using XCraft.Craft.SubsystemRedstone;
-using XCraft.Craft.Utils;
+using Craft;
 
-namespace WELDAZO.DorriNia.Redstone {
+namespace WELDAZO.TCraft.Redstone {
     /// <summary>
     /// Emits a pulse. Activation schedules turning on with Delay 1, and while active, SelfUpdate
     /// schedules turning off with Delay 2.
@@ -23,9 +21,9 @@ namespace WELDAZO.DorriNia.Redstone {
             // There are no input directions, and IsInput always returns false.
             InputDirections = new Vector3i[] {};
             // The only output is opposite the face direction.
-            OutputDirections = new[] { settings.BlockData.FaceDirection.ToOpposite().ToV3i() };
+            OutputDirections = new[] { settings.BlockData.FaceDirection.Anti().ToV3i() };
 
-            Output = WorldPos+settings.BlockData.FaceDirection.ToOpposite().ToV3i();
+            Output = WorldPos+settings.BlockData.FaceDirection.Anti().ToV3i();
             PoweredBlockPositinons = new [] {Output};
         }
 
@@ -104,7 +102,7 @@ namespace WELDAZO.DorriNia.Redstone {
                 var neighbourBlockData = subsystemTerrain.World.GetBlock(neighbourWorldPos);
                 // Only observers facing worldPos react. For example, an observer at worldPos + X
                 // must face -X.
-                if (neighbourBlockData.Block is ObserverBlock && neighbourBlockData.FaceDirection.ToOpposite() == neighbourOffsetPos.ToDirrection())
+                if (neighbourBlockData.ItemId == ItemId.Observer && neighbourBlockData.FaceDirection.Anti() == Terrain.GetDirectionToBlock(worldPos, neighbourWorldPos))
                     subsystemRedstone.RedstoneManager.Activate(neighbourWorldPos, RedstoneActivationData.ActivationPower(ACTIVE));
             }
         }

@@ -54,6 +54,25 @@ namespace WELDAZO.TCraft.Blocks
 
         public Block Block => BlocksManager.Blocks[(int)ItemId];
 
+        /// <summary>
+        /// The TCraft block of a cell value, as its block writes it.
+        /// </summary>
+        public static unsafe BlockData ToTCraft(int value)
+        {
+            var blockData = new BlockData(0);
+            BlocksManager.Blocks[Terrain.ExtractContents(value)].ToTCraft(value, &blockData);
+            return blockData;
+        }
+
+        /// <summary>
+        /// The cell value of this block.
+        /// </summary>
+        public unsafe int FromTCraft()
+        {
+            BlockData blockData = this;
+            return Block.FromTCraft(&blockData);
+        }
+
         public void CodeHeight(int height)
         {
             _size = (byte)((_size & 0xF0) | (height & 15));

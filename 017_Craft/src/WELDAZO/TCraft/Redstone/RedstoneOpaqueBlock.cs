@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using WELDAZO.CraftLib;
+using WELDAZO.CraftLib.General.Tools;
 
 namespace WELDAZO.TCraft.Redstone
 {

@@ -47,7 +47,7 @@ namespace WELDAZO.TCraft.Redstone
             // RotateDirection turns the facing a quarter turn, so these are the two side
             // positions, not Input and Output. A repeater facing South checks West and East.
             var forward = WorldPos + RotateDirection(Block.FaceDirection).ToV3i();
-            var backward = WorldPos + RotateDirection(Block.FaceDirection).ToOpposite().ToV3i();
+            var backward = WorldPos + RotateDirection(Block.FaceDirection).Anti().ToV3i();
 
             if (backward == neighbour.WorldPos)
             {
@@ -118,7 +118,7 @@ namespace WELDAZO.TCraft.Redstone
 
             // Input lies along FaceDirection and Output on the opposite side.
             var inputDir = Block.FaceDirection.ToV3i();
-            var outputDir = Block.FaceDirection.ToOpposite().ToV3i();
+            var outputDir = Block.FaceDirection.Anti().ToV3i();
 
             InputDirections = new[] { inputDir };
             OutputDirections = new[] { outputDir };

@@ -5,10 +5,8 @@ using Craft;
 using WELDAZO.CraftLib;
 using WELDAZO.CraftLib.Network;
 using WELDAZO.TCraft;
-using XCraft.Craft.Game.Languages;
 using XCraft.Craft.Helpers;
 using Core;
-using XCraft.Craft.GameMode.Sharedworld;
 using XCraft.Craft.Items;
 
 namespace XCraft.Craft.Extensions

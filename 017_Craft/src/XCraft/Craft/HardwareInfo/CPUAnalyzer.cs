@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 using Core;
-using Random = Craft.Random.GlobalRandom;
+using Random = XCraft.Craft.Helpers.RandomManager;
 
 namespace XCraft.Craft.HardwareInfo
 {
@@ -95,7 +95,7 @@ namespace XCraft.Craft.HardwareInfo
 
 			// Each run gets a fresh seed from GlobalRandom, so the inputs and exact timings differ
 			// between runs.
-			var rnd = new System.Random( Random.UniformInt( System.Int32.MinValue, System.Int32.MaxValue ) );
+			var rnd = new System.Random( Random.Next( System.Int32.MinValue, System.Int32.MaxValue ) );
 			var maxMathValue = 8.0f;
 
 			for( int i = 0; i < cyclesCount; i++ )

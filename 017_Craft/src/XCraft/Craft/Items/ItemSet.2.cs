@@ -57,7 +57,7 @@ namespace XCraft.Craft.Items
             StoneStairs = new Item[StoneStairsCount];
 
             // Food
-            MilkBucket = new Item(1, ItemId.MilkBucket, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.None);
+            MilkBucket = new Item(1, ItemId.Milk_Bucket, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.None);
             // MilkBucket passes null instead of GetFood and stacks to 1. Being in _food therefore
             // does not mean an item carries food values. The same applies to GlisteringMelon,
             // CakeBlock, FermentedSpiderEye and Sugar, so readers of this list have to allow for
@@ -70,84 +70,84 @@ namespace XCraft.Craft.Items
             Apple = new Item(1, ItemId.Apple, 0, false, GetFood(4, 2.4f, false), 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _food.Add(Apple);
             // This is the only GetFood call here whose third argument is true.
-            GoldenApple = new Item(1, ItemId.GoldenApple, 0, false, GetFood(4, 9.6f, true), 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            GoldenApple = new Item(1, ItemId.Golden_Apple, 0, false, GetFood(4, 9.6f, true), 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _food.Add(GoldenApple);
-            PotatoItem = new Item(1, ItemId.Potato, 0, false, GetFood(1, 0.6f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Vegetables);
+            PotatoItem = new Item(1, ItemId.Potato_Item, 0, false, GetFood(1, 0.6f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Vegetables);
             _food.Add(PotatoItem);
-            BakedPotato = new Item(1, ItemId.BakedPotato, 0, false, GetFood(5, 6f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Vegetables);
+            BakedPotato = new Item(1, ItemId.Baked_Potato, 0, false, GetFood(5, 6f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Vegetables);
             _food.Add(BakedPotato);
-            PoisonousPotato = new Item(1, ItemId.PoisonousPotato, 0, false, GetFood(2, 1.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Vegetables);
+            PoisonousPotato = new Item(1, ItemId.Poisonous_Potato, 0, false, GetFood(2, 1.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Vegetables);
             _food.Add(PoisonousPotato);
-            CarrotItem = new Item(1, ItemId.Carrot, 0, false, GetFood(3, 3.6f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Vegetables);
+            CarrotItem = new Item(1, ItemId.Carrot_Item, 0, false, GetFood(3, 3.6f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Vegetables);
             _food.Add(CarrotItem);
-            GoldenCarrot = new Item(1, ItemId.GoldenCarrot, 0, false, GetFood(6, 14.4f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Vegetables);
+            GoldenCarrot = new Item(1, ItemId.Golden_Carrot, 0, false, GetFood(6, 14.4f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Vegetables);
             _food.Add(GoldenCarrot);
-            Beetrootitem = new Item(1, ItemId.Beetroot, 0, false, GetFood(1, 1.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Vegetables);
+            Beetrootitem = new Item(1, ItemId.Beetroot_item, 0, false, GetFood(1, 1.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Vegetables);
             _food.Add(Beetrootitem);
             Melon = new Item(1, ItemId.Melon, 0, false, GetFood(2, 1.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _food.Add(Melon);
             // The glistering melon is listed with food but passes null properties.
-            GlisteringMelon = new Item(1, ItemId.GlisteringMelon, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            GlisteringMelon = new Item(1, ItemId.Glistering_Melon, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _food.Add(GlisteringMelon);
             Bread = new Item(1, ItemId.Bread, 0, false, GetFood(5, 6f, false), 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _food.Add(Bread);
-            PumpkinPie = new Item(1, ItemId.PumpkinPie, 0, false, GetFood(8, 4.8f, false), 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            PumpkinPie = new Item(1, ItemId.Pumpkin_Pie, 0, false, GetFood(8, 4.8f, false), 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _food.Add(PumpkinPie);
             // The cake is in the food list and is created with the flag set to true, like the
             // block items, but it has no food properties of its own.
-            CakeBlock = new Item(1, ItemId.Cake, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            CakeBlock = new Item(1, ItemId.Cake_Block, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _food.Add(CakeBlock);
             Cookie = new Item(1, ItemId.Cookie, 0, false, GetFood(2, 0.4f, false), 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _food.Add(Cookie);
-            RottenFlesh = new Item(1, ItemId.RottenFlesh, 0, false, GetFood(4, 0.8f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
+            RottenFlesh = new Item(1, ItemId.Rotten_Flesh, 0, false, GetFood(4, 0.8f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
             _food.Add(RottenFlesh);
-            RawPorkchop = new Item(1, ItemId.RawPorkchop, 0, false, GetFood(3, 1.8f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
+            RawPorkchop = new Item(1, ItemId.Raw_Porkchop, 0, false, GetFood(3, 1.8f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
             _food.Add(RawPorkchop);
-            CookedPorkchop = new Item(1, ItemId.CookedPorkchop, 0, false, GetFood(8, 12.8f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
+            CookedPorkchop = new Item(1, ItemId.Cooked_Porkchop, 0, false, GetFood(8, 12.8f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
             _food.Add(CookedPorkchop);
-            RawBeef = new Item(1, ItemId.RawBeef, 0, false, GetFood(3, 1.8f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
+            RawBeef = new Item(1, ItemId.Raw_Beef, 0, false, GetFood(3, 1.8f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
             _food.Add(RawBeef);
             Steak = new Item(1, ItemId.Steak, 0, false, GetFood(8, 12.8f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
             _food.Add(Steak);
-            RawChicken = new Item(1, ItemId.RawChicken, 0, false, GetFood(2, 1.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
+            RawChicken = new Item(1, ItemId.Raw_Chicken, 0, false, GetFood(2, 1.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
             _food.Add(RawChicken);
-            CookedChicken = new Item(1, ItemId.CookedChicken, 0, false, GetFood(6, 7.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
+            CookedChicken = new Item(1, ItemId.Cooked_Chicken, 0, false, GetFood(6, 7.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
             _food.Add(CookedChicken);
-            RawBear = new Item(1, ItemId.RawBear, 0, false, GetFood(2, 1.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
+            RawBear = new Item(1, ItemId.Raw_Bear, 0, false, GetFood(2, 1.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
             _food.Add(RawBear);
-            RawLion = new Item(1, ItemId.RawLion, 0, false, GetFood(3, 1.8f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
+            RawLion = new Item(1, ItemId.Raw_Lion, 0, false, GetFood(3, 1.8f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
             _food.Add(RawLion);
-            CookedBear = new Item(1, ItemId.CookedBear, 0, false, GetFood(8, 12.8f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
+            CookedBear = new Item(1, ItemId.Cooked_Bear, 0, false, GetFood(8, 12.8f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
             _food.Add(CookedBear);
-            CookedLion = new Item(1, ItemId.CookedLion, 0, false, GetFood(6, 7.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
+            CookedLion = new Item(1, ItemId.Cooked_Lion, 0, false, GetFood(6, 7.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
             _food.Add(CookedLion);
-            RawRabbit = new Item(1, ItemId.RawRabbit, 0, false, GetFood(3, 1.8f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
+            RawRabbit = new Item(1, ItemId.Raw_Rabbit, 0, false, GetFood(3, 1.8f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
             _food.Add(RawRabbit);
-            CookedRabbit = new Item(1, ItemId.CookedRabbit, 0, false, GetFood(5, 6f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
+            CookedRabbit = new Item(1, ItemId.Cooked_Rabbit, 0, false, GetFood(5, 6f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Meat);
             _food.Add(CookedRabbit);
-            RawFish = new Item(1, ItemId.RawFish, 0, false, GetFood(2, 0.4f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Fish);
+            RawFish = new Item(1, ItemId.Raw_Fish, 0, false, GetFood(2, 0.4f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Fish);
             _food.Add(RawFish);
-            CookedFish = new Item(1, ItemId.CookedFish, 0, false, GetFood(5, 6f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Fish);
+            CookedFish = new Item(1, ItemId.Cooked_Fish, 0, false, GetFood(5, 6f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Fish);
             _food.Add(CookedFish);
-            RawSalmon = new Item(1, ItemId.RawSalmon, 0, false, GetFood(2, 0.4f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Fish);
+            RawSalmon = new Item(1, ItemId.Raw_Salmon, 0, false, GetFood(2, 0.4f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Fish);
             _food.Add(RawSalmon);
-            CookedSalmon = new Item(1, ItemId.CookedSalmon, 0, false, GetFood(6, 9.6f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Fish);
+            CookedSalmon = new Item(1, ItemId.Cooked_Salmon, 0, false, GetFood(6, 9.6f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Fish);
             _food.Add(CookedSalmon);
             Clownfish = new Item(1, ItemId.Clownfish, 0, false, GetFood(1, 0.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Fish);
             _food.Add(Clownfish);
             Pufferfish = new Item(1, ItemId.Pufferfish, 0, false, GetFood(1, 0.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.Fish);
             _food.Add(Pufferfish);
-            MushroomStew = new Item(1, ItemId.MushroomStew, 0, false, GetFood(6, 7.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            MushroomStew = new Item(1, ItemId.Mushroom_Stew, 0, false, GetFood(6, 7.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _food.Add(MushroomStew);
-            RabbitStew = new Item(1, ItemId.RabbitStew, 0, false, GetFood(10, 12f, false), 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            RabbitStew = new Item(1, ItemId.Rabbit_Stew, 0, false, GetFood(10, 12f, false), 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _food.Add(RabbitStew);
-            BeetrootSoup = new Item(1, ItemId.BeetrootSoup, 0, false, GetFood(6, 7.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            BeetrootSoup = new Item(1, ItemId.Beetroot_Soup, 0, false, GetFood(6, 7.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _food.Add(BeetrootSoup);
-            SpiderEye = new Item(1, ItemId.SpiderEye, 0, false, GetFood(2, 3.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            SpiderEye = new Item(1, ItemId.Spider_Eye, 0, false, GetFood(2, 3.2f, false), 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _food.Add(SpiderEye);
             // The fermented spider eye passes null properties even though the spider eye above has
             // food values.
-            FermentedSpiderEye = new Item(1, ItemId.FermentedSpiderEye, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            FermentedSpiderEye = new Item(1, ItemId.Fermented_Spider_Eye, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _food.Add(FermentedSpiderEye);
             Sugar = new Item(1, ItemId.Sugar, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _food.Add(Sugar);
@@ -166,13 +166,13 @@ namespace XCraft.Craft.Items
             // The bucket stacks to 16. The filled buckets next to it stack to 1.
             _equipment.Add(Bucket);
             // Filled buckets stack to 1, unlike the empty bucket.
-            WaterBucket = new Item(1, ItemId.WaterBucket, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.None);
+            WaterBucket = new Item(1, ItemId.Water_Bucket, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.None);
             _equipment.Add(WaterBucket);
             // Burn time is 20000. For scale, one coal burns for 1600, so a lava bucket lasts 12.5
             // times as long. Its stack size is 1, so it never stacks.
-            LavaBucket = new Item(1, ItemId.LavaBucket, 0, false, null, 20000, 1, 0, 15, 15, "", ItemContainerType.None);
+            LavaBucket = new Item(1, ItemId.Lava_Bucket, 0, false, null, 20000, 1, 0, 15, 15, "", ItemContainerType.None);
             _equipment.Add(LavaBucket);
-            FlintandSteel = new Item(1, ItemId.FlintAndSteel, 0, false, new ItemProperties(new ToolProperties(ToolType.FlintAndSteel, ItemMaterial.None, 1f, 1f, 65f, 65f), null, null, null, null, null), 0, 1, 0, 15, 15, "", ItemContainerType.None);
+            FlintandSteel = new Item(1, ItemId.Flint_and_Steel, 0, false, new ItemProperties(new ToolProperties(ToolType.FlintAndSteel, ItemMaterial.None, 1f, 1f, 65f, 65f), null, null, null, null, null), 0, 1, 0, 15, 15, "", ItemContainerType.None);
             _equipment.Add(FlintandSteel);
             TNT = new Item(1, ItemId.TNT, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _equipment.Add(TNT);
@@ -204,22 +204,22 @@ namespace XCraft.Craft.Items
             // The Dictionary indexer throws KeyNotFoundException if GetItems does not return this
             // ItemId. Here that aborts the whole static constructor and leaves ItemSet unusable.
             // Each key looked up below has to be present in the WeaponRecipe result.
-            WoodenSword = weapons[ItemId.WoodenSword];
+            WoodenSword = weapons[ItemId.Wooden_Sword];
             // The category is set after the lookup, so it replaces whatever category GetItems gave
             // the item. Sword, tool and armour categories are therefore decided here, not in the
             // recipe classes.
             WoodenSword.ContainerType = ItemContainerType.Swords;
             _equipment.Add(WoodenSword);
-            StoneSword = weapons[ItemId.StoneSword];
+            StoneSword = weapons[ItemId.Stone_Sword];
             StoneSword.ContainerType = ItemContainerType.Swords;
             _equipment.Add(StoneSword);
-            IronSword = weapons[ItemId.IronSword];
+            IronSword = weapons[ItemId.Iron_Sword];
             IronSword.ContainerType = ItemContainerType.Swords;
             _equipment.Add(IronSword);
-            GoldenSword = weapons[ItemId.GoldenSword];
+            GoldenSword = weapons[ItemId.Golden_Sword];
             GoldenSword.ContainerType = ItemContainerType.Swords;
             _equipment.Add(GoldenSword);
-            DiamondSword = weapons[ItemId.DiamondSword];
+            DiamondSword = weapons[ItemId.Diamond_Sword];
             DiamondSword.ContainerType = ItemContainerType.Swords;
             _equipment.Add(DiamondSword);
 
@@ -227,64 +227,64 @@ namespace XCraft.Craft.Items
             Dictionary<ItemId, Item> tools = toolsRecipe.GetItems();
             // Axes, pickaxes, shovels and hoes all come from a single ToolsRecipe.GetItems result.
             // A missing key fails type initialization, as with the swords.
-            WoodenAxe = tools[ItemId.WoodenAxe];
+            WoodenAxe = tools[ItemId.Wooden_Axe];
             WoodenAxe.ContainerType = ItemContainerType.Axes;
             _equipment.Add(WoodenAxe);
-            StoneAxe = tools[ItemId.StoneAxe];
+            StoneAxe = tools[ItemId.Stone_Axe];
             StoneAxe.ContainerType = ItemContainerType.Axes;
             _equipment.Add(StoneAxe);
-            IronAxe = tools[ItemId.IronAxe];
+            IronAxe = tools[ItemId.Iron_Axe];
             IronAxe.ContainerType = ItemContainerType.Axes;
             _equipment.Add(IronAxe);
-            GoldenAxe = tools[ItemId.GoldenAxe];
+            GoldenAxe = tools[ItemId.Golden_Axe];
             GoldenAxe.ContainerType = ItemContainerType.Axes;
             _equipment.Add(GoldenAxe);
-            DiamonAxe = tools[ItemId.DiamondAxe];
+            DiamonAxe = tools[ItemId.Diamon_Axe];
             DiamonAxe.ContainerType = ItemContainerType.Axes;
             _equipment.Add(DiamonAxe);
-            WoodenPickaxe = tools[ItemId.WoodenPickaxe];
+            WoodenPickaxe = tools[ItemId.Wooden_Pickaxe];
             WoodenPickaxe.ContainerType = ItemContainerType.Pickaxes;
             _equipment.Add(WoodenPickaxe);
-            StonePickaxe = tools[ItemId.StonePickaxe];
+            StonePickaxe = tools[ItemId.Stone_Pickaxe];
             StonePickaxe.ContainerType = ItemContainerType.Pickaxes;
             _equipment.Add(StonePickaxe);
-            IronPickaxe = tools[ItemId.IronPickaxe];
+            IronPickaxe = tools[ItemId.Iron_Pickaxe];
             IronPickaxe.ContainerType = ItemContainerType.Pickaxes;
             _equipment.Add(IronPickaxe);
-            GoldenPickaxe = tools[ItemId.GoldenPickaxe];
+            GoldenPickaxe = tools[ItemId.Golden_Pickaxe];
             GoldenPickaxe.ContainerType = ItemContainerType.Pickaxes;
             _equipment.Add(GoldenPickaxe);
-            DiamonPickaxe = tools[ItemId.DiamondPickaxe];
+            DiamonPickaxe = tools[ItemId.Diamon_Pickaxe];
             DiamonPickaxe.ContainerType = ItemContainerType.Pickaxes;
             _equipment.Add(DiamonPickaxe);
-            WoodenShovel = tools[ItemId.WoodenShovel];
+            WoodenShovel = tools[ItemId.Wooden_Shovel];
             WoodenShovel.ContainerType = ItemContainerType.Shovels;
             _equipment.Add(WoodenShovel);
-            StoneShovel = tools[ItemId.StoneShovel];
+            StoneShovel = tools[ItemId.Stone_Shovel];
             StoneShovel.ContainerType = ItemContainerType.Shovels;
             _equipment.Add(StoneShovel);
-            IronShovel = tools[ItemId.IronShovel];
+            IronShovel = tools[ItemId.Iron_Shovel];
             IronShovel.ContainerType = ItemContainerType.Shovels;
             _equipment.Add(IronShovel);
-            GoldenShovel = tools[ItemId.GoldenShovel];
+            GoldenShovel = tools[ItemId.Golden_Shovel];
             GoldenShovel.ContainerType = ItemContainerType.Shovels;
             _equipment.Add(GoldenShovel);
-            DiamondShovel = tools[ItemId.DiamondShovel];
+            DiamondShovel = tools[ItemId.Diamond_Shovel];
             DiamondShovel.ContainerType = ItemContainerType.Shovels;
             _equipment.Add(DiamondShovel);
-            WoodenHoe = tools[ItemId.WoodenHoe];
+            WoodenHoe = tools[ItemId.Wooden_Hoe];
             WoodenHoe.ContainerType = ItemContainerType.Hoes;
             _equipment.Add(WoodenHoe);
-            StoneHoe = tools[ItemId.StoneHoe];
+            StoneHoe = tools[ItemId.Stone_Hoe];
             StoneHoe.ContainerType = ItemContainerType.Hoes;
             _equipment.Add(StoneHoe);
-            IronHoe = tools[ItemId.IronHoe];
+            IronHoe = tools[ItemId.Iron_Hoe];
             IronHoe.ContainerType = ItemContainerType.Hoes;
             _equipment.Add(IronHoe);
-            GoldenHoe = tools[ItemId.GoldenHoe];
+            GoldenHoe = tools[ItemId.Golden_Hoe];
             GoldenHoe.ContainerType = ItemContainerType.Hoes;
             _equipment.Add(GoldenHoe);
-            DiamondHoe = tools[ItemId.DiamondHoe];
+            DiamondHoe = tools[ItemId.Diamond_Hoe];
             DiamondHoe.ContainerType = ItemContainerType.Hoes;
             _equipment.Add(DiamondHoe);
 
@@ -292,52 +292,52 @@ namespace XCraft.Craft.Items
             Dictionary<ItemId, Item> armors = armorRecipe.GetItems();
             // Armour pieces come from ArmorRecipe.GetItems. Each lookup has the same requirement
             // that the key exists, or type initialization fails.
-            LeatherCap = armors[ItemId.LeatherCap];
+            LeatherCap = armors[ItemId.Leather_Cap];
             LeatherCap.ContainerType = ItemContainerType.Helmets;
             _equipment.Add(LeatherCap);
-            IronHelmet = armors[ItemId.IronHelmet];
+            IronHelmet = armors[ItemId.Iron_Helmet];
             IronHelmet.ContainerType = ItemContainerType.Helmets;
             _equipment.Add(IronHelmet);
-            GoldenHelmet = armors[ItemId.GoldenHelmet];
+            GoldenHelmet = armors[ItemId.Golden_Helmet];
             GoldenHelmet.ContainerType = ItemContainerType.Helmets;
             _equipment.Add(GoldenHelmet);
-            DiamondHelmet = armors[ItemId.DiamondHelmet];
+            DiamondHelmet = armors[ItemId.Diamond_Helmet];
             DiamondHelmet.ContainerType = ItemContainerType.Helmets;
             _equipment.Add(DiamondHelmet);
-            LeatherTunic = armors[ItemId.LeatherTunic];
+            LeatherTunic = armors[ItemId.Leather_Tunic];
             LeatherTunic.ContainerType = ItemContainerType.Chestplates;
             _equipment.Add(LeatherTunic);
-            IronChestplate = armors[ItemId.IronChestplate];
+            IronChestplate = armors[ItemId.Iron_Chestplate];
             IronChestplate.ContainerType = ItemContainerType.Chestplates;
             _equipment.Add(IronChestplate);
-            GoldenChestplate = armors[ItemId.GoldenChestplate];
+            GoldenChestplate = armors[ItemId.Golden_Chestplate];
             GoldenChestplate.ContainerType = ItemContainerType.Chestplates;
             _equipment.Add(GoldenChestplate);
-            DiamondChestplate = armors[ItemId.DiamondChestplate];
+            DiamondChestplate = armors[ItemId.Diamond_Chestplate];
             DiamondChestplate.ContainerType = ItemContainerType.Chestplates;
             _equipment.Add(DiamondChestplate);
-            LeatherPants = armors[ItemId.LeatherPants];
+            LeatherPants = armors[ItemId.Leather_Pants];
             LeatherPants.ContainerType = ItemContainerType.Leggings;
             _equipment.Add(LeatherPants);
-            IronLeggings = armors[ItemId.IronLeggings];
+            IronLeggings = armors[ItemId.Iron_Leggings];
             IronLeggings.ContainerType = ItemContainerType.Leggings;
             _equipment.Add(IronLeggings);
-            GoldenLeggings = armors[ItemId.GoldenLeggings];
+            GoldenLeggings = armors[ItemId.Golden_Leggings];
             GoldenLeggings.ContainerType = ItemContainerType.Leggings;
             _equipment.Add(GoldenLeggings);
-            DiamondLeggings = armors[ItemId.DiamondLeggings];
+            DiamondLeggings = armors[ItemId.Diamond_Leggings];
             DiamondLeggings.ContainerType = ItemContainerType.Leggings;
             _equipment.Add(DiamondLeggings);
-            LeatherBoots = armors[ItemId.LeatherBoots];
+            LeatherBoots = armors[ItemId.Leather_Boots];
             LeatherBoots.ContainerType = ItemContainerType.Boots;
             _equipment.Add(LeatherBoots);
-            IronBoots = armors[ItemId.IronBoots];
+            IronBoots = armors[ItemId.Iron_Boots];
             IronBoots.ContainerType = ItemContainerType.Boots;
             _equipment.Add(IronBoots);
-            GoldenBoots = armors[ItemId.GoldenBoots];
+            GoldenBoots = armors[ItemId.Golden_Boots];
             GoldenBoots.ContainerType = ItemContainerType.Boots;
             _equipment.Add(GoldenBoots);
-            DiamondBoots = armors[ItemId.DiamondBoots];
+            DiamondBoots = armors[ItemId.Diamond_Boots];
             DiamondBoots.ContainerType = ItemContainerType.Boots;
             _equipment.Add(DiamondBoots);
 
@@ -364,7 +364,7 @@ namespace XCraft.Craft.Items
             _equipment.Add(ElephantArmorDiamond);
 
             // Potions
-            GlassBottle = new Item(1, ItemId.GlassBottle, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.Potions);
+            GlassBottle = new Item(1, ItemId.Glass_Bottle, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.Potions);
             // The glass bottle has its own ItemId and stacks to 64. The potions below all stack to
             // 1.
             _equipment.Add(GlassBottle);
@@ -478,81 +478,81 @@ namespace XCraft.Craft.Items
             _equipment.Add(InvisibilityPotion[1]);
 
             // Splash potions
-            WaterBottleSplash = new Item(1, ItemId.SplashPotion, 0, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.WaterBottle, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            WaterBottleSplash = new Item(1, ItemId.Splash_Potion, 0, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.WaterBottle, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             // Splash potions mirror the variant numbers of the drinkable potions but are not added
             // to _potions. Only _equipment lists them.
             _equipment.Add(WaterBottleSplash);
-            AkwardPotionSplash = new Item(1, ItemId.SplashPotion, 1, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Akward, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            AkwardPotionSplash = new Item(1, ItemId.Splash_Potion, 1, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Akward, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(AkwardPotionSplash);
-            ThickPotionSplash = new Item(1, ItemId.SplashPotion, 2, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Thick, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            ThickPotionSplash = new Item(1, ItemId.Splash_Potion, 2, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Thick, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(ThickPotionSplash);
-            MundanePotionSplash = new Item(1, ItemId.SplashPotion, 3, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Mundane, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            MundanePotionSplash = new Item(1, ItemId.Splash_Potion, 3, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Mundane, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(MundanePotionSplash);
-            RegenerationPotionSplash[0] = new Item(1, ItemId.SplashPotion, 5, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Regeneration, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            RegenerationPotionSplash[0] = new Item(1, ItemId.Splash_Potion, 5, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Regeneration, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(RegenerationPotionSplash[0]);
-            RegenerationPotionSplash[1] = new Item(1, ItemId.SplashPotion, 5, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Regeneration, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            RegenerationPotionSplash[1] = new Item(1, ItemId.Splash_Potion, 5, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Regeneration, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(RegenerationPotionSplash[1]);
-            RegenerationPotionSplash[2] = new Item(1, ItemId.SplashPotion, 5, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Regeneration, 2)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            RegenerationPotionSplash[2] = new Item(1, ItemId.Splash_Potion, 5, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Regeneration, 2)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(RegenerationPotionSplash[2]);
-            SwiftnessPotionSplash[0] = new Item(1, ItemId.SplashPotion, 6, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Swiftness, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            SwiftnessPotionSplash[0] = new Item(1, ItemId.Splash_Potion, 6, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Swiftness, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(SwiftnessPotionSplash[0]);
-            SwiftnessPotionSplash[1] = new Item(1, ItemId.SplashPotion, 6, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Swiftness, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            SwiftnessPotionSplash[1] = new Item(1, ItemId.Splash_Potion, 6, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Swiftness, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(SwiftnessPotionSplash[1]);
-            SwiftnessPotionSplash[2] = new Item(1, ItemId.SplashPotion, 6, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Swiftness, 2)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            SwiftnessPotionSplash[2] = new Item(1, ItemId.Splash_Potion, 6, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Swiftness, 2)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(SwiftnessPotionSplash[2]);
-            FireResistancePotionSplash[0] = new Item(1, ItemId.SplashPotion, 7, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.FireResistance, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            FireResistancePotionSplash[0] = new Item(1, ItemId.Splash_Potion, 7, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.FireResistance, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(FireResistancePotionSplash[0]);
-            FireResistancePotionSplash[1] = new Item(1, ItemId.SplashPotion, 7, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.FireResistance, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            FireResistancePotionSplash[1] = new Item(1, ItemId.Splash_Potion, 7, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.FireResistance, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(FireResistancePotionSplash[1]);
-            PoisonPotionSplash[0] = new Item(1, ItemId.SplashPotion, 8, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Poison, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            PoisonPotionSplash[0] = new Item(1, ItemId.Splash_Potion, 8, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Poison, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(PoisonPotionSplash[0]);
-            PoisonPotionSplash[1] = new Item(1, ItemId.SplashPotion, 8, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Poison, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            PoisonPotionSplash[1] = new Item(1, ItemId.Splash_Potion, 8, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Poison, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(PoisonPotionSplash[1]);
-            PoisonPotionSplash[2] = new Item(1, ItemId.SplashPotion, 8, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Poison, 2)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            PoisonPotionSplash[2] = new Item(1, ItemId.Splash_Potion, 8, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Poison, 2)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(PoisonPotionSplash[2]);
-            HealingPotionSplash[0] = new Item(1, ItemId.SplashPotion, 9, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Healing, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            HealingPotionSplash[0] = new Item(1, ItemId.Splash_Potion, 9, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Healing, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(HealingPotionSplash[0]);
-            HealingPotionSplash[2] = new Item(1, ItemId.SplashPotion, 9, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Healing, 2)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            HealingPotionSplash[2] = new Item(1, ItemId.Splash_Potion, 9, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Healing, 2)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(HealingPotionSplash[2]);
-            NightVisionPotionSplash[0] = new Item(1, ItemId.SplashPotion, 10, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.NightVision, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            NightVisionPotionSplash[0] = new Item(1, ItemId.Splash_Potion, 10, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.NightVision, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(NightVisionPotionSplash[0]);
-            NightVisionPotionSplash[1] = new Item(1, ItemId.SplashPotion, 10, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.NightVision, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            NightVisionPotionSplash[1] = new Item(1, ItemId.Splash_Potion, 10, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.NightVision, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(NightVisionPotionSplash[1]);
-            WeaknessPotionSplash[0] = new Item(1, ItemId.SplashPotion, 11, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Weakness, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            WeaknessPotionSplash[0] = new Item(1, ItemId.Splash_Potion, 11, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Weakness, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(WeaknessPotionSplash[0]);
-            WeaknessPotionSplash[1] = new Item(1, ItemId.SplashPotion, 11, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Weakness, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            WeaknessPotionSplash[1] = new Item(1, ItemId.Splash_Potion, 11, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Weakness, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(WeaknessPotionSplash[1]);
-            StrengthPotionSplash[0] = new Item(1, ItemId.SplashPotion, 12, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Strength, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            StrengthPotionSplash[0] = new Item(1, ItemId.Splash_Potion, 12, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Strength, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(StrengthPotionSplash[0]);
-            StrengthPotionSplash[1] = new Item(1, ItemId.SplashPotion, 12, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Strength, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            StrengthPotionSplash[1] = new Item(1, ItemId.Splash_Potion, 12, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Strength, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(StrengthPotionSplash[1]);
-            StrengthPotionSplash[2] = new Item(1, ItemId.SplashPotion, 12, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Strength, 2)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            StrengthPotionSplash[2] = new Item(1, ItemId.Splash_Potion, 12, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Strength, 2)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(StrengthPotionSplash[2]);
-            SlownessPotionSplash[0] = new Item(1, ItemId.SplashPotion, 13, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Slowness, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            SlownessPotionSplash[0] = new Item(1, ItemId.Splash_Potion, 13, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Slowness, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(SlownessPotionSplash[0]);
-            SlownessPotionSplash[1] = new Item(1, ItemId.SplashPotion, 13, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Slowness, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            SlownessPotionSplash[1] = new Item(1, ItemId.Splash_Potion, 13, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Slowness, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(SlownessPotionSplash[1]);
-            LeapingPotionSplash[0] = new Item(1, ItemId.SplashPotion, 14, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Leaping, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            LeapingPotionSplash[0] = new Item(1, ItemId.Splash_Potion, 14, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Leaping, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(LeapingPotionSplash[0]);
-            LeapingPotionSplash[1] = new Item(1, ItemId.SplashPotion, 14, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Leaping, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            LeapingPotionSplash[1] = new Item(1, ItemId.Splash_Potion, 14, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Leaping, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(LeapingPotionSplash[1]);
-            LeapingPotionSplash[2] = new Item(1, ItemId.SplashPotion, 14, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Leaping, 2)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            LeapingPotionSplash[2] = new Item(1, ItemId.Splash_Potion, 14, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Leaping, 2)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(LeapingPotionSplash[2]);
-            HarmingPotionSplash[0] = new Item(1, ItemId.SplashPotion, 15, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Harming, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            HarmingPotionSplash[0] = new Item(1, ItemId.Splash_Potion, 15, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Harming, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(HarmingPotionSplash[0]);
-            HarmingPotionSplash[2] = new Item(1, ItemId.SplashPotion, 15, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Harming, 2)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            HarmingPotionSplash[2] = new Item(1, ItemId.Splash_Potion, 15, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Harming, 2)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(HarmingPotionSplash[2]);
-            WaterBreathPotionSplash[0] = new Item(1, ItemId.SplashPotion, 16, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.WaterBreathing, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            WaterBreathPotionSplash[0] = new Item(1, ItemId.Splash_Potion, 16, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.WaterBreathing, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(WaterBreathPotionSplash[0]);
-            WaterBreathPotionSplash[1] = new Item(1, ItemId.SplashPotion, 16, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.WaterBreathing, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            WaterBreathPotionSplash[1] = new Item(1, ItemId.Splash_Potion, 16, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.WaterBreathing, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(WaterBreathPotionSplash[1]);
-            InvisibilityPotionSplash[0] = new Item(1, ItemId.SplashPotion, 17, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Invisibility, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            InvisibilityPotionSplash[0] = new Item(1, ItemId.Splash_Potion, 17, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Invisibility, 0)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(InvisibilityPotionSplash[0]);
-            InvisibilityPotionSplash[1] = new Item(1, ItemId.SplashPotion, 17, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Invisibility, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            InvisibilityPotionSplash[1] = new Item(1, ItemId.Splash_Potion, 17, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Invisibility, 1)), 0, 1, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(InvisibilityPotionSplash[1]);
             // This is the only splash potion that stacks to 64, and variant 18 has no drinkable or
             // arrow counterpart.
-            ExperiencePotionSplash = new Item(1, ItemId.SplashPotion, 18, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Experience, 0)), 0, 64, 0, 15, 15, "", ItemContainerType.SplashPotions);
+            ExperiencePotionSplash = new Item(1, ItemId.Splash_Potion, 18, false, new ItemProperties(null, null, null, null, null, new PotionProperties(PotionType.Experience, 0)), 0, 64, 0, 15, 15, "", ItemContainerType.SplashPotions);
             _equipment.Add(ExperiencePotionSplash);
 
             // Tipped arrows
@@ -626,7 +626,7 @@ namespace XCraft.Craft.Items
             _equipment.Add(InvisibilityTippedArrow[1]);
 
             // Enchanted books
-            AquaAfinityBook = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+            AquaAfinityBook = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
             // null is passed for the properties argument, yet the next line goes through
             // ItemProperties.Enchantment.Enchantments. This only works if Item builds a non-null
             // ItemProperties with an Enchantment list when it is given null. Otherwise type
@@ -640,168 +640,168 @@ namespace XCraft.Craft.Items
             // declaration changes the levels without touching this loop.
             for (int i = 0; i < BaneOfArthropods.Length; i++)
             {
-                BaneOfArthropods[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                BaneOfArthropods[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 BaneOfArthropods[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.BaneOfArthropods));
                 _equipment.Add(BaneOfArthropods[i]);
             }
             for (int i = 0; i < BlastProtection.Length; i++)
             {
-                BlastProtection[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                BlastProtection[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 BlastProtection[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.BlastProtection));
                 _equipment.Add(BlastProtection[i]);
             }
             // The curses and the other single books are plain fields, each holding one book at
             // level 1.
-            CurseofBindingBook = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+            CurseofBindingBook = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
             CurseofBindingBook.ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(1, EnchantmentType.BindingCurse));
             _equipment.Add(CurseofBindingBook);
-            CurseofVanishingBook = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+            CurseofVanishingBook = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
             CurseofVanishingBook.ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(1, EnchantmentType.VanishingCurse));
             _equipment.Add(CurseofVanishingBook);
             for (int i = 0; i < DepthStrider.Length; i++)
             {
-                DepthStrider[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                DepthStrider[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 DepthStrider[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.DepthStrider));
                 _equipment.Add(DepthStrider[i]);
             }
             for (int i = 0; i < Efficiency.Length; i++)
             {
-                Efficiency[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                Efficiency[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 Efficiency[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.Efficiency));
                 _equipment.Add(Efficiency[i]);
             }
             for (int i = 0; i < FireAspect.Length; i++)
             {
-                FireAspect[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                FireAspect[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 FireAspect[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.FireAspect));
                 _equipment.Add(FireAspect[i]);
             }
             for (int i = 0; i < FireProtection.Length; i++)
             {
-                FireProtection[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                FireProtection[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 FireProtection[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.FireProtection));
                 _equipment.Add(FireProtection[i]);
             }
-            FlameBook = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+            FlameBook = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
             FlameBook.ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(1, EnchantmentType.Flame));
             _equipment.Add(FlameBook);
             for (int i = 0; i < Fortune.Length; i++)
             {
-                Fortune[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                Fortune[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 Fortune[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.Fortune));
                 _equipment.Add(Fortune[i]);
             }
             for (int i = 0; i < FrostWalker.Length; i++)
             {
-                FrostWalker[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                FrostWalker[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 FrostWalker[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.FrostWalker));
                 _equipment.Add(FrostWalker[i]);
             }
-            InfinityBook = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+            InfinityBook = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
             InfinityBook.ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(1, EnchantmentType.Infinity));
             _equipment.Add(InfinityBook);
             for (int i = 0; i < Knockback.Length; i++)
             {
-                Knockback[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                Knockback[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 Knockback[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.Knockback));
                 _equipment.Add(Knockback[i]);
             }
             for (int i = 0; i < Looting.Length; i++)
             {
-                Looting[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                Looting[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 Looting[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.Looting));
                 _equipment.Add(Looting[i]);
             }
             for (int i = 0; i < LuckOfTheSea.Length; i++)
             {
-                LuckOfTheSea[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                LuckOfTheSea[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 LuckOfTheSea[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.LuckOfTheSea));
                 _equipment.Add(LuckOfTheSea[i]);
             }
             for (int i = 0; i < Lure.Length; i++)
             {
-                Lure[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                Lure[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 Lure[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.Lure));
                 _equipment.Add(Lure[i]);
             }
-            MendingBook = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+            MendingBook = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
             MendingBook.ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(1, EnchantmentType.Mending));
             _equipment.Add(MendingBook);
             for (int i = 0; i < Power.Length; i++)
             {
-                Power[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                Power[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 Power[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.Power));
                 _equipment.Add(Power[i]);
             }
             for (int i = 0; i < ProjectileProtection.Length; i++)
             {
-                ProjectileProtection[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                ProjectileProtection[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 ProjectileProtection[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.ProjectileProtection));
                 _equipment.Add(ProjectileProtection[i]);
             }
             for (int i = 0; i < Protection.Length; i++)
             {
-                Protection[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                Protection[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 Protection[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.Protection));
                 _equipment.Add(Protection[i]);
             }
             for (int i = 0; i < Punch.Length; i++)
             {
-                Punch[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                Punch[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 Punch[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.Punch));
                 _equipment.Add(Punch[i]);
             }
             for (int i = 0; i < Respiration.Length; i++)
             {
-                Respiration[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                Respiration[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 Respiration[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.Respiration));
                 _equipment.Add(Respiration[i]);
             }
             for (int i = 0; i < Sharpness.Length; i++)
             {
-                Sharpness[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                Sharpness[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 Sharpness[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.Sharpness));
                 _equipment.Add(Sharpness[i]);
             }
-            SilkTouchBook = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+            SilkTouchBook = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
             SilkTouchBook.ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(1, EnchantmentType.SilkTouch));
             _equipment.Add(SilkTouchBook);
             for (int i = 0; i < Smite.Length; i++)
             {
-                Smite[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                Smite[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 Smite[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.Smite));
                 _equipment.Add(Smite[i]);
             }
             for (int i = 0; i < Thorns.Length; i++)
             {
-                Thorns[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                Thorns[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 Thorns[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.Thorns));
                 _equipment.Add(Thorns[i]);
             }
             for (int i = 0; i < Unbreaking.Length; i++)
             {
-                Unbreaking[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                Unbreaking[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 Unbreaking[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.Unbreaking));
                 _equipment.Add(Unbreaking[i]);
             }
             for (int i = 0; i < FeatherFalling.Length; i++)
             {
-                FeatherFalling[i] = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+                FeatherFalling[i] = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
                 FeatherFalling[i].ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(i + 1, EnchantmentType.FeatherFalling));
                 _equipment.Add(FeatherFalling[i]);
             }
             // Loyalty, Impaler, Riptide and Channeling are single level-1 books like the curses.
             // Their fields are named without the "Book" suffix.
-            Loyalty = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+            Loyalty = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
             Loyalty.ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(1, EnchantmentType.Loyalty));
             _equipment.Add(Loyalty);
-            Impaler = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+            Impaler = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
             Impaler.ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(1, EnchantmentType.Impaler));
             _equipment.Add(Impaler);
-            Riptide = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+            Riptide = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
             Riptide.ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(1, EnchantmentType.Riptide));
             _equipment.Add(Riptide);
-            Channeling = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
+            Channeling = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.EnchantedBooks);
             Channeling.ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(1, EnchantmentType.Channeling));
             _equipment.Add(Channeling);
 
@@ -831,13 +831,13 @@ namespace XCraft.Craft.Items
             Ladder = new Item(1, ItemId.Ladder, 0, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.None);
             _decoration.Add(Ladder);
             // The sign stacks to 16 and burns for 200.
-            Sign = new Item(1, ItemId.Sign, 0, true, null, 200, 16, 0, 15, 15, "", ItemContainerType.None);
+            Sign = new Item(1, ItemId.Sign_item, 0, true, null, 200, 16, 0, 15, 15, "", ItemContainerType.None);
             _decoration.Add(Sign);
             Painting = new Item(1, ItemId.Painting, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _decoration.Add(Painting);
-            ItemFrame = new Item(1, ItemId.ItemFrame, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            ItemFrame = new Item(1, ItemId.Item_Frame, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _decoration.Add(ItemFrame);
-            IronBars = new Item(1, ItemId.IronBars, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            IronBars = new Item(1, ItemId.Iron_Bars, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _decoration.Add(IronBars);
             Garland = new Item(1, ItemId.Garland, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _decoration.Add(Garland);
@@ -845,15 +845,15 @@ namespace XCraft.Craft.Items
             _decoration.Add(Cobweb);
             Vines = new Item(1, ItemId.Vines, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Plants);
             _decoration.Add(Vines);
-            SugarCanes = new Item(1, ItemId.SugarCanes, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Plants);
+            SugarCanes = new Item(1, ItemId.Sugar_Canes, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Plants);
             _decoration.Add(SugarCanes);
-            LilyPad = new Item(1, ItemId.LilyPad, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Plants);
+            LilyPad = new Item(1, ItemId.Lily_Pad, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Plants);
             _decoration.Add(LilyPad);
-            BrownMushroom = new Item(1, ItemId.BrownMushroom, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Plants);
+            BrownMushroom = new Item(1, ItemId.Brown_Mushroom, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Plants);
             _decoration.Add(BrownMushroom);
-            RedMushroom = new Item(1, ItemId.RedMushroom, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Plants);
+            RedMushroom = new Item(1, ItemId.Red_Mushroom, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Plants);
             _decoration.Add(RedMushroom);
-            FlowerPot = new Item(1, ItemId.FlowerPot, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            FlowerPot = new Item(1, ItemId.Flower_Pot_Block, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _decoration.Add(FlowerPot);
             Dandelion = new Item(1, ItemId.Dandelion, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Plants);
             _decoration.Add(Dandelion);
@@ -875,7 +875,7 @@ namespace XCraft.Craft.Items
                 Shrub[i] = new Item(1, ItemId.Shrub, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Plants);
                 _decoration.Add(Shrub[i]);
             }
-            DeadBush = new Item(1, ItemId.DeadBush, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Plants);
+            DeadBush = new Item(1, ItemId.Dead_Bush, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Plants);
             _decoration.Add(DeadBush);
             for (byte i = 0; i < 6; i++)
             {
@@ -890,51 +890,51 @@ namespace XCraft.Craft.Items
             }
             Cactus = new Item(1, ItemId.Cactus, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _decoration.Add(Cactus);
-            MelonBlock = new Item(1, ItemId.MelonBlock, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            MelonBlock = new Item(1, ItemId.Melon_block, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _decoration.Add(MelonBlock);
             for (byte i = 0; i < 2; i++)
             {
                 Pumpkin[i] = new Item(1, ItemId.Pumpkin, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
                 _decoration.Add(Pumpkin[i]);
             }
-            HayBale = new Item(1, ItemId.HayBale, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            HayBale = new Item(1, ItemId.Hay_Bale, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _decoration.Add(HayBale);
-            Oakfencegate = new Item(1, ItemId.OakFenceGate, 0, true, null, 300, 64, 0, 15, 1, "", ItemContainerType.FenceGates);
+            Oakfencegate = new Item(1, ItemId.Oak_fence_gate, 0, true, null, 300, 64, 0, 15, 1, "", ItemContainerType.FenceGates);
             _decoration.Add(Oakfencegate);
-            Sprucefencegate = new Item(1, ItemId.SpruceFenceGate, 0, true, null, 300, 64, 0, 15, 1, "", ItemContainerType.FenceGates);
+            Sprucefencegate = new Item(1, ItemId.Spruce_fence_gate, 0, true, null, 300, 64, 0, 15, 1, "", ItemContainerType.FenceGates);
             _decoration.Add(Sprucefencegate);
-            Birchfencegate = new Item(1, ItemId.BirchFenceGate, 0, true, null, 300, 64, 0, 15, 1, "", ItemContainerType.FenceGates);
+            Birchfencegate = new Item(1, ItemId.Birch_fence_gate, 0, true, null, 300, 64, 0, 15, 1, "", ItemContainerType.FenceGates);
             _decoration.Add(Birchfencegate);
-            Junglefencegate = new Item(1, ItemId.JungleFenceGate, 0, true, null, 300, 64, 0, 15, 1, "", ItemContainerType.FenceGates);
+            Junglefencegate = new Item(1, ItemId.Jungle_fence_gate, 0, true, null, 300, 64, 0, 15, 1, "", ItemContainerType.FenceGates);
             _decoration.Add(Junglefencegate);
-            Acaciafencegate = new Item(1, ItemId.AcaciaFenceGate, 0, true, null, 300, 64, 0, 15, 1, "", ItemContainerType.FenceGates);
+            Acaciafencegate = new Item(1, ItemId.Acacia_fence_gate, 0, true, null, 300, 64, 0, 15, 1, "", ItemContainerType.FenceGates);
             _decoration.Add(Acaciafencegate);
-            DarkOakfencegate = new Item(1, ItemId.DarkOakFenceGate, 0, true, null, 300, 64, 0, 15, 1, "", ItemContainerType.FenceGates);
+            DarkOakfencegate = new Item(1, ItemId.Dark_Oak_fence_gate, 0, true, null, 300, 64, 0, 15, 1, "", ItemContainerType.FenceGates);
             _decoration.Add(DarkOakfencegate);
             for (byte i = 0; i < 2; i++)
             {
-                CobblestoneWall[i] = new Item(1, ItemId.CobblestoneWall, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Fences);
+                CobblestoneWall[i] = new Item(1, ItemId.Cobblestone_Wall, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Fences);
                 _decoration.Add(CobblestoneWall[i]);
             }
             for (byte i = 0; i < 6; i++)
             {
                 // All six ItemId.Fence variants are stored in OakFence, indexed by variant.
-                OakFence[i] = new Item(1, ItemId.Fence, i, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.Fences);
+                OakFence[i] = new Item(1, ItemId.Oak_Fence, i, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.Fences);
                 _decoration.Add(OakFence[i]);
             }
-            NetherBrickFence = new Item(1, ItemId.NetherBrickFence, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Fences);
+            NetherBrickFence = new Item(1, ItemId.Nether_Brick_Fence, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Fences);
             _decoration.Add(NetherBrickFence);
             for (byte i = 0; i < 6; i++)
             {
                 // Wooden slabs keep the 300 burn time of full wood blocks.
-                WoodSlab[i] = new Item(1, ItemId.WoodSlab, i, true, null, 300, 64, 0, 9, 15, "", ItemContainerType.Slabs);
+                WoodSlab[i] = new Item(1, ItemId.Wood_Slab, i, true, null, 300, 64, 0, 9, 15, "", ItemContainerType.Slabs);
                 _decoration.Add(WoodSlab[i]);
             }
             for (byte i = 0; i < 16; i++)
             {
                 // All 16 stone slab variants are created, so every index of StoneSlab holds an
                 // item.
-                StoneSlab[i] = new Item(1, ItemId.StoneSlab, i, true, null, 0, 64, 0, 9, 15, "", ItemContainerType.Slabs);
+                StoneSlab[i] = new Item(1, ItemId.Stone_Slab, i, true, null, 0, 64, 0, 9, 15, "", ItemContainerType.Slabs);
             }
             // Only indexes 0, 1 and 3 to 7 go into the decoration list. Index 2 and indexes 8 to
             // 15 exist as fields but cannot be browsed from this list.
@@ -945,48 +945,48 @@ namespace XCraft.Craft.Items
             _decoration.Add(StoneSlab[5]);
             _decoration.Add(StoneSlab[6]);
             _decoration.Add(StoneSlab[7]);
-            RedSandstoneSlab = new Item(1, ItemId.RedSandstoneSlab, 0, true, null, 300, 64, 0, 9, 15, "", ItemContainerType.Slabs);
+            RedSandstoneSlab = new Item(1, ItemId.Red_Sandstone_Slab, 0, true, null, 300, 64, 0, 9, 15, "", ItemContainerType.Slabs);
             _decoration.Add(RedSandstoneSlab);
-            OakWoodStairs = new Item(1, ItemId.OakWoodStairs, 0, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.Stairs);
+            OakWoodStairs = new Item(1, ItemId.Oak_Wood_Stairs, 0, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.Stairs);
             _decoration.Add(OakWoodStairs);
-            SpruceWoodStairs = new Item(1, ItemId.SpruceWoodStairs, 0, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.Stairs);
+            SpruceWoodStairs = new Item(1, ItemId.Spruce_Wood_Stairs, 0, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.Stairs);
             _decoration.Add(SpruceWoodStairs);
-            BirchWoodStairs = new Item(1, ItemId.BirchWoodStairs, 0, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.Stairs);
+            BirchWoodStairs = new Item(1, ItemId.Birch_Wood_Stairs, 0, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.Stairs);
             _decoration.Add(BirchWoodStairs);
-            JungleWoodStairs = new Item(1, ItemId.JungleWoodStairs, 0, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.Stairs);
+            JungleWoodStairs = new Item(1, ItemId.Jungle_Wood_Stairs, 0, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.Stairs);
             _decoration.Add(JungleWoodStairs);
-            AcaciaWoodStairs = new Item(1, ItemId.AcaciaWoodStairs, 0, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.Stairs);
+            AcaciaWoodStairs = new Item(1, ItemId.Acacia_Wood_Stairs, 0, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.Stairs);
             _decoration.Add(AcaciaWoodStairs);
-            DarkOakWoodStairs = new Item(1, ItemId.DarkOakWoodStairs, 0, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.Stairs);
+            DarkOakWoodStairs = new Item(1, ItemId.Dark_Oak_Wood_Stairs, 0, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.Stairs);
             _decoration.Add(DarkOakWoodStairs);
-            CobblestoneStairs = new Item(1, ItemId.CobblestoneStairs, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
+            CobblestoneStairs = new Item(1, ItemId.Cobblestone_Stairs, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
             _decoration.Add(CobblestoneStairs);
-            BrickStairs = new Item(1, ItemId.BrickStairs, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
+            BrickStairs = new Item(1, ItemId.Brick_Stairs, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
             _decoration.Add(BrickStairs);
-            StoneBrickStairs = new Item(1, ItemId.StoneBrickStairs, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
+            StoneBrickStairs = new Item(1, ItemId.Stone_Brick_Stairs, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
             _decoration.Add(StoneBrickStairs);
-            SandstoneStairs = new Item(1, ItemId.SandstoneStairs, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
+            SandstoneStairs = new Item(1, ItemId.Sandstone_Stairs, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
             _decoration.Add(SandstoneStairs);
-            NetherBrickStairs = new Item(1, ItemId.NetherBrickStairs, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
+            NetherBrickStairs = new Item(1, ItemId.Nether_Brick_Stairs, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
             _decoration.Add(NetherBrickStairs);
-            QuartzStairs = new Item(1, ItemId.QuartzStairs, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
+            QuartzStairs = new Item(1, ItemId.Quartz_Stairs, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
             _decoration.Add(QuartzStairs);
-            RedSandstoneStairs = new Item(1, ItemId.RedSandstoneStairs, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
+            RedSandstoneStairs = new Item(1, ItemId.Red_Sandstone_Stairs, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
             _decoration.Add(RedSandstoneStairs);
             for (byte i = 0; i < StoneStairsCount; i++)
             {
                 // Each stone stair variant number matches its index in StoneStairs.
-                StoneStairs[i] = new Item(1, ItemId.StoneStairs, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
+                StoneStairs[i] = new Item(1, ItemId.Stone_Stairs, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
                 _decoration.Add(StoneStairs[i]);
             }
-            MossStoneStairs = new Item(1, ItemId.MossStoneStairs, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
+            MossStoneStairs = new Item(1, ItemId.MossStone_Stairs, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
             _decoration.Add(MossStoneStairs);
-            SnowStairs = new Item(1, ItemId.SnowStairs, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
+            SnowStairs = new Item(1, ItemId.Snow_Stairs, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stairs);
             _decoration.Add(SnowStairs);
             for (byte i = 0; i < Glass_PaneCount; i++)
             {
                 // Each pane variant matches its index, from 0 to 16.
-                GlassPane[i] = new Item(1, ItemId.GlassPane, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.GlassPanes);
+                GlassPane[i] = new Item(1, ItemId.Glass_Pane, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.GlassPanes);
                 _decoration.Add(GlassPane[i]);
             }
             for (byte i = 0; i < 16; i++)
@@ -1005,9 +1005,9 @@ namespace XCraft.Craft.Items
                 Dirt[i] = new Item(1, ItemId.Dirt, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
                 _blocks.Add(Dirt[i]);
             }
-            GrassPath = new Item(1, ItemId.GrassPath, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            GrassPath = new Item(1, ItemId.Grass_Path, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(GrassPath);
-            GrassBlock = new Item(1, ItemId.Grass, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            GrassBlock = new Item(1, ItemId.Grass_Block, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(GrassBlock);
             Mycelium = new Item(1, ItemId.Mycelium, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(Mycelium);
@@ -1020,7 +1020,7 @@ namespace XCraft.Craft.Items
             }
             for (byte i = 0; i < 6; i++)
             {
-                WoodenPlanks[i] = new Item(1, ItemId.WoodenPlanks, i, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.WoodPlanks);
+                WoodenPlanks[i] = new Item(1, ItemId.Wooden_Planks, i, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.WoodPlanks);
                 _blocks.Add(WoodenPlanks[i]);
             }
             Gravel = new Item(1, ItemId.Gravel, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
@@ -1033,15 +1033,15 @@ namespace XCraft.Craft.Items
             }
             Cobblestone = new Item(1, ItemId.Cobblestone, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stones);
             _blocks.Add(Cobblestone);
-            MossStone = new Item(1, ItemId.MossStone, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stones);
+            MossStone = new Item(1, ItemId.Moss_Stone, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stones);
             _blocks.Add(MossStone);
             // The three quartz blocks are variants 0, 1 and 2 of ItemId.QuartzBlock, kept in
             // separate fields rather than in an array.
-            BlockOfQuartz = new Item(1, ItemId.QuartzBlock, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            BlockOfQuartz = new Item(1, ItemId.Block_of_Quartz, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(BlockOfQuartz);
-            ChiseledQuartzBlock = new Item(1, ItemId.QuartzBlock, 1, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            ChiseledQuartzBlock = new Item(1, ItemId.Block_of_Quartz, 1, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(ChiseledQuartzBlock);
-            PillarQuartzBlock = new Item(1, ItemId.QuartzBlock, 2, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            PillarQuartzBlock = new Item(1, ItemId.Block_of_Quartz, 2, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(PillarQuartzBlock);
             for (byte i = 0; i < 2; i++)
             {
@@ -1055,40 +1055,40 @@ namespace XCraft.Craft.Items
             }
             for (byte i = 0; i < 3; i++)
             {
-                RedSandstone[i] = new Item(1, ItemId.RedSandstone, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Sand);
+                RedSandstone[i] = new Item(1, ItemId.Red_Sandstone, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Sand);
                 _blocks.Add(RedSandstone[i]);
             }
             Bricks = new Item(1, ItemId.Bricks, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Bricks);
             _blocks.Add(Bricks);
             for (byte i = 0; i < 4; i++)
             {
-                StoneBricks[i] = new Item(1, ItemId.StoneBricks, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Bricks);
+                StoneBricks[i] = new Item(1, ItemId.Stone_Bricks, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Bricks);
                 _blocks.Add(StoneBricks[i]);
             }
-            NetherBrick = new Item(1, ItemId.NetherBrick, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Bricks);
+            NetherBrick = new Item(1, ItemId.Nether_Brick, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Bricks);
             _blocks.Add(NetherBrick);
-            RedNetherBrick = new Item(1, ItemId.RedNetherBrick, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Bricks);
+            RedNetherBrick = new Item(1, ItemId.Red_Nether_Brick, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Bricks);
             _blocks.Add(RedNetherBrick);
-            ClayBlock = new Item(1, ItemId.ClayBlock, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Clay);
+            ClayBlock = new Item(1, ItemId.Clay_Block, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Clay);
             _blocks.Add(ClayBlock);
-            HardenedClay = new Item(1, ItemId.HardenedClay, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Clay);
+            HardenedClay = new Item(1, ItemId.Hardened_Clay, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Clay);
             _blocks.Add(HardenedClay);
             for (byte i = 0; i < 16; i++)
             {
-                StainedClay[i] = new Item(1, ItemId.StainedClay, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Clay);
+                StainedClay[i] = new Item(1, ItemId.Stained_Clay, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Clay);
                 _blocks.Add(StainedClay[i]);
             }
             Obsidian = new Item(1, ItemId.Obsidian, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(Obsidian);
-            SoulSand = new Item(1, ItemId.SoulSand, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            SoulSand = new Item(1, ItemId.Soul_Sand_Block, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(SoulSand);
             Netherrack = new Item(1, ItemId.Netherrack, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(Netherrack);
-            MagmaBlock = new Item(1, ItemId.MagmaBlock, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            MagmaBlock = new Item(1, ItemId.Magma_Block, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(MagmaBlock);
-            GlowStone = new Item(1, ItemId.GlowStone, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            GlowStone = new Item(1, ItemId.Glowstone, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(GlowStone);
-            NetherWartBlock = new Item(1, ItemId.NetherWartBlock, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            NetherWartBlock = new Item(1, ItemId.Nether_Wart_Block, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(NetherWartBlock);
             for (byte i = 0; i < GlassCount; i++)
             {
@@ -1097,46 +1097,46 @@ namespace XCraft.Craft.Items
                 Glass[i] = new Item(1, ItemId.Glass, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Glass);
                 _blocks.Add(Glass[i]);
             }
-            GoldOre = new Item(1, ItemId.GoldOre, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Ores);
+            GoldOre = new Item(1, ItemId.Gold_Ore, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Ores);
             _blocks.Add(GoldOre);
-            IronOre = new Item(1, ItemId.IronOre, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Ores);
+            IronOre = new Item(1, ItemId.Iron_Ore, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Ores);
             _blocks.Add(IronOre);
-            CoalOre = new Item(1, ItemId.CoalOre, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Ores);
+            CoalOre = new Item(1, ItemId.Coal_Ore, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Ores);
             _blocks.Add(CoalOre);
-            LapisLazuliOre = new Item(1, ItemId.LapisLazuliOre, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Ores);
+            LapisLazuliOre = new Item(1, ItemId.Lapis_Lazuli_Ore, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Ores);
             _blocks.Add(LapisLazuliOre);
-            RedstoneOre = new Item(1, ItemId.RedstoneOre, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Ores);
+            RedstoneOre = new Item(1, ItemId.Redstone_Ore, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Ores);
             _blocks.Add(RedstoneOre);
-            DiamondOre = new Item(1, ItemId.DiamondOre, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Ores);
+            DiamondOre = new Item(1, ItemId.Diamond_Ore, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Ores);
             _blocks.Add(DiamondOre);
-            EmeraldOre = new Item(1, ItemId.EmeraldOre, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Ores);
+            EmeraldOre = new Item(1, ItemId.Emerald_Ore, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Ores);
             _blocks.Add(EmeraldOre);
-            NetherQuartzOre = new Item(1, ItemId.NetherQuartzOre, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Ores);
+            NetherQuartzOre = new Item(1, ItemId.Nether_Quartz_Ore, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Ores);
             _blocks.Add(NetherQuartzOre);
-            BlockofGold = new Item(1, ItemId.BlockOfGold, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreBlocks);
+            BlockofGold = new Item(1, ItemId.Block_of_Gold, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreBlocks);
             _blocks.Add(BlockofGold);
             // The burn time of 16000 is exactly ten coal items at 1600 each.
-            BlockofCoal = new Item(1, ItemId.BlockOfCoal, 0, true, null, 16000, 64, 0, 15, 15, "", ItemContainerType.OreBlocks);
+            BlockofCoal = new Item(1, ItemId.Block_of_Coal, 0, true, null, 16000, 64, 0, 15, 15, "", ItemContainerType.OreBlocks);
             _blocks.Add(BlockofCoal);
-            BlockofIron = new Item(1, ItemId.BlockOfIron, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreBlocks);
+            BlockofIron = new Item(1, ItemId.Block_of_Iron, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreBlocks);
             _blocks.Add(BlockofIron);
-            BlockOfDiamond = new Item(1, ItemId.BlockOfDiamond, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreBlocks);
+            BlockOfDiamond = new Item(1, ItemId.Block_of_Diamond, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreBlocks);
             _blocks.Add(BlockOfDiamond);
-            BlockofEmerald = new Item(1, ItemId.BlockOfEmerald, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreBlocks);
+            BlockofEmerald = new Item(1, ItemId.Block_of_Emerald, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreBlocks);
             _blocks.Add(BlockofEmerald);
-            LapisLazuliBlock = new Item(1, ItemId.LapisLazuliBlock, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreBlocks);
+            LapisLazuliBlock = new Item(1, ItemId.Lapis_Lazuli_Block, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreBlocks);
             _blocks.Add(LapisLazuliBlock);
-            SnowBlock = new Item(1, ItemId.SnowBlock, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            SnowBlock = new Item(1, ItemId.Snow_Block, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(SnowBlock);
             Ice = new Item(1, ItemId.Ice, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(Ice);
-            PackedIce = new Item(1, ItemId.PackedIce, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            PackedIce = new Item(1, ItemId.Packed_Ice, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(PackedIce);
             Slime = new Item(1, ItemId.Slime, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(Slime);
             for (byte i = 0; i < 16; i++)
             {
-                ConcretePowder[i] = new Item(1, ItemId.ConcretePowder, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.ConcretePowder);
+                ConcretePowder[i] = new Item(1, ItemId.Concrete_Powder, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.ConcretePowder);
                 _blocks.Add(ConcretePowder[i]);
             }
             for (byte i = 0; i < 16; i++)
@@ -1263,14 +1263,14 @@ namespace XCraft.Craft.Items
             _blocks.Add(SlopeRedNetherBrick);
 
             // Other
-            MonsterSpawner = new Item(1, ItemId.MonsterSpawner, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            MonsterSpawner = new Item(1, ItemId.Monster_Spawner, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(MonsterSpawner);
-            CarrotOnAStick = new Item(1, ItemId.CarrotOnAStick, 0, false, new ItemProperties(new ToolProperties(ToolType.CarrotOnStick, ItemMaterial.None, 1f, 1f, 26f, 26f), null, null, null, null, null), 0, 1, 0, 15, 15, "", ItemContainerType.None);
+            CarrotOnAStick = new Item(1, ItemId.Carrot_On_A_Stick, 0, false, new ItemProperties(new ToolProperties(ToolType.CarrotOnStick, ItemMaterial.None, 1f, 1f, 26f, 26f), null, null, null, null, null), 0, 1, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(CarrotOnAStick);
             Saddle = new Item(1, ItemId.Saddle, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(Saddle);
             // The fishing rod burns for 300 and stacks to 1.
-            FishingRod = new Item(1, ItemId.FishingRod, 0, false, new ItemProperties(new ToolProperties(ToolType.FishingRod, ItemMaterial.None, 1f, 1f, 65f, 65f), null, null, null, null, null), 300, 1, 0, 15, 15, "", ItemContainerType.None);
+            FishingRod = new Item(1, ItemId.Fishing_Rod, 0, false, new ItemProperties(new ToolProperties(ToolType.FishingRod, ItemMaterial.None, 1f, 1f, 65f, 65f), null, null, null, null, null), 300, 1, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(FishingRod);
             Lead = new Item(1, ItemId.Lead, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(Lead);
@@ -1279,15 +1279,15 @@ namespace XCraft.Craft.Items
             _other.Add(Bowl);
             Leather = new Item(1, ItemId.Leather, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(Leather);
-            RabbitHide = new Item(1, ItemId.RabbitHide, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            RabbitHide = new Item(1, ItemId.Rabbit_Hide, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(RabbitHide);
-            RabbitsFoot = new Item(1, ItemId.RabbitsFoot, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            RabbitsFoot = new Item(1, ItemId.Rabbit_s_Foot, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(RabbitsFoot);
             Feather = new Item(1, ItemId.Feather, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(Feather);
             Bone = new Item(1, ItemId.Bone, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(Bone);
-            GhastTear = new Item(1, ItemId.GhastTear, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            GhastTear = new Item(1, ItemId.Ghast_Tear, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(GhastTear);
             Slimeball = new Item(1, ItemId.Slimeball, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(Slimeball);
@@ -1298,11 +1298,11 @@ namespace XCraft.Craft.Items
             _other.Add(Stick);
             Seeds = new Item(1, ItemId.Seeds, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.Seeds);
             _other.Add(Seeds);
-            PumpkinSeeds = new Item(1, ItemId.PumpkinSeeds, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.Seeds);
+            PumpkinSeeds = new Item(1, ItemId.Pumpkin_Seeds, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.Seeds);
             _other.Add(PumpkinSeeds);
-            MelonSeeds = new Item(1, ItemId.MelonSeeds, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.Seeds);
+            MelonSeeds = new Item(1, ItemId.Melon_Seeds, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.Seeds);
             _other.Add(MelonSeeds);
-            BeetrootSeeds = new Item(1, ItemId.BeetrootSeeds, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.Seeds);
+            BeetrootSeeds = new Item(1, ItemId.Beetroot_Seeds, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.Seeds);
             _other.Add(BeetrootSeeds);
             Wheat = new Item(1, ItemId.Wheat, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(Wheat);
@@ -1318,23 +1318,23 @@ namespace XCraft.Craft.Items
             Cocoa = new Item(1, ItemId.Cocoa, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(Cocoa);
             // The lapis item is created with variant 4 rather than 0.
-            LapisLazuli = new Item(1, ItemId.LapisLazuli, 4, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            LapisLazuli = new Item(1, ItemId.Lapis_Lazuli, 4, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(LapisLazuli);
             Brick = new Item(1, ItemId.Brick, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(Brick);
-            NetherBrickItem = new Item(1, ItemId.NetherBrickItem, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            NetherBrickItem = new Item(1, ItemId.Nether_Brick_item, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(NetherBrickItem);
-            IronIngot = new Item(1, ItemId.IronIngot, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreItems);
+            IronIngot = new Item(1, ItemId.Iron_Ingot, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreItems);
             _other.Add(IronIngot);
-            GoldIngot = new Item(1, ItemId.GoldIngot, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreItems);
+            GoldIngot = new Item(1, ItemId.Gold_Ingot, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreItems);
             _other.Add(GoldIngot);
             Diamond = new Item(1, ItemId.Diamond, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreItems);
             _other.Add(Diamond);
             Emerald = new Item(1, ItemId.Emerald, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreItems);
             _other.Add(Emerald);
-            IronNugget = new Item(1, ItemId.IronNugget, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreItems);
+            IronNugget = new Item(1, ItemId.Iron_nugget, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreItems);
             _other.Add(IronNugget);
-            GoldNugget = new Item(1, ItemId.GoldNugget, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreItems);
+            GoldNugget = new Item(1, ItemId.Gold_Nugget, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreItems);
             _other.Add(GoldNugget);
             for (byte i = 0; i < 2; i++)
             {
@@ -1348,11 +1348,11 @@ namespace XCraft.Craft.Items
             _other.Add(Clay);
             Gunpowder = new Item(1, ItemId.Gunpowder, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(Gunpowder);
-            GlowstoneDust = new Item(1, ItemId.GlowstoneDust, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            GlowstoneDust = new Item(1, ItemId.Glowstone_Dust, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(GlowstoneDust);
-            NetherWartItem = new Item(1, ItemId.NetherWart, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            NetherWartItem = new Item(1, ItemId.Nether_Wart, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(NetherWartItem);
-            NetherQuartz = new Item(1, ItemId.NetherQuartz, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            NetherQuartz = new Item(1, ItemId.Nether_Quartz, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(NetherQuartz);
             Paper = new Item(1, ItemId.Paper, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(Paper);
@@ -1361,14 +1361,14 @@ namespace XCraft.Craft.Items
             // This is the enchanted book with no enchantment added. It shares ItemId.EnchantedBook
             // and variant 0 with every book in the equipment list, and only the enchantment list
             // tells them apart.
-            EnchantedBook = new Item(1, ItemId.EnchantedBook, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.None);
+            EnchantedBook = new Item(1, ItemId.Enchanted_Book, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(EnchantedBook);
-            BlazePowder = new Item(1, ItemId.BlazePowder, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            BlazePowder = new Item(1, ItemId.Blaze_Powder, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(BlazePowder);
-            MagmaCream = new Item(1, ItemId.MagmaCream, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            MagmaCream = new Item(1, ItemId.Magma_Cream, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(MagmaCream);
             // The ender pearl stacks to 16.
-            EnderPearl = new Item(1, ItemId.EnderPearl, 0, false, null, 0, 16, 0, 15, 15, "", ItemContainerType.None);
+            EnderPearl = new Item(1, ItemId.Ender_Pearl, 0, false, null, 0, 16, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(EnderPearl);
             for (byte i = 0; i < RocketCount; i++)
             {
@@ -1384,39 +1384,39 @@ namespace XCraft.Craft.Items
                 // The bound is woodenDoorCount, the same field that sized WoodenDoor when its
                 // initializer ran. The two only stay equal if that field is not changed before
                 // this line runs.
-                WoodenDoor[i] = new Item(1, ItemId.WoodenDoor, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Wooden_doors);
+                WoodenDoor[i] = new Item(1, ItemId.Wooden_door, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Wooden_doors);
                 _mechanisms.Add(WoodenDoor[i]);
             }
-            IronDoor = new Item(1, ItemId.IronDoor, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            IronDoor = new Item(1, ItemId.Iron_Door, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(IronDoor);
             // The wooden trapdoor burns for 300. The iron trapdoor below has no burn time.
-            WoodenTrapdoor = new Item(1, ItemId.WoodenTrapdoor, 0, true, null, 300, 64, 0, 2, 15, "", ItemContainerType.None);
+            WoodenTrapdoor = new Item(1, ItemId.Wooden_Trapdoor, 0, true, null, 300, 64, 0, 2, 15, "", ItemContainerType.None);
             _mechanisms.Add(WoodenTrapdoor);
-            IronTrapdoor = new Item(1, ItemId.IronTrapdoor, 0, true, null, 0, 64, 0, 2, 15, "", ItemContainerType.None);
+            IronTrapdoor = new Item(1, ItemId.Iron_Trapdoor, 0, true, null, 0, 64, 0, 2, 15, "", ItemContainerType.None);
             _mechanisms.Add(IronTrapdoor);
-            ArmorStand = new Item(1, ItemId.ArmorStand, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            ArmorStand = new Item(1, ItemId.Armor_Stand, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(ArmorStand);
             // The boat burns for 1200, four times a plank's 300, and stacks to 1.
             Boat = new Item(1, ItemId.Boat, 0, false, null, 1200, 1, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(Boat);
             Rail = new Item(1, ItemId.Rail, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.Rails);
             _mechanisms.Add(Rail);
-            RailActivator = new Item(1, ItemId.ActivatorRail, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.Rails);
+            RailActivator = new Item(1, ItemId.Activator_Rail, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.Rails);
             _mechanisms.Add(RailActivator);
-            RailDetector = new Item(1, ItemId.DetectorRail, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.Rails);
+            RailDetector = new Item(1, ItemId.Detector_Rail, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.Rails);
             _mechanisms.Add(RailDetector);
-            RailPowered = new Item(1, ItemId.PoweredRail, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.Rails);
+            RailPowered = new Item(1, ItemId.Powered_Rail, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.Rails);
             _mechanisms.Add(RailPowered);
             Cart = new Item(1, ItemId.Minecart, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.Carts);
             _mechanisms.Add(Cart);
-            CartChest = new Item(1, ItemId.MinecartWithChest, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.Carts);
+            CartChest = new Item(1, ItemId.CartChest, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.Carts);
             _mechanisms.Add(CartChest);
-            CartHopper = new Item(1, ItemId.MinecartWithHopper, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.Carts);
+            CartHopper = new Item(1, ItemId.CartHopper, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.Carts);
             _mechanisms.Add(CartHopper);
-            CartTNT = new Item(1, ItemId.MinecartWithTNT, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.Carts);
+            CartTNT = new Item(1, ItemId.CartTNT, 0, false, null, 0, 1, 0, 15, 15, "", ItemContainerType.Carts);
             _mechanisms.Add(CartTNT);
             // The crafting table, the chest and the bookshelf each burn for 300.
-            CraftingTable = new Item(1, ItemId.CraftingTable, 0, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.None);
+            CraftingTable = new Item(1, ItemId.Crafting_Table, 0, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(CraftingTable);
             Chest = new Item(1, ItemId.Chest, 0, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(Chest);
@@ -1432,9 +1432,9 @@ namespace XCraft.Craft.Items
             }
             Bookshelf = new Item(1, ItemId.Bookshelf, 0, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(Bookshelf);
-            EnchantmentTable = new Item(1, ItemId.EnchantmentTable, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            EnchantmentTable = new Item(1, ItemId.Enchantment_Table, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(EnchantmentTable);
-            BrewingStand = new Item(1, ItemId.BrewingStand, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            BrewingStand = new Item(1, ItemId.Brewing_stand, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(BrewingStand);
             Hopper = new Item(1, ItemId.Hopper, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(Hopper);
@@ -1446,39 +1446,39 @@ namespace XCraft.Craft.Items
             _mechanisms.Add(Observer);
             Piston = new Item(1, ItemId.Piston, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(Piston);
-            StickyPiston = new Item(1, ItemId.StickyPiston, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            StickyPiston = new Item(1, ItemId.Sticky_Piston, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(StickyPiston);
-            Lamp = new Item(1, ItemId.RedstoneLamp, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            Lamp = new Item(1, ItemId.Inactive_Redstone_Lamp, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(Lamp);
-            DayLightSensor = new Item(1, ItemId.DaylightSensor, 0, true, null, 300, 64, 0, 9, 15, "", ItemContainerType.None);
+            DayLightSensor = new Item(1, ItemId.Daylight_Sensor, 0, true, null, 300, 64, 0, 9, 15, "", ItemContainerType.None);
             _mechanisms.Add(DayLightSensor);
-            RedstoneRepeater = new Item(1, ItemId.RedstoneRepeater, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            RedstoneRepeater = new Item(1, ItemId.Redstone_Repeater_inactive, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(RedstoneRepeater);
-            RedstoneComparator = new Item(1, ItemId.RedstoneComparator, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            RedstoneComparator = new Item(1, ItemId.Redstone_Comparator, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(RedstoneComparator);
-            RedstoneTorch = new Item(1, ItemId.RedstoneTorch, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            RedstoneTorch = new Item(1, ItemId.Redstone_Torch_active, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(RedstoneTorch);
-            Redstone = new Item(1, ItemId.RedstoneWire, 0, true, null, 0, 64, 0, 1, 15, "", ItemContainerType.None);
+            Redstone = new Item(1, ItemId.Redstone, 0, true, null, 0, 64, 0, 1, 15, "", ItemContainerType.None);
             _mechanisms.Add(Redstone);
-            BlockOfRedstone = new Item(1, ItemId.BlockOfRedstone, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            BlockOfRedstone = new Item(1, ItemId.Block_of_Redstone, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(BlockOfRedstone);
             Lever = new Item(1, ItemId.Lever, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(Lever);
-            TripwireHook = new Item(1, ItemId.TripwireHook, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            TripwireHook = new Item(1, ItemId.Tripwire_Hook, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(TripwireHook);
             // The wooden button burns for 100. The stone button has no burn time.
-            WoodenButton = new Item(1, ItemId.WoodenButton, 0, true, null, 100, 64, 0, 15, 15, "", ItemContainerType.None);
+            WoodenButton = new Item(1, ItemId.Wooden_Button, 0, true, null, 100, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(WoodenButton);
-            StoneButton = new Item(1, ItemId.StoneButton, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            StoneButton = new Item(1, ItemId.Stone_Button, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _mechanisms.Add(StoneButton);
             // The wooden pressure plate burns for 300. The other plates have no burn time.
-            WoodenPressurePlate = new Item(1, ItemId.WoodenPressurePlate, 0, true, null, 300, 64, 0, 1, 15, "", ItemContainerType.PressurePlates);
+            WoodenPressurePlate = new Item(1, ItemId.Wooden_Pressure_Plate, 0, true, null, 300, 64, 0, 1, 15, "", ItemContainerType.PressurePlates);
             _mechanisms.Add(WoodenPressurePlate);
-            StonePressurePlate = new Item(1, ItemId.StonePressurePlate, 0, true, null, 0, 64, 0, 1, 15, "", ItemContainerType.PressurePlates);
+            StonePressurePlate = new Item(1, ItemId.Stone_Pressure_Plate, 0, true, null, 0, 64, 0, 1, 15, "", ItemContainerType.PressurePlates);
             _mechanisms.Add(StonePressurePlate);
-            WeightedPressurePlateLight = new Item(1, ItemId.WeightedPressurePlateLight, 0, true, null, 0, 64, 0, 1, 15, "", ItemContainerType.PressurePlates);
+            WeightedPressurePlateLight = new Item(1, ItemId.Weighted_Pressure_Plate_Light, 0, true, null, 0, 64, 0, 1, 15, "", ItemContainerType.PressurePlates);
             _mechanisms.Add(WeightedPressurePlateLight);
-            WeightedPressurePlateHeavy = new Item(1, ItemId.WeightedPressurePlateHeavy, 0, true, null, 0, 64, 0, 1, 15, "", ItemContainerType.PressurePlates);
+            WeightedPressurePlateHeavy = new Item(1, ItemId.Weighted_Pressure_Plate_Heavy, 0, true, null, 0, 64, 0, 1, 15, "", ItemContainerType.PressurePlates);
             _mechanisms.Add(WeightedPressurePlateHeavy);
 
             // Items not listed in any category
@@ -1494,7 +1494,7 @@ namespace XCraft.Craft.Items
             // browsing list. Any lookup keyed on ItemId.Potion with variant 0 has to decide which
             // of the two it means.
             Potion = new Item(1, ItemId.Potion, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
-            BottleoEnchanting = new Item(1, ItemId.BottleOEnchanting, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
+            BottleoEnchanting = new Item(1, ItemId.Bottle_o_Enchanting, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             Bobber = new Item(1, ItemId.Bobber, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             // XpOrb is the only item created with 1 in the argument after the stack size. Every
             // other item passes 0 there.
@@ -1527,7 +1527,7 @@ namespace XCraft.Craft.Items
         public static readonly Item[] GiftBox = new Item[12];
 
         // Logger
-        private static Logger Logger = Core.LoggerFactory.GetLogger("ItemSet");
+        private static Core.IXCraftLogger Logger = Core.LoggerFactory.GetLogger("ItemSet");
 
         /// <summary>
         /// Most array lengths here are matched by literal bounds in the static constructor loops,

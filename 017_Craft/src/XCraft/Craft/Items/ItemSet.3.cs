@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using Core;
+using Craft;
 using TM.BalancerApi.Domain.Models;
 using WELDAZO.CraftLib;
 
@@ -52,6 +54,88 @@ namespace XCraft.Craft.Items
         {
             // Shop offers carry no enchantment or stack limit, so those keep their defaults.
             return GetItemClone(shopItem.ItemId, shopItem.DecorId, shopItem.Count, (int)shopItem.PotionLvl);
+        }
+
+        /// <summary>
+        /// The catalogue's own item (not a copy) with this id, decor and potion level, searched in
+        /// the browsing lists and then among the items kept only in fields. For enchanted books
+        /// the enchantment and its level pick the book. Null if none matches.
+        /// </summary>
+        public static Item GetItem(ItemId itemId, byte decorId, int potionLvl = 0,
+            EnchantmentType enchantmentType = EnchantmentType.None, int enchantmentLvl = 0)
+        {
+            foreach (var list in new[] { _food, _equipment, _decoration, _blocks, _other, _mechanisms })
+            {
+                foreach (var item in list)
+                {
+                    if (item.ItemId != itemId || item.DecorId != decorId || item.ItemProperties.Potion.Lvl != potionLvl)
+                        continue;
+
+                    if (enchantmentType == EnchantmentType.None || item.ItemProperties.Enchantment.Enchantments.Exists(e =>
+                            e.EnchantmentType == enchantmentType && e.Level == enchantmentLvl))
+                        return item;
+                }
+            }
+
+            foreach (var item in EventItem)
+            {
+                if (item.ItemId == itemId && item.DecorId == decorId)
+                    return item;
+            }
+
+            foreach (var item in new[] { Coin, Potion, BottleoEnchanting, Bobber, XpOrb, Portal, PumpkinProjectile })
+            {
+                if (item.ItemId == itemId && item.DecorId == decorId)
+                    return item;
+            }
+
+            return null;
+        }
+
+        /// <summary>
+        /// An experience orb worth count points.
+        /// </summary>
+        public static Item GetXpOrbItem(int count)
+        {
+            Item xpOrb = XpOrb.Clone();
+            xpOrb.ExperienceCount = count;
+            return xpOrb;
+        }
+
+        /// <summary>
+        /// The browsing list of a creative inventory category.
+        /// </summary>
+        public static List<Item> GetItemsData(Block.CategoryInventoryType categoryType)
+        {
+            switch (categoryType)
+            {
+                case Block.CategoryInventoryType.Blocks:
+                    return _blocks;
+                case Block.CategoryInventoryType.Decoration:
+                    return _decoration;
+                case Block.CategoryInventoryType.Mechanisms:
+                    return _mechanisms;
+                case Block.CategoryInventoryType.Food:
+                    return _food;
+                case Block.CategoryInventoryType.Equipment:
+                    return _equipment;
+                case Block.CategoryInventoryType.Other:
+                    return _other;
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>
+        /// A loading step: the first call builds the catalogue and registers the recipes.
+        /// </summary>
+        public static void Init()
+        {
+        }
+
+        private static ItemProperties GetFood(int foodPoints, float saturation, bool alwaysEdible)
+        {
+            return new ItemProperties(null, null, null, new FoodProperties(foodPoints, saturation, alwaysEdible), null, null);
         }
 
         #endregion

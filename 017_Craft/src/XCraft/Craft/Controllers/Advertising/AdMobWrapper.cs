@@ -4,6 +4,7 @@ using XCraft.Craft.Analytics.FirebaseAnalytics;
 using XCraft.Craft.Analytics.FirebaseAnalytics.Events.Advertisement;
 using Android.Gms.Ads;
 using Android.Gms.Ads.Reward;
+using XCraft.Craft.Controllers.Advertising.Contracts;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;

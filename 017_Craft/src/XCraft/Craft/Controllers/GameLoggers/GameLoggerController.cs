@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using XCraft.Craft.Controllers.GameLoggers.Terrain;
+using XCraft.Craft.Controllers.Loggers.GameLogger.Terrain;
 
 namespace XCraft.Craft.Controllers.GameLoggers
 {

@@ -7,7 +7,7 @@ using System.Text;
 using Newtonsoft.Json;
 using XCraft.Craft.Controllers.Performance;
 using Craft;
-using Craft.Utilities;
+using XCraft.Craft.Controllers.Loggers.GameLogger.Terrain;
 using Core;
 
 namespace XCraft.Craft.Controllers.GameLoggers.Terrain

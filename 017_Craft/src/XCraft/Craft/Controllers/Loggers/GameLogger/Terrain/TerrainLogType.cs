@@ -13,6 +13,12 @@ namespace XCraft.Craft.Controllers.Loggers.GameLogger.Terrain
         ChunkHash,
         Vertices,
         MeshBuilder,
-        AllCreating
+        AllCreating,
+        AllGeneration,
+        InvalidHeightMap,
+        LightNature,
+        MeshChunk,
+        MakeCullingFlags,
+        SerializationChunk
     }
 }

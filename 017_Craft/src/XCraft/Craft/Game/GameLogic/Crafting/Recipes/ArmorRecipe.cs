@@ -117,7 +117,7 @@ namespace XCraft.Craft.Game.GameLogic.Crafting.Recipes
             foreach (var data in ToolsEnumerator())
             {
                 CraftManager.Instance.AddRecipe(
-                    Util.GetItem(data.ItemId, 0),
+                    Util.GetItem(data.ItemId, (byte)0),
                     new CraftIngredient(Pattern[data.ToolIndex],
                         new[]
                         {

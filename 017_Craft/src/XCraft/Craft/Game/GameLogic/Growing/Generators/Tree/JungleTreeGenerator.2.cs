@@ -6,7 +6,7 @@ namespace XCraft.Craft.Game.GameLogic.Growing.Generators.Tree {
     /// class adds no fields and no randomness of its own, so every shape comes out exactly as
     /// written below.
     /// </summary>
-    public class JungleTreeGenerator : TreeGenerator {
+    public partial class JungleTreeGenerator : TreeGenerator {
         /// <summary>
         /// Returns a jagged array of three rectangular three-dimensional grids. Because the outer
         /// array is jagged, each shape can have its own size, while each inner grid stays a full

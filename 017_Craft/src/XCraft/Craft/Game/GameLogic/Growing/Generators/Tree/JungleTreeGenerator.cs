@@ -4,7 +4,7 @@ using XCraft.Craft.Helpers;
 
 namespace XCraft.Craft.Game.GameLogic.Growing.Generators.Tree
 {
-    public class JungleTreeGenerator : TreeGenerator
+    public partial class JungleTreeGenerator : TreeGenerator
     {
         public JungleTreeGenerator(SubsystemTerrain subsystemTerrain) : base(subsystemTerrain, 3)
         {

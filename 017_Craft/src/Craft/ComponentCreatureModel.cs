@@ -1,0 +1,29 @@
+using Core;
+using CoreEntity;
+using TemplatesDatabase;
+
+namespace Craft
+{
+    /// <summary>
+    /// How a creature looks: its eyes and where its behaviours want it to look.
+    /// </summary>
+    public class ComponentCreatureModel : Component
+    {
+        public ComponentCreature ComponentCreature { get; private set; }
+
+        /// <summary>
+        /// The eyes are at nine tenths of the body's height.
+        /// </summary>
+        public Vector3 EyePosition => ComponentCreature.Body.Position + new Vector3(0f, ComponentCreature.Body.BoxSize.Y * 0.9f, 0f);
+
+        /// <summary>
+        /// The point a behaviour wants the head turned to, or null.
+        /// </summary>
+        public Vector3? LookAtOrder { get; set; }
+
+        public override void Load(ValuesDictionary valuesDictionary, IdToEntityMap idToEntityMap)
+        {
+            ComponentCreature = Entity.FindComponent<ComponentCreature>(true);
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using Core;
+using CoreEntity;
+using TemplatesDatabase;
+
+namespace Craft
+{
+    /// <summary>
+    /// Moves the body as its behaviours order: WalkOrder is the walk direction relative to the body
+    /// (X right, Y forward, length up to 1), TurnOrder.X the turn rate (positive turns right).
+    /// </summary>
+    public class ComponentLocomotion : Component, IUpdateable
+    {
+        private ComponentBody m_componentBody;
+
+        private float m_walkSpeed;
+
+        private float m_turnSpeed;
+
+        public Vector2 WalkOrder { get; set; }
+
+        public Vector2 TurnOrder { get; set; }
+
+        /// <summary>
+        /// Runs before the body moves.
+        /// </summary>
+        public int UpdateOrder => -1;
+
+        public override void Load(ValuesDictionary valuesDictionary, IdToEntityMap idToEntityMap)
+        {
+            m_componentBody = Entity.FindComponent<ComponentBody>(true);
+            m_walkSpeed = valuesDictionary.GetValue<float>("WalkSpeed");
+            m_turnSpeed = valuesDictionary.GetValue<float>("TurnSpeed");
+        }
+
+        public void Update(float dt)
+        {
+            Matrix rotation = Matrix.CreateFromQuaternion(m_componentBody.Rotation);
+            Vector3 walk = (rotation.Right * WalkOrder.X + rotation.Forward * WalkOrder.Y) * m_walkSpeed;
+            m_componentBody.Velocity = new Vector3(walk.X, m_componentBody.Velocity.Y, walk.Z);
+            m_componentBody.Rotation *= Quaternion.CreateFromAxisAngle(Vector3.Up, -TurnOrder.X * m_turnSpeed * dt);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Craft
+{
+    /// <summary>
+    /// The creature a player controls.
+    /// </summary>
+    public class ComponentPlayer : ComponentCreature
+    {
+    }
+}

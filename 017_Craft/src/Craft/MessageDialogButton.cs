@@ -1,0 +1,8 @@
+namespace Craft
+{
+    public enum MessageDialogButton
+    {
+        Button1,
+        Button2
+    }
+}

@@ -1,0 +1,40 @@
+namespace WELDAZO.CraftLib
+{
+    public enum EnchantmentType
+    {
+        None,
+        AquaAffinity,
+        BaneOfArthropods,
+        BindingCurse,
+        BlastProtection,
+        Channeling,
+        DepthStrider,
+        Efficiency,
+        FeatherFalling,
+        FireAspect,
+        FireProtection,
+        Flame,
+        Fortune,
+        FrostWalker,
+        Impaler,
+        Infinity,
+        Knockback,
+        Looting,
+        Loyalty,
+        LuckOfTheSea,
+        Lure,
+        Mending,
+        Power,
+        ProjectileProtection,
+        Protection,
+        Punch,
+        Respiration,
+        Riptide,
+        Sharpness,
+        SilkTouch,
+        Smite,
+        Thorns,
+        Unbreaking,
+        VanishingCurse
+    }
+}

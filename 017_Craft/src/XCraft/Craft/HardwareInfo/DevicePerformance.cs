@@ -1,0 +1,11 @@
+namespace XCraft.Craft.HardwareInfo
+{
+	public enum DevicePerformance
+	{
+		ExtraLow,
+		Low,
+		BellowMedium,
+		Medium,
+		High
+	}
+}
