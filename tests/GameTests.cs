@@ -2,6 +2,7 @@ using Craft;
 using WELDAZO.CraftLib;
 using WELDAZO.CraftLibCore.Messages;
 using WELDAZO.TCraft.InteractableItems;
+using XCraft.Craft.Items;
 using XCraft.Craft.Items.Types;
 using Xunit;
 
@@ -56,6 +57,35 @@ namespace Tests
             Assert.True(PistonBlocksInteractions.IsDropping(ItemId.Rail));
             Assert.False(PistonBlocksInteractions.IsPushable(ItemId.Obsidian));
             Assert.True(PistonBlocksInteractions.IsSticky(ItemId.Slime));
+        }
+    
+        [Fact]
+        public void ItemSetHandsOutClampedIndependentCopies()
+        {
+            Item apple = ItemSet.GetItemClone(ItemId.Apple, 0, 100);
+            Assert.Equal(64, apple.StackCount);
+            Assert.Equal(4, apple.ItemProperties.Food.FoodPoints);
+            Assert.Equal(1, ItemSet.GetItemClone(ItemId.Apple, 0, 0).StackCount);
+            Assert.NotSame(ItemSet.GetItem(ItemId.Apple, 0), apple);
+            Assert.True(apple.IsSameItem(ItemSet.GetItem(ItemId.Apple, 0)));
+            apple.ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(1, EnchantmentType.Mending));
+            Assert.Empty(ItemSet.GetItem(ItemId.Apple, 0).ItemProperties.Enchantment.Enchantments);
+            Assert.False(apple.IsSameItem(ItemSet.GetItem(ItemId.Apple, 0)));
+        }
+    
+        [Fact]
+        public void NetherWartIsPlantedOnlyOnTopOfSoulSand()
+        {
+            var wart = new XCraft.Craft.Items.Blocks.Normal.NetherWartItemBlock();
+            var onTop = new TerrainRaycastResult { Value = Terrain.MakeBlockValue(88), CellFace = new CellFace(1, 2, 3, 4) };
+            BlockPlacementData placed = wart.GetPlacementValue(null, null, 0, onTop);
+            Assert.Equal(Terrain.MakeBlockValue(115), placed.Value);
+            Assert.Equal(2, placed.CellFace.Y);
+            onTop.CellFace.Face = 2;
+            Assert.Equal(0, wart.GetPlacementValue(null, null, 0, onTop).Value);
+            onTop.CellFace.Face = 4;
+            onTop.Value = Terrain.MakeBlockValue(3);
+            Assert.Equal(0, wart.GetPlacementValue(null, null, 0, onTop).Value);
         }
     }
 }

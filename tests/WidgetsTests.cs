@@ -43,6 +43,11 @@ namespace Tests
             }
         }
 
+        class ProgressScreen : ProcesScreen
+        {
+            public override string GetScreenName() => "Progress";
+        }
+
         static TouchLocation Touch(TouchLocationState state, Vector2 position) => new TouchLocation { Id = 7, State = state, Position = position };
 
         static void Frame(params TouchLocation[] touches)
@@ -161,6 +166,30 @@ namespace Tests
             Tap(CenterOf(second.Children.Find<ButtonWidget>("MessageDialog.Button1")));
             Assert.Equal(MessageDialogButton.Button1, pressed);
             Assert.Empty(DialogsManager.Dialogs);
+        }
+
+        [Fact]
+        public void ProcessScreenClosesDialogsAndShowsATipUntilItLeaves()
+        {
+            // The start makes the daily reward timer that the process screen stops.
+            XCraft.Craft.Helpers.DailyRewardTimerManager.Initialize();
+            ShowFramedScreen();
+            DialogsManager.ShowDialog(null, new MessageDialog("Error saving world", null));
+            var process = new ProgressScreen();
+
+            ScreensManager.SwitchScreen(process);
+            Frame();
+
+            Assert.Empty(DialogsManager.Dialogs);
+            var tip = process.Children.Find<LabelWidget>("HelpTextLabel");
+            Assert.NotEqual(string.Empty, tip.Text);
+            Assert.True(process.Children.Find<CanvasWidget>("HelpTextLabelContainer").IsVisible);
+            Assert.False(process.Children.Find<CanvasWidget>("ProcessTextLabelContainer").IsVisible);
+            Assert.Equal(LocalizationController.Instance().GetDescriptionUI(UIElement.CancelButton), process.Children.Find<ButtonWidget>("CancelButton").Text);
+
+            ShowFramedScreen();
+            Assert.Equal(string.Empty, tip.Text);
+            Assert.False(process.Children.Find<PrimitiveProgressBarWidget>("ProcessProgressBar").IsVisible);
         }
 
         [Fact]

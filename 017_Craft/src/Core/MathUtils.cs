@@ -85,6 +85,8 @@ namespace Core
 
         public static double Round(double x) => Math.Round(x, MidpointRounding.AwayFromZero);
 
+        public static float Round(float x, int digits) => MathF.Round(x, digits, MidpointRounding.AwayFromZero);
+
         /// <summary>
         /// Remainder that keeps the sign of y: Remainder(-1, 6) is 5.
         /// </summary>

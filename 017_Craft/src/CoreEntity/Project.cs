@@ -8,7 +8,7 @@ namespace CoreEntity
     /// A running world: its subsystems, made from the nested dictionaries of the project values that
     /// name a "Class", and its entities.
     /// </summary>
-    public class Project : IDisposable
+    public partial class Project : IDisposable
     {
         private readonly List<Subsystem> m_subsystems = new List<Subsystem>();
 
@@ -19,6 +19,8 @@ namespace CoreEntity
         public GameDatabase GameDatabase { get; }
 
         public IEnumerable<Entity> Entities => m_entities;
+
+        public IEnumerable<Subsystem> Subsystems => m_subsystems;
 
         /// <summary>
         /// All subsystems are made before any is loaded, and all saved entities are made before any

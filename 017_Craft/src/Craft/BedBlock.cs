@@ -12,7 +12,7 @@ using XCraft.Craft.Helpers;
 using XCraft.Craft.Items;
 using XCraft.Craft.Items.Blocks;
 using XCraft.Craft.Items.Enums;
-using XCraft.Craft.Widgets.Enums.UI;
+using static XCraft.Craft.Widgets.Enums.UI;
 using Vector3 = Core.Vector3;
 
 namespace Craft

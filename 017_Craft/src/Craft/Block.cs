@@ -10,7 +10,7 @@ namespace Craft
     /// Base of every block and held item: one instance per ItemId, set up by Initialize. The fields
     /// describe how it looks in hand and in icons, how it collides and how it sounds.
     /// </summary>
-    public abstract class Block
+    public abstract partial class Block
     {
         public abstract ItemId ItemId { get; }
 
@@ -95,6 +95,20 @@ namespace Craft
             return IsTransparent || (state != BlueprintState.None && state.IsTransparent());
         }
 
+        /// <summary>
+        /// Whether the block fills its cell as a plain cube (redstone passes through such blocks,
+        /// falling blocks rest on them).
+        /// </summary>
+        public virtual bool IsCube()
+        {
+            return false;
+        }
+
+        public virtual bool IsCube(ref BlockData blockData)
+        {
+            return IsCube();
+        }
+
         public virtual int GetEmittedLightAmount(int value)
         {
             return 0;
@@ -106,6 +120,19 @@ namespace Craft
         public virtual int Height(int value)
         {
             return 15;
+        }
+
+        /// <summary>
+        /// What is put into the world when the block is placed against the hit face: by default the
+        /// value as it is.
+        /// </summary>
+        public virtual BlockPlacementData GetPlacementValue(SubsystemTerrain subsystemTerrain, ComponentMiner componentMiner, int value, TerrainRaycastResult raycastResult)
+        {
+            return new BlockPlacementData
+            {
+                Value = value,
+                CellFace = raycastResult.CellFace
+            };
         }
 
         public virtual int ConvertItemToBlockValue(Item item)

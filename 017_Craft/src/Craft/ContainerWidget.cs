@@ -37,6 +37,20 @@ namespace Craft
         }
 
         /// <summary>
+        /// Called after a child is added to Children.
+        /// </summary>
+        public virtual void WidgetAdded(Widget widget)
+        {
+        }
+
+        /// <summary>
+        /// Called after a child is taken out of Children.
+        /// </summary>
+        public virtual void WidgetRemoved(Widget widget)
+        {
+        }
+
+        /// <summary>
         /// Localizes the loaded texts: a label text "UIElement.&lt;Member&gt;" becomes that
         /// element's description in the current language.
         /// </summary>

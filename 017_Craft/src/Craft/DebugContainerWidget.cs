@@ -8,7 +8,7 @@ using Core.Input.MotionSensor;
 using Core.Input.Touch;
 using Core.Media;
 using Core.Platform;
-using Core.Utilities;
+using static Core.Utilities;
 using TemplatesDatabase;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft;

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Core;
-using Craft.ScreensSystem;
 using TM.BalancerApi.Domain.Models.EditModels;
 using TM.BalancerApi.Domain.Models.ViewModels;
 using WELDAZO.CraftLib;
@@ -11,16 +10,12 @@ using XCraft.Craft;
 using XCraft.Craft.Analytics;
 using XCraft.Craft.Analytics.FirebaseAnalytics;
 using XCraft.Craft.Analytics.FirebaseAnalytics.Events;
-using XCraft.Craft.Analytics.GoogleAnalytics;
-using XCraft.Craft.Analytics.GoogleAnalytics.Models.AnalyticsHelpers;
 using XCraft.Craft.Controllers;
 using XCraft.Craft.Controllers.Coins;
-using XCraft.Craft.Controllers.ComeBackPopUpController;
 using XCraft.Craft.Controllers.WebManagerComponents;
 using XCraft.Craft.Helpers;
 using XCraft.Craft.Widgets;
 using XCraft.Craft.Widgets.ScreenAndGameWindow.EntranceParameter;
-using XCraft.Craft.Widgets.ScreenAndGameWindow.EntranceParameter.Enums;
 using XCraft.Craft.Widgets.ScreenAndGameWindow.EntranceParameter.WorldsGridScreen;
 
 namespace Craft

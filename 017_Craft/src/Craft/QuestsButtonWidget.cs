@@ -1,6 +1,5 @@
 using Core;
 using System.Xml.Linq;
-using XCraft.Craft.Diary;
 
 namespace Craft
 {

@@ -10,7 +10,7 @@ using WELDAZO.CraftLib.Tools;
 using TCraft = WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Mesh;
 using WELDAZO.TCraft.Headers;
-using WELDAZO.TCraft.Blueprint;
+using static WELDAZO.TCraft.Blueprint;
 using WELDAZO.TCraft;
 using Craft.EntityMachines;
 using WELDAZO.TCraft.Vertices;

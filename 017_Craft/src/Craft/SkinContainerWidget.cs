@@ -4,7 +4,7 @@ using TM.BalancerApi.Domain.Models;
 using XCraft.Craft.Controllers.SkinsManager;
 using XCraft.Craft.Enums;
 using XCraft.Craft.Extensions;
-using XCraft.Craft.Widgets.Enums.UI;
+using static XCraft.Craft.Widgets.Enums.UI;
 using XCraft.Craft.Widgets.Scaffolds;
 
 namespace Craft

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Core;
 using CoreEntity;
 using TemplatesDatabase;
@@ -11,7 +12,7 @@ namespace Craft
 	/// The world's cells: loads chunks from their files or generates them, keeps their sky light,
 	/// and changes cells for the game.
 	/// </summary>
-	public class SubsystemTerrain : Subsystem
+	public class SubsystemTerrain : Subsystem, IUpdateable
 	{
 		public static bool IsLoggerEnable;
 
@@ -26,6 +27,55 @@ namespace Craft
 		public DimensionType DimensionType { get; set; } = DimensionType.Upper;
 
 		public int ModificationCounter { get; private set; }
+
+		public SubsystemFurnitureBlockBehavior SubsystemFurnitureBlockBehavior { get; private set; }
+
+		public SubsystemPlayers SubsystemPlayers { get; private set; }
+
+		public int UpdateOrder => 0;
+
+		public override void Load(ValuesDictionary valuesDictionary)
+		{
+			SubsystemFurnitureBlockBehavior = Project.FindSubsystem<SubsystemFurnitureBlockBehavior>();
+			SubsystemPlayers = Project.FindSubsystem<SubsystemPlayers>(true);
+		}
+
+		/// <summary>
+		/// Keeps loaded the chunks within the visibility range of every player and lets go (saved) of
+		/// those a chunk further out; chunks whose cells changed become valid again.
+		/// </summary>
+		public void Update(float dt)
+		{
+			int range = SettingsManager.VisibilityRange;
+			var needed = new HashSet<Vector2i>();
+			foreach (ComponentPlayer componentPlayer in SubsystemPlayers.ComponentPlayers)
+			{
+				Vector3 position = componentPlayer.Body.Position;
+				Vector2i min = Terrain.ToChunk(new Vector2(position.X - range, position.Z - range));
+				Vector2i max = Terrain.ToChunk(new Vector2(position.X + range, position.Z + range));
+				for (int x = min.X; x <= max.X; x++)
+				{
+					for (int z = min.Y; z <= max.Y; z++)
+					{
+						needed.Add(new Vector2i(x, z));
+						LoadChunk(x, z);
+					}
+				}
+			}
+			foreach (TerrainChunk chunk in Terrain.AllocatedChunks)
+			{
+				var coords = new Vector2i(chunk.Origin.X >> 4, chunk.Origin.Y >> 4);
+				if (!needed.Contains(coords) && !needed.Contains(coords + Vector2i.Left) && !needed.Contains(coords + Vector2i.Right) && !needed.Contains(coords + Vector2i.Forward) && !needed.Contains(coords + Vector2i.Back))
+				{
+					TerrainSerializer?.SaveChunkBlocks(chunk);
+					Terrain.FreeChunk(chunk);
+				}
+				else if (chunk.State == TerrainChunkState.InvalidVertices)
+				{
+					chunk.State = TerrainChunkState.Valid;
+				}
+			}
+		}
 
 		/// <summary>
 		/// Allocates the chunk at chunk coordinates (x, z): its saved cells when it has a file,
@@ -116,6 +166,10 @@ namespace Craft
 			if (updateModificationCounter)
 			{
 				ModificationCounter++;
+			}
+			if (notifyBehaviors)
+			{
+				Project?.FindSubsystem<SubsystemBlockBehaviors>()?.OnCellChanged(x, y, z, oldValue, value, changer as ComponentMiner);
 			}
 		}
 

@@ -3,6 +3,7 @@ using WELDAZO.CraftLib;
 using WELDAZO.CraftLib.Network;
 using WELDAZO.TCraft;
 using WELDAZO.TCraft.Blocks;
+using WELDAZO.TCraft.Chunks;
 
 namespace Craft
 {
@@ -41,6 +42,22 @@ namespace Craft
 		public TerrainGeometrySubsets Geometry = new TerrainGeometrySubsets();
 
 		/// <summary>
+		/// What the TCraft mesher found visible in each 16-high chunklet.
+		/// </summary>
+		public int[] VisibilityMask = new int[Height / Size];
+
+		/// <summary>
+		/// The neighbours as GetNb last found them.
+		/// </summary>
+		public TerrainChunk LeftNeighbor;
+
+		public TerrainChunk RightNeighbor;
+
+		public TerrainChunk ForwardNeighbor;
+
+		public TerrainChunk BackNeighbor;
+
+		/// <summary>
 		/// x and z are chunk coordinates; the origin is the chunk's first cell.
 		/// </summary>
 		public TerrainChunk(int x, int z, SubsystemTerrain subsystemTerrain, DimensionType dimensionType)
@@ -51,6 +68,50 @@ namespace Craft
 		}
 
 		public Chunk2i WorldPos => new Chunk2i(Origin, (short)DimensionType);
+
+		public bool IsBiomeInited => BiomeInitedCounter > 0;
+
+		/// <summary>
+		/// The cells as TCraft blocks, laid out as TCraft chunks are (index y * 256 + x * 16 + z); a
+		/// fresh copy on every read.
+		/// </summary>
+		public BlockData[] Blocks
+		{
+			get
+			{
+				var blocks = new BlockData[Cells.Length];
+				for (int i = 0; i < blocks.Length; i++)
+				{
+					blocks[i] = GetBlock((i >> 4) & 15, i >> 8, i & 15);
+				}
+				return blocks;
+			}
+		}
+
+		/// <summary>
+		/// The cells' light in the TCraft layout, as block and sky light alike.
+		/// </summary>
+		public LightData[] Light
+		{
+			get
+			{
+				var light = new LightData[Cells.Length];
+				for (int i = 0; i < light.Length; i++)
+				{
+					int value = Terrain.ExtractLight(GetCellValueFast((i >> 4) & 15, i >> 8, i & 15));
+					light[i].SetByte((byte)(value | (value << 4)));
+				}
+				return light;
+			}
+		}
+
+		public void GetNb()
+		{
+			LeftNeighbor = GetLeftNeighbor;
+			RightNeighbor = GetRightNeighbor;
+			ForwardNeighbor = GetForwardNeighbor;
+			BackNeighbor = GetBackNeighbor;
+		}
 
 		public TerrainChunk GetLeftNeighbor => GetNeighbor(-Size, 0);
 

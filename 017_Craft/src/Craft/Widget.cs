@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Xml.Linq;
 using Core;
 
@@ -50,11 +51,17 @@ namespace Craft
         public Widget RootWidget => ParentWidget == null ? this : ParentWidget.RootWidget;
 
         /// <summary>
-        /// The frame's input; while a dialog is shown, only the widgets in the last one get it.
+        /// The frame's input; while a dialog is shown on the screen, only the widgets in the last
+        /// one get it.
         /// </summary>
-        public WidgetInput Input => DialogsManager.Dialogs.Count == 0 || IsChildWidgetOf(DialogsManager.Dialogs[DialogsManager.Dialogs.Count - 1])
-            ? WidgetsManager.Input
-            : WidgetInput.None;
+        public WidgetInput Input
+        {
+            get
+            {
+                Dialog top = DialogsManager.Dialogs.LastOrDefault(d => d.RootWidget == WidgetsManager.RootWidget);
+                return top == null || IsChildWidgetOf(top) ? WidgetsManager.Input : WidgetInput.None;
+            }
+        }
 
         /// <summary>
         /// Setting a style loads its attributes and children into this widget.

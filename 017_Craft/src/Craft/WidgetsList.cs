@@ -37,6 +37,7 @@ namespace Craft
             _widgets.Insert(index, widget);
             widget.ParentWidget = _container;
             widget.OnAdded();
+            _container.WidgetAdded(widget);
         }
 
         public void InsertAfter(Widget after, Widget widget)
@@ -60,6 +61,7 @@ namespace Craft
             _widgets.RemoveAt(index);
             widget.ParentWidget = null;
             widget.OnRemoved();
+            _container.WidgetRemoved(widget);
         }
 
         public void Clear()

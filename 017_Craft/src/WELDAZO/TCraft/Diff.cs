@@ -16,7 +16,7 @@ namespace WELDAZO.TCraft
             {
                 dOffset = ReadDiff(buffer, dOffset, out var diff);
                 var v2i = BlockHelper.WorldToChunkPosition(diff.WorldPos);
-                diff.ChunkPos = new Chunk2i(v2i.x, v2i.z, 0);
+                diff.ChunkPos = new Chunk2i(v2i.X, v2i.Y, 0);
                 diff.InChunkPos = diff.WorldPos - diff.ChunkPos.Pos.ToV3i(0);
             }
 

@@ -315,6 +315,21 @@ namespace Core.Network.SocketDefinition
 			return Hex.ToHexString(GetDigest(input));
 		}
 
+		/// <summary>
+		/// The SHA-256 of a byte range, as hex.
+		/// </summary>
+		public static string GetDigestAsString(byte[] input, int offset, int length)
+		{
+			IDigestFactory<FipsShs.Parameters> digestCreator =
+				CryptoServicesRegistrar.CreateService(FipsShs.Sha256);
+
+			IStreamCalculator<IBlockResult> calculator = digestCreator.CreateCalculator();
+			Stream stream = calculator.Stream;
+			stream.Write(input, offset, length);
+			stream.Close();
+			return Hex.ToHexString(calculator.GetResult().Collect());
+		}
+
 		public static byte[] GetDigest<T>(T input)
 		{
 			IDigestFactory<FipsShs.Parameters> digestCreator =

@@ -54,6 +54,10 @@ namespace WELDAZO.TCraft.Blocks
 
         public Block Block => BlocksManager.Blocks[(int)ItemId];
 
+        public bool IsCollidable => Block.IsCollidable;
+
+        public bool IsTransparent => Block.IsTransparent;
+
         /// <summary>
         /// The TCraft block of a cell value, as its block writes it.
         /// </summary>

@@ -17,14 +17,17 @@ namespace WELDAZO.TCraft.Mesh
 	{
 		#region Native methods
 
-		[DllImport("NativePlugin", CallingConvention = CallingConvention.Cdecl)]
-		private static extern int CalculateMesh(ref MeshResult m_resfult, ref MeshBuilderConfig mb_cfg);
-		[DllImport("NativePlugin", CallingConvention = CallingConvention.Cdecl)]
-		private static extern unsafe int CopyMeshArray(void* dst_ptr, ref MeshResult m_res, int array_type);
+		private static unsafe int CalculateMesh(ref MeshResult m_resfult, ref MeshBuilderConfig mb_cfg)
+		{
+			// A chunk is meshed one 16-high chunklet at a time.
+			fixed (int* index_count = m_resfult.index_count)
+				return NativePlugin.CalculateMesh(mb_cfg.isChunk != 0 ? mb_cfg.bdat_current_ptr + mb_cfg.chunklet_idx * 16 * 256 : mb_cfg.bdat_current_ptr, mb_cfg.sizeX, mb_cfg.isChunk != 0 ? 16 : mb_cfg.sizeY, mb_cfg.sizeZ,
+					mb_cfg.bcfg_ptr, mb_cfg.tcoord_ptr, mb_cfg.remap_ptr, mb_cfg.tile_scale, ref m_resfult.vertex_count, index_count, ref m_resfult.vi_reserved);
+		}
+		private static unsafe int CopyMeshArray(void* dst_ptr, ref MeshResult m_res, int array_type) => NativePlugin.CopyMeshArray(dst_ptr, m_res.vi_reserved, array_type);
 		[DllImport("NativePlugin", CallingConvention = CallingConvention.Cdecl)]
 		private static extern unsafe int CopyColliderMesh(void* dst_ptr, ref MeshResult m_res, int array_type);
-		[DllImport("NativePlugin", CallingConvention = CallingConvention.Cdecl)]
-		private static extern int FreeNativeRes(ref MeshResult m_res);
+		private static int FreeNativeRes(ref MeshResult m_res) => NativePlugin.FreeNativeRes(m_res.vi_reserved);
 		[DllImport("NativePlugin", CallingConvention = CallingConvention.Cdecl)]
 		private unsafe static extern void MakeCullingFlags(int* current_blocks, int* cull_pool, int* visy_flags, BlockMap.Configuration* bconf);
 
@@ -209,8 +212,8 @@ namespace WELDAZO.TCraft.Mesh
 			{
 				mb_cfg.customId = furnitureInfo.Id;
 				mb_cfg.customSize = furnitureInfo.BoxSize;
-				mb_cfg.customOffsX = furnitureInfo.Offset.x;
-				mb_cfg.customOffsZ = furnitureInfo.Offset.z;
+				mb_cfg.customOffsX = furnitureInfo.Offset.X;
+				mb_cfg.customOffsZ = furnitureInfo.Offset.Y;
 				mb_cfg.customAngle = furnitureInfo.Angle;
 				mb_cfg.customFlip = furnitureInfo.Flip ? 1 : 0;
 			}

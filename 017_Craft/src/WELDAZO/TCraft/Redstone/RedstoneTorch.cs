@@ -37,6 +37,7 @@ namespace WELDAZO.TCraft.Redstone
 
             // Initial lit state follows the placed item id.
             ActivationData.IsActive = blockData.ItemId == ItemId.Redstone_Torch_active;
+            PowerLevel = SelfPower = RedstoneActivationData.ActivationPower(ActivationData.IsActive);
         }
 
         protected override bool UpdatePowerLevel(byte oldPowerLevel, byte newPowerLevel)

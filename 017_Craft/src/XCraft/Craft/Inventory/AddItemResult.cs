@@ -5,7 +5,7 @@ namespace XCraft.Craft.Inventory
     /// </summary>
     public class AddItemResult
     {
-        public AddItemResult(bool isAdded, int remain)
+        public AddItemResult(bool isAdded, int remain = 0)
         {
             IsAdded = isAdded;
             Remain = remain;

@@ -3,10 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Craft;
 using XCraft.Craft.Helpers;
-using WELDAZO.ClientApi;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft;
-using Block = WELDAZO.TCraft.BlocksManager.Block;
+using Block = Craft.Block;
 
 namespace XCraft.Craft.Items
 {
@@ -2845,7 +2844,7 @@ namespace XCraft.Craft.Items
                     }
                     else
                     {
-                        returnArr.Add(ItemSet.GetItemClone(ItemId.Redstone_Wire, 0, 5));
+                        returnArr.Add(ItemSet.GetItemClone(ItemId.Redstone, 0, 5));
                     }
                     break;
                 case 3:
@@ -2855,7 +2854,7 @@ namespace XCraft.Craft.Items
                     }
                     else if (rnd == 1)
                     {
-                        returnArr.Add(ItemSet.GetItemClone(ItemId.Cake, 0, 5));
+                        returnArr.Add(ItemSet.GetItemClone(ItemId.Cake_Block, 0, 5));
                     }
                     else
                     {

@@ -36,7 +36,7 @@ namespace XCraft.Craft.Items
         public ItemContainerType ContainerType;
         public int BackpackId = -1;
 
-        public Item(int stackCount, ItemId itemId, int decorId, bool isBlock, ItemProperties itemProperties, int burningTime, int maxStackCount, int experienceCount, int height, int width, string itemName, ItemContainerType containerType = ItemContainerType.None)
+        public Item(int stackCount, ItemId itemId, int decorId, bool isBlock, ItemProperties itemProperties, int burningTime, int maxStackCount = 64, int experienceCount = 0, int height = 15, int width = 15, string itemName = "", ItemContainerType containerType = ItemContainerType.None)
         {
             StackCount = stackCount;
             ItemId = itemId;

@@ -1,8 +1,5 @@
 using Core;
 using Craft;
-using Craft.Components;
-using Craft.Subsystems;
-using fNbt;
 using XCraft.Craft.Items.Types;
 using WELDAZO.CraftLib;
 

@@ -1,4 +1,3 @@
-using Craft.VisualStuff.Widgets.Desktop;
 using System.Runtime.InteropServices;
 
 namespace XCraft.Craft.WorldConverter

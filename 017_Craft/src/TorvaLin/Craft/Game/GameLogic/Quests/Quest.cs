@@ -3,11 +3,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TemplatesDatabase;
-using TorvaLin.Craft.Game.GameLogic.Quests.Localization;
-using TorvaLin.Craft.Game.GameLogic.Quests.QuestConditions;
-using TorvaLin.Craft.Game.GameLogic.Quests.QuestRewards;
+using XCraft.Craft.Localization;
+using XCraft.Craft.Game.GameLogic.Quests.QuestConditions;
+using XCraft.Craft.Game.GameLogic.Quests.QuestRewards;
 
-namespace TorvaLin.Craft.Game.GameLogic.Quests
+namespace XCraft.Craft.Game.GameLogic.Quests
 {
     /// <summary>
     /// Progress, status, rewards and timing for one quest, built from a list of conditions.

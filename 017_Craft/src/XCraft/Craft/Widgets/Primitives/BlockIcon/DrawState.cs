@@ -1,8 +1,5 @@
-using Craft.Common;
 using Core;
 using Core.Graphics;
-using Craft.Utils.Graphics;
-using Craft.Utils.Images.PNG;
 using System.Drawing;
 using System.Drawing.Imaging;
 

@@ -1,4 +1,4 @@
-using XCraft.Craft.Widgets.Enums.UI.TopBar;
+using static XCraft.Craft.Widgets.Enums.UI.TopBar;
 using System;
 using System.Collections.Generic;
 using XCraft.Test.Integration.Framework.Attributes;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using XCraft.Craft.Widgets.Enums.UI.Screen;
+using static XCraft.Craft.Widgets.Enums.UI.Screen;
 using XCraft.Test.Integration.Framework.Attributes;
 using XCraft.Test.Integration.Framework.Fixtures;
 using TorvaLin.Test.Integration.Core.Extension;

@@ -1,4 +1,3 @@
-using Craft.Utils;
 
 namespace XCraft.Craft.Widgets.GameWindow.InternalWiki.Enums
 {

@@ -3,7 +3,7 @@ using Craft;
 using System;
 using WELDAZO.CraftLib;
 using XCraft.Craft.Widgets;
-using XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
+using static XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
 using XCraft.Test.Integration.TestCases.Framework.Fixtures.GameFixtures;
 using XCraft.Test.Integration.TestCases.Framework.Fixtures.GameFixtures.PlayerInGameToggles;
 using XCraft.Test.Integration.TestCases.Framework.Fixtures.GameFixtures.PlayerInGameToggles.Enums;

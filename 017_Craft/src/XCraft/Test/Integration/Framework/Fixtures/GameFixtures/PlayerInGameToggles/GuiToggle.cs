@@ -1,6 +1,6 @@
 using Craft;
 using WELDAZO.CraftLib;
-using XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
+using static XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
 using XCraft.Test.Integration.Framework.Extension;
 using XCraft.Test.Integration.TestCases.Framework.Fixtures.GameFixtures.PlayerInGameToggles.Enums;
 

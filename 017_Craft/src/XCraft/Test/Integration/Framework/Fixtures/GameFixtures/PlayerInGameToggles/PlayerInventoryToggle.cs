@@ -1,7 +1,7 @@
 using System.Linq;
 using WELDAZO.CraftLib;
 using XCraft.Craft.Items;
-using XCraft.Craft.Widgets.Enums.UI.GameWindow;
+using static XCraft.Craft.Widgets.Enums.UI.GameWindow;
 using XCraft.Test.Integration.Framework.Extension;
 using XCraft.Test.Integration.Framework.Fixtures.GameFixtures;
 using XCraft.Test.Integration.TestCases.Framework.Fixtures.GameFixtures.PlayerInGameToggles;

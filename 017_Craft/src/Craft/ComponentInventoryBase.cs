@@ -1,0 +1,134 @@
+using System.Collections;
+using System.Collections.Generic;
+using Core;
+using CoreEntity;
+using TemplatesDatabase;
+using WELDAZO.CraftLib;
+using XCraft.Craft.Items;
+
+namespace Craft
+{
+    /// <summary>
+    /// Items of an entity with StoreSlotsCount slots (template value "SlotsCount"). An inventory
+    /// that may hold empty slots keeps Items indexed by slot with nulls; the others keep only the
+    /// items, each with its slot in BackpackId. The items are saved under "Slots", one
+    /// dictionary per slot.
+    /// </summary>
+    public abstract class ComponentInventoryBase : Component, IEnumerable<Item>
+    {
+        public List<Item> Items { get; } = new List<Item>();
+
+        public int StoreSlotsCount { get; private set; }
+
+        public int Count => Items.Count;
+
+        public virtual int ActiveSlotIndex { get; set; }
+
+        public Dictionary<int, HiddenSlotContent> HiddenSlotsContent { get; protected set; }
+
+        public SubsystemTerrain SubsystemTerrain { get; private set; }
+
+        protected virtual bool CanHaveNullItem => false;
+
+        public virtual Item this[int index] => index >= 0 && index < Items.Count ? Items[index] : null;
+
+        public HiddenSlotContent GetHiddenContent(int slotIndex)
+        {
+            return HiddenSlotsContent != null && HiddenSlotsContent.TryGetValue(slotIndex, out var content) ? content : null;
+        }
+
+        public override void Load(ValuesDictionary valuesDictionary, IdToEntityMap idToEntityMap)
+        {
+            SubsystemTerrain = Project.FindSubsystem<SubsystemTerrain>();
+            StoreSlotsCount = valuesDictionary.GetValue<int>("SlotsCount");
+            Items.Clear();
+            if (CanHaveNullItem)
+            {
+                for (int i = 0; i < StoreSlotsCount; i++)
+                    Items.Add(null);
+            }
+
+            var slots = valuesDictionary.GetValue<ValuesDictionary>("Slots", null);
+            if (slots == null)
+                return;
+
+            foreach (var pair in slots)
+            {
+                int slot = int.Parse(pair.Key, System.Globalization.CultureInfo.InvariantCulture);
+                var data = (ValuesDictionary)pair.Value;
+                Item item = ItemSet.GetItemClone((ItemId)data.GetValue<int>("ItemId"), (byte)data.GetValue<int>("DecorId"),
+                    data.GetValue<int>("Count"), data.GetValue("PotionLvl", 0));
+                if (item == null)
+                    continue;
+
+                item.ItemProperties.Durability = data.GetValue("Durability", item.ItemProperties.Durability);
+                item.ItemName = data.GetValue("ItemName", item.ItemName);
+                var enchantments = data.GetValue<ValuesDictionary>("Enchantments", null);
+                if (enchantments != null)
+                {
+                    item.ItemProperties.Enchantment.Enchantments.Clear();
+                    foreach (var e in enchantments)
+                        item.ItemProperties.Enchantment.Enchantments.Add(new EnchantElement((int)e.Value,
+                            (EnchantmentType)System.Enum.Parse(typeof(EnchantmentType), e.Key)));
+                }
+
+                item.BackpackId = slot;
+                if (CanHaveNullItem)
+                    Items[slot] = item;
+                else
+                    Items.Add(item);
+            }
+        }
+
+        public override void Save(ValuesDictionary valuesDictionary, EntityToIdMap entityToIdMap)
+        {
+            var slots = new ValuesDictionary();
+            valuesDictionary.SetValue("Slots", slots);
+            for (int i = 0; i < Items.Count; i++)
+            {
+                Item item = Items[i];
+                if (item == null)
+                    continue;
+
+                var data = new ValuesDictionary();
+                data.SetValue("ItemId", (int)item.ItemId);
+                data.SetValue("DecorId", (int)item.DecorId);
+                data.SetValue("Count", item.StackCount);
+                data.SetValue("PotionLvl", item.ItemProperties.Potion.Lvl);
+                data.SetValue("Durability", item.ItemProperties.Durability);
+                data.SetValue("ItemName", item.ItemName ?? "");
+                if (item.ItemProperties.Enchantment.Enchantments.Count > 0)
+                {
+                    var enchantments = new ValuesDictionary();
+                    foreach (var e in item.ItemProperties.Enchantment.Enchantments)
+                        enchantments.SetValue(e.EnchantmentType.ToString(), e.Level);
+                    data.SetValue("Enchantments", enchantments);
+                }
+
+                int slot = CanHaveNullItem ? i : item.BackpackId;
+                slots.SetValue(slot.ToString(System.Globalization.CultureInfo.InvariantCulture), data);
+            }
+        }
+
+        /// <summary>
+        /// Called before a whole stack leaves Items.
+        /// </summary>
+        protected virtual void UpdateItemsAfterRemoving(Item item)
+        {
+        }
+
+        protected virtual void OnContentChanged()
+        {
+        }
+
+        public virtual IEnumerator<Item> GetEnumerator()
+        {
+            return Items.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+    }
+}
