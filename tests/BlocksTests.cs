@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Core;
 using System.Xml.Linq;
 using Craft;
 using CoreEntity;
@@ -26,6 +27,22 @@ namespace Tests
         public override void OnBlockModified(int value, int oldValue, int x, int y, int z) => Calls.Add($"modified {Terrain.ExtractData(oldValue)}>{Terrain.ExtractData(value)}");
 
         public override void OnNeighborBlockChanged(int x, int y, int z, int neighborX, int neighborY, int neighborZ) => Calls.Add($"neighbor of {x},{y},{z} at {neighborX},{neighborY},{neighborZ}");
+    }
+
+    public class BtCamera : Camera
+    {
+        public BtCamera(Vector3 position, Vector3 direction) : base(null)
+        {
+            SetupCamera(position, direction, Vector3.UnitY);
+        }
+
+        public override bool IsEntityControlEnabled => false;
+
+        public override Matrix ProjectionMatrix => Matrix.Identity;
+
+        public override void Update(float dt)
+        {
+        }
     }
 
     public class BlocksTests
@@ -91,6 +108,35 @@ namespace Tests
 
             BlockDropValue drop = Assert.Single(drops);
             Assert.Equal((ItemId.Sugar, 0, 1, 1), (drop.ItemId, drop.Item.DecorId, drop.Item.StackCount, drop.Count));
+        }
+
+        [Fact]
+        public void DeathGhostRisesOnlyOnFramesItWasSeenAndEndsOnceAfterItsDuration()
+        {
+            int finished = 0;
+            var particles = new SubsystemParticles();
+            var ghost = new DeathGhostParticleSystem(new Vector3(0f, 10f, 0f), () => finished++);
+            particles.AddParticleSystem(ghost);
+            var lookingAtIt = new BtCamera(new Vector3(0f, 8f, -10f), Vector3.UnitZ);
+            var lookingAway = new BtCamera(new Vector3(0f, 8f, -10f), -Vector3.UnitZ);
+
+            ghost.Draw(lookingAway);
+            particles.Update(0.1f);
+            Assert.False(ghost.Particles[0].IsActive);
+
+            ghost.Draw(lookingAtIt);
+            particles.Update(0.1f);
+            ghost.Draw(lookingAtIt);
+            particles.Update(0.1f);
+            Assert.Equal(8.65f, ghost.Particles[0].Position.Y, 3);
+            Assert.Equal(6, ghost.Batch.TriangleVertices.Count);
+
+            for (int i = 0; i < 20; i++)
+            {
+                particles.Update(0.1f);
+            }
+            Assert.Equal(1, finished);
+            Assert.False(particles.ContainsParticleSystem(ghost));
         }
     }
 }

@@ -1,9 +1,14 @@
 using Craft;
+using TemplatesDatabase;
 using WELDAZO.CraftLib;
+using WELDAZO.CraftLibCore.Helpers;
 using WELDAZO.CraftLibCore.Messages;
+using WELDAZO.TCraft;
+using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.InteractableItems;
 using XCraft.Craft.Items;
 using XCraft.Craft.Items.Types;
+using XCraft.Craft.WorldConverter;
 using Xunit;
 
 namespace Tests
@@ -86,6 +91,83 @@ namespace Tests
             onTop.CellFace.Face = 4;
             onTop.Value = Terrain.MakeBlockValue(3);
             Assert.Equal(0, wart.GetPlacementValue(null, null, 0, onTop).Value);
+        }
+    
+        [Fact]
+        public void WorldItemLoadsTheItemItsWorldSaved()
+        {
+            Item sword = ItemSet.GetItemClone(ItemId.Iron_Sword, 0, 1);
+            sword.ItemProperties.Durability = 100f;
+            sword.ItemName = "Sting";
+            sword.ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(2, EnchantmentType.Sharpness));
+            var saved = new ValuesDictionary();
+            var itemData = new ValuesDictionary();
+            saved.SetValue("Item3", itemData);
+            sword.SaveItem(itemData);
+
+            var loaded = new WorldItem();
+            loaded.LoadItem(saved, 3);
+            Assert.True(loaded.Item.IsSameItem(sword));
+            Assert.Equal("Sting", loaded.Item.ItemName);
+            Assert.Equal(100f, loaded.Item.ItemProperties.Durability);
+
+            loaded.LoadItem(saved, 4);
+            Assert.Null(loaded.Item);
+        }
+    
+        [Fact]
+        public void RichItemIdOfABlockRoundTripsThroughItsBytes()
+        {
+            var block = new BlockData(ItemId.Wool, 14, Direction.East, 15, 15, Direction.West, 3);
+            var id = new RichItemId(block);
+            var bytes = new byte[RichItemId.GetSerializedSize()];
+            Assert.Equal(5, id.Serialize(bytes, 0));
+            Assert.Equal(5, RichItemId.Deserialize(bytes, 0, out RichItemId read));
+            Assert.Equal(id, read);
+            Assert.Equal("Wool/14", read.ToString());
+            Assert.NotEqual(new RichItemId(ItemId.Wool, 13), read);
+        }
+    
+        [Fact]
+        public void TCraftItemRecordIsSteppedOverWhole()
+        {
+            var buffer = new byte[64];
+            int n = 0;
+            n += ((short)5).ToByteArray(buffer, n);
+            n += ((byte)1).ToByteArray(buffer, n);
+            foreach (int v in new[] { 7, 9 })
+                n += v.ToByteArray(buffer, n);
+            n += 0.5f.ToByteArray(buffer, n);
+            n += false.ToByteArray(buffer, n);
+            foreach (int v in new[] { 1, 2, 3 })
+                n += v.ToByteArray(buffer, n);
+            n += 2.ToByteArray(buffer, n);
+            n += "ab".ToByteArray(buffer, n);
+            n += 1.ToByteArray(buffer, n);
+            n += ((byte)EnchantmentType.Sharpness).ToByteArray(buffer, n);
+            n += 3.ToByteArray(buffer, n);
+            int v1Size = n;
+            n += true.ToByteArray(buffer, n);
+            n += ((byte)0).ToByteArray(buffer, n);
+            n += 4.ToByteArray(buffer, n);
+            n += 4;
+
+            Assert.Equal(v1Size, ItemSerializerExtensions.DeserializeItem(buffer, 0, 1));
+            Assert.Equal(n, ItemSerializerExtensions.DeserializeItem(buffer, 0, 2));
+            buffer[v1Size + 2] = 100;
+            Assert.Throws<System.ArgumentOutOfRangeException>(() => ItemSerializerExtensions.DeserializeItem(buffer, 0, 2));
+        }
+    
+        [Fact]
+        public void ChunkDiffsAndTileEntitiesAreSteppedOver()
+        {
+            var buffer = new byte[100];
+            2.ToByteArray(buffer, 10);
+            Assert.Equal(4 + 2 * (12 + 8), new DiffController().Deserialize(buffer, 10));
+            int n = 1.ToByteArray(buffer, 0);
+            n += new Vector3i(1, 2, 3).ToByteArray(buffer, n);
+            n += 5.ToByteArray(buffer, n);
+            Assert.Equal(n + 5, new DiffController().DeserializeTileEntities(buffer, 0));
         }
     }
 }

@@ -1,15 +1,20 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Core;
 using Craft;
+using GameServer;
 using Java.Interop;
 using TM.BalancerApi.Domain.Models;
+using TM.BalancerApi.Domain.Models.EditModels;
 using TM.BalancerApi.Domain.Models.ViewModels;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft;
+using XCraft.Craft.Controllers;
 using XCraft.Craft.Controllers.Advertising;
+using XCraft.Craft.Controllers.Coins;
 using XCraft.Craft.Controllers.SkinsManager;
 using XCraft.Craft.Helpers;
 using Xunit;
@@ -173,6 +178,48 @@ namespace Tests
 
 			Assert.Empty(products);
 			Assert.Equal(coins, SettingsManager.CoinsCount);
+		}
+	}
+
+	/// <summary>
+	/// Coins through the game's REST backend (the loopback stand-in).
+	/// </summary>
+	[Collection("RestApiClient")]
+	public class ManagersServerTests
+	{
+		[Fact]
+		public void CoinsAddedWhileTheServerIsDownArriveOnRestore()
+		{
+			const string transactions = "data:/Transactions/transactions.json";
+			if (Storage.FileExists(transactions))
+				Storage.DeleteFile(transactions);
+			SettingsManager.CoinsCount = 0;
+			using (var stopped = new LoopbackGameServer())
+				XSettings.ServerUrl = stopped.Url;
+
+			CoinsController.SendRequestToAddCoins(25);
+			Assert.True(SpinWait.SpinUntil(() => Storage.FileExists(transactions) && Storage.ReadAllText(transactions).Contains("\"Amount\":25"), 10000));
+
+			using var server = new LoopbackGameServer();
+			XSettings.ServerUrl = server.Url;
+			var registered = new TaskCompletionSource<long>();
+			RestApiClient.Instance.Register(new LoginEditModel { Login = "player-coins", Password = "secret", UserName = "Alex" },
+				(statusCode, response) => registered.SetResult(statusCode), statusCode => registered.SetResult(statusCode));
+			Assert.True(registered.Task.Wait(10000));
+			var coins = new TaskCompletionSource<int>();
+			Action<int> changed = count => coins.TrySetResult(count);
+			SettingsManager.CoinsCountChanged += changed;
+			try
+			{
+				CoinsController.RestoreCoinsTransactions();
+				Assert.True(coins.Task.Wait(10000));
+			}
+			finally
+			{
+				SettingsManager.CoinsCountChanged -= changed;
+			}
+
+			Assert.Equal(25, coins.Task.Result);
 		}
 	}
 }

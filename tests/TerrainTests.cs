@@ -124,6 +124,78 @@ namespace Tests
         }
 
         [Fact]
+        public void TcraftBlocksWrittenIntoChunkReadBackAndSkipBlueprintGhosts()
+        {
+            foreach (var load in BlocksManager.Initialize())
+            {
+                load();
+            }
+            SubsystemTerrain st = NewTerrain();
+            TerrainChunk chunk = st.LoadChunk(1, 1);
+            var ghost = new Vector3i(20, 120, 20);
+            var free = new Vector3i(21, 120, 20);
+            int ghostValue = Terrain.MakeBlockValue((int)ItemId.Wheat, 0, 0, (int)WELDAZO.TCraft.BlueprintState.PreBuilt);
+            chunk.SetCellValueFast(4, 120, 4, ghostValue);
+            chunk.State = TerrainChunkState.Valid;
+
+            var wheat = new WELDAZO.TCraft.Blocks.BlockData(ItemId.Wheat);
+            chunk.SetBlock(new System.Collections.Generic.List<Vector3i> { ghost, free }, new System.Collections.Generic.List<WELDAZO.TCraft.Blocks.BlockData> { wheat, wheat }, false, true);
+
+            Assert.Equal(ghostValue, st.Terrain.GetCellValue(ghost));
+            Assert.Equal(ItemId.Wheat, chunk.GetBlockId(free));
+            Assert.Equal(ItemId.Wheat, chunk.GetBlock(free).ItemId);
+            Assert.Equal((byte)WELDAZO.TCraft.BlueprintState.PreBuilt, chunk.GetBlock(ghost).StateData);
+            Assert.Equal(TerrainChunkState.InvalidVertices, chunk.State);
+        }
+
+        [Fact]
+        public void BlockModelMeshHidesTheFacesStackedBlocksShare()
+        {
+            foreach (var load in BlocksManager.Initialize())
+            {
+                load();
+            }
+            var wheat = new WELDAZO.TCraft.Blocks.BlockData(ItemId.Wheat);
+            BlockMesh mesh = WELDAZO.TCraft.Mesh.MeshBuilder.CreateMesh(new[] { wheat, wheat }, new Vector3i(1, 2, 1), Matrix.CreateTranslation(0.5f, 0f, 0.5f), false, false, false, false, Color.White);
+
+            Assert.Equal(10 * 4, mesh.Vertices.Count);
+            Assert.Equal(10 * 6, mesh.Indices.Count);
+            BoundingBox box = mesh.CalculateBoundingBox();
+            Assert.Equal((new Vector3(0.5f, 0f, 0.5f), new Vector3(1.5f, 2f, 1.5f)), (box.Min, box.Max));
+            int topVertices = 0;
+            foreach (BlockMeshVertex vertex in mesh.Vertices)
+            {
+                topVertices += vertex.Face == BlockFaceDirection.YIncreasing ? 1 : 0;
+            }
+            Assert.Equal(4, topVertices);
+            Assert.Equal(10 * 12, WELDAZO.TCraft.Mesh.MeshBuilder.CreateMesh(new[] { wheat, wheat }, new Vector3i(1, 2, 1), Matrix.Identity, false, false, true, false, Color.White).Indices.Count);
+        }
+
+        [Fact]
+        public void WorldSettingsWrittenAsProjectXmlLoadBack()
+        {
+            var saved = new WorldSettings("Island", -8123456789L);
+            saved.WorldData.GameType = GameType.Creative;
+            saved.WorldData.WorldSpawnPosition = new Vector3i(-5, 70, 12);
+            saved.WorldData.SharedInfo.UniqeId = "42";
+            saved.TimeOfDayMode = TimeOfDayMode.Night;
+            var values = new TemplatesDatabase.ValuesDictionary();
+            saved.Save(values);
+            var node = new System.Xml.Linq.XElement("Values");
+            values.Save(node);
+
+            var read = new TemplatesDatabase.ValuesDictionary();
+            read.ApplyOverrides(node);
+            var loaded = new WorldSettings();
+            loaded.Load(read);
+            Assert.Equal(("Island", -8123456789L, GameType.Creative), (loaded.WorldData.WorldName, loaded.WorldData.RandomSeed, loaded.WorldData.GameType));
+            Assert.Equal(new Vector3i(-5, 70, 12), loaded.WorldData.WorldSpawnPosition);
+            Assert.Equal(TimeOfDayMode.Night, loaded.TimeOfDayMode);
+            Assert.True(loaded.IsShared && loaded.IsCreative);
+            Assert.Equal(102, loaded.BuildVersion);
+        }
+
+        [Fact]
         public void ChunkSavedToItsFileLoadsBackInsteadOfBeingGenerated()
         {
             string dir = "data:/TerrainTests-" + System.Guid.NewGuid().ToString("N");

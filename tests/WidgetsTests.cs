@@ -216,6 +216,19 @@ namespace Tests
         }
 
         [Fact]
+        public void TextBoxShowsItsPlaceholderAndMasksAPassword()
+        {
+            var box = new DefaultTextBoxWidget { DefaultUIElement = UIElement.Password, PasswordInputType = true };
+
+            box.Text = "";
+            Assert.True(box.IsDefaultText);
+            Assert.Equal(LocalizationController.Instance().GetDescriptionUI(UIElement.Password), box.Text);
+
+            box.Text = "abc";
+            Assert.Equal("***", box.Children.Find<LabelWidget>("TextLabel").Text);
+        }
+
+        [Fact]
         public void MessageWidgetGrowsForLongMessagesAndHidesWhenEmpty()
         {
             var message = new MessageWidget();

@@ -11,9 +11,16 @@ namespace CoreEntity
 
         public SubsystemTime SSTime => FindSubsystem<SubsystemTime>(true);
 
+        public SubsystemGameInfo SSGameInfo => FindSubsystem<SubsystemGameInfo>(true);
+
         public SubsystemRemoteServer SSRemoteServer => FindSubsystem<SubsystemRemoteServer>(true);
 
         public SubsystemPlayers SSPlayers => FindSubsystem<SubsystemPlayers>(true);
+
+        /// <summary>
+        /// Whether this project's terrain is the Nether's.
+        /// </summary>
+        public bool IsNether => SSTerrain.DimensionType == WELDAZO.CraftLib.Network.DimensionType.Nether;
 
         /// <summary>
         /// The local player: the first one added, or null before it is.

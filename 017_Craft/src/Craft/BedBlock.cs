@@ -1,5 +1,5 @@
 using System;
-using Assets.Scripts.Helpers;
+using WELDAZO.TCraft.Helpers;
 using Core;
 using Core.Graphics;
 using WELDAZO.CraftLib;

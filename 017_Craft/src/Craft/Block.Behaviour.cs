@@ -1,12 +1,11 @@
 using System.Collections.Generic;
-using Core;
 using WELDAZO.CraftLib;
 using XCraft.Craft.Items;
 
 namespace Craft
 {
     /// <summary>
-    /// How a block is dug, harvested, placed and dropped.
+    /// How a block is dug, aimed and dropped.
     /// </summary>
     public abstract partial class Block
     {
@@ -14,17 +13,10 @@ namespace Craft
         /// Digging resistance; 0 breaks at once.
         /// </summary>
         public float Hardness;
-        public float ExplosionResilience;
+
         /// <summary>
-        /// The tools and their materials that harvest the block; null for any.
+        /// Whether the item is thrown by aiming it (like an egg) rather than used at once.
         /// </summary>
-        public ToolType[] HarvestTools;
-        public ItemMaterial[] HarvestMaterials;
-        public float ObjectShadowStrength;
-        /// <summary>
-        /// Whether a silk touch tool drops the block itself.
-        /// </summary>
-        public bool SilkTouch;
         public bool IsAimable;
 
         /// <summary>
@@ -45,22 +37,6 @@ namespace Craft
         public virtual Item ConvertBlockValueToItem(int value)
         {
             return ItemSet.GetItemClone((ItemId)(short)Terrain.ExtractContents(value), (byte)GetType(Terrain.ExtractData(value)), 1);
-        }
-
-        /// <summary>
-        /// Whether the neighbour behind this block's face shows through it.
-        /// </summary>
-        public virtual bool IsFaceTransparent(SubsystemTerrain subsystemTerrain, int face, int value)
-        {
-            return GetTransparent(value);
-        }
-
-        /// <summary>
-        /// The boxes the block collides with, in cell coordinates: the whole cell up to its height.
-        /// </summary>
-        public virtual BoundingBox[] GetCustomCollisionBoxes(SubsystemTerrain terrain, int value)
-        {
-            return new[] { new BoundingBox(Vector3.Zero, new Vector3(1f, (Height(value) + 1) / 16f, 1f)) };
         }
     }
 }

@@ -159,6 +159,14 @@ namespace Craft
         }
 
         /// <summary>
+        /// The localized name of the item of this block.
+        /// </summary>
+        public virtual string GetDescription(Item item, CloneId cloneId = CloneId.Undefined, bool useEnglishFallback = false)
+        {
+            return LocalizationController.Instance().GetDescriptionItem(ItemId, item.DecorId, cloneId, useEnglishFallback);
+        }
+
+        /// <summary>
         /// How many units of hidden content the creative inventory slot of this item holds; -1 for
         /// none.
         /// </summary>

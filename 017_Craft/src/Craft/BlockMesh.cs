@@ -32,6 +32,31 @@ namespace Craft
 		}
 
 		/// <summary>
+		/// Adds the triangles of another mesh after this one's.
+		/// </summary>
+		public void AppendBlockMesh(BlockMesh blockMesh)
+		{
+			int first = Vertices.Count;
+			for (int i = 0; i < blockMesh.Vertices.Count; i++)
+			{
+				Vertices.Add(blockMesh.Vertices[i]);
+			}
+			for (int i = 0; i < blockMesh.Indices.Count; i++)
+			{
+				Indices.Add((ushort)(first + blockMesh.Indices[i]));
+			}
+		}
+
+		public void TransformPositions(Matrix matrix)
+		{
+			for (int i = 0; i < Vertices.Count; i++)
+			{
+				ref BlockMeshVertex vertex = ref Vertices[i];
+				vertex.Position = Vector3.Transform(vertex.Position, matrix);
+			}
+		}
+
+		/// <summary>
 		/// Moves the texture coordinates of the vertices whose face bit (1 &lt;&lt; face) is in
 		/// facesMask; -1 takes every face.
 		/// </summary>

@@ -1,4 +1,4 @@
-using Assets.Scripts.Helpers;
+using WELDAZO.TCraft.Helpers;
 using WELDAZO.CraftLib;
 using WELDAZO.CraftLib.Assets;
 using WELDAZO.TCraft.Blocks;

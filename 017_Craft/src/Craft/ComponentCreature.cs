@@ -1,13 +1,15 @@
 using CoreEntity;
 using TemplatesDatabase;
 using WELDAZO.CraftLib;
+using WELDAZO.CraftLib.Network;
 
 namespace Craft
 {
     /// <summary>
-    /// A living entity: its kind and the components that make it up.
+    /// A living entity: its kind and the components that make it up. Potions and food act on it
+    /// through its ComponentEffects.
     /// </summary>
-    public class ComponentCreature : Component
+    public class ComponentCreature : Component, IEffectAble
     {
         public EntityId EntityId { get; private set; }
 
@@ -15,11 +17,24 @@ namespace Craft
 
         public ComponentHealth ComponentHealth { get; private set; }
 
+        public ComponentCreatureModel ComponentCreatureModel { get; private set; }
+
+        public ComponentEffects ComponentEffects { get; private set; }
+
         public override void Load(ValuesDictionary valuesDictionary, IdToEntityMap idToEntityMap)
         {
             EntityId = valuesDictionary.GetValue<EntityId>("EntityId");
             Body = Entity.FindComponent<ComponentBody>(true);
             ComponentHealth = Entity.FindComponent<ComponentHealth>(true);
+            ComponentCreatureModel = Entity.FindComponent<ComponentCreatureModel>(true);
+            ComponentEffects = Entity.FindComponent<ComponentEffects>();
+        }
+
+        /// <summary>
+        /// Only a player gets hungry; other creatures ignore exhaustion.
+        /// </summary>
+        public virtual void IncreaseExhaustion(ExhaustionType exType)
+        {
         }
     }
 }

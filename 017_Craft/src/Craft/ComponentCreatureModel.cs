@@ -17,6 +17,11 @@ namespace Craft
         public Vector3 EyePosition => ComponentCreature.Body.Position + new Vector3(0f, ComponentCreature.Body.BoxSize.Y * 0.9f, 0f);
 
         /// <summary>
+        /// The eyes look where the body faces.
+        /// </summary>
+        public Quaternion EyeRotation => ComponentCreature.Body.Rotation;
+
+        /// <summary>
         /// The point a behaviour wants the head turned to, or null.
         /// </summary>
         public Vector3? LookAtOrder { get; set; }

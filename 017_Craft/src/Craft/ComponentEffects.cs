@@ -1,6 +1,9 @@
 using System.Collections.Generic;
+using System.Linq;
 using CoreEntity;
 using WELDAZO.CraftLib;
+using WELDAZO.CraftLib.Network;
+using XCraft.Craft.Game.GameLogic.Brewing;
 using XCraft.Craft.Items;
 
 namespace Craft
@@ -8,7 +11,7 @@ namespace Craft
     /// <summary>
     /// The effects on a creature from potions, food and the enchantments of what it wears.
     /// </summary>
-    public class ComponentEffects : Component
+    public class ComponentEffects : Component, IUpdateable
     {
         /// <summary>
         /// Each worn piece (an empty armour slot is null) enchanted with Thorns hurts an attacker back with a chance of 0.15 per
@@ -39,5 +42,106 @@ namespace Craft
         }
 
         public bool IsThorns => GetThornChances().Count > 0;
+
+        private readonly List<Potion> _potions = new List<Potion>();
+
+        private long _tick;
+
+        public IEnumerable<Potion> Potions => _potions;
+
+        public bool PlayerHasNightVision => _potions.Any(p => p.PotionType == PotionType.NightVision);
+
+        public float SpeedBoost { get; private set; }
+
+        public float SpeedReducing { get; private set; }
+
+        public float MeleeDamageBoost { get; private set; }
+
+        public float MeleeDamageReducing { get; private set; }
+
+        public int UpdateOrder => 0;
+
+        /// <summary>
+        /// Starts the potion on this entity; one that ends at once (an instant one) is not kept.
+        /// </summary>
+        public void AddPotion(Potion potion)
+        {
+            if (potion == null)
+            {
+                return;
+            }
+            potion.Apply(Entity.FindComponent<IEffectAble>(true));
+            if (!potion.Disposed)
+            {
+                _potions.Add(potion);
+            }
+        }
+
+        /// <summary>
+        /// The effects of eating the item, if it has any.
+        /// </summary>
+        public void AddFood(Item item)
+        {
+            Potion[] effects = PotionSet.GetFood(item.ItemId);
+            if (effects != null)
+            {
+                foreach (Potion potion in effects)
+                {
+                    AddPotion(potion);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Ends the running potions; the effects of food too when includeFood.
+        /// </summary>
+        public void ResetPotionEffects(bool includeFood)
+        {
+            foreach (Potion potion in _potions.ToList())
+            {
+                if (includeFood || !(potion is XCraft.Craft.Game.GameLogic.Food.Food))
+                {
+                    potion.DestroyPotion();
+                    _potions.Remove(potion);
+                }
+            }
+        }
+
+        public void UpdateSpeedBoost(Potion potion, float value)
+        {
+            SpeedBoost += value;
+        }
+
+        public void UpdateSpeedReducing(Potion potion, float value)
+        {
+            SpeedReducing += value;
+        }
+
+        public void UpdateMeleeDamageBoost(float value)
+        {
+            MeleeDamageBoost += value;
+        }
+
+        public void UpdateMeleeDamageReducing(float value)
+        {
+            MeleeDamageReducing += value;
+        }
+
+        /// <summary>
+        /// Runs the potions one step per game tick and drops the ended ones.
+        /// </summary>
+        public void Update(float dt)
+        {
+            if (!SubsystemTime.IsTick)
+            {
+                return;
+            }
+            _tick++;
+            foreach (Potion potion in _potions.ToList())
+            {
+                potion.Tick(_tick);
+            }
+            _potions.RemoveAll(p => p.Disposed);
+        }
     }
 }

@@ -1,4 +1,4 @@
-using Assets.Scripts.Helpers;
+using WELDAZO.TCraft.Helpers;
 using Core;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft.Blocks;

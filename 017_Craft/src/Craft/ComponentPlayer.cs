@@ -1,9 +1,49 @@
+using System;
+using CoreEntity;
+using TemplatesDatabase;
+using WELDAZO.CraftLib;
+using XCraft.Craft.Items;
+
 namespace Craft
 {
     /// <summary>
-    /// The creature a player controls.
+    /// The creature a player controls, and its view of the world (its camera follows it after it
+    /// moves).
     /// </summary>
-    public class ComponentPlayer : ComponentCreature
+    public class ComponentPlayer : ComponentCreature, IUpdateable
     {
+        public PlayerData PlayerData { get; internal set; }
+
+        public ComponentMiner ComponentMiner { get; private set; }
+
+        public ComponentQuests ComponentQuests { get; private set; }
+
+        public View View { get; private set; }
+
+        public int UpdateOrder => 1;
+
+        /// <summary>
+        /// Raised by the player's actions: an animation started (true) or ended (false).
+        /// </summary>
+        public Action<AnimantionType, bool> AnimationChanged;
+
+        /// <summary>
+        /// Raised by the player's actions with what was used up (eaten, drunk).
+        /// </summary>
+        public Action<Item> ItemUsed;
+
+        public override void Load(ValuesDictionary valuesDictionary, IdToEntityMap idToEntityMap)
+        {
+            base.Load(valuesDictionary, idToEntityMap);
+            ComponentMiner = Entity.FindComponent<ComponentMiner>(true);
+            ComponentQuests = Entity.FindComponent<ComponentQuests>(true);
+            View = new View(this);
+            View.UpdateActiveCamera(SettingsManager.CameraGameMode);
+        }
+
+        public void Update(float dt)
+        {
+            View.ActiveCamera.Update(dt);
+        }
     }
 }

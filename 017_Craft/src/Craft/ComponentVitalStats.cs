@@ -369,7 +369,7 @@ namespace Craft
             }
 
             // The empty container handed back: a bottle for potions, a bucket for milk.
-            Item decorItem = !isMilk ? ItemSet.GetItemClone(ItemId.Bottle) : ItemSet.GetItemClone(ItemId.Bucket);
+            Item decorItem = !isMilk ? ItemSet.GetItemClone(ItemId.Glass_Bottle, 0) : ItemSet.GetItemClone(ItemId.Bucket, 0);
 
             // This must run before UseActiveItem swaps the held item for the container.
             m_player.ComponentQuests.CheckQuestsCondition(new QuestEatConditionParameters(ItemInHand));
@@ -462,7 +462,7 @@ namespace Craft
         public void EatFood(FoodProperties food)
         {
             Food += food.FoodPoints / MaxFoodValueTcraft;
-            m_saturation += food.SaturationPoints;
+            m_saturation += food.Saturation;
             m_exhaustion = 0;
         }
     }

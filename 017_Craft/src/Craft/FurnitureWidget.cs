@@ -356,28 +356,28 @@ namespace Craft
             switch (_furnitureInfo.Angle)
             {
                 case 0:
-                    _furnitureInfo.Offset.x = !_furnitureInfo.Flip
-                        ? MathUtils.Clamp(_furnitureInfo.Offset.x, 0, _furnitureInfo.BoxSize - _furnitureInfo.Dimensions.X)
-                        : MathUtils.Clamp(_furnitureInfo.Offset.x, -_furnitureInfo.BoxSize + _furnitureInfo.Dimensions.Z, 0);
-                    _furnitureInfo.Offset.z = MathUtils.Clamp(_furnitureInfo.Offset.z, 0, _furnitureInfo.BoxSize - _furnitureInfo.Dimensions.Z);
+                    _furnitureInfo.Offset.X = !_furnitureInfo.Flip
+                        ? MathUtils.Clamp(_furnitureInfo.Offset.X, 0, _furnitureInfo.BoxSize - _furnitureInfo.Dimensions.X)
+                        : MathUtils.Clamp(_furnitureInfo.Offset.X, -_furnitureInfo.BoxSize + _furnitureInfo.Dimensions.Z, 0);
+                    _furnitureInfo.Offset.Y = MathUtils.Clamp(_furnitureInfo.Offset.Y, 0, _furnitureInfo.BoxSize - _furnitureInfo.Dimensions.Z);
                     break;
                 case 1:
-                    _furnitureInfo.Offset.x = MathUtils.Clamp(_furnitureInfo.Offset.x, 0, _furnitureInfo.BoxSize - _furnitureInfo.Dimensions.Z);
-                    _furnitureInfo.Offset.z = !_furnitureInfo.Flip
-                        ? MathUtils.Clamp(_furnitureInfo.Offset.z, -_furnitureInfo.BoxSize + _furnitureInfo.Dimensions.X, 0)
-                        : MathUtils.Clamp(_furnitureInfo.Offset.z, 0, _furnitureInfo.BoxSize - _furnitureInfo.Dimensions.X);
+                    _furnitureInfo.Offset.X = MathUtils.Clamp(_furnitureInfo.Offset.X, 0, _furnitureInfo.BoxSize - _furnitureInfo.Dimensions.Z);
+                    _furnitureInfo.Offset.Y = !_furnitureInfo.Flip
+                        ? MathUtils.Clamp(_furnitureInfo.Offset.Y, -_furnitureInfo.BoxSize + _furnitureInfo.Dimensions.X, 0)
+                        : MathUtils.Clamp(_furnitureInfo.Offset.Y, 0, _furnitureInfo.BoxSize - _furnitureInfo.Dimensions.X);
                     break;
                 case 2:
-                    _furnitureInfo.Offset.x = !_furnitureInfo.Flip
-                        ? MathUtils.Clamp(_furnitureInfo.Offset.x, -_furnitureInfo.BoxSize + _furnitureInfo.Dimensions.X, 0)
-                        : MathUtils.Clamp(_furnitureInfo.Offset.x, 0, _furnitureInfo.BoxSize - _furnitureInfo.Dimensions.X);
-                    _furnitureInfo.Offset.z = MathUtils.Clamp(_furnitureInfo.Offset.z, -_furnitureInfo.BoxSize + _furnitureInfo.Dimensions.Z, 0);
+                    _furnitureInfo.Offset.X = !_furnitureInfo.Flip
+                        ? MathUtils.Clamp(_furnitureInfo.Offset.X, -_furnitureInfo.BoxSize + _furnitureInfo.Dimensions.X, 0)
+                        : MathUtils.Clamp(_furnitureInfo.Offset.X, 0, _furnitureInfo.BoxSize - _furnitureInfo.Dimensions.X);
+                    _furnitureInfo.Offset.Y = MathUtils.Clamp(_furnitureInfo.Offset.Y, -_furnitureInfo.BoxSize + _furnitureInfo.Dimensions.Z, 0);
                     break;
                 case 3:
-                    _furnitureInfo.Offset.x = MathUtils.Clamp(_furnitureInfo.Offset.x, -_furnitureInfo.BoxSize + _furnitureInfo.Dimensions.Z, 0);
-                    _furnitureInfo.Offset.z = !_furnitureInfo.Flip
-                        ? MathUtils.Clamp(_furnitureInfo.Offset.z, 0, _furnitureInfo.BoxSize - _furnitureInfo.Dimensions.X)
-                        : MathUtils.Clamp(_furnitureInfo.Offset.z, -_furnitureInfo.BoxSize + _furnitureInfo.Dimensions.X, 0);
+                    _furnitureInfo.Offset.X = MathUtils.Clamp(_furnitureInfo.Offset.X, -_furnitureInfo.BoxSize + _furnitureInfo.Dimensions.Z, 0);
+                    _furnitureInfo.Offset.Y = !_furnitureInfo.Flip
+                        ? MathUtils.Clamp(_furnitureInfo.Offset.Y, 0, _furnitureInfo.BoxSize - _furnitureInfo.Dimensions.X)
+                        : MathUtils.Clamp(_furnitureInfo.Offset.Y, -_furnitureInfo.BoxSize + _furnitureInfo.Dimensions.X, 0);
                     break;
                 // Angles outside 0 to 3 leave the offsets unclamped.
                 default:
@@ -408,7 +408,7 @@ namespace Craft
             {
                 _furnitureInfo.Angle = 0;
             }
-            _furnitureInfo.Offset.z = _furnitureInfo.Offset.x = 0;
+            _furnitureInfo.Offset.Y = _furnitureInfo.Offset.X = 0;
             OnValuesUpdate();
         }
 

@@ -1,3 +1,5 @@
+using WELDAZO.CraftLib.Network;
+
 namespace Craft
 {
     /// <summary>
@@ -6,5 +8,7 @@ namespace Craft
     public interface IEffectAble
     {
         ComponentEffects ComponentEffects { get; }
+
+        void IncreaseExhaustion(ExhaustionType exType);
     }
 }

@@ -169,7 +169,7 @@ namespace Craft
             // ever stored as the facing.
             if (direction == Direction.East || direction == Direction.North)
             {
-                direction = WELDAZO.CraftLib.Utils.ToOpposite(direction);
+                direction = XCraft.Craft.Extensions.Extensions.Anti(direction);
             }
 
             bdata3.FaceDirection = direction;

@@ -14,5 +14,10 @@ namespace Craft
         /// Moves the particles dt seconds on; true once the effect is over and the system can go.
         /// </summary>
         public abstract bool Simulate(float dt);
+
+        /// <summary>
+        /// Queues the particles as seen by camera.
+        /// </summary>
+        public abstract void Draw(Camera camera);
     }
 }

@@ -39,5 +39,10 @@ namespace Craft
             double previous = GameTime - GameTimeDelta;
             return Math.Floor((GameTime - offset) / period) > Math.Floor((previous - offset) / period);
         }
+
+        public bool IsTimePassedFromTicks(int ticks, double fromGameTime)
+        {
+            return GameTime - fromGameTime >= ticks * TickDuration;
+        }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Core;
 using WELDAZO.CraftLib;
+using XCraft.Craft.Extensions;
 
 namespace Craft
 {
@@ -66,9 +67,7 @@ namespace Craft
 			}
 		}
 
-		public static bool IsCellValid(int x, int y, int z) => y >= 0 && y < TerrainChunk.Height;
-
-		public bool IsCellValid(Vector3i p) => IsCellValid(p.X, p.Y, p.Z) && GetChunkAtCell(p.X, p.Z) != null;
+		public bool IsCellValid(int x, int y, int z) => y >= 0 && y < TerrainChunk.Height;
 
 		public int GetCellValue(int x, int y, int z)
 		{
@@ -126,11 +125,7 @@ namespace Craft
 		/// <summary>
 		/// The facing that leads from one cell to a face neighbour; None when they are no neighbours.
 		/// </summary>
-		public static Direction GetDirectionToBlock(Vector3i from, Vector3i to)
-		{
-			int index = Array.IndexOf(Vector3i.Directions6, to - from);
-			return index >= 0 ? (Direction)index : Direction.None;
-		}
+		public static Direction GetDirectionToBlock(Vector3i from, Vector3i to) => (to - from).ToDirrection();
 
 		public int GetShaftValue(int x, int z)
 		{
@@ -193,8 +188,6 @@ namespace Craft
 		public static int ReplaceLight(int value, int light) => (value & ~(0xF << 10)) | ((light & 0xF) << 10);
 
 		public static int ReplaceData(int value, int data) => (value & ~(0xFFFF << 14)) | ((data & 0xFFFF) << 14);
-
-		public static int ReplaceBlueprint(int value, int blueprint) => (value & 0x3FFFFFFF) | ((blueprint & 3) << 30);
 
 		/// <summary>
 		/// A shaft value packs the column's top height (bits 0-7), temperature (bits 8-11) and humidity

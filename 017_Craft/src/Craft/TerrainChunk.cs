@@ -72,6 +72,11 @@ namespace Craft
 		public bool IsBiomeInited => BiomeInitedCounter > 0;
 
 		/// <summary>
+		/// Loaded, lit and meshed: no longer changing by itself.
+		/// </summary>
+		public bool IsStable => State == TerrainChunkState.Valid;
+
+		/// <summary>
 		/// The cells as TCraft blocks, laid out as TCraft chunks are (index y * 256 + x * 16 + z); a
 		/// fresh copy on every read.
 		/// </summary>

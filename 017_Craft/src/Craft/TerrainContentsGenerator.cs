@@ -82,6 +82,16 @@ namespace Craft
 		}
 
 		/// <summary>
+		/// The generated land has no villages, so the search finds none: 0, with the centre as the
+		/// village block.
+		/// </summary>
+		public static int FindNearestVillage(Vector2i center, int radius, out Vector2i villageBlock)
+		{
+			villageBlock = center;
+			return 0;
+		}
+
+		/// <summary>
 		/// Smooth value noise in 0..1 on a unit lattice; layer picks an independent field.
 		/// </summary>
 		private float Noise(float x, float y, int layer)

@@ -1,4 +1,4 @@
-using Assets.Scripts.Helpers;
+using WELDAZO.TCraft.Helpers;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft.Blocks;
 using XCraft.Craft;
@@ -16,7 +16,7 @@ namespace WELDAZO.TCraft
             var air = ItemId.Air;
             // Air placed over air changes nothing, so there is no update, no position record and
             // no tile entry.
-            if (oldBlock.InnerItemId == air && block.InnerItemId == air)
+            if (oldBlock.ItemId == air && block.ItemId == air)
             {
                 return;
             }
@@ -44,7 +44,7 @@ namespace WELDAZO.TCraft
                     break;
             }
 
-            if (block.InnerItemId == ItemId.Block_of_Quartz && block.DecorId > 2)
+            if (block.ItemId == ItemId.Block_of_Quartz && block.DecorId > 2)
                 block.DecorId = 2;
 
             if (positions != null && !instant && block.ItemId != ItemId.Air)
@@ -67,7 +67,7 @@ namespace WELDAZO.TCraft
             if (!oldBlock.Equals(block))
                 world.AddUpdatedBlock(ref updated, setPos, oldBlock, block);
 
-            switch (block.InnerItemId)
+            switch (block.ItemId)
             {
                 case ItemId.Monster_Spawner:
                 case ItemId.Standing_Sign:
@@ -79,7 +79,7 @@ namespace WELDAZO.TCraft
 
             // The chest's DecorId is reset after the update was recorded and is written straight
             // to the world.
-            if (block.InnerItemId == ItemId.Chest)
+            if (block.ItemId == ItemId.Chest)
             {
                 block.DecorId = 0;
                 world.SetBlock(setPos, block);

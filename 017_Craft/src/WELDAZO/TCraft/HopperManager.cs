@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Assets.Scripts.Helpers;
+using WELDAZO.TCraft.Helpers;
 using Craft;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft.Blocks;

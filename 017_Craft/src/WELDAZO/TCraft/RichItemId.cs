@@ -21,7 +21,7 @@ namespace WELDAZO.TCraft
         }
 
         public RichItemId(BlockData blockData)
-            : this(blockData.InnerItemId, blockData.DecorId)
+            : this(blockData.ItemId, blockData.DecorId)
         {
         }
 

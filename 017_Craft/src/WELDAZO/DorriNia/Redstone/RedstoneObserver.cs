@@ -102,7 +102,7 @@ namespace WELDAZO.TCraft.Redstone {
                 var neighbourBlockData = subsystemTerrain.World.GetBlock(neighbourWorldPos);
                 // Only observers facing worldPos react. For example, an observer at worldPos + X
                 // must face -X.
-                if (neighbourBlockData.ItemId == ItemId.Observer && neighbourBlockData.FaceDirection.Anti() == Terrain.GetDirectionToBlock(worldPos, neighbourWorldPos))
+                if (neighbourBlockData.ItemId == ItemId.Observer && neighbourBlockData.FaceDirection.Anti() == neighbourOffsetPos.ToDirrection())
                     subsystemRedstone.RedstoneManager.Activate(neighbourWorldPos, RedstoneActivationData.ActivationPower(ACTIVE));
             }
         }

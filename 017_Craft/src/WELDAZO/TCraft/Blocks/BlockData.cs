@@ -25,7 +25,7 @@ namespace WELDAZO.TCraft.Blocks
         {
         }
 
-        public BlockData(ItemId itemId, byte decorId, Direction faceDirection, int height, int width, Direction overlayDirection, byte additionalData)
+        public BlockData(ItemId itemId, byte decorId, Direction faceDirection, int height, int width, Direction overlayDirection, byte additionalData = 0)
         {
             ItemId = itemId;
             DecorId = decorId;

@@ -2786,11 +2786,11 @@ namespace XCraft.Craft.Items
             // and rolls of 0.95 or more give no essence (5%).
             if (rand < 0.05)
             {
-                returnArr.Add(ItemSet.GetItemClone(ItemId.Life_Essence, 0, 300));
+                returnArr.Add(ItemSet.GetItemClone(ItemId.Coin, 0, 300));
             }
             else if (rand < 0.95)
             {
-                returnArr.Add(ItemSet.GetItemClone(ItemId.Life_Essence, 0, 10));
+                returnArr.Add(ItemSet.GetItemClone(ItemId.Coin, 0, 10));
             }
 
             // Half of all boxes stop here with essence only.
@@ -3217,9 +3217,9 @@ namespace XCraft.Craft.Items
                 if (secondValue < 2)
                     return ItemSet.GetItemClone(ItemId.Pufferfish, 0);
                 if (secondValue < 15)
-                    return ItemSet.GetItemClone(ItemId.Salmon, 0);
+                    return ItemSet.GetItemClone(ItemId.Raw_Salmon, 0);
                 if (secondValue < 40)
-                    return ItemSet.GetItemClone(ItemId.Tropical_Fish, 0);
+                    return ItemSet.GetItemClone(ItemId.Clownfish, 0);
                 return ItemSet.GetItemClone(ItemId.Raw_Fish, 0);
             }
 

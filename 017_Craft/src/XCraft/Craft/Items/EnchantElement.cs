@@ -10,6 +10,10 @@ namespace XCraft.Craft.Items
         public int Level;
         public EnchantmentType EnchantmentType;
 
+        public EnchantElement()
+        {
+        }
+
         public EnchantElement(int level, EnchantmentType enchantmentType)
         {
             Level = level;

@@ -3,7 +3,7 @@ using WELDAZO.CraftLib.Network;
 using XCraft.Craft.Game.GameLogic.Food;
 using XCraft.Craft.Helpers;
 
-namespace TorvaLin.Craft.Game.GameLogic.Brewing
+namespace XCraft.Craft.Game.GameLogic.Brewing
 {
     /// <summary>
     /// Holds the brewing factories: GetPotion builds one potion from a type and level, GetFood

@@ -1,9 +1,8 @@
 using Craft;
-using TorvaLin.Craft.Components;
 using XCraft.Craft.Helpers;
 using WELDAZO.CraftLib.Network;
 
-namespace TorvaLin.Craft.Game.GameLogic.Brewing
+namespace XCraft.Craft.Game.GameLogic.Brewing
 {
     /// <summary>
     /// A timed speed penalty of 50 while the effect lasts.

@@ -1,9 +1,8 @@
 using System;
 using Craft;
-using TorvaLin.Craft.Components;
 using WELDAZO.CraftLib.Network;
 
-namespace TorvaLin.Craft.Game.GameLogic.Brewing
+namespace XCraft.Craft.Game.GameLogic.Brewing
 {
     /// <summary>
     /// A timed melee damage boost. Level 0 and 1 give the same boost for different lengths, and

@@ -1,9 +1,8 @@
 using System;
 using Craft;
-using TorvaLin.Craft.Components;
 using WELDAZO.CraftLib.Network;
 
-namespace TorvaLin.Craft.Game.GameLogic.Brewing
+namespace XCraft.Craft.Game.GameLogic.Brewing
 {
     /// <summary>
     /// A timed speed boost. FovBoost is set per level, but AddEffect and RemoveEffect apply only

@@ -1,7 +1,6 @@
-using TorvaLin.Craft.Components;
 using WELDAZO.CraftLib.Network;
 
-namespace TorvaLin.Craft.Game.GameLogic.Brewing
+namespace XCraft.Craft.Game.GameLogic.Brewing
 {
     /// <summary>
     /// Instant potion with no effect of its own beyond PotionInstant.

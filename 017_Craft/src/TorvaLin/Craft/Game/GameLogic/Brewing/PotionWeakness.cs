@@ -1,9 +1,8 @@
 using Craft;
-using TorvaLin.Craft.Components;
 using XCraft.Craft.Helpers;
 using WELDAZO.CraftLib.Network;
 
-namespace TorvaLin.Craft.Game.GameLogic.Brewing
+namespace XCraft.Craft.Game.GameLogic.Brewing
 {
     /// <summary>
     /// A timed melee damage penalty of 4, using 90 instead of the 60 in slowness's length formula.

@@ -1,6 +1,6 @@
 using System;
 using Craft;
-using Craft.Net.Client;
+using Core;
 using WELDAZO.TCraft;
 using AgeDialogCode = XCraft.Craft.Widgets.Enums.UI.Dialog.AgeDialog;
 

@@ -1,6 +1,5 @@
 using System;
 using Craft;
-using Craft.Net.Client;
 using WELDAZO.TCraft;
 using static XCraft.Craft.Widgets.Enums.UI.Dialog;
 
