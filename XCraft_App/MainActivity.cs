@@ -12,12 +12,15 @@ namespace XCraft_App
     [Activity(Label = "XCraft", MainLauncher = true, ScreenOrientation = ScreenOrientation.SensorLandscape)]
     public class MainActivity : Core.EngineActivity
     {
+        private static readonly Core.IXCraftLogger Logger = Core.LoggerFactory.GetLogger<MainActivity>("Craft");
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
             SettingsManager.Initialize();
             BillingManager.InitBillingManager();
             DailyRewardTimerManager.Initialize();
+            ScreensManager.Initialize();
             Core.Window.Frame += OnFrame;
         }
 
@@ -31,8 +34,17 @@ namespace XCraft_App
         {
             BillingManager.Instance.Update();
             DailyRewardTimerManager.Instance.Update();
-            ScreensManager.Update();
-            ScreensManager.Draw();
+            // A screen's failing frame (e.g. a switch to a screen not in the build) is logged; the
+            // shown screen stays and the next frame goes on.
+            try
+            {
+                ScreensManager.Update();
+                ScreensManager.Draw();
+            }
+            catch (System.Exception e)
+            {
+                Logger.LogError(e);
+            }
         }
     }
 }

@@ -286,6 +286,30 @@ namespace Tests
         }
 
         [Fact]
+        public void LeashedCreatureIsPulledToWithinHalfTheLeadOfAFixedKnot()
+        {
+            Project project = NewWorld((int)ItemId.Stone, out Entity sheep, "Sheep");
+            for (int x = 0; x < 16; x++)
+            {
+                project.SSTerrain.ChangeCell(x, 10, 2, Terrain.MakeBlockValue((int)ItemId.Stone));
+            }
+            var creature = sheep.FindComponent<ComponentCreature>(true);
+            var followLead = sheep.FindComponent<ComponentFollowLeadBehavior>(true);
+            creature.LeadKnot = new LeadKnot { Pos = new Vector3(10.5f, 11f, 2.5f) };
+
+            Frame(project, sheep);
+            Frame(project, sheep);
+            Assert.True(followLead.IsActive);
+            for (int i = 0; i < 300 && followLead.ImportanceLevel > 0f; i++)
+            {
+                Frame(project, sheep);
+            }
+            float distance = Vector3.Distance(creature.Body.Position, creature.LeadKnot.Pos);
+            Assert.InRange(distance, 1.5f, 2.5f);
+            Assert.Equal(creature.LeadKnot.Pos, creature.ComponentCreatureModel.LookAtOrder);
+        }
+
+        [Fact]
         public void SelectorActivatesTheMostImportantBehaviourOnlyWhileAboveZero()
         {
             var database = new GameDatabase(new Database(XElement.Parse(@"

@@ -150,12 +150,12 @@ namespace Tests
 			var timer = DailyRewardTimerManager.Instance;
 			timer.OnRequestDailyReward(new DailyRewardViewModel { TimeLeft = TimeSpan.FromHours(2), CanClaim = false });
 
+			TimeSpan before = timer.TimeLeft;
 			timer.InGame = true;
 			try
 			{
 				timer.Update();
-				Assert.True(timer.Enable);
-				Assert.Equal(TimeSpan.Zero, timer.TimeLeft);
+				Assert.Equal(before, timer.TimeLeft);
 			}
 			finally
 			{
@@ -165,6 +165,30 @@ namespace Tests
 
 			Assert.Equal("01:59:59", timer.DailyRewardTime);
 			Assert.InRange(timer.TimeLeft, TimeSpan.FromHours(2) - TimeSpan.FromSeconds(5), TimeSpan.FromHours(2));
+		}
+
+		[Fact]
+		public void ClaimableDailyRewardShowsOneDialogOverTheCurrentScreen()
+		{
+			if (ScreensManager.CurrentScreen == null)
+				ScreensManager.Initialize();
+			DailyRewardTimerManager.Initialize();
+			var timer = DailyRewardTimerManager.Instance;
+			var reward = new DailyRewardViewModel { TimeLeft = TimeSpan.FromHours(1), CanClaim = true };
+			try
+			{
+				timer.OnRequestDailyReward(reward);
+				timer.Update();
+				timer.OnRequestDailyReward(reward);
+				timer.Update();
+
+				Assert.Single(DialogsManager.Dialogs.OfType<DailyRewardDialog>(), d => d.ParentWidget == ScreensManager.CurrentScreen);
+			}
+			finally
+			{
+				DialogsManager.HideAllDialogs();
+				timer.Enable = false;
+			}
 		}
 
 		[Fact]

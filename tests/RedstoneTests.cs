@@ -238,7 +238,11 @@ namespace Tests
         [Fact]
         public void PoweredPistonPushesTheBlockInFrontAndDrawsItsHeadBackWhenThePowerStops()
         {
-            var world = _project.FindSubsystem<SubsystemTerrain>(true).World;
+            var subsystemTerrain = _project.FindSubsystem<SubsystemTerrain>(true);
+            subsystemTerrain.LoadChunk(0, 0);
+            // The world reads its chunks in the first player's dimension.
+            _project.FindSubsystem<SubsystemPlayers>(true).PlayersData.Add(new PlayerData());
+            var world = subsystemTerrain.World;
             var piston = Facing(ItemId.Piston, Direction.East, Direction.None);
             Place((P(0), Facing(ItemId.Lever, Direction.North, Direction.Down)), (P(1), piston), (P(2), new BlockData(ItemId.Stone)));
             world.SetBlock(P(1), piston);

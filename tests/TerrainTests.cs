@@ -75,6 +75,10 @@ namespace Tests
             Assert.Equal(15, Terrain.ExtractLight(a.GetCellValueFast(5, top + 1, 5)));
             Assert.Equal(0, Terrain.ExtractLight(a.GetCellValueFast(5, top, 5)));
             Assert.Equal(TerrainChunkState.InvalidVertices, a.State);
+
+            TerrainChunk flat = new SubsystemTerrain { TerrainContentsGenerator = new TerrainContentsGenerator(77, WorldType.Flat) }.LoadChunk(3, -4);
+            Assert.Equal((TerrainContentsGenerator.SeaLevel, TerrainContentsGenerator.SeaLevel), (flat.GetTopHeightFast(0, 0), flat.GetTopHeightFast(15, 9)));
+            Assert.Equal((int)ItemId.Grass_Block, Terrain.ExtractContents(flat.GetCellValueFast(7, TerrainContentsGenerator.SeaLevel, 7)));
         }
 
         [Fact]
@@ -193,6 +197,66 @@ namespace Tests
             Assert.Equal(TimeOfDayMode.Night, loaded.TimeOfDayMode);
             Assert.True(loaded.IsShared && loaded.IsCreative);
             Assert.Equal(102, loaded.BuildVersion);
+        }
+
+        [Fact]
+        public void WorldProjectKeepsChunksAroundThePlayerAndSavesThemInItsDirectory()
+        {
+            DatabaseManager.Initialize();
+            CoreEntity.GameDatabase database = DatabaseManager.GameDatabase;
+            string dir = "data:/TerrainTests-" + System.Guid.NewGuid().ToString("N");
+            Storage.CreateDirectory(dir);
+            var gameInfoValues = new TemplatesDatabase.ValuesDictionary();
+            new WorldSettings("World", 99).Save(gameInfoValues);
+            gameInfoValues.SetValue("WorldDirectoryName", dir);
+            var valuesNode = new System.Xml.Linq.XElement("Values", new System.Xml.Linq.XAttribute("Name", "GameInfo"));
+            gameInfoValues.Save(valuesNode);
+            var project = new CoreEntity.Project(database, new CoreEntity.ProjectData(database, new System.Xml.Linq.XElement("Project", new System.Xml.Linq.XAttribute("Name", "GameProject"), new System.Xml.Linq.XElement("Subsystems", valuesNode)), null, true));
+            CoreEntity.Entity player = DatabaseManager.CreateEntity(project, "Player", true);
+            ComponentBody body = player.FindComponent<ComponentBody>(true);
+            body.Position = new Vector3(-40f, 100f, 8f);
+            project.AddEntity(player);
+            SubsystemTerrain terrain = project.FindSubsystem<SubsystemTerrain>(true);
+
+            terrain.Update(0.05f);
+            TerrainChunk chunk = terrain.Terrain.GetChunkAtCell(-40, 8);
+            Assert.Equal(TerrainChunkState.Valid, chunk.State);
+            Assert.Equal(NewTerrain(99).LoadChunk(-3, 0).Cells, chunk.Cells);
+            Assert.NotNull(terrain.Terrain.GetChunkAtCell(-40 - SettingsManager.VisibilityRange, 8));
+            Assert.Null(terrain.Terrain.GetChunkAtCell(-40 + SettingsManager.VisibilityRange + 48, 8));
+
+            terrain.ChangeCell(-40, 120, 8, Terrain.MakeBlockValue((int)ItemId.Stone));
+            body.Position = new Vector3(4000f, 100f, 4000f);
+            terrain.Update(0.05f);
+            Assert.Null(terrain.Terrain.GetChunkAtCell(-40, 8));
+            Assert.True(Storage.FileExists(dir + "/c.-48.0.xc"));
+            project.Save();
+            Assert.True(Storage.FileExists(dir + "/c.4000.4000.xc"));
+
+            body.Position = new Vector3(-40f, 100f, 8f);
+            terrain.Update(0.05f);
+            Assert.Equal((int)ItemId.Stone, terrain.Terrain.GetCellContents(-40, 120, 8));
+            Storage.DeleteDirectory(dir, true);
+        }
+
+        [Fact]
+        public void CreatedWorldOpensAsAProjectThatGeneratesFromItsSeedAndSavesInItsDirectory()
+        {
+            DatabaseManager.Initialize();
+            WorldsManager.Initialize();
+            WorldInfo created = WorldsManager.CreateWorld(new WorldSettings("Tested", 123));
+            Assert.Equal(("Tested", 123L), (WorldsManager.GetWorldInfo(created.DirectoryName).WorldSettings.WorldData.WorldName, WorldsManager.GetWorldInfo(created.DirectoryName).WorldSettings.WorldData.RandomSeed));
+
+            WorldsManager.GetProjectWithRepair(created.DirectoryName, out System.Xml.Linq.XElement projectNode);
+            var project = new CoreEntity.Project(DatabaseManager.GameDatabase, new CoreEntity.ProjectData(DatabaseManager.GameDatabase, projectNode, null, true));
+            SubsystemTerrain terrain = project.FindSubsystem<SubsystemTerrain>(true);
+            TerrainChunk chunk = terrain.LoadChunk(2, 5);
+            Assert.Equal(new SubsystemTerrain { TerrainContentsGenerator = new TerrainContentsGenerator(123) }.LoadChunk(2, 5).Cells, chunk.Cells);
+            project.Save();
+            Assert.True(Storage.FileExists(created.DirectoryName + "/c.32.80.xc"));
+
+            WorldsManager.DeleteWorld(created.DirectoryName);
+            Assert.False(Storage.DirectoryExists(created.DirectoryName));
         }
 
         [Fact]

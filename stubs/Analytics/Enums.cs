@@ -25,4 +25,15 @@ namespace XCraft.Craft.Analytics.FirebaseAnalytics.Events.Enums
 		CraftTable,
 		Furnace
 	}
+
+	public enum LoadingType
+	{
+		StartGame
+	}
+
+	public enum LoadingStepName
+	{
+		Start,
+		End
+	}
 }

@@ -60,4 +60,11 @@ namespace XCraft.Craft.Analytics.FirebaseAnalytics.Events
 		{
 		}
 	}
+
+	public class LoadingStageEvent
+	{
+		public void SendEvent(LoadingType loadingType, LoadingStepName stepName)
+		{
+		}
+	}
 }

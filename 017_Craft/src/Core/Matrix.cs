@@ -110,6 +110,15 @@ namespace Core
             return CreateFromQuaternion(Quaternion.CreateFromYawPitchRoll(yaw, pitch, roll));
         }
 
+        /// <summary>
+        /// Yaw, pitch and roll (in X, Y and Z) of the rotation part, the inverse of
+        /// CreateFromYawPitchRoll (as Quaternion.ToYawPitchRoll).
+        /// </summary>
+        public Vector3 ToYawPitchRoll()
+        {
+            return new Vector3(MathF.Atan2(M31, M33), MathF.Asin(Math.Clamp(0f - M32, -1f, 1f)), MathF.Atan2(M12, M22));
+        }
+
         public static Matrix CreateFromQuaternion(Quaternion q)
         {
             float xx = q.X * q.X, yy = q.Y * q.Y, zz = q.Z * q.Z;

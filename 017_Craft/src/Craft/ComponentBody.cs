@@ -21,6 +21,11 @@ namespace Craft
 
         public Vector3 Velocity { get; set; }
 
+        /// <summary>
+        /// The body this one rides on (set by ComponentRider), or null.
+        /// </summary>
+        public ComponentBody ParentBody { get; set; }
+
         public Vector3 BoxSize { get; private set; }
 
         /// <summary>

@@ -5,7 +5,6 @@ using WELDAZO.CraftLib;
 using WELDAZO.TCraft;
 using Core;
 using Core.Graphics;
-using WELDAZO.TCraft.Attachments;
 
 namespace Craft
 {

@@ -21,6 +21,15 @@ namespace Craft
 
         public ComponentEffects ComponentEffects { get; private set; }
 
+        public ComponentLocomotion ComponentLocomotion { get; private set; }
+
+        public ComponentCreatureSounds ComponentCreatureSounds { get; private set; }
+
+        /// <summary>
+        /// The knot of the lead the creature is on, or null.
+        /// </summary>
+        public LeadKnot LeadKnot { get; set; }
+
         public override void Load(ValuesDictionary valuesDictionary, IdToEntityMap idToEntityMap)
         {
             EntityId = valuesDictionary.GetValue<EntityId>("EntityId");
@@ -28,6 +37,8 @@ namespace Craft
             ComponentHealth = Entity.FindComponent<ComponentHealth>(true);
             ComponentCreatureModel = Entity.FindComponent<ComponentCreatureModel>(true);
             ComponentEffects = Entity.FindComponent<ComponentEffects>();
+            ComponentLocomotion = Entity.FindComponent<ComponentLocomotion>();
+            ComponentCreatureSounds = Entity.FindComponent<ComponentCreatureSounds>();
         }
 
         /// <summary>

@@ -6,7 +6,8 @@ namespace Craft
 {
     /// <summary>
     /// Moves the body as its behaviours order: WalkOrder is the walk direction relative to the body
-    /// (X right, Y forward, length up to 1), TurnOrder.X the turn rate (positive turns right).
+    /// (X right, Y forward, length up to 1), TurnOrder.X the turn rate (positive turns right);
+    /// a FlySpeed above 0 lifts the body at that speed.
     /// </summary>
     public class ComponentLocomotion : Component, IUpdateable
     {
@@ -19,6 +20,8 @@ namespace Craft
         public Vector2 WalkOrder { get; set; }
 
         public Vector2 TurnOrder { get; set; }
+
+        public float FlySpeed { get; set; }
 
         /// <summary>
         /// Runs before the body moves.
@@ -36,7 +39,7 @@ namespace Craft
         {
             Matrix rotation = Matrix.CreateFromQuaternion(m_componentBody.Rotation);
             Vector3 walk = (rotation.Right * WalkOrder.X + rotation.Forward * WalkOrder.Y) * m_walkSpeed;
-            m_componentBody.Velocity = new Vector3(walk.X, m_componentBody.Velocity.Y, walk.Z);
+            m_componentBody.Velocity = new Vector3(walk.X, FlySpeed > 0f ? FlySpeed : m_componentBody.Velocity.Y, walk.Z);
             m_componentBody.Rotation *= Quaternion.CreateFromAxisAngle(Vector3.Up, -TurnOrder.X * m_turnSpeed * dt);
         }
     }

@@ -1,5 +1,6 @@
 using CoreEntity;
 using TemplatesDatabase;
+using XCraft.Craft.Items;
 
 namespace Craft
 {
@@ -12,6 +13,19 @@ namespace Craft
         public ComponentCreature ComponentCreature { get; private set; }
 
         public ComponentPlayer ComponentPlayer { get; private set; }
+
+        /// <summary>
+        /// The item in the active slot of the hand's inventory (the entity's first inventory, its
+        /// hotbar), or null.
+        /// </summary>
+        public Item ActiveItemInHand
+        {
+            get
+            {
+                ComponentInventoryBase hand = Entity.FindComponent<ComponentInventoryBase>();
+                return hand?[hand.ActiveSlotIndex];
+            }
+        }
 
         public override void Load(ValuesDictionary valuesDictionary, IdToEntityMap idToEntityMap)
         {

@@ -5,7 +5,6 @@ using XCraft.Craft.Helpers;
 using XCraft.Craft.Items;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft;
-using WELDAZO.TCraft.Attachments;
 
 namespace Craft
 {

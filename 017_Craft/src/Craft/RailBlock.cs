@@ -1,20 +1,14 @@
 using Core;
 using Core.Graphics;
 using XCraft.Craft;
-using XCraft.Craft.Models;
 using XCraft.Craft.Items;
 using XCraft.Craft.Items.Blocks;
 using WELDAZO.CraftLib;
-using WELDAZO.CraftLib.TextLib;
-using WELDAZO.CraftLib.Tools;
 using TCraft = WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Mesh;
 using WELDAZO.TCraft.Headers;
 using static WELDAZO.TCraft.Blueprint;
 using WELDAZO.TCraft;
-using Craft.EntityMachines;
-using WELDAZO.TCraft.Vertices;
-using XCraft.Bounties.Items;
 
 namespace Craft
 {

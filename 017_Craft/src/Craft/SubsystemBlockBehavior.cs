@@ -15,6 +15,8 @@ namespace Craft
 
         public SubsystemTerrain SubsystemTerrain { get; private set; }
 
+        public SubsystemGameInfo SubsystemGameInfo { get; private set; }
+
         /// <summary>
         /// A block of a handled kind was put at (x, y, z) in place of oldValue.
         /// </summary>
@@ -69,6 +71,13 @@ namespace Craft
         }
 
         /// <summary>
+        /// A thrown or flying world item hit the handled block's face.
+        /// </summary>
+        public virtual void OnHitByProjectile(CellFace cellFace, WorldItem worldItem)
+        {
+        }
+
+        /// <summary>
         /// A piston moved the handled block from oldPos to newPos (isMovedBack: pulled back by a
         /// sticky piston).
         /// </summary>
@@ -79,6 +88,7 @@ namespace Craft
         public override void Load(ValuesDictionary valuesDictionary)
         {
             SubsystemTerrain = Project.FindSubsystem<SubsystemTerrain>(true);
+            SubsystemGameInfo = Project.FindSubsystem<SubsystemGameInfo>(true);
         }
     }
 }

@@ -3,7 +3,6 @@ using WELDAZO.CraftLibCore.Minigames;
 using WELDAZO.TCraft;
 using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Helpers;
-using WELDAZO.TCraft.Inventories;
 using Utils = XCraft.Craft.Helpers.Utils;
 
 namespace Craft;

@@ -10,7 +10,7 @@ namespace Craft
     public class SubsystemCartBlockBehavior : SubsystemBlockBehavior
     {
         private SubsystemBodies _subsystemBodies;
-        private readonly Random _random = new Random();
+        private readonly Core.Random _random = new Core.Random();
 
         public override int[] HandledBlocks => new[]
         {

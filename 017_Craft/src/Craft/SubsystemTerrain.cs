@@ -34,10 +34,23 @@ namespace Craft
 
 		public int UpdateOrder => 0;
 
+		public SubsystemGameInfo SubsystemGameInfo { get; private set; }
+
+		/// <summary>
+		/// Chunks are kept in the world's directory and generated from its seed and type; a world
+		/// without a directory (made in memory) keeps its chunks in memory and generates nothing.
+		/// GameInfo loads first.
+		/// </summary>
 		public override void Load(ValuesDictionary valuesDictionary)
 		{
+			SubsystemGameInfo = Project.FindSubsystem<SubsystemGameInfo>(true);
 			SubsystemFurnitureBlockBehavior = Project.FindSubsystem<SubsystemFurnitureBlockBehavior>();
 			SubsystemPlayers = Project.FindSubsystem<SubsystemPlayers>(true);
+			if (SubsystemGameInfo.DirectoryName != null)
+			{
+				TerrainSerializer = new TerrainSerializer(SubsystemGameInfo.DirectoryName);
+				TerrainContentsGenerator = new TerrainContentsGenerator(SubsystemGameInfo.WorldSettings.WorldData.RandomSeed, SubsystemGameInfo.WorldSettings.WorldData.WorldType);
+			}
 		}
 
 		/// <summary>
@@ -104,7 +117,7 @@ namespace Craft
 		{
 			foreach (TerrainChunk chunk in Terrain.AllocatedChunks)
 			{
-				TerrainSerializer.SaveChunkBlocks(chunk);
+				TerrainSerializer?.SaveChunkBlocks(chunk);
 			}
 		}
 

@@ -5,7 +5,8 @@ namespace Craft
 {
 	/// <summary>
 	/// Generates chunk contents from the world seed: rolling land of stone under dirt and grass, sand
-	/// below sea level, water up to sea level, bedrock at the bottom.
+	/// below sea level, water up to sea level, bedrock at the bottom. A flat world is that land
+	/// levelled at sea level.
 	/// </summary>
 	public class TerrainContentsGenerator
 	{
@@ -13,9 +14,12 @@ namespace Craft
 
 		private readonly int m_seed;
 
-		public TerrainContentsGenerator(long seed)
+		private readonly WorldType m_worldType;
+
+		public TerrainContentsGenerator(long seed, WorldType worldType = WorldType.Endless)
 		{
 			m_seed = (int)(seed ^ (seed >> 32));
+			m_worldType = worldType;
 		}
 
 		/// <summary>
@@ -23,6 +27,10 @@ namespace Craft
 		/// </summary>
 		public int CalculateHeight(int x, int z)
 		{
+			if (m_worldType == WorldType.Flat)
+			{
+				return SeaLevel;
+			}
 			float n = 0.6f * Noise(x / 64f, z / 64f, 0) + 0.3f * Noise(x / 24f, z / 24f, 1) + 0.1f * Noise(x / 8f, z / 8f, 2);
 			return Math.Clamp((int)(44 + n * 44f), 1, TerrainChunk.Height - 2);
 		}

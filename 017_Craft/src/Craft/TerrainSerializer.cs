@@ -17,7 +17,7 @@ namespace Craft
 			m_directoryName = directoryName;
 		}
 
-		public string GetChunkPath(TerrainChunk chunk)
+		private string GetChunkPath(TerrainChunk chunk)
 		{
 			string prefix = chunk.DimensionType == DimensionType.Upper ? "c." : "cn.";
 			return Storage.GetSystemPath(Storage.CombinePaths(m_directoryName, prefix + chunk.Origin.X + "." + chunk.Origin.Y + ".xc"));

@@ -219,7 +219,7 @@ namespace Craft
                 return numbers.Length == 1 ? new Vector2(numbers[0]) : new Vector2(numbers[0], numbers[1]);
             if (type == typeof(Color))
                 return new Color((int)numbers[0], (int)numbers[1], (int)numbers[2], numbers.Length > 3 ? (int)numbers[3] : 255);
-            return typeof(ContentManager).GetMethod(nameof(ContentManager.Get), new[] { typeof(string) })
+            return typeof(ContentManager).GetMethod(nameof(ContentManager.Get), 1, new[] { typeof(string) })
                 .MakeGenericMethod(type).Invoke(null, new object[] { value });
         }
     }

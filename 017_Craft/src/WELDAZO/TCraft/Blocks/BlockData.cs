@@ -54,6 +54,9 @@ namespace WELDAZO.TCraft.Blocks
 
         public Block Block => BlocksManager.Blocks[(int)ItemId];
 
+        /// <summary> The cell belongs to a blueprint (its StateData holds a BlueprintState other than None) </summary>
+        public bool IsBlueprint => StateData != 0;
+
         public bool IsCollidable => Block.IsCollidable;
 
         public bool IsTransparent => Block.IsTransparent;

@@ -11,7 +11,7 @@ namespace WELDAZO.TCraft.Helpers
         /// <summary>
         /// The corner point of a cell.
         /// </summary>
-        public static Vector3 ToV3(Vector3i cell)
+        public static Vector3 ToV3(this Vector3i cell)
         {
             return new Vector3(cell.X, cell.Y, cell.Z);
         }

@@ -17,5 +17,8 @@ namespace XCraft.Craft.Extensions
             if (v == Vector3i.Down) return Direction.Down;
             return Direction.None;
         }
+
+        /// <summary> The neighbouring cell in the direction </summary>
+        public static Vector3i Shift(this Vector3i v, Direction direction) => v + direction.ToV3i();
     }
 }

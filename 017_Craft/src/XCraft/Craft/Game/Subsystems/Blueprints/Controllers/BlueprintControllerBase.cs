@@ -47,7 +47,7 @@ namespace XCraft.Craft.Game.Subsystems.Blueprints.Controllers
             var posAndStates = BlueprintWorldHelper.GetBlockPositions(info)
                 .Select(p => (
                     position: p,
-                    state: (BlueprintState) Terrain.ExtractBlueprint(terrain.GetCellValue(p))))
+                    state: (BlueprintState) global::Craft.Terrain.ExtractBlueprint(terrain.GetCellValue(p))))
                 .Where(p => p.state != 0).ToArray();
             if (posAndStates.Any())
             {

@@ -39,7 +39,7 @@ namespace XCraft.Craft.Game.Subsystems.Blueprints.Controllers
             _flatBatch = _renderer.FlatBatch(1, Core.Graphics.DepthStencilState.Default,
                 Core.Graphics.RasterizerState.CullNone, Core.Graphics.BlendState.Premultiplied);
 
-            var tapMeSubtexture = ContentManager.Get<Subtexture>("Textures/Atlas/Blueprint_TapMe");
+            var tapMeSubtexture = Core.ContentManager.Get<Subtexture>("Textures/Atlas/Blueprint_TapMe");
             _arrowTexturedBatch = _renderer.TexturedBatch(tapMeSubtexture.Texture, true, 0, null, null,
                 Core.Graphics.BlendState.Premultiplied);
             // The quad's bottom-left corner takes TopLeft.X with BottomRight.Y, because atlas V

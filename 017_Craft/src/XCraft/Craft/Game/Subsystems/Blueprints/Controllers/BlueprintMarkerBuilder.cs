@@ -316,7 +316,6 @@ namespace XCraft.Craft.Game.Subsystems.Blueprints.Controllers
                         case ItemId.Snow:
                         case ItemId.Ice:
                         case ItemId.Flowing_Lava:
-                        case ItemId.Water:
                         case ItemId.Flowing_Water:
                             return false;
                     }

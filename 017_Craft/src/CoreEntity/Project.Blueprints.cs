@@ -1,0 +1,9 @@
+using Craft;
+
+namespace CoreEntity
+{
+    public partial class Project
+    {
+        public SubsystemBlueprints SSBlueprints => FindSubsystem<SubsystemBlueprints>(true);
+    }
+}
