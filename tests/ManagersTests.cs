@@ -212,7 +212,7 @@ namespace Tests
 	public class ManagersServerTests
 	{
 		[Fact]
-		public void CoinsAddedWhileTheServerIsDownArriveOnRestore()
+		public async Task CoinsAddedWhileTheServerIsDownArriveOnRestore()
 		{
 			const string transactions = "data:/Transactions/transactions.json";
 			if (Storage.FileExists(transactions))
@@ -229,21 +229,19 @@ namespace Tests
 			var registered = new TaskCompletionSource<long>();
 			RestApiClient.Instance.Register(new LoginEditModel { Login = "player-coins", Password = "secret", UserName = "Alex" },
 				(statusCode, response) => registered.SetResult(statusCode), statusCode => registered.SetResult(statusCode));
-			Assert.True(registered.Task.Wait(10000));
+			Assert.Equal(200, await registered.Task.WaitAsync(TimeSpan.FromSeconds(10)));
 			var coins = new TaskCompletionSource<int>();
 			Action<int> changed = count => coins.TrySetResult(count);
 			SettingsManager.CoinsCountChanged += changed;
 			try
 			{
 				CoinsController.RestoreCoinsTransactions();
-				Assert.True(coins.Task.Wait(10000));
+				Assert.Equal(25, await coins.Task.WaitAsync(TimeSpan.FromSeconds(10)));
 			}
 			finally
 			{
 				SettingsManager.CoinsCountChanged -= changed;
 			}
-
-			Assert.Equal(25, coins.Task.Result);
 		}
 	}
 }

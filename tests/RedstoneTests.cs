@@ -243,23 +243,24 @@ namespace Tests
             // The world reads its chunks in the first player's dimension.
             _project.FindSubsystem<SubsystemPlayers>(true).PlayersData.Add(new PlayerData());
             var world = subsystemTerrain.World;
-            var piston = Facing(ItemId.Piston, Direction.East, Direction.None);
-            Place((P(0), Facing(ItemId.Lever, Direction.North, Direction.Down)), (P(1), piston), (P(2), new BlockData(ItemId.Stone)));
-            world.SetBlock(P(1), piston);
+            // The piston faces west (its facing keeps through the terrain's cell value), the lever east of it.
+            var piston = Facing(ItemId.Piston, Direction.West, Direction.None);
+            Place((P(4), Facing(ItemId.Lever, Direction.North, Direction.Down)), (P(3), piston), (P(2), new BlockData(ItemId.Stone)));
+            world.SetBlock(P(3), piston);
             world.SetBlock(P(2), new BlockData(ItemId.Stone));
             Ticks(1);
 
-            _manager.Activate(P(0), 15);
+            _manager.Activate(P(4), 15);
             Ticks(2);
-            Assert.Equal(ItemId.Piston_Extension, world.GetBlock(P(1)).ItemId);
+            Assert.Equal(ItemId.Piston_Extension, world.GetBlock(P(3)).ItemId);
             Assert.Equal(ItemId.Piston_Head, world.GetBlock(P(2)).ItemId);
-            Assert.Equal(ItemId.Stone, world.GetBlock(P(3)).ItemId);
+            Assert.Equal(ItemId.Stone, world.GetBlock(P(1)).ItemId);
 
-            _manager.Activate(P(0), 0);
+            _manager.Activate(P(4), 0);
             Ticks(2);
-            Assert.Equal(ItemId.Piston, world.GetBlock(P(1)).ItemId);
+            Assert.Equal(ItemId.Piston, world.GetBlock(P(3)).ItemId);
             Assert.Equal(ItemId.Air, world.GetBlock(P(2)).ItemId);
-            Assert.Equal(ItemId.Stone, world.GetBlock(P(3)).ItemId);
+            Assert.Equal(ItemId.Stone, world.GetBlock(P(1)).ItemId);
         }
 
         [Fact]

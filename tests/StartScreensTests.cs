@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Threading.Tasks;
 using Android.App;
 using Core;
 using Craft;
@@ -84,6 +86,20 @@ namespace Tests
                 screen.Update();
 
             Assert.True(nextStepRan);
+        }
+
+        [Fact]
+        public void GameSavingRunsTheBeforeActionThenSavesThenTheAfterAction()
+        {
+            ScreensManager.Initialize();
+            var order = new List<string>();
+            Func<Task> before = () => { order.Add("before"); return Task.CompletedTask; };
+            Func<Task> after = () => { order.Add("after"); return Task.CompletedTask; };
+
+            ScreensManager.SwitchScreen("GameSaving", before, after);
+
+            Assert.Equal(new[] { "before", "after" }, order);
+            Assert.Equal("GameSaving", ScreensManager.CurrentScreen.GetScreenName());
         }
     }
 }

@@ -23,7 +23,10 @@ namespace Craft
 
         public event Action<ComponentMount> Dismounted;
 
-        public int UpdateOrder => 0;
+        /// <summary>
+        /// After the bodies (0), so the rider follows where its mount moved this frame.
+        /// </summary>
+        public int UpdateOrder => 1;
 
         /// <summary>
         /// Takes a free mount; nothing happens when already mounted or the mount has a rider.

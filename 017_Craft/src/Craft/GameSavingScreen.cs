@@ -1,4 +1,3 @@
-using B9Lib.Lua.Helpers;
 using Core;
 using Craft;
 using System;
@@ -7,9 +6,7 @@ using WELDAZO.TCraft;
 using XCraft.Craft.Analytics.FirebaseAnalytics;
 using XCraft.Craft.Analytics.FirebaseAnalytics.Events;
 using XCraft.Craft.Analytics.FirebaseAnalytics.Events.Enums;
-using XCraft.Craft.Controllers.SharedWorld;
 using XCraft.Craft.Widgets;
-using XCraft.Craft.Widgets.ScreenAndGameWindow.EntranceParameter.MainMenu;
 using WELDAZO.CraftLib;
 
 namespace Craft

@@ -12,8 +12,10 @@ namespace Craft
     /// placed, and the controllers that create, place, build and draw them. The placed ones are
     /// saved under "Blueprints".
     /// </summary>
-    public class SubsystemBlueprints : Subsystem
+    public class SubsystemBlueprints : Subsystem, IDrawable
     {
+        private static readonly int[] _drawOrders = { 1100 };
+
         private BlueprintInfo _currentBlueprint;
 
         public event Action<BlueprintInfo> CurrentBlueprintChanged;
@@ -40,6 +42,16 @@ namespace Craft
         public BlueprintMarkerBuilder BlueprintMarkerBuilder { get; private set; }
 
         public BlueprintDrawer BlueprintDrawer { get; private set; }
+
+        public int[] DrawOrders => _drawOrders;
+
+        public bool IsMinimapDraw => false;
+
+        /// <summary> Cursors, the "tap me" arrow, the layer being built and the box being created </summary>
+        public void Draw(Camera camera, int drawOrder)
+        {
+            BlueprintDrawer.Draw(camera);
+        }
 
         public override void Load(ValuesDictionary valuesDictionary)
         {

@@ -50,6 +50,8 @@ namespace WELDAZO.CraftLibCore.Helpers
 
         public static int ToByteArray(this string value, byte[] buffer, int offset)
         {
+            // A missing string writes nothing (length 0), which readers take as "no value".
+            if (value == null) return 0;
             return Encoding.UTF8.GetBytes(value, 0, value.Length, buffer, offset);
         }
 

@@ -1,8 +1,9 @@
-using Craft;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft;
+using XCraft.Craft.Game.Subsystems.Blueprints.Controllers;
 
-namespace XCraft.Craft.Game.Subsystems.Blueprints.Controllers
+// In Craft, where its caller (DebugSettingsTabScreenWidget: MaxBlueprintSizeXZ/Y) names it.
+namespace Craft
 {
     /// <summary>
     /// The box the player marks to capture into a new blueprint (seen from above: Horizontal is X,
@@ -78,7 +79,8 @@ namespace XCraft.Craft.Game.Subsystems.Blueprints.Controllers
         {
             var bounds = _createdBounds;
             if (bounds == null || !CanCreate()) return;
-            var blueprint = new Blueprint();
+            // A new blueprint gets its local id as a loaded one without id does.
+            var blueprint = new Blueprint { LocalId = System.Guid.NewGuid().ToString() };
             blueprint.Take(bounds);
             new SaveBlueprintWidget(Player, blueprint, bounds);
         }

@@ -1,0 +1,175 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Xml.Linq;
+using Core;
+using Craft;
+using CoreEntity;
+using WELDAZO.CraftLib;
+using WELDAZO.TCraft;
+using WELDAZO.TCraft.Blocks;
+using WELDAZO.TCraft.Helpers;
+using XCraft.Craft.Game.Subsystems.Blueprints.Controllers;
+using Xunit;
+
+namespace Tests
+{
+    [Collection("GameManager.Project")]
+    public class BlueprintsTests
+    {
+        /// <summary>
+        /// A world of two loaded chunks with a player standing on stone at (2, 10, 8), looking to -Z, set as the
+        /// game's project (nothing in the program sets GameManager.Project yet).
+        /// </summary>
+        private static Project NewWorld()
+        {
+            DatabaseManager.Initialize();
+            foreach (var load in BlocksManager.Initialize())
+                load();
+            var project = new Project(DatabaseManager.GameDatabase, new ProjectData(DatabaseManager.GameDatabase, XElement.Parse("<Project Name='GameProject' />"), null, true));
+            var terrain = project.SSTerrain;
+            terrain.LoadChunk(0, 0);
+            terrain.LoadChunk(1, 0);
+            for (var x = 0; x < 32; x++)
+            for (var z = 0; z < 16; z++)
+            for (var y = 0; y <= 9; y++)
+                terrain.ChangeCell(x, y, z, Terrain.MakeBlockValue((int)ItemId.Stone));
+            for (var x = 0; x < 32; x++)
+            for (var z = 0; z < 16; z++)
+            for (var y = 10; y < 40; y++)
+                terrain.ChangeCell(x, y, z, Terrain.MakeBlockValue((int)ItemId.Air));
+            var player = DatabaseManager.CreateEntity(project, "Player", true);
+            player.FindComponent<ComponentBody>(true).Position = new Core.Vector3(2.5f, 10f, 8.5f);
+            project.AddEntity(player);
+            typeof(GameManager).GetProperty(nameof(GameManager.Project)).SetValue(null, project);
+            return project;
+        }
+
+        /// <summary> A 2x2x3 house at (20..21, 10..12, 5..6): planks walls, a cobblestone floor, air on top </summary>
+        private static BlueprintBounds BuildHouse(Project project)
+        {
+            var terrain = project.SSTerrain;
+            for (var x = 20; x <= 21; x++)
+            for (var z = 5; z <= 6; z++)
+            {
+                terrain.ChangeCell(x, 10, z, Terrain.MakeBlockValue((int)ItemId.Cobblestone));
+                terrain.ChangeCell(x, 11, z, Terrain.MakeBlockValue((int)ItemId.Wooden_Planks));
+            }
+            return new BlueprintBounds(new Vector3i(20, 10, 5), new Vector3i(21, 12, 6));
+        }
+
+        private static ItemId IdAt(Project project, int x, int y, int z)
+        {
+            return (ItemId)Terrain.ExtractContents(project.SSTerrain.Terrain.GetCellValue(x, y, z));
+        }
+
+        [Fact]
+        public void CapturedRegionPlacedElsewhereGivesTheSameCells()
+        {
+            var project = NewWorld();
+            var bounds = BuildHouse(project);
+            var blueprint = new Blueprint();
+            blueprint.Take(bounds);
+
+            blueprint.Build(new Vector3i(4, 10, 8), Blueprint.Rotation.Degree0, true);
+
+            for (var x = 0; x < 2; x++)
+            for (var y = 0; y < 3; y++)
+            for (var z = 0; z < 2; z++)
+                Assert.Equal(IdAt(project, 20 + x, 10 + y, 5 + z), IdAt(project, 4 + x, 10 + y, 8 + z));
+            Assert.Equal(ItemId.Wooden_Planks, IdAt(project, 5, 11, 9));
+        }
+
+        [Fact]
+        public void PlacingTurnedByNinetyDegreesSendsXToMinusZ()
+        {
+            var project = NewWorld();
+            var terrain = project.SSTerrain;
+            terrain.ChangeCell(20, 10, 5, Terrain.MakeBlockValue((int)ItemId.Cobblestone));
+            terrain.ChangeCell(21, 10, 5, Terrain.MakeBlockValue((int)ItemId.Wooden_Planks));
+            var blueprint = new Blueprint();
+            blueprint.Take(new BlueprintBounds(new Vector3i(20, 10, 5), new Vector3i(21, 10, 5)));
+
+            blueprint.Build(new Vector3i(8, 12, 8), Blueprint.Rotation.Degree90, true);
+
+            Assert.Equal(ItemId.Cobblestone, IdAt(project, 8, 12, 8));
+            Assert.Equal(ItemId.Wooden_Planks, IdAt(project, 8, 12, 7));
+        }
+
+        [Fact]
+        public void PlacedBlueprintIsGhostUntilBoughtThenPlainBlocks()
+        {
+            var project = NewWorld();
+            var blueprints = project.SSBlueprints;
+            var blueprint = new Blueprint { Name = "House" };
+            blueprint.Take(BuildHouse(project));
+            blueprint.Build(new Vector3i(4, 10, 8), Blueprint.Rotation.Degree0, false);
+            var info = new BlueprintInfo("House", new Vector3i(4, 10, 8), new Vector3i(5, 12, 9));
+            blueprints.BlueprintStorage.AddBlueprint(info);
+
+            // Floor cells are shown built, the walls wait (pre-built); air over air is no blueprint cell.
+            Assert.Equal((8, 4), (info.TotalCount, info.BuiltCount));
+            Assert.Equal(BlueprintState.PreBuilt, (BlueprintState)Terrain.ExtractBlueprint(project.SSTerrain.Terrain.GetCellValue(4, 11, 8)));
+
+            blueprints.BlueprintBuilder.FinishCurrent();
+
+            Assert.Equal(0, Terrain.ExtractBlueprint(project.SSTerrain.Terrain.GetCellValue(4, 11, 8)));
+            Assert.Equal(ItemId.Wooden_Planks, IdAt(project, 4, 11, 8));
+            Assert.Null(blueprints.CurrentBlueprint);
+            Assert.Empty(blueprints.BlueprintStorage.Blueprints);
+        }
+
+        [Fact]
+        public void MarkerTurnsInvalidOverWater()
+        {
+            var project = NewWorld();
+            var blueprint = new Blueprint();
+            blueprint.Take(BuildHouse(project));
+            var marker = project.SSBlueprints.BlueprintMarkerBuilder;
+
+            marker.StartPlacement(blueprint);
+            Assert.True(marker.CheckCanBuild());
+            var position = project.SSBlueprints.MarkerPosition;
+            Assert.Equal(10, position.Y);
+
+            project.SSTerrain.ChangeCell(position.X, position.Y + 1, position.Z, Terrain.MakeBlockValue((int)ItemId.Flowing_Water));
+            marker.RotateMarker();
+
+            Assert.False(marker.CheckCanBuild());
+            marker.EndPlacement();
+            Assert.Equal(ItemId.Air, IdAt(project, position.X, position.Y, position.Z));
+        }
+
+        [Fact]
+        public void SavedBlueprintLoadsBackFromStorage()
+        {
+            var project = NewWorld();
+            var blueprint = new Blueprint { Name = "House" };
+            blueprint.Take(BuildHouse(project));
+            blueprint.LocalId = Guid.NewGuid().ToString();
+
+            Assert.True(blueprint.Serialize().Success);
+            var loaded = new Blueprint(blueprint.Uid, true, true);
+
+            Assert.Equal("House", loaded.Name);
+            Assert.Equal(new Vector3i(2, 3, 2), loaded.Size);
+            Assert.Equal(blueprint.Items, loaded.Items);
+        }
+
+        [Fact]
+        public void TruncatedBlueprintFileIsRejected()
+        {
+            var project = NewWorld();
+            var blueprint = new Blueprint { Name = "House" };
+            blueprint.Take(BuildHouse(project));
+            blueprint.LocalId = Guid.NewGuid().ToString();
+            var dir = blueprint.Serialize().Path;
+            var path = Storage.CombinePaths(dir, blueprint.Uid + ".bp2");
+            var bytes = Storage.ReadAllBytes(path);
+            File.WriteAllBytes(Storage.GetSystemPath(path), bytes[..(bytes.Length - 10)]);
+
+            var error = Assert.ThrowsAny<Exception>(() => new Blueprint(path, false, true));
+            Assert.Contains("corrupted", error.Message);
+        }
+    }
+}
