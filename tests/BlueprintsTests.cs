@@ -141,6 +141,20 @@ namespace Tests
         }
 
         [Fact]
+        public void PlacedBlueprintsAreListedAgainAfterTheWorldIsSavedAndLoaded()
+        {
+            var project = NewWorld();
+            project.SSBlueprints.BlueprintStorage.AddBlueprint(new BlueprintInfo("House", new Vector3i(4, 10, 8), new Vector3i(5, 12, 9)));
+            var valuesNode = new XElement("Values", new XAttribute("Name", "Blueprints"));
+            project.Save().ValuesDictionary.GetValue<TemplatesDatabase.ValuesDictionary>("Blueprints").Save(valuesNode);
+
+            var loaded = new Project(DatabaseManager.GameDatabase, new ProjectData(DatabaseManager.GameDatabase, new XElement("Project", new XAttribute("Name", "GameProject"), new XElement("Subsystems", valuesNode)), null, true));
+
+            var info = Assert.Single(loaded.SSBlueprints.BlueprintStorage.Blueprints.Keys);
+            Assert.Equal(("House", new Vector3i(4, 10, 8), new Vector3i(5, 12, 9)), (info.Name, info.StartPos, info.EndPos));
+        }
+
+        [Fact]
         public void SavedBlueprintLoadsBackFromStorage()
         {
             var project = NewWorld();

@@ -17,6 +17,8 @@ namespace CoreEntity
 
         public SubsystemPlayers SSPlayers => FindSubsystem<SubsystemPlayers>(true);
 
+        public SubsystemAudio SubsystemAudio => FindSubsystem<SubsystemAudio>(true);
+
         /// <summary>
         /// Whether this project's terrain is the Nether's.
         /// </summary>

@@ -16,6 +16,12 @@ namespace Craft
         {
         }
 
+        /// <summary> Puts the camera back at a pose taken earlier (a window that borrowed the view gives it back) </summary>
+        public void SetupPerspectiveCamera(Vector3 position, Vector3 direction, Vector3 up)
+        {
+            SetupCamera(position, direction, up);
+        }
+
         public override Matrix ProjectionMatrix => Matrix.CreatePerspectiveFieldOfView(FieldOfView, (float)Display.Viewport.Width / Display.Viewport.Height, NearPlane, SettingsManager.VisibilityRange);
     }
 }

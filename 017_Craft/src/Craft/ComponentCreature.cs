@@ -17,6 +17,11 @@ namespace Craft
 
         public ComponentHealth ComponentHealth { get; private set; }
 
+        /// <summary>
+        /// The creature's health, as a fraction of its full health.
+        /// </summary>
+        public float Health => ComponentHealth.Health;
+
         public ComponentCreatureModel ComponentCreatureModel { get; private set; }
 
         public ComponentEffects ComponentEffects { get; private set; }

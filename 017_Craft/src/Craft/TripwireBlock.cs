@@ -3,7 +3,6 @@ using Core.Graphics;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Headers;
-using WELDAZO.TCraft.Utils;
 
 namespace Craft
 {

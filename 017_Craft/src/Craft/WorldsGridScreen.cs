@@ -9,6 +9,7 @@ using XCraft.Craft.Widgets.Buttons;
 using XCraft.Craft.Widgets.DynamicTabGroup;
 using XCraft.Craft.Widgets.ScreenAndGameWindow.EntranceParameter.WorldsGridScreen;
 using XCraft.Craft.Controllers;
+using Enums = XCraft.Craft.Widgets.Enums;
 
 namespace Craft
 {
@@ -298,7 +299,7 @@ namespace Craft
             oneButtonInformationDialog = new OneButtonInformationDialog("OneButtonInformationDialog")
             {
                 OneButtonText = LocalizationController.Instance().GetDescriptionUI(WELDAZO.TCraft.UIElement.Close),
-                MessageText = LocalizationController.Instance().GetDescriptionUI(uIElement, showLog: true),
+                MessageText = LocalizationController.Instance().GetDescriptionUI(uIElement),
                 OneButtonClicked = () =>
                 {
                     DialogsManager.HideDialog(oneButtonInformationDialog);
