@@ -12,8 +12,6 @@ namespace XCraft_App
     [Activity(Label = "XCraft", MainLauncher = true, ScreenOrientation = ScreenOrientation.SensorLandscape)]
     public class MainActivity : Core.EngineActivity
     {
-        private static readonly Core.IXCraftLogger Logger = Core.LoggerFactory.GetLogger<MainActivity>("Craft");
-
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
@@ -34,17 +32,8 @@ namespace XCraft_App
         {
             BillingManager.Instance.Update();
             DailyRewardTimerManager.Instance.Update();
-            // A screen's failing frame (e.g. a switch to a screen not in the build) is logged; the
-            // shown screen stays and the next frame goes on.
-            try
-            {
-                ScreensManager.Update();
-                ScreensManager.Draw();
-            }
-            catch (System.Exception e)
-            {
-                Logger.LogError(e);
-            }
+            ScreensManager.Update();
+            ScreensManager.Draw();
         }
     }
 }

@@ -111,6 +111,20 @@ namespace Tests
         }
 
         [Fact]
+        public void IceBrokenWithoutSilkTouchMeltsIntoWaterExceptInTheNether()
+        {
+            SubsystemTerrain terrain = NewWorld(out _).FindSubsystem<SubsystemTerrain>(true);
+            terrain.ChangeCell(4, 60, 4, Terrain.MakeBlockValue((int)ItemId.Ice));
+            terrain.ChangeCell(4, 60, 4, 0);
+            Assert.Equal((int)ItemId.Flowing_Water, terrain.Terrain.GetCellContents(4, 60, 4));
+
+            terrain.DimensionType = WELDAZO.CraftLib.Network.DimensionType.Nether;
+            terrain.ChangeCell(5, 60, 5, Terrain.MakeBlockValue((int)ItemId.Ice));
+            terrain.ChangeCell(5, 60, 5, 0);
+            Assert.Equal(0, terrain.Terrain.GetCellContents(5, 60, 5));
+        }
+
+        [Fact]
         public void DeathGhostRisesOnlyOnFramesItWasSeenAndEndsOnceAfterItsDuration()
         {
             int finished = 0;

@@ -136,6 +136,7 @@ namespace Tests
             marker.RotateMarker();
 
             Assert.False(marker.CheckCanBuild());
+            Assert.Contains(WidgetsManager.RootWidget.Children, w => w is TopMessageWidget && w.IsVisible);
             marker.EndPlacement();
             Assert.Equal(ItemId.Air, IdAt(project, position.X, position.Y, position.Z));
         }

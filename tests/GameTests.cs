@@ -18,12 +18,12 @@ namespace Tests
         [Fact]
         public void NicknameMessageRoundTripsMultiByteText()
         {
-            var sent = new UpdateNicknameMessage { UserId = 42, Nickname = "Steve-Стив" };
+            var sent = new UpdateNicknameMessage { UserId = 42, Nickname = "Tester-Тестер" };
             byte[] data = sent.Serialize(1);
             var got = new UpdateNicknameMessage().Deserialize(data);
             Assert.Equal(MessageType.UpdateNickname, got.MsgType);
             Assert.Equal(42, got.UserId);
-            Assert.Equal("Steve-Стив", got.Nickname);
+            Assert.Equal("Tester-Тестер", got.Nickname);
             Assert.Empty(sent.Serialize(0));
         }
 

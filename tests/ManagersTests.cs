@@ -227,7 +227,7 @@ namespace Tests
 			using var server = new LoopbackGameServer();
 			XSettings.ServerUrl = server.Url;
 			var registered = new TaskCompletionSource<long>();
-			RestApiClient.Instance.Register(new LoginEditModel { Login = "player-coins", Password = "secret", UserName = "Alex" },
+			RestApiClient.Instance.Register(new LoginEditModel { Login = "player-coins", Password = "secret", UserName = "Tester" },
 				(statusCode, response) => registered.SetResult(statusCode), statusCode => registered.SetResult(statusCode));
 			Assert.Equal(200, await registered.Task.WaitAsync(TimeSpan.FromSeconds(10)));
 			var coins = new TaskCompletionSource<int>();

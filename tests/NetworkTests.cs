@@ -47,7 +47,7 @@ namespace Tests
         private static void Register(string login)
         {
             var done = new TaskCompletionSource<long>();
-            RestApiClient.Instance.Register(new LoginEditModel { Login = login, Password = "secret", UserName = "Steve" },
+            RestApiClient.Instance.Register(new LoginEditModel { Login = login, Password = "secret", UserName = "Tester" },
                 (statusCode, response) => done.SetResult(statusCode), statusCode => done.SetResult(statusCode));
             Assert.Equal(200, Wait(done.Task));
         }

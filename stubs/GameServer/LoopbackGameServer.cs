@@ -21,7 +21,7 @@ namespace GameServer
     }
 
     /// <summary>
-    /// Players register and log in with a key pair and get a token; coins, skins and purchases are
+    /// Players register and log in with a key pair and get a token; coins and skins are
     /// kept per player in memory. Shared lists hold what was uploaded. Error codes: 1 NotEnoughCoins,
     /// 2 AlreadyBought.
     /// </summary>
@@ -32,7 +32,6 @@ namespace GameServer
             public string Login, Password, UserName, Token, ProviderKey;
             public int Coins;
             public readonly HashSet<string> Transactions = new HashSet<string>();
-            public readonly HashSet<string> PurchaseTokens = new HashSet<string>();
             public readonly List<JObject> Skins = new List<JObject>();
         }
 
@@ -219,14 +218,8 @@ namespace GameServer
                 case "GET api/coins/daily-reward":
                     return (200, new JObject { ["TimeLeft"] = TimeSpan.Zero.ToString(), ["CanClaim"] = true });
                 case "POST api/purchases/validate":
-                    // The coins bought are the number in the product id, e.g. coins_500.
-                    var amount = Regex.Match((string)body["SKU"] ?? "", "[0-9]+$");
-                    if (!amount.Success || string.IsNullOrEmpty((string)body["Token"]))
-                        return (400, null);
-                    if (!player.PurchaseTokens.Add((string)body["Token"]))
-                        return Error(2);
-                    player.Coins += int.Parse(amount.Value);
-                    return (200, CoinsOf(player));
+                    // The store confirms no purchase (nothing is ever paid), so no token passes.
+                    return (400, null);
                 case "GET api/skins":
                     return (200, new JObject { ["Skins"] = new JArray(player.Skins) });
                 case "POST api/skins/buy":

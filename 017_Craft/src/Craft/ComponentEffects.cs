@@ -43,6 +43,11 @@ namespace Craft
 
         public bool IsThorns => GetThornChances().Count > 0;
 
+        /// <summary>
+        /// Silk touch is on while the creature's miner holds an item enchanted with Silk Touch.
+        /// </summary>
+        public bool SilkTouchEnabled => Entity.FindComponent<ComponentMiner>()?.ActiveItemInHand?.ItemProperties.Enchantment.Enchantments.Exists(e => e.EnchantmentType == EnchantmentType.SilkTouch) == true;
+
         private readonly List<Potion> _potions = new List<Potion>();
 
         private long _tick;
