@@ -8,7 +8,6 @@ using Craft;
 using GameServer;
 using Java.Interop;
 using TM.BalancerApi.Domain.Models;
-using TM.BalancerApi.Domain.Models.EditModels;
 using TM.BalancerApi.Domain.Models.ViewModels;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft;
@@ -226,10 +225,7 @@ namespace Tests
 
 			using var server = new LoopbackGameServer();
 			XSettings.ServerUrl = server.Url;
-			var registered = new TaskCompletionSource<long>();
-			RestApiClient.Instance.Register(new LoginEditModel { Login = "player-coins", Password = "secret", UserName = "Tester" },
-				(statusCode, response) => registered.SetResult(statusCode), statusCode => registered.SetResult(statusCode));
-			Assert.Equal(200, await registered.Task.WaitAsync(TimeSpan.FromSeconds(10)));
+			NetworkTests.Register("player-coins");
 			var coins = new TaskCompletionSource<int>();
 			Action<int> changed = count => coins.TrySetResult(count);
 			SettingsManager.CoinsCountChanged += changed;

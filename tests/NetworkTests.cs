@@ -44,7 +44,7 @@ namespace Tests
             return new TransactionRepository();
         }
 
-        private static void Register(string login)
+        internal static void Register(string login)
         {
             var done = new TaskCompletionSource<long>();
             RestApiClient.Instance.Register(new LoginEditModel { Login = login, Password = "secret", UserName = "Tester" },

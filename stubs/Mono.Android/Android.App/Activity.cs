@@ -29,8 +29,5 @@ namespace Android.App {
 		public virtual void Finish () => IsFinishing = true;
 
 		public virtual void SetContentView (View view) => ContentView = view;
-
-		/// <summary>Runs at once on the UI thread, else on the UI thread before the next frame.</summary>
-		public void RunOnUiThread (Action action) => AndroidHost.RunOnUiThread (action);
 	}
 }

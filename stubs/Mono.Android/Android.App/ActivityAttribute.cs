@@ -7,14 +7,6 @@ namespace Android.App {
 	public sealed partial class ActivityAttribute : Attribute {
 		public bool MainLauncher { get; set; }
 		public string Label { get; set; }
-		public string Icon { get; set; }
-		public string Theme { get; set; }
-		public string Name { get; set; }
-		public bool Exported { get; set; }
-		public bool HardwareAccelerated { get; set; }
-		public bool AlwaysRetainTaskState { get; set; }
 		public ScreenOrientation ScreenOrientation { get; set; }
-		public ConfigChanges ConfigurationChanges { get; set; }
-		public LaunchMode LaunchMode { get; set; }
 	}
 }

@@ -1,6 +1,5 @@
 // Stand-in for the Android OS: starts the app's launcher activity, runs its lifecycle and its frames.
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
@@ -10,8 +9,6 @@ using Android.Views;
 namespace Android.App {
 	public static partial class AndroidHost {
 		const long FrameNanos = 1_000_000_000L / 60;
-		static readonly Queue<Action> uiActions = new Queue<Action> ();
-		static Thread uiThread;
 
 		/// <summary>The activity the host runs.</summary>
 		public static Activity CurrentActivity { get; private set; }
@@ -31,9 +28,6 @@ namespace Android.App {
 				return 1;
 			}
 
-			uiThread = Thread.CurrentThread;
-			lock (uiActions)
-				uiActions.Clear ();
 			Choreographer.Instance.Reset ();
 			var activity = CurrentActivity = (Activity) Activator.CreateInstance (type);
 			Console.WriteLine ($"started activity {type.FullName}");
@@ -44,7 +38,6 @@ namespace Android.App {
 			var clock = Stopwatch.StartNew ();
 			int ran = 0;
 			while (!activity.IsFinishing && ran < frames) {
-				RunUiActions ();
 				long due = ran * FrameNanos;
 				long now = clock.Elapsed.Ticks * 100;
 				if (now < due)
@@ -52,36 +45,12 @@ namespace Android.App {
 				Choreographer.Instance.DoFrame (clock.Elapsed.Ticks * 100);
 				ran++;
 			}
-			RunUiActions ();
 
 			activity.OnPause ();
 			activity.OnStop ();
 			activity.OnDestroy ();
 			Console.WriteLine ($"ran {ran} frames");
 			return 0;
-		}
-
-		internal static void RunOnUiThread (Action action)
-		{
-			if (uiThread == null || Thread.CurrentThread == uiThread) {
-				action ();
-				return;
-			}
-			lock (uiActions)
-				uiActions.Enqueue (action);
-		}
-
-		static void RunUiActions ()
-		{
-			while (true) {
-				Action action;
-				lock (uiActions) {
-					if (uiActions.Count == 0)
-						return;
-					action = uiActions.Dequeue ();
-				}
-				action ();
-			}
 		}
 	}
 }

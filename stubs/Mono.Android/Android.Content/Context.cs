@@ -9,6 +9,5 @@ namespace Android.Content {
 
 		protected Context (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
-		public virtual Context ApplicationContext => this;
 	}
 }

@@ -20,7 +20,6 @@ namespace Android.OS {
 
 		T Get<T> (string key, T defaultValue) => Values.TryGetValue (key, out var v) && v is T t ? t : defaultValue;
 
-		public ICollection<string> KeySet () => Values.Keys;
 		public bool ContainsKey (string key) => Values.ContainsKey (key);
 		public void Remove (string key) => Values.Remove (key);
 		public int Size () => Values.Count;
@@ -28,19 +27,5 @@ namespace Android.OS {
 		public void PutString (string key, string value) => Values [key] = value;
 		public string GetString (string key) => Get<string> (key, null);
 		public string GetString (string key, string defaultValue) => Get (key, defaultValue);
-		public void PutBoolean (string key, bool value) => Values [key] = value;
-		public bool GetBoolean (string key) => Get (key, false);
-		public bool GetBoolean (string key, bool defaultValue) => Get (key, defaultValue);
-		public void PutInt (string key, int value) => Values [key] = value;
-		public int GetInt (string key) => Get (key, 0);
-		public int GetInt (string key, int defaultValue) => Get (key, defaultValue);
-		public void PutLong (string key, long value) => Values [key] = value;
-		public long GetLong (string key) => Get (key, 0L);
-		public void PutFloat (string key, float value) => Values [key] = value;
-		public float GetFloat (string key) => Get (key, 0f);
-		public void PutDouble (string key, double value) => Values [key] = value;
-		public double GetDouble (string key) => Get (key, 0.0);
-		public void PutBundle (string key, Bundle value) => Values [key] = value;
-		public Bundle GetBundle (string key) => Get<Bundle> (key, null);
 	}
 }

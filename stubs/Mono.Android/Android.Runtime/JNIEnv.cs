@@ -11,10 +11,8 @@ namespace Android.Runtime {
 		public static IntPtr ToLocalJniHandle (IJavaObject value) => value == null ? IntPtr.Zero : value.Handle;
 
 		public static IntPtr NewGlobalRef (IntPtr jobject) => jobject;
-		public static IntPtr NewLocalRef (IntPtr jobject) => jobject;
 		public static void DeleteLocalRef (IntPtr jobject) { }
 		public static void DeleteGlobalRef (IntPtr jobject) { }
-		public static void DeleteWeakGlobalRef (IntPtr jobject) { }
 
 		public static IntPtr FindClass (string classname) => JavaVM.FindClass (classname.Replace ('.', '/'));
 		public static IntPtr GetObjectClass (IntPtr jobject) => JavaVM.FindClass (JavaVM.Get (jobject)?.ClassName ?? "java/lang/Object");
@@ -22,7 +20,6 @@ namespace Android.Runtime {
 		public static bool IsInstanceOf (IntPtr obj, IntPtr clazz) => obj != IntPtr.Zero;
 
 		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) => JavaVM.MemberId (name + "." + signature);
-		public static IntPtr GetStaticMethodID (IntPtr kls, string name, string signature) => JavaVM.MemberId (name + "." + signature);
 
 		public static unsafe IntPtr StartCreateInstance (string jniClassName, string signature, JValue* constructorParameters) => JavaVM.NewObject (jniClassName.Replace ('.', '/'));
 		public static IntPtr StartCreateInstance (string jniClassName, string signature, params JValue [] constructorParameters) => JavaVM.NewObject (jniClassName.Replace ('.', '/'));
@@ -57,16 +54,6 @@ namespace Android.Runtime {
 		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) => JavaVM.ToValue<int> (Call (jobject, jmethod, parms));
 		public static unsafe long CallLongMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaVM.ToValue<long> (Call (jobject, jmethod, parms));
 		public static long CallLongMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) => JavaVM.ToValue<long> (Call (jobject, jmethod, parms));
-		public static unsafe float CallFloatMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaVM.ToValue<float> (Call (jobject, jmethod, parms));
-		public static float CallFloatMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) => JavaVM.ToValue<float> (Call (jobject, jmethod, parms));
-		public static unsafe double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaVM.ToValue<double> (Call (jobject, jmethod, parms));
-		public static double CallDoubleMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) => JavaVM.ToValue<double> (Call (jobject, jmethod, parms));
-		public static unsafe short CallShortMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaVM.ToValue<short> (Call (jobject, jmethod, parms));
-		public static short CallShortMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) => JavaVM.ToValue<short> (Call (jobject, jmethod, parms));
-		public static unsafe sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaVM.ToValue<sbyte> (Call (jobject, jmethod, parms));
-		public static sbyte CallByteMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) => JavaVM.ToValue<sbyte> (Call (jobject, jmethod, parms));
-		public static unsafe char CallCharMethod (IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaVM.ToValue<char> (Call (jobject, jmethod, parms));
-		public static char CallCharMethod (IntPtr jobject, IntPtr jmethod, params JValue [] parms) => JavaVM.ToValue<char> (Call (jobject, jmethod, parms));
 
 		/// <summary>Java arrays keep a managed copy of their elements.</summary>
 		public static IntPtr NewArray<T> (T [] array) => array == null ? IntPtr.Zero : JavaVM.NewObject ("[" + typeof (T).Name, array.Clone ());

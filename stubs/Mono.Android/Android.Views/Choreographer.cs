@@ -22,12 +22,6 @@ namespace Android.Views {
 				callbacks.Add (callback);
 		}
 
-		public void RemoveFrameCallback (IFrameCallback callback)
-		{
-			lock (callbacks)
-				callbacks.Remove (callback);
-		}
-
 		/// <summary>Runs the callbacks posted before this frame; those they post wait for the next.</summary>
 		internal void DoFrame (long frameTimeNanos)
 		{

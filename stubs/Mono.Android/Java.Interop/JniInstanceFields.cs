@@ -28,19 +28,14 @@ namespace Java.Interop {
 		public void SetValue (string encodedMember, IJavaPeerable self, JniObjectReference value) => Set (encodedMember, self, value.Handle);
 		public bool GetBooleanValue (string encodedMember, IJavaPeerable self) => JavaVM.ToValue<bool> (Get (encodedMember, self));
 		public void SetValue (string encodedMember, IJavaPeerable self, bool value) => Set (encodedMember, self, value);
-		public sbyte GetSByteValue (string encodedMember, IJavaPeerable self) => JavaVM.ToValue<sbyte> (Get (encodedMember, self));
 		public void SetValue (string encodedMember, IJavaPeerable self, sbyte value) => Set (encodedMember, self, value);
-		public char GetCharValue (string encodedMember, IJavaPeerable self) => JavaVM.ToValue<char> (Get (encodedMember, self));
 		public void SetValue (string encodedMember, IJavaPeerable self, char value) => Set (encodedMember, self, value);
-		public short GetInt16Value (string encodedMember, IJavaPeerable self) => JavaVM.ToValue<short> (Get (encodedMember, self));
 		public void SetValue (string encodedMember, IJavaPeerable self, short value) => Set (encodedMember, self, value);
 		public int GetInt32Value (string encodedMember, IJavaPeerable self) => JavaVM.ToValue<int> (Get (encodedMember, self));
 		public void SetValue (string encodedMember, IJavaPeerable self, int value) => Set (encodedMember, self, value);
 		public long GetInt64Value (string encodedMember, IJavaPeerable self) => JavaVM.ToValue<long> (Get (encodedMember, self));
 		public void SetValue (string encodedMember, IJavaPeerable self, long value) => Set (encodedMember, self, value);
-		public float GetSingleValue (string encodedMember, IJavaPeerable self) => JavaVM.ToValue<float> (Get (encodedMember, self));
 		public void SetValue (string encodedMember, IJavaPeerable self, float value) => Set (encodedMember, self, value);
-		public double GetDoubleValue (string encodedMember, IJavaPeerable self) => JavaVM.ToValue<double> (Get (encodedMember, self));
 		public void SetValue (string encodedMember, IJavaPeerable self, double value) => Set (encodedMember, self, value);
 	}
 }

@@ -28,32 +28,17 @@ namespace Java.Interop {
 		public unsafe void InvokeVirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke (encodedMember, self, parameters);
 		public unsafe JniObjectReference InvokeVirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => new JniObjectReference (JavaVM.ToHandle (Invoke (encodedMember, self, parameters)), JniObjectReferenceType.Local);
 		public unsafe bool InvokeVirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<bool> (Invoke (encodedMember, self, parameters));
-		public unsafe sbyte InvokeVirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<sbyte> (Invoke (encodedMember, self, parameters));
-		public unsafe char InvokeVirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<char> (Invoke (encodedMember, self, parameters));
-		public unsafe short InvokeVirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<short> (Invoke (encodedMember, self, parameters));
 		public unsafe int InvokeVirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<int> (Invoke (encodedMember, self, parameters));
 		public unsafe long InvokeVirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<long> (Invoke (encodedMember, self, parameters));
 		public unsafe float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<float> (Invoke (encodedMember, self, parameters));
-		public unsafe double InvokeVirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<double> (Invoke (encodedMember, self, parameters));
 		public unsafe void InvokeNonvirtualVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke (encodedMember, self, parameters);
 		public unsafe JniObjectReference InvokeNonvirtualObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => new JniObjectReference (JavaVM.ToHandle (Invoke (encodedMember, self, parameters)), JniObjectReferenceType.Local);
 		public unsafe bool InvokeNonvirtualBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<bool> (Invoke (encodedMember, self, parameters));
-		public unsafe sbyte InvokeNonvirtualSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<sbyte> (Invoke (encodedMember, self, parameters));
-		public unsafe char InvokeNonvirtualCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<char> (Invoke (encodedMember, self, parameters));
-		public unsafe short InvokeNonvirtualInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<short> (Invoke (encodedMember, self, parameters));
-		public unsafe int InvokeNonvirtualInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<int> (Invoke (encodedMember, self, parameters));
-		public unsafe long InvokeNonvirtualInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<long> (Invoke (encodedMember, self, parameters));
-		public unsafe float InvokeNonvirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<float> (Invoke (encodedMember, self, parameters));
 		public unsafe double InvokeNonvirtualDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<double> (Invoke (encodedMember, self, parameters));
 		public unsafe void InvokeAbstractVoidMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke (encodedMember, self, parameters);
 		public unsafe JniObjectReference InvokeAbstractObjectMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => new JniObjectReference (JavaVM.ToHandle (Invoke (encodedMember, self, parameters)), JniObjectReferenceType.Local);
-		public unsafe bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<bool> (Invoke (encodedMember, self, parameters));
 		public unsafe sbyte InvokeAbstractSByteMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<sbyte> (Invoke (encodedMember, self, parameters));
-		public unsafe char InvokeAbstractCharMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<char> (Invoke (encodedMember, self, parameters));
-		public unsafe short InvokeAbstractInt16Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<short> (Invoke (encodedMember, self, parameters));
 		public unsafe int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<int> (Invoke (encodedMember, self, parameters));
 		public unsafe long InvokeAbstractInt64Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<long> (Invoke (encodedMember, self, parameters));
-		public unsafe float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<float> (Invoke (encodedMember, self, parameters));
-		public unsafe double InvokeAbstractDoubleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaVM.ToValue<double> (Invoke (encodedMember, self, parameters));
 	}
 }

@@ -35,19 +35,14 @@ namespace Java.Interop {
 		public void SetValue (string encodedMember, JniObjectReference value) => Set (encodedMember, value.Handle);
 		public bool GetBooleanValue (string encodedMember) => JavaVM.ToValue<bool> (Get (encodedMember));
 		public void SetValue (string encodedMember, bool value) => Set (encodedMember, value);
-		public sbyte GetSByteValue (string encodedMember) => JavaVM.ToValue<sbyte> (Get (encodedMember));
 		public void SetValue (string encodedMember, sbyte value) => Set (encodedMember, value);
-		public char GetCharValue (string encodedMember) => JavaVM.ToValue<char> (Get (encodedMember));
 		public void SetValue (string encodedMember, char value) => Set (encodedMember, value);
-		public short GetInt16Value (string encodedMember) => JavaVM.ToValue<short> (Get (encodedMember));
 		public void SetValue (string encodedMember, short value) => Set (encodedMember, value);
 		public int GetInt32Value (string encodedMember) => JavaVM.ToValue<int> (Get (encodedMember));
 		public void SetValue (string encodedMember, int value) => Set (encodedMember, value);
 		public long GetInt64Value (string encodedMember) => JavaVM.ToValue<long> (Get (encodedMember));
 		public void SetValue (string encodedMember, long value) => Set (encodedMember, value);
-		public float GetSingleValue (string encodedMember) => JavaVM.ToValue<float> (Get (encodedMember));
 		public void SetValue (string encodedMember, float value) => Set (encodedMember, value);
-		public double GetDoubleValue (string encodedMember) => JavaVM.ToValue<double> (Get (encodedMember));
 		public void SetValue (string encodedMember, double value) => Set (encodedMember, value);
 	}
 }

@@ -18,12 +18,6 @@ namespace Java.Interop {
 		public unsafe void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) => Invoke (encodedMember, parameters);
 		public unsafe JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) => new JniObjectReference (JavaVM.ToHandle (Invoke (encodedMember, parameters)), JniObjectReferenceType.Local);
 		public unsafe bool InvokeBooleanMethod (string encodedMember, JniArgumentValue* parameters) => JavaVM.ToValue<bool> (Invoke (encodedMember, parameters));
-		public unsafe sbyte InvokeSByteMethod (string encodedMember, JniArgumentValue* parameters) => JavaVM.ToValue<sbyte> (Invoke (encodedMember, parameters));
-		public unsafe char InvokeCharMethod (string encodedMember, JniArgumentValue* parameters) => JavaVM.ToValue<char> (Invoke (encodedMember, parameters));
-		public unsafe short InvokeInt16Method (string encodedMember, JniArgumentValue* parameters) => JavaVM.ToValue<short> (Invoke (encodedMember, parameters));
 		public unsafe int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) => JavaVM.ToValue<int> (Invoke (encodedMember, parameters));
-		public unsafe long InvokeInt64Method (string encodedMember, JniArgumentValue* parameters) => JavaVM.ToValue<long> (Invoke (encodedMember, parameters));
-		public unsafe float InvokeSingleMethod (string encodedMember, JniArgumentValue* parameters) => JavaVM.ToValue<float> (Invoke (encodedMember, parameters));
-		public unsafe double InvokeDoubleMethod (string encodedMember, JniArgumentValue* parameters) => JavaVM.ToValue<double> (Invoke (encodedMember, parameters));
 	}
 }

@@ -10,8 +10,6 @@ namespace Java.Lang {
 
 		public string Name => JavaVM.ClassName (Handle)?.Replace ('/', '.');
 
-		public static Class FromType (Type type) => GetObject<Class> (JavaVM.FindClass (JavaVM.JniNameOf (type)), JniHandleOwnership.DoNotTransfer);
-
 		public override string ToString () => "class " + Name;
 	}
 }

@@ -14,8 +14,6 @@ namespace Java.Lang {
 		public virtual long LongValue () => Convert.ToInt64 (Value);
 		public virtual float FloatValue () => Convert.ToSingle (Value);
 		public virtual double DoubleValue () => Convert.ToDouble (Value);
-		public virtual short ShortValue () => Convert.ToInt16 (Value);
-		public virtual sbyte ByteValue () => Convert.ToSByte (Value);
 
 		public override string ToString () => Convert.ToString (Value, System.Globalization.CultureInfo.InvariantCulture);
 		public override bool Equals (object obj) => obj is Number n && n.GetType () == GetType () && Equals (n.Value, Value);

@@ -39,8 +39,6 @@ namespace Java.Lang {
 			JavaVM.Attach (value, this);
 		}
 
-		public static Throwable FromException (System.Exception e) => e as Throwable ?? new Throwable (e.Message);
-
 		public void Dispose ()
 		{
 			Dispose (true);
