@@ -61,13 +61,12 @@ namespace Tests
             }
 
             Assert.True(loadingShown);
-            Assert.Equal(1f, ScreensManager.CurrentScreen.Children.Find<PrimitiveProgressBarWidget>("ProgressBar", true).Value);
+            Assert.Equal(1f, ScreensManager.FindScreen<LoadingScreen>("Loading").Children.Find<PrimitiveProgressBarWidget>("ProgressBar", true).Value);
             Assert.Equal(1f, LightingManager.LightIntensityByLightValue[15]);
             Assert.True(Storage.DirectoryExists("data:/ImageCache"));
             Assert.True(Storage.DirectoryExists("data:/TexturePacks"));
-            // Loading ends by switching to "MainMenu"; MainMenuScreen is not in the build yet, so the
-            // switch fails (logged) and the loading screen stays.
-            Assert.Equal("Loading", ScreensManager.CurrentScreen.GetScreenName());
+            // Loading ends by switching to the main menu.
+            Assert.Equal("MainMenu", ScreensManager.CurrentScreen.GetScreenName());
         }
 
         [Fact]
@@ -92,6 +91,7 @@ namespace Tests
         public void GameSavingRunsTheBeforeActionThenSavesThenTheAfterAction()
         {
             ScreensManager.Initialize();
+            XCraft.Craft.Helpers.DailyRewardTimerManager.Initialize();
             var order = new List<string>();
             Func<Task> before = () => { order.Add("before"); return Task.CompletedTask; };
             Func<Task> after = () => { order.Add("after"); return Task.CompletedTask; };

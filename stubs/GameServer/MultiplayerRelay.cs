@@ -11,15 +11,13 @@ namespace GameServer
     /// <summary>
     /// Speaks the game's TCP framing (a 5-byte header: flags, then the payload size as a
     /// little-endian int). Handshakes are taken; every other frame is passed on unchanged to all
-    /// other connected clients and kept in Received.
+    /// other connected clients.
     /// </summary>
     public class MultiplayerRelay : IDisposable
     {
         private const byte HandShake = 4;
         private readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
         private readonly List<NetworkStream> _clients = new List<NetworkStream>();
-
-        public readonly List<byte[]> Received = new List<byte[]>();
 
         public string Host => "127.0.0.1";
 
@@ -66,7 +64,6 @@ namespace GameServer
                         continue;
                     lock (_clients)
                     {
-                        Received.Add(payload);
                         foreach (var other in _clients)
                         {
                             if (other == stream)

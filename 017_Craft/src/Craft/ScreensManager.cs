@@ -20,10 +20,11 @@ namespace Craft
         public static Screen PreviousScreen { get; private set; }
 
         /// <summary>
-        /// The start: registers the screens and shows the loading screen.
+        /// The start: registers the screens and shows the loading screen (all screens made anew).
         /// </summary>
         public static void Initialize()
         {
+            _screens.Clear();
             foreach (Type type in typeof(Screen).Assembly.GetTypes().Where(t => typeof(Screen).IsAssignableFrom(t) && !t.IsAbstract))
             {
                 PropertyInfo name = type.GetProperty("ScreenName", BindingFlags.Public | BindingFlags.Static);
