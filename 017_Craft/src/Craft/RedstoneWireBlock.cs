@@ -26,7 +26,7 @@ namespace Craft
         /// Values are single bits so that directions can be combined into one mask, for example
         /// West | East = 5.
         /// </summary>
-        enum Dirs
+        internal enum Dirs
         {
             West = 1,
             North = 2,

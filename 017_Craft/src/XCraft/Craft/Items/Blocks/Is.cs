@@ -35,5 +35,21 @@ namespace XCraft.Craft.Items.Blocks
         public static bool StairsLikeBlockUpsideDown(int value) => BlockData.ToTCraft(value).OverlayDirection == Direction.Up;
 
         public static bool SlabUpsideDown(int value) => BlockData.ToTCraft(value).OverlayDirection == Direction.Up;
+
+        /// <summary>
+        /// Plants growing on farmland: wheat, carrots, potatoes, beetroots and the melon/pumpkin stems.
+        /// </summary>
+        public static bool Crops(ItemId itemId) =>
+            itemId == ItemId.Crops || itemId == ItemId.Carrot_Block || itemId == ItemId.Potato_Block ||
+            itemId == ItemId.Beetroot_Block || itemId == ItemId.Pumpkin_Stem || itemId == ItemId.Melon_Stem;
+
+        public static bool Flower(ItemId itemId) => itemId == ItemId.Dandelion || itemId == ItemId.Flower;
+
+        /// <summary>
+        /// Slope ids run SlopeWood..SlopeSpecial and SlopeDirt..SlopeRedNetherBrick.
+        /// </summary>
+        public static bool Slope(ItemId itemId) =>
+            (itemId >= ItemId.SlopeWood && itemId <= ItemId.SlopeSpecial) ||
+            (itemId >= ItemId.SlopeDirt && itemId <= ItemId.SlopeRedNetherBrick);
     }
 }

@@ -1,6 +1,7 @@
 using Core;
 using Craft;
 using WELDAZO.CraftLib;
+using Dirs = Craft.RedstoneWireBlock.Dirs;
 
 namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 {
