@@ -34,6 +34,14 @@ namespace XCraft_App
             DailyRewardTimerManager.Instance.Update();
             ScreensManager.Update();
             ScreensManager.Draw();
+            // With integration tests on, the game's fixtures run once the main menu is shown.
+            if (Core.XSettings.IntegrationTestsEnable && !_integrationTestsStarted && ScreensManager.CurrentScreen is MainMenuScreen)
+            {
+                _integrationTestsStarted = true;
+                XCraft.Test.Integration.IntegrationTestsLauncher.Start();
+            }
         }
+
+        private bool _integrationTestsStarted;
     }
 }

@@ -46,6 +46,41 @@ namespace Craft
         public string ImpactSoundMaterial;
         public string DestroySoundMaterial;
         public string FootstepSoundMaterial;
+        public string UseSoundMaterial;
+
+        /// <summary>
+        /// Whether flint and steel may set fire on this block.
+        /// </summary>
+        public bool GetCanBeIgnitedWithFlintAndSteel = true;
+
+        public enum MaterialSoundType
+        {
+            Place,
+            Impact,
+            Destroy,
+            Footstep,
+            Use
+        }
+
+        /// <summary>
+        /// The sound material of the given kind of sound: the matching *SoundMaterial field.
+        /// </summary>
+        public virtual string GetSoundMaterialName(SubsystemTerrain terrain, int value, MaterialSoundType soundType)
+        {
+            switch (soundType)
+            {
+                case MaterialSoundType.Place:
+                    return PlaceSoundMaterial;
+                case MaterialSoundType.Impact:
+                    return ImpactSoundMaterial;
+                case MaterialSoundType.Destroy:
+                    return DestroySoundMaterial;
+                case MaterialSoundType.Footstep:
+                    return FootstepSoundMaterial;
+                default:
+                    return UseSoundMaterial;
+            }
+        }
 
         public virtual void Initialize()
         {

@@ -16,9 +16,6 @@ namespace Android.App {
 
 		public bool IsDestroyed { get; private set; }
 
-		/// <summary>The view set by SetContentView.</summary>
-		public View ContentView { get; private set; }
-
 		protected internal virtual void OnCreate (Bundle savedInstanceState) {}
 		protected internal virtual void OnStart () {}
 		protected internal virtual void OnResume () {}
@@ -28,6 +25,6 @@ namespace Android.App {
 
 		public virtual void Finish () => IsFinishing = true;
 
-		public virtual void SetContentView (View view) => ContentView = view;
+		public virtual void SetContentView (View view) {}
 	}
 }

@@ -18,14 +18,7 @@ namespace Android.OS {
 			}
 		}
 
-		T Get<T> (string key, T defaultValue) => Values.TryGetValue (key, out var v) && v is T t ? t : defaultValue;
-
-		public bool ContainsKey (string key) => Values.ContainsKey (key);
-		public void Remove (string key) => Values.Remove (key);
-		public int Size () => Values.Count;
-
 		public void PutString (string key, string value) => Values [key] = value;
-		public string GetString (string key) => Get<string> (key, null);
-		public string GetString (string key, string defaultValue) => Get (key, defaultValue);
+		public string GetString (string key) => Values.TryGetValue (key, out var v) ? v as string : null;
 	}
 }

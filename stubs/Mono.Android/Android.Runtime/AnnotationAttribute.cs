@@ -6,9 +6,6 @@ namespace Android.Runtime {
 	public partial class AnnotationAttribute : Attribute {
 		public AnnotationAttribute (string javaName)
 		{
-			JavaName = javaName;
 		}
-
-		public string JavaName { get; }
 	}
 }

@@ -14,23 +14,14 @@ namespace Android.Runtime {
 		public static void DeleteLocalRef (IntPtr jobject) { }
 		public static void DeleteGlobalRef (IntPtr jobject) { }
 
-		public static IntPtr FindClass (string classname) => JavaVM.FindClass (classname.Replace ('.', '/'));
 		public static IntPtr GetObjectClass (IntPtr jobject) => JavaVM.FindClass (JavaVM.Get (jobject)?.ClassName ?? "java/lang/Object");
 		public static string GetClassNameFromInstance (IntPtr jobject) => (JavaVM.Get (jobject)?.ClassName ?? "java/lang/Object").Replace ('/', '.');
 		public static bool IsInstanceOf (IntPtr obj, IntPtr clazz) => obj != IntPtr.Zero;
 
 		public static IntPtr GetMethodID (IntPtr kls, string name, string signature) => JavaVM.MemberId (name + "." + signature);
 
-		public static unsafe IntPtr StartCreateInstance (string jniClassName, string signature, JValue* constructorParameters) => JavaVM.NewObject (jniClassName.Replace ('.', '/'));
 		public static IntPtr StartCreateInstance (string jniClassName, string signature, params JValue [] constructorParameters) => JavaVM.NewObject (jniClassName.Replace ('.', '/'));
-		public static unsafe IntPtr StartCreateInstance (Type type, string signature, JValue* constructorParameters) => JavaVM.NewObject (JavaVM.JniNameOf (type));
-		public static IntPtr StartCreateInstance (Type type, string signature, params JValue [] constructorParameters) => JavaVM.NewObject (JavaVM.JniNameOf (type));
-		public static unsafe void FinishCreateInstance (IntPtr instance, string signature, JValue* constructorParameters) => Call (instance, JavaVM.MemberId ("<init>." + signature), constructorParameters);
-		public static unsafe void FinishCreateInstance (IntPtr instance, string signature, params JValue [] constructorParameters)
-		{
-			fixed (JValue* p = constructorParameters)
-				Call (instance, JavaVM.MemberId ("<init>." + signature), p);
-		}
+		public static void FinishCreateInstance (IntPtr instance, string signature, params JValue [] constructorParameters) => Call (instance, JavaVM.MemberId ("<init>." + signature), constructorParameters);
 
 		static unsafe object Call (IntPtr jobject, IntPtr jmethod, JValue* parms)
 		{

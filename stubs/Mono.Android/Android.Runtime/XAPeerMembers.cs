@@ -4,8 +4,8 @@ using Java.Interop;
 
 namespace Android.Runtime {
 	public partial class XAPeerMembers : JniPeerMembers {
-		public XAPeerMembers (string jniPeerTypeName, Type managedPeerType, bool isInterface = false)
-			: base (jniPeerTypeName, managedPeerType, isInterface)
+		public XAPeerMembers (string jniPeerTypeName, Type managedPeerType)
+			: base (jniPeerTypeName, managedPeerType)
 		{
 		}
 	}

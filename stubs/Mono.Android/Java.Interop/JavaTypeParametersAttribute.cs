@@ -6,9 +6,6 @@ namespace Java.Interop {
 	public partial class JavaTypeParametersAttribute : Attribute {
 		public JavaTypeParametersAttribute (string [] typeParameters)
 		{
-			TypeParameters = typeParameters;
 		}
-
-		public string [] TypeParameters { get; }
 	}
 }

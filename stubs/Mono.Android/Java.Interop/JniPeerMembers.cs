@@ -5,11 +5,10 @@ namespace Java.Interop {
 	public partial class JniPeerMembers {
 		JniType jniPeerType;
 
-		public JniPeerMembers (string jniPeerTypeName, Type managedPeerType, bool isInterface = false)
+		public JniPeerMembers (string jniPeerTypeName, Type managedPeerType)
 		{
 			JniPeerTypeName = jniPeerTypeName;
 			ManagedPeerType = managedPeerType;
-			IsInterface = isInterface;
 			InstanceMethods = new JniInstanceMethods (this);
 			StaticMethods = new JniStaticMethods (this);
 			InstanceFields = new JniInstanceFields (this);
@@ -18,7 +17,6 @@ namespace Java.Interop {
 
 		public string JniPeerTypeName { get; }
 		public Type ManagedPeerType { get; }
-		public bool IsInterface { get; }
 		public JniType JniPeerType => jniPeerType ??= new JniType (JniPeerTypeName);
 		public JniInstanceMethods InstanceMethods { get; }
 		public JniStaticMethods StaticMethods { get; }

@@ -5,11 +5,7 @@ using Android.Runtime;
 namespace Java.Lang {
 	[Register ("java/lang/Error", DoNotGenerateAcw=true)]
 	public partial class Error : Throwable {
-		public Error () {}
-
 		public Error (string message) : base (message) {}
-
-		public Error (string message, Throwable cause) : base (message, cause) {}
 
 		protected Error (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}

@@ -5,12 +5,6 @@ using Android.Runtime;
 namespace Java.Lang {
 	[Register ("java/lang/IllegalArgumentException", DoNotGenerateAcw=true)]
 	public partial class IllegalArgumentException : RuntimeException {
-		public IllegalArgumentException () {}
-
-		public IllegalArgumentException (string message) : base (message) {}
-
-		public IllegalArgumentException (string message, Throwable cause) : base (message, cause) {}
-
 		protected IllegalArgumentException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

@@ -5,12 +5,6 @@ using Android.Runtime;
 namespace Java.Lang {
 	[Register ("java/lang/RuntimeException", DoNotGenerateAcw=true)]
 	public partial class RuntimeException : Exception {
-		public RuntimeException () {}
-
-		public RuntimeException (string message) : base (message) {}
-
-		public RuntimeException (string message, Throwable cause) : base (message, cause) {}
-
 		protected RuntimeException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

@@ -8,11 +8,7 @@ namespace Java.Lang {
 	public partial class Throwable : System.Exception, IJavaObject, IJavaPeerable {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Throwable", typeof (Throwable));
 
-		public Throwable () : this ((string) null) {}
-
-		public Throwable (string message) : this (message, null) {}
-
-		public Throwable (string message, Throwable cause) : base (message, cause)
+		public Throwable (string message) : base (message)
 		{
 			SetHandle (JavaVM.NewObject (JavaVM.JniNameOf (GetType ())), JniHandleOwnership.TransferLocalRef);
 		}

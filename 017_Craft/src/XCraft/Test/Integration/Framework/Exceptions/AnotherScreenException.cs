@@ -1,5 +1,5 @@
 using System;
-using Core = TorvaLin.Test.Integration.Core.Exception;
+using TestCore = TorvaLin.Test.Integration.Core.Exception;
 
 namespace XCraft.Test.Integration.Framework.Exceptions
 {
@@ -10,14 +10,14 @@ namespace XCraft.Test.Integration.Framework.Exceptions
 		}
 	}
 
-	public sealed class NotFoundButtonException : Core.AssertionException
+	public sealed class NotFoundButtonException : TestCore.AssertionException
 	{
 		public NotFoundButtonException(string buttonName) : base($"Not found `{buttonName}` in the current screen.")
 		{
 		}
 	}
 
-	public sealed class NotFoundTransferException : Core.AssertionException
+	public sealed class NotFoundTransferException : TestCore.AssertionException
 	{
 		public NotFoundTransferException(string screenName) : base($"Can't find the `{screenName}` screen transfer.")
 		{

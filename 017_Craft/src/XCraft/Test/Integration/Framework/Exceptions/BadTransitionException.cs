@@ -1,6 +1,6 @@
 using System;
 using System.Reflection;
-using Core = TorvaLin.Test.Integration.Core.Exception;
+using TestCore = TorvaLin.Test.Integration.Core.Exception;
 
 namespace XCraft.Test.Integration.Framework.Exceptions
 {
@@ -12,7 +12,7 @@ namespace XCraft.Test.Integration.Framework.Exceptions
 		}
 	}
 
-	internal class InfiniteTransitionException : Core.AssertionException
+	internal class InfiniteTransitionException : TestCore.AssertionException
 	{
 		public InfiniteTransitionException(MemberInfo from, MemberInfo to) :
 			base($"Infinite transition from `{from?.Name}` to `{to.Name}`")
