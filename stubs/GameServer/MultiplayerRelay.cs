@@ -18,6 +18,7 @@ namespace GameServer
         private const byte HandShake = 4;
         private readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
         private readonly List<NetworkStream> _clients = new List<NetworkStream>();
+        private bool _disposed;
 
         public string Host => "127.0.0.1";
 
@@ -45,7 +46,15 @@ namespace GameServer
                 }
                 var stream = client.GetStream();
                 lock (_clients)
+                {
+                    // A client accepted while the relay stops is closed with the others.
+                    if (_disposed)
+                    {
+                        client.Close();
+                        return;
+                    }
                     _clients.Add(stream);
+                }
                 _ = Task.Run(() => ReadLoop(stream));
             }
         }
@@ -92,6 +101,7 @@ namespace GameServer
             _listener.Stop();
             lock (_clients)
             {
+                _disposed = true;
                 foreach (var client in _clients)
                     client.Close();
                 _clients.Clear();
