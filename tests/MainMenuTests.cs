@@ -17,7 +17,7 @@ namespace Tests
     [Collection("AndroidHost")]
     public class MainMenuTests
     {
-        static Screen ShowMainMenu()
+        internal static Screen ShowMainMenu()
         {
             DatabaseManager.Initialize();
             if (ScreensManager.CurrentScreen == null)

@@ -47,6 +47,12 @@ namespace Craft
             BoxSize = valuesDictionary.GetValue<Vector3>("BoxSize");
         }
 
+        public override void Save(ValuesDictionary valuesDictionary, EntityToIdMap entityToIdMap)
+        {
+            valuesDictionary.SetValue("Position", Position);
+            valuesDictionary.SetValue("Rotation", Rotation);
+        }
+
         /// <summary>
         /// A falling body whose feet enter a collidable cell is set on top of it; a step sideways
         /// into a collidable cell (at the box's corners, from the feet to the top) is not taken.

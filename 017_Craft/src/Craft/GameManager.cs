@@ -28,6 +28,59 @@ namespace Craft
 		public static bool IsBlueprintMarkerBuildMode { get; set; }
 
 		/// <summary>
+		/// Reads the world's "world" file (repaired from its backup when broken), makes the project
+		/// from the templates database and, in a world without its player yet, the player at its
+		/// spawn, on top of the terrain. The world that loaded is backed up. A world that can't be
+		/// read throws and leaves the project unset.
+		/// </summary>
+		public static void LoadProject(WorldInfo worldInfo)
+		{
+			DisposeProject();
+			WorldsManager.GetProjectWithRepair(worldInfo.DirectoryName, out XElement projectNode);
+			var projectData = new ProjectData(DatabaseManager.GameDatabase, projectNode, null, true);
+			var project = new Project(DatabaseManager.GameDatabase, projectData);
+			if (project.MainPlayer == null)
+			{
+				SubsystemPlayers players = project.SSPlayers;
+				if (players.GlobalSpawnPosition == Vector3.Zero)
+				{
+					TerrainChunk chunk = project.SSTerrain.LoadChunk(0, 0);
+					players.GlobalSpawnPosition = new Vector3(0.5f, chunk.CalculateTopmostCellHeight(0, 0) + 1, 0.5f);
+				}
+				Entity player = DatabaseManager.CreateEntity(project, "Player", true);
+				player.FindComponent<ComponentBody>(true).Position = players.PlayersData.Find(p => p.ComponentPlayer == null)?.SpawnPosition ?? players.GlobalSpawnPosition;
+				project.AddEntity(player);
+			}
+			Project = project;
+			WorldInfo = worldInfo;
+			WorldsManager.MakeQuickWorldBackup(worldInfo.DirectoryName);
+		}
+
+		public static void DisposeProject()
+		{
+			Project?.Dispose();
+			Project = null;
+			WorldInfo = null;
+		}
+
+		/// <summary>
+		/// Leaves the game played: the saving screen saves the project, which is then disposed on
+		/// the main thread as the main menu is shown.
+		/// </summary>
+		public static void LeaveGame()
+		{
+			ScreensManager.SwitchScreen(GameSavingScreen.ScreenName, null, (Func<Task>)(() =>
+			{
+				Dispatcher.Dispatch(() =>
+				{
+					DisposeProject();
+					ScreensManager.SwitchToMainMenu();
+				});
+				return Task.CompletedTask;
+			}));
+		}
+
+		/// <summary>
 		/// Writes the project to the world's "world" file, where WorldsManager reads it back. The
 		/// project state is taken on the calling thread; the file is written on a worker unless
 		/// waitForCompletion. A failed write is logged, and thrown on to a caller that reports
