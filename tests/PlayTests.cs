@@ -1,9 +1,11 @@
 using System;
 using System.Linq;
 using System.Xml.Linq;
+using Android.App;
 using Core;
 using CoreEntity;
 using Craft;
+using WELDAZO.CraftLib;
 using Xunit;
 
 namespace Tests
@@ -14,14 +16,29 @@ namespace Tests
     [Collection("AndroidHost")]
     public class PlayTests
     {
-        static WorldInfo NewWorld(string name)
+        static void Prepare()
         {
             MainMenuTests.ShowMainMenu();
             DialogsManager.HideAllDialogs();
             WorldsManager.Initialize();
             foreach (var load in BlocksManager.Initialize())
                 load();
+        }
+
+        static WorldInfo NewWorld(string name)
+        {
+            Prepare();
             return WorldsManager.CreateWorld(new WorldSettings(name, 5));
+        }
+
+        static void Click(ContainerWidget widget, string button)
+        {
+            widget.Children.Find<ButtonWidget>(button, true).Click();
+        }
+
+        static WorldInfo Local(GameType gameType)
+        {
+            return WorldsManager.WorldInfos.SingleOrDefault(w => w.WorldSettings.WorldData.GameType == gameType && !w.WorldSettings.IsShared);
         }
 
         static XElement SaveNode(Project project)
@@ -104,6 +121,108 @@ namespace Tests
             {
                 GameManager.DisposeProject();
                 WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+        }
+    
+        [Fact]
+        public void NewCreativeWorldIsPlayedFromTheMainMenuAndSavedOnLeaving()
+        {
+            Prepare();
+            foreach (WorldInfo creative in WorldsManager.WorldInfos.Where(w => w.WorldSettings.WorldData.GameType == GameType.Creative).ToList())
+                WorldsManager.DeleteWorld(creative.DirectoryName);
+            int gameFrames = 0;
+            Vector3 start = Vector3.Zero, left = Vector3.Zero;
+            Action onFrame = () =>
+            {
+                if (ScreensManager.CurrentScreen is MainMenuScreen mainMenu)
+                {
+                    DialogsManager.HideAllDialogs();
+                    if (gameFrames == 0)
+                        Click(mainMenu, "MainMenuScreen.CreativeModeButton");
+                    else
+                        Window.Close();
+                }
+                else if (ScreensManager.CurrentScreen is GameScreen && ++gameFrames == 10)
+                {
+                    start = GameManager.Project.MainPlayer.Body.Position;
+                    GameManager.Project.MainPlayer.ComponentLocomotion.WalkOrder = new Vector2(0f, 1f);
+                }
+                else if (gameFrames == 40)
+                {
+                    left = GameManager.Project.MainPlayer.Body.Position;
+                    Core.Input.Keyboard.HandleBackKey();
+                }
+            };
+            Window.Frame += onFrame;
+            try
+            {
+                Assert.Equal(0, AndroidHost.Run(typeof(XCraft_App.MainActivity).Assembly, new[] { "--frames", "600" }));
+            }
+            finally
+            {
+                Window.Frame -= onFrame;
+            }
+
+            WorldInfo world = Local(GameType.Creative);
+            try
+            {
+                Assert.True(Vector3.Distance(start, left) > 1f);
+                Assert.Null(GameManager.Project);
+                Assert.True(EngineActivity.Activity.IsFinishing);
+                GameManager.LoadProject(world);
+                Assert.Equal(left, GameManager.Project.MainPlayer.Body.Position);
+            }
+            finally
+            {
+                GameManager.DisposeProject();
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+        }
+
+        [Fact]
+        public void ModifyWorldScreenRenamesAndDeletesAWorldOfThePlayScreen()
+        {
+            WorldInfo world = NewWorld("PlayTestsModify");
+            world.WorldSettings.WorldData.GameType = GameType.Survival;
+            WorldsManager.ChangeWorld(world.DirectoryName, world.WorldSettings);
+            try
+            {
+                Screen mainMenu = MainMenuTests.ShowMainMenu();
+                Click(mainMenu, "MainMenuScreen.SurvivalModeButton");
+                ScreensManager.Update();
+                var playScreen = Assert.IsType<PlayScreen>(ScreensManager.CurrentScreen);
+
+                var item = (ContainerWidget)playScreen.Children.Find<ListPanelWidget>("PlayScreen.WorldsList", true).Children.Single(i => ((WorldInfo)i.Tag).DirectoryName == world.DirectoryName);
+                Click(item, "SavedWorldItem.Properties");
+                ScreensManager.Update();
+                Screen modify = Assert.IsType<ModifyWorldScreen>(ScreensManager.CurrentScreen);
+                Click(modify, "ModifyWorldScreen.RandomNameButton");
+                ScreensManager.Update();
+                Core.Input.Keyboard.HandleBackKey();
+                ScreensManager.Update();
+
+                Assert.Same(playScreen, ScreensManager.CurrentScreen);
+                string name = WorldsManager.GetWorldInfo(world.DirectoryName).WorldSettings.WorldData.WorldName;
+                Assert.NotEqual("PlayTestsModify", name);
+                Assert.Equal(name, WorldsManager.WorldInfos.Single(w => w.DirectoryName == world.DirectoryName).WorldSettings.WorldData.WorldName);
+
+                item = (ContainerWidget)playScreen.Children.Find<ListPanelWidget>("PlayScreen.WorldsList", true).Children.Single(i => ((WorldInfo)i.Tag).DirectoryName == world.DirectoryName);
+                Click(item, "SavedWorldItem.Properties");
+                ScreensManager.Update();
+                Click(ScreensManager.CurrentScreen, "ModifyWorldScreen.DeleteButton");
+                ScreensManager.Update();
+                Click(DialogsManager.Dialogs.OfType<MessageDialog>().Single(), "MessageDialog.Button1");
+                ScreensManager.Update();
+
+                Assert.Same(playScreen, ScreensManager.CurrentScreen);
+                Assert.False(Storage.DirectoryExists(world.DirectoryName));
+                Assert.DoesNotContain(WorldsManager.WorldInfos, w => w.DirectoryName == world.DirectoryName);
+                Assert.DoesNotContain(playScreen.Children.Find<ListPanelWidget>("PlayScreen.WorldsList", true).Items, w => ((WorldInfo)w).DirectoryName == world.DirectoryName);
+            }
+            finally
+            {
+                if (Storage.DirectoryExists(world.DirectoryName))
+                    WorldsManager.DeleteWorld(world.DirectoryName);
             }
         }
     }

@@ -1,9 +1,4 @@
-using Craft.Input;
 using WELDAZO.TCraft;
-using WELDAZO.TCraft.UI;
-using VeldeVio.Tcraft.Craftlibs.Controller;
-using VeldeVio.Tcraft.Craftlibs.Manager;
-using VeldeVio.Tcraft.Craftlibs.Widget;
 using XCraft.Craft.Helpers;
 using XCraft.Craft.Widgets;
 using XCraft.Craft.Widgets.ScreenAndGameWindow.EntranceParameter;

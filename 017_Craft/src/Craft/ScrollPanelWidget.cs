@@ -41,7 +41,7 @@ namespace Craft
         /// <summary>
         /// The length of the content along Direction.
         /// </summary>
-        public float CalculateScrollAreaLength()
+        public virtual float CalculateScrollAreaLength()
         {
             float length = 0f;
             foreach (Widget child in Children)
