@@ -134,7 +134,7 @@ namespace Craft
 		/// <param name="path"> Путь к иконке </param>
 		/// <param name="actionAfterLoaded">Действие после загрузки </param>
 		/// <returns> Таска </returns>
-		public async Task LoadIconFromStorageAsync(string path, Action actionAfterLoaded)
+		public async Task LoadIconFromStorageAsync(string path, Action actionAfterLoaded = null)
 		{
 			// On failure the loader keeps spinning and the opening time stays set, so the timeout
 			// fallback can still take over.
@@ -152,7 +152,7 @@ namespace Craft
 		/// <param name="imageUri"> Путь к иконке </param>
 		/// <param name="actionAfterLoaded">Действие после загрузки </param>
 		/// <returns> Таска </returns>
-		public async Task LoadSubtextureFromUriASync(string imageUri, Action actionAfterLoaded)
+		public async Task LoadSubtextureFromUriASync(string imageUri, Action actionAfterLoaded = null)
 		{
 			bool isSuccessfullyLoaded = await _iconRectangle.LoadSubtextureFromUriAsync(imageUri, actionAfterLoaded);
 
@@ -162,7 +162,7 @@ namespace Craft
 			}
 		}
 
-		public void LoadSubtextureFromImage(Image image, Action actionAfterLoaded)
+		public void LoadSubtextureFromImage(Image image, Action actionAfterLoaded = null)
 		{
 			if (image != null &&
 				!image.IsEmpty)

@@ -1,5 +1,10 @@
+using System;
+using System.IO;
+using System.Net.Http;
+using System.Threading.Tasks;
 using Core;
 using Core.Graphics;
+using Core.Media;
 
 namespace Craft
 {
@@ -30,5 +35,62 @@ namespace Craft
         {
             WidgetsManager.DrawQuad(this, Subtexture, FillColor);
         }
+
+        /// <summary>
+        /// Shows the PNG picture of a file in storage; false (nothing changed) when it can't be read.
+        /// </summary>
+        public Task<bool> LoadSubtextureFromStorageAsync(string path, Action actionAfterLoaded)
+        {
+            try
+            {
+                using (Stream stream = Storage.OpenFile(path, OpenFileMode.Read))
+                    SetLoadedTexture(Texture2D.Load(stream), actionAfterLoaded);
+                return Task.FromResult(true);
+            }
+            catch (Exception)
+            {
+                return Task.FromResult(false);
+            }
+        }
+
+        /// <summary>
+        /// Shows the PNG picture at the address, set on the main thread; false when it can't be had.
+        /// </summary>
+        public async Task<bool> LoadSubtextureFromUriAsync(string uri, Action actionAfterLoaded)
+        {
+            try
+            {
+                byte[] bytes = await _httpClient.GetByteArrayAsync(uri).ConfigureAwait(false);
+                Texture2D texture = Texture2D.Load(new MemoryStream(bytes));
+                Dispatcher.Dispatch(() => SetLoadedTexture(texture, actionAfterLoaded), true);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        public void LoadSubtextureFromImage(Image image, Action actionAfterLoaded)
+        {
+            SetLoadedTexture(new Texture2D(image.Width, image.Height), actionAfterLoaded);
+        }
+
+        /// <summary>
+        /// Gives back the picture this widget loaded.
+        /// </summary>
+        public void Dispose()
+        {
+            Subtexture?.Dispose();
+            Subtexture = null;
+        }
+
+        private void SetLoadedTexture(Texture2D texture, Action actionAfterLoaded)
+        {
+            Subtexture = new Subtexture(texture, Vector2.Zero, Vector2.One);
+            actionAfterLoaded?.Invoke();
+        }
+
+        private static readonly HttpClient _httpClient = new HttpClient();
     }
 }
