@@ -14,6 +14,12 @@ namespace XCraft_App
     {
         protected override void OnCreate(Bundle savedInstanceState)
         {
+            // The launch's extras (am start --ez/--es NAME VALUE) set the switches of XSettings.
+            Core.XSettings.TestModeEnable = Intent.GetBooleanExtra("TestModeEnable", Core.XSettings.TestModeEnable);
+            Core.XSettings.IntegrationTestsEnable = Intent.GetBooleanExtra("IntegrationTestsEnable", Core.XSettings.IntegrationTestsEnable);
+            Core.XSettings.CreatureSpawnEnable = Intent.GetBooleanExtra("CreatureSpawnEnable", Core.XSettings.CreatureSpawnEnable);
+            Core.XSettings.EvolutionEnable = Intent.GetBooleanExtra("EvolutionEnable", Core.XSettings.EvolutionEnable);
+            Core.XSettings.ServerUrl = Intent.GetStringExtra("ServerUrl") ?? Core.XSettings.ServerUrl;
             base.OnCreate(savedInstanceState);
             SettingsManager.Initialize();
             BillingManager.InitBillingManager();

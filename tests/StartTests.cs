@@ -20,12 +20,12 @@ namespace Tests
     [Collection("AndroidHost")]
     public class StartTests
     {
-        static int Start(int frames, Action onFrame)
+        static int Start(int frames, Action onFrame, params string[] args)
         {
             Window.Frame += onFrame;
             try
             {
-                return AndroidHost.Run(typeof(XCraft_App.MainActivity).Assembly, new[] { "--frames", frames.ToString() });
+                return AndroidHost.Run(typeof(XCraft_App.MainActivity).Assembly, new[] { "--frames", frames.ToString() }.Concat(args).ToArray());
             }
             finally
             {
@@ -49,6 +49,29 @@ namespace Tests
             Assert.Equal(firstFrame + 30, Time.FrameIndex);
             Assert.True(dispatchedRan);
             Assert.True(EngineActivity.Activity.IsDestroyed);
+        }
+
+        [Fact]
+        public void ScriptedTapReachesAButtonsClick()
+        {
+            const string button = "MainMenuScreen.CreativeModeOptionButton";
+            Vector2 center = default;
+            Start(20, () =>
+            {
+                if (Craft.ScreensManager.CurrentScreen is Craft.MainMenuScreen menu)
+                {
+                    Craft.Widget widget = menu.Children.Find<Craft.ButtonWidget>(button, true);
+                    center = widget.WidgetToScreen(widget.ActualSize / 2f);
+                }
+            });
+            string script = Path.GetTempFileName();
+            File.WriteAllText(script, FormattableString.Invariant($"# the button's centre\n20 tap {center.X} {center.Y}\n"));
+
+            Start(30, () => { }, "--input", script);
+
+            File.Delete(script);
+            Assert.IsType<Craft.GameOptionsScreen>(Craft.ScreensManager.CurrentScreen);
+            Assert.IsType<Craft.MainMenuScreen>(Craft.ScreensManager.PreviousScreen);
         }
 
         [Fact]

@@ -12,6 +12,8 @@ namespace Craft
     {
         private static readonly List<Dialog> _dialogs = new List<Dialog>();
 
+        private static readonly Core.IXCraftLogger _logger = Core.LoggerFactory.GetLogger("Craft.DialogsManager");
+
         public static IReadOnlyList<Dialog> Dialogs => _dialogs;
 
         public static void ShowDialog(ContainerWidget parentWidget, Dialog dialog)
@@ -20,6 +22,7 @@ namespace Craft
                 return;
             (parentWidget ?? ScreensManager.CurrentScreen).Children.Add(dialog);
             _dialogs.Add(dialog);
+            _logger.LogInformation("Dialog {0}", dialog.GetType().Name);
         }
 
         public static void HideDialog(Dialog dialog)

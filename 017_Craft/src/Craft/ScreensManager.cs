@@ -15,6 +15,8 @@ namespace Craft
 
         private static readonly Dictionary<string, Screen> _screens = new Dictionary<string, Screen>();
 
+        private static readonly Core.IXCraftLogger _logger = Core.LoggerFactory.GetLogger("Craft.ScreensManager");
+
         public static Screen CurrentScreen { get; private set; }
 
         public static Screen PreviousScreen { get; private set; }
@@ -64,6 +66,7 @@ namespace Craft
             }
             PreviousScreen = CurrentScreen;
             CurrentScreen = screen;
+            _logger.LogInformation("Screen {0}", screen.GetScreenName());
             WidgetsManager.RootWidget.Children.Add(screen);
             screen.Enter(parameters);
         }

@@ -16,6 +16,9 @@ namespace Android.App {
 
 		public bool IsDestroyed { get; private set; }
 
+		/// <summary>The intent that started the activity, with the launch's extras.</summary>
+		public Intent Intent { get; set; }
+
 		protected internal virtual void OnCreate (Bundle savedInstanceState) {}
 		protected internal virtual void OnStart () {}
 		protected internal virtual void OnResume () {}
@@ -26,5 +29,11 @@ namespace Android.App {
 		public virtual void Finish () => IsFinishing = true;
 
 		public virtual void SetContentView (View view) {}
+
+		/// <summary>A touch on the screen; the activity's window has no other view that takes it.</summary>
+		public virtual bool DispatchTouchEvent (MotionEvent ev) => false;
+
+		/// <summary>A key, or text from the soft keyboard; the activity's window has no other view that takes it.</summary>
+		public virtual bool DispatchKeyEvent (KeyEvent e) => false;
 	}
 }

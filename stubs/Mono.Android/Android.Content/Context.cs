@@ -9,5 +9,10 @@ namespace Android.Content {
 
 		protected Context (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
+		public const string InputMethodService = "input_method";
+
+		/// <summary>The system's input method manager; no other service runs here.</summary>
+		public virtual Java.Lang.Object GetSystemService (string name) =>
+			name == InputMethodService ? Android.Views.InputMethods.InputMethodManager.Instance : null;
 	}
 }

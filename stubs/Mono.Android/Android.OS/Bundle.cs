@@ -20,5 +20,7 @@ namespace Android.OS {
 
 		public void PutString (string key, string value) => Values [key] = value;
 		public string GetString (string key) => Values.TryGetValue (key, out var v) ? v as string : null;
+		public void PutBoolean (string key, bool value) => Values [key] = value;
+		public bool GetBoolean (string key, bool defaultValue) => Values.TryGetValue (key, out var v) && v is bool b ? b : defaultValue;
 	}
 }

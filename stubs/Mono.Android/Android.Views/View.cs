@@ -14,5 +14,8 @@ namespace Android.Views {
 		protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		public Context Context { get; }
+
+		/// <summary>The token of the window the view is in: its activity's.</summary>
+		public Android.OS.IBinder WindowToken => (Context as Android.App.Activity)?.Window.Token;
 	}
 }

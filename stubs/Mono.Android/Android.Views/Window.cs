@@ -15,5 +15,7 @@ namespace Android.Views {
 		}
 
 		public View DecorView { get; }
+
+		internal Android.OS.IBinder Token { get; } = new Android.OS.Binder ();
 	}
 }
