@@ -25,7 +25,7 @@ namespace Tests
 
     public class ComponentsTests
     {
-        private static Project NewWorld(int blockUnderFeet, out Entity entity, string entityTemplate)
+        internal static Project NewWorld(int blockUnderFeet, out Entity entity, string entityTemplate)
         {
             DatabaseManager.Initialize();
             var project = new Project(DatabaseManager.GameDatabase, new ProjectData(DatabaseManager.GameDatabase, XElement.Parse("<Project Name='GameProject' />"), null, true));
@@ -41,7 +41,7 @@ namespace Tests
         /// <summary>
         /// One frame as the game runs it: time first, then the entity's parts by update order.
         /// </summary>
-        private static void Frame(Project project, Entity entity, float dt = 0.05f)
+        internal static void Frame(Project project, Entity entity, float dt = 0.05f)
         {
             project.FindSubsystem<SubsystemTime>(true).Update(dt);
             foreach (IUpdateable updateable in entity.FindComponents<IUpdateable>().OrderBy(u => u.UpdateOrder))

@@ -8,7 +8,6 @@ using WELDAZO.CraftLib;
 using XCraft.Craft;
 using XCraft.Craft.Game.GameLogic.Quests;
 using XCraft.Craft.Game.GameLogic.Quests.QuestConditions;
-using XCraft.Craft.Game.Networking.SubsystemsSynchronization.Messageas;
 using XCraft.Craft.Inventory;
 using XCraft.Craft.Items;
 

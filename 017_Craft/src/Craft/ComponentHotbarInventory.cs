@@ -5,9 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using TemplatesDatabase;
-using XCraft.Craft.Game.Components;
 using XCraft.Craft.Items;
-using XCraft.Craft.Items.Components;
 
 namespace Craft
 {

@@ -1,0 +1,8 @@
+namespace Craft
+{
+    public enum PrecipitationType
+    {
+        Rain,
+        Snow
+    }
+}
