@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using WELDAZO.CraftLib;
 
-using WELDAZO.CraftLib.Common;
 using WELDAZO.TCraft.Serialization.Extensions;
 
 namespace WELDAZO.TCraft.Serialization

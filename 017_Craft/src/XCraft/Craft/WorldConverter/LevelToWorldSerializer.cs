@@ -5,25 +5,19 @@ using System.Linq;
 using System.Xml.Linq;
 using Craft;
 using CoreEntity;
-using LibNbt;
+using fNbt;
 using WELDAZO.CraftLib;
-using WELDAZO.CraftLib.Minigames;
 using WELDAZO.CraftLib.Network;
 using WELDAZO.CraftLibCore;
 using WELDAZO.CraftLibCore.Helpers;
 using WELDAZO.CraftLibCore.Minigames;
 using WELDAZO.TCraft;
-using WELDAZO.TCraft.Infrastructure;
-using WELDAZO.TCraft.Minigames;
-using WELDAZO.TCraft.Multiplayer;
 using WELDAZO.TCraft.Portals;
 using WELDAZO.TCraft.Serialization.Extensions;
 using XmlUtilities;
 using Core;
 using System.Collections.Generic;
 using TemplatesDatabase;
-using XCraft.Craft.TCraft.CraftLib.Multiplayer;
-using XCraft.Craft.TCraft.Infrastructure.Peer2Peer;
 
 namespace XCraft.Craft.WorldConverter
 {

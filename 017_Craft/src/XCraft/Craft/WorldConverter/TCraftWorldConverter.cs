@@ -11,7 +11,7 @@ using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Chunks;
 using WELDAZO.TCraft.Serialization;
 using XCraft.Craft.Game.Subsystems.Furniture;
-using XCraft.Craft.TCraft.Serialization.Furniture;
+using WELDAZO.TCraft.Serialization.Furniture;
 using Core;
 
 namespace XCraft.Craft.WorldConverter

@@ -43,6 +43,12 @@ namespace XCraft.Craft.Items.Blocks
             itemId == ItemId.Crops || itemId == ItemId.Carrot_Block || itemId == ItemId.Potato_Block ||
             itemId == ItemId.Beetroot_Block || itemId == ItemId.Pumpkin_Stem || itemId == ItemId.Melon_Stem;
 
+        /// <summary>
+        /// Air, water or lava: what a falling block passes through.
+        /// </summary>
+        public static bool GasOrLiquid(ItemId itemId) =>
+            itemId == ItemId.Air || itemId == ItemId.Flowing_Water || itemId == ItemId.Flowing_Lava;
+
         public static bool Flower(ItemId itemId) => itemId == ItemId.Dandelion || itemId == ItemId.Flower;
 
         /// <summary>

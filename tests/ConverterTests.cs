@@ -1,0 +1,62 @@
+using System;
+using System.IO;
+using WELDAZO.CraftLib;
+using WELDAZO.TCraft;
+using WELDAZO.TCraft.Blocks;
+using WELDAZO.TCraft.Serialization;
+using Xunit;
+
+namespace Tests
+{
+    public class ConverterTests
+    {
+        private static string TempPath(string name)
+        {
+            var directory = Path.Combine(Path.GetTempPath(), "convert-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(directory);
+            return Path.Combine(directory, name);
+        }
+
+        private static Chunk SavedChunk(string path)
+        {
+            var chunk = new Chunk { ChunkPath = path, WorldPos = new Chunk2i(-3, 5, 1), BiomeInitedCounter = 15, _hasVillage = 1, _biomeId = 7 };
+            chunk.Blocks[0] = new BlockData(ItemId.Bedrock);
+            chunk.Blocks[300] = new BlockData(ItemId.Cobblestone, 2);
+            chunk.Blocks[chunk.Blocks.Length - 1] = new BlockData(ItemId.Glowstone) { StateData = 9 };
+            chunk.GetLightDatas()[300].SetByte(0xC5);
+            chunk._heightMap[18] = 64;
+            chunk.Biomes[255] = 4;
+            SafeChunkSerializer.Serialize(chunk);
+            return chunk;
+        }
+
+        [Fact]
+        public void SafeChunkIsReadBackAsItWasWritten()
+        {
+            var saved = SavedChunk(TempPath("c.-3.5.scs"));
+            var read = new Chunk { ChunkPath = saved.ChunkPath };
+
+            Assert.Equal(SerializationResult.Success, SafeChunkSerializer.Deserialize(read));
+            Assert.Equal(saved.WorldPos, read.WorldPos);
+            Assert.Equal((15, 1, 7), (read.BiomeInitedCounter, read._hasVillage, read._biomeId));
+            Assert.Equal(saved.Blocks, read.Blocks);
+            Assert.Equal(saved.GetLightDatas(), read.GetLightDatas());
+            Assert.Equal(saved._heightMap, read._heightMap);
+            Assert.Equal(saved.Biomes, read.Biomes);
+        }
+
+        [Fact]
+        public void DamagedSafeChunkIsRefused()
+        {
+            var path = SavedChunk(TempPath("c.0.0.scs")).ChunkPath;
+            var bytes = File.ReadAllBytes(path);
+
+            File.WriteAllBytes(path, bytes.AsSpan(0, bytes.Length / 2).ToArray());
+            Assert.Equal(SerializationResult.Failed, SafeChunkSerializer.Deserialize(new Chunk { ChunkPath = path }));
+
+            // Only the metadata: version, origin, dimension and four ints.
+            File.WriteAllBytes(path, bytes.AsSpan(0, 30).ToArray());
+            Assert.Equal(SerializationResult.Failed, SafeChunkSerializer.Deserialize(new Chunk { ChunkPath = path }));
+        }
+    }
+}
