@@ -18,7 +18,7 @@ using WELDAZO.TCraft.Serialization;
 using WELDAZO.TCraft.Serialization.Furniture;
 using XCraft;
 using Core;
-using XCraft.Core.Media;
+using Core.Media;
 using XCraft.Craft.Game.Subsystems.Furniture;
 using XCraft.Craft.Items;
 

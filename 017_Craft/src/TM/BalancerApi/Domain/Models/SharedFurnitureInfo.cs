@@ -1,3 +1,5 @@
+using Newtonsoft.Json;
+
 namespace TM.BalancerApi.Domain.Models
 {
     /// <summary>
@@ -15,5 +17,9 @@ namespace TM.BalancerApi.Domain.Models
         public bool IsDownloaded { get; set; }
         public bool IsReviewed { get; set; }
         public bool NeedReview { get; set; }
+
+        /// <summary> The bundle itself, once it is on the device </summary>
+        [JsonIgnore]
+        public global::Craft.FurnitureBundle FurnitureBundle { get; set; }
     }
 }
