@@ -7,6 +7,7 @@ using WELDAZO.TCraft;
 using XCraft.Craft.Controllers;
 using XCraft.Craft.Widgets.DynamicGrid;
 using XCraft.Craft.Widgets.DynamicGrid.Data;
+using XCraft.Craft.Widgets.DynamicGrid.Models;
 using XCraft.Craft.Widgets.GridPlate;
 
 namespace Craft

@@ -5,7 +5,7 @@ using TM.BalancerApi.Domain.Models;
 using WELDAZO.TCraft;
 using XCraft.Craft.Controllers;
 using XCraft.Craft.Items;
-using XCraft.Craft.Resources;
+using XCraft.Craft.Widgets.DynamicGrid.Models;
 using XCraft.Craft.Widgets.DynamicGrid;
 using XCraft.Craft.Widgets.DynamicGrid.Data;
 using XCraft.Craft.Widgets.GridPlate;

@@ -34,7 +34,21 @@ namespace XCraft.Craft.Widgets.DynamicGrid
 			PanelGrid = new GridPanelWidget { ColumnsCount = ColumnsCount, RowsCount = 0, VerticalAlignment = WidgetAlignment.Near };
 			_scrollPanel.Children.Add(PanelGrid);
 			Children.Add(_scrollPanel);
+			PlusButton = new BitmapButtonWidget { Text = "+", IsVisible = false, HorizontalAlignment = WidgetAlignment.Far, VerticalAlignment = WidgetAlignment.Far };
+			Children.Add(PlusButton);
 		}
+
+		/// <summary>
+		/// Adds a plate of the player's own (AddPlate); grids that allow it show it.
+		/// </summary>
+		protected ButtonWidget PlusButton { get; }
+
+		/// <summary>
+		/// The plate that stands for "create new", where the grid has one.
+		/// </summary>
+		protected TPlate CreatePlate { get; set; }
+
+		protected bool IsSearchCategory => SortingData.Category == "Search";
 
 		protected GridPanelWidget PanelGrid { get; }
 
@@ -94,9 +108,21 @@ namespace XCraft.Craft.Widgets.DynamicGrid
 			return (SharedWorldSortType)Enum.Parse(typeof(SharedWorldSortType), SortingData.Category, true);
 		}
 
+		public virtual void AddPlate()
+		{
+		}
+
+		/// <summary>
+		/// Called once the last page has come (or a request failed).
+		/// </summary>
+		protected virtual void PagingDataEnd()
+		{
+		}
+
 		public void Clear()
 		{
 			_currentRequest = null;
+			CreatePlate = null;
 			_pagingEnded = false;
 			PanelGrid.Children.Clear();
 			PanelGrid.RowsCount = 0;
@@ -114,6 +140,10 @@ namespace XCraft.Craft.Widgets.DynamicGrid
 				_scrollPanel.ScrollPosition + _scrollPanel.ActualSize.Y >= _scrollPanel.CalculateScrollAreaLength())
 			{
 				RequestNextPage();
+			}
+			if (PlusButton.IsClicked)
+			{
+				AddPlate();
 			}
 			base.Update();
 		}
@@ -139,7 +169,21 @@ namespace XCraft.Craft.Widgets.DynamicGrid
 				return;
 			}
 			_currentRequest = null;
-			foreach (TData data in page)
+			AddedPlates(page);
+			_pagingEnded = page.Count < PageSize;
+			State = LoadingState.Loaded;
+			if (_pagingEnded)
+			{
+				PagingDataEnd();
+			}
+		}
+
+		/// <summary>
+		/// A plate for each item, after those already there.
+		/// </summary>
+		protected void AddedPlates(List<TData> items)
+		{
+			foreach (TData data in items)
 			{
 				TPlate plate = CreateNewPlate();
 				int index = PanelGrid.Children.Count;
@@ -148,8 +192,6 @@ namespace XCraft.Craft.Widgets.DynamicGrid
 				PanelGrid.RowsCount = index / ColumnsCount + 1;
 				InitPlateContent(plate, data);
 			}
-			_pagingEnded = page.Count < PageSize;
-			State = LoadingState.Loaded;
 		}
 
 		private void OnPageFailed(long statusCode, UserRequest request)
@@ -161,6 +203,7 @@ namespace XCraft.Craft.Widgets.DynamicGrid
 			_currentRequest = null;
 			_pagingEnded = true;
 			State = LoadingState.Loaded;
+			PagingDataEnd();
 		}
 	}
 }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using Craft;
-using Craft.Net.Client;
 using WELDAZO.TCraft;
 using XCraft.Craft.Items;
 using WELDAZO.CraftLib;

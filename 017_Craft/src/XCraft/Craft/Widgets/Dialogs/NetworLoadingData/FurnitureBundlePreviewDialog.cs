@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Craft;
-using Craft.Net.Client;
 using WELDAZO.TCraft;
 using WELDAZO.TCraft.Helpers;
 using WELDAZO.TCraft.Serialization.Furniture;
