@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using Android.App;
@@ -124,58 +125,71 @@ namespace Tests
             }
         }
     
-        [Fact]
-        public void NewCreativeWorldIsPlayedFromTheMainMenuAndSavedOnLeaving()
+        static void Run(string script, int frames, Action onFrame)
         {
-            Prepare();
-            foreach (WorldInfo creative in WorldsManager.WorldInfos.Where(w => w.WorldSettings.WorldData.GameType == GameType.Creative).ToList())
-                WorldsManager.DeleteWorld(creative.DirectoryName);
-            int gameFrames = 0;
-            Vector3 start = Vector3.Zero, left = Vector3.Zero;
-            Action onFrame = () =>
-            {
-                if (ScreensManager.CurrentScreen is MainMenuScreen mainMenu)
-                {
-                    DialogsManager.HideAllDialogs();
-                    if (gameFrames == 0)
-                        Click(mainMenu, "MainMenuScreen.CreativeModeButton");
-                    else
-                        Window.Close();
-                }
-                else if (ScreensManager.CurrentScreen is GameScreen && ++gameFrames == 10)
-                {
-                    start = GameManager.Project.MainPlayer.Body.Position;
-                    GameManager.Project.MainPlayer.ComponentLocomotion.WalkOrder = new Vector2(0f, 1f);
-                }
-                else if (gameFrames == 40)
-                {
-                    left = GameManager.Project.MainPlayer.Body.Position;
-                    Core.Input.Keyboard.HandleBackKey();
-                }
-            };
+            string directory = AppContext.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(directory, "XCraft_App", "scripts")))
+                directory = Path.GetDirectoryName(directory);
             Window.Frame += onFrame;
             try
             {
-                Assert.Equal(0, AndroidHost.Run(typeof(XCraft_App.MainActivity).Assembly, new[] { "--frames", "600" }));
+                Assert.Equal(0, AndroidHost.Run(typeof(XCraft_App.MainActivity).Assembly, new[] { "--frames", frames.ToString(), "--input", Path.Combine(directory, "XCraft_App", "scripts", script) }));
             }
             finally
             {
                 Window.Frame -= onFrame;
             }
+        }
 
+        [Fact]
+        public void ScriptsPlayANewWorldThenReopenItThenRenameAndDeleteIt()
+        {
+            Prepare();
+            foreach (WorldInfo creative in WorldsManager.WorldInfos.Where(w => w.WorldSettings.WorldData.GameType == GameType.Creative).ToList())
+                WorldsManager.DeleteWorld(creative.DirectoryName);
+            Vector3 spawn = Vector3.Zero, left = Vector3.Zero, reopened = Vector3.Zero;
+            string name = null;
+
+            // The player walks (as the game's controls would have it) while the first run plays.
+            Run("play-new-world.txt", 400, () =>
+            {
+                if (ScreensManager.CurrentScreen is GameScreen && GameManager.Project != null)
+                {
+                    if (spawn == Vector3.Zero)
+                        spawn = GameManager.Project.MainPlayer.Body.Position;
+                    left = GameManager.Project.MainPlayer.Body.Position;
+                    GameManager.Project.MainPlayer.ComponentLocomotion.WalkOrder = new Vector2(0f, 1f);
+                }
+            });
             WorldInfo world = Local(GameType.Creative);
             try
             {
-                Assert.True(Vector3.Distance(start, left) > 1f);
+                var playScreen = Assert.IsType<PlayScreen>(ScreensManager.CurrentScreen);
+                Assert.Same(world, Assert.Single(playScreen.Children.Find<ListPanelWidget>("PlayScreen.WorldsList", true).Items));
                 Assert.Null(GameManager.Project);
-                Assert.True(EngineActivity.Activity.IsFinishing);
-                GameManager.LoadProject(world);
-                Assert.Equal(left, GameManager.Project.MainPlayer.Body.Position);
+                Assert.True(Vector3.Distance(spawn, left) > 1f);
+
+                Run("play-saved-world.txt", 300, () =>
+                {
+                    if (ScreensManager.CurrentScreen is GameScreen && reopened == Vector3.Zero)
+                        reopened = GameManager.Project.MainPlayer.Body.Position;
+                });
+                Assert.Equal(left, reopened);
+
+                Run("modify-world.txt", 400, () =>
+                {
+                    if (ScreensManager.CurrentScreen is PlayScreen && Local(GameType.Creative) != null)
+                        name = Local(GameType.Creative).WorldSettings.WorldData.WorldName;
+                });
+                Assert.NotEqual(world.WorldSettings.WorldData.WorldName, name);
+                Assert.IsType<PlayScreen>(ScreensManager.CurrentScreen);
+                Assert.False(Storage.DirectoryExists(world.DirectoryName));
+                Assert.Null(Local(GameType.Creative));
             }
             finally
             {
-                GameManager.DisposeProject();
-                WorldsManager.DeleteWorld(world.DirectoryName);
+                if (Storage.DirectoryExists(world.DirectoryName))
+                    WorldsManager.DeleteWorld(world.DirectoryName);
             }
         }
 

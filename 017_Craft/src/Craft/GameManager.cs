@@ -53,6 +53,7 @@ namespace Craft
 			}
 			Project = project;
 			WorldInfo = worldInfo;
+			Logger.LogInformation("Loaded world {0}, player at {1}", worldInfo.DirectoryName, project.MainPlayer.Body.Position);
 			WorldsManager.MakeQuickWorldBackup(worldInfo.DirectoryName);
 		}
 
@@ -92,6 +93,7 @@ namespace Craft
 				return;
 			var projectNode = new XElement("Project");
 			Project.Save().Save(projectNode);
+			Logger.LogInformation("Saving world {0}, player at {1}", WorldInfo.DirectoryName, Project.MainPlayer?.Body.Position);
 			string path = Storage.CombinePaths(WorldInfo.DirectoryName, "world");
 			void Write()
 			{

@@ -96,6 +96,7 @@ namespace Craft
 				// DeleteDirectory is called non-recursively below, so the folder is emptied first.
 				DeleteWorldContents(directoryName, null);
 				Storage.DeleteDirectory(directoryName, false);
+				_logger.LogInformation("World {0} deleted", directoryName);
 				// Listeners run only after the folder is gone. Analytics run after them and read
 				// the settings of the entry already removed.
 				if (WorldDeleted != null)
@@ -395,6 +396,7 @@ namespace Craft
 					throw new Exception($"World with directory name {directoryName} doesn't exsit");
 				}
 				UpdateWorld(worldInfo);
+				_logger.LogInformation("World {0} changed: \"{1}\"", directoryName, worldInfo.WorldSettings.WorldData.WorldName);
 			}
 		}
 
