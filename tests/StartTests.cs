@@ -75,6 +75,27 @@ namespace Tests
         }
 
         [Fact]
+        public void TextTypedWhileABoxIsEditedReachesItOnEnterAndBackCancels()
+        {
+            var box = new Craft.DefaultTextBoxWidget { Size = new Vector2(200, 40), HorizontalAlignment = Craft.WidgetAlignment.Near, VerticalAlignment = Craft.WidgetAlignment.Near, Margin = new Vector2(500, 300) };
+            string script = Path.GetTempFileName();
+            // The keyboard opens on the frame the tap ends; back while editing is not the game's.
+            File.WriteAllText(script, "20 text early\n25 tap 600 320\n30 text hello wor\n31 key Del\n32 key D\n33 key Enter\n40 tap 600 320\n45 text more\n46 key Back\n47 text late\n");
+            bool backReachedTheGame = false;
+
+            Start(50, () =>
+            {
+                if (Craft.ScreensManager.CurrentScreen is Craft.MainMenuScreen menu && box.ParentWidget == null)
+                    menu.Children.Add(box);
+                backReachedTheGame |= Core.Input.Keyboard.BackPressed;
+            }, "--input", script);
+
+            File.Delete(script);
+            Assert.Equal("hello wod", box.Text);
+            Assert.False(backReachedTheGame);
+        }
+
+        [Fact]
         public void WindowCloseEndsTheRun()
         {
             int frameEvents = 0;

@@ -39,6 +39,7 @@ namespace GameServer
         private readonly HttpListener _listener = new HttpListener();
         private readonly List<Player> _players = new List<Player>();
         private readonly List<JObject> _furniture = new List<JObject>();
+        private readonly List<JObject> _worlds = new List<JObject>();
         private readonly Dictionary<string, JObject> _pendingFurniture = new Dictionary<string, JObject>();
         private readonly Dictionary<string, SortedDictionary<string, byte[]>> _folders = new Dictionary<string, SortedDictionary<string, byte[]>>();
 
@@ -52,12 +53,19 @@ namespace GameServer
 
         public readonly List<ReceivedRequest> Received = new List<ReceivedRequest>();
 
-        public LoopbackGameServer()
+        /// <summary>When set, each answered call is written here: method, path, status.</summary>
+        public TextWriter Log;
+
+        /// <summary>Listens on the port given, or on a free one.</summary>
+        public LoopbackGameServer(int port = 0)
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            if (port == 0)
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+            }
             Url = $"http://127.0.0.1:{port}/";
             _listener.Prefixes.Add(Url);
             _listener.Start();
@@ -106,7 +114,23 @@ namespace GameServer
                     (status, answer) = (400, null);
                 }
             }
+            Log?.WriteLine($"{request.Method} {request.Path} -> {status}");
             Answer(context, (status, Encoding.UTF8.GetBytes(answer?.ToString(Formatting.None) ?? string.Empty)));
+        }
+
+        /// <summary>
+        /// Shares a world in a category of the shared worlds: its files are served under files/{id}/,
+        /// where its entry's Url points; its id is its number.
+        /// </summary>
+        public void ShareWorld(string category, string name, IDictionary<string, byte[]> files)
+        {
+            lock (Received)
+            {
+                var id = (_worlds.Count + 1).ToString();
+                lock (_folders)
+                    _folders[id] = new SortedDictionary<string, byte[]>(files);
+                _worlds.Add(new JObject { ["Index"] = _worlds.Count, ["UniqeId"] = id, ["Name"] = name, ["Category"] = category, ["Url"] = Url + "files/" + id });
+            }
         }
 
         private static void Answer(HttpListenerContext context, (int Status, byte[] Body) answer)
@@ -183,6 +207,7 @@ namespace GameServer
                 case "GET api/config":
                     return (200, Config);
                 case "POST api/shared/worlds":
+                    return (200, Page(_worlds.Where(w => (string)w["Category"] == (string)body["Category"]), body));
                 case "POST api/shared/blueprints":
                     return (200, Page(Enumerable.Empty<JObject>(), body));
                 case "POST api/shared/furniture":
@@ -190,8 +215,12 @@ namespace GameServer
                 case "GET api/multiplayer/online":
                     return (200, new JObject { ["Onlines"] = new JArray() });
             }
+            // The shared worlds' categories are those of the worlds shared, in the order first shared.
             if (request.Path.StartsWith("api/shared/categories/"))
-                return (200, new JObject { ["Categories"] = new JArray() });
+            {
+                var categories = request.Path == "api/shared/categories/SharedWorlds" ? _worlds.Select(w => (string)w["Category"]).Distinct() : Enumerable.Empty<string>();
+                return (200, new JObject { ["Categories"] = new JArray(categories.Select((c, i) => new JObject { ["Name"] = c, ["SortingOrder"] = i })) });
+            }
             var news = Regex.Match(request.Path, "^api/news/(-?[0-9]+)$");
             if (news.Success)
             {

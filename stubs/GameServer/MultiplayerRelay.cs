@@ -16,7 +16,7 @@ namespace GameServer
     public class MultiplayerRelay : IDisposable
     {
         private const byte HandShake = 4;
-        private readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
+        private readonly TcpListener _listener;
         private readonly List<NetworkStream> _clients = new List<NetworkStream>();
         private bool _disposed;
 
@@ -24,8 +24,10 @@ namespace GameServer
 
         public int Port { get; }
 
-        public MultiplayerRelay()
+        /// <summary>Listens on the port given, or on a free one.</summary>
+        public MultiplayerRelay(int port = 0)
         {
+            _listener = new TcpListener(IPAddress.Loopback, port);
             _listener.Start();
             Port = ((IPEndPoint)_listener.LocalEndpoint).Port;
             Task.Run(AcceptLoop);
