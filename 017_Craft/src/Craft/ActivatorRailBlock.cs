@@ -3,7 +3,6 @@ using WELDAZO.CraftLib;
 using WELDAZO.TCraft.Blocks;
 using XCraft.Craft.Controllers;
 using XCraft.Craft.Items;
-using XCraft.Craft.World.Physics;
 using Matrix = Core.Matrix;
 
 namespace Craft

@@ -5,7 +5,6 @@ namespace Craft
     using WELDAZO.CraftLib;
     using WELDAZO.TCraft;
     using WELDAZO.TCraft.Blocks;
-    using WELDAZO.TCraft.DataStorage.Animations;
     using WELDAZO.TCraft.Headers;
     using WELDAZO.TCraft.Mesh;
     using XCraft.Craft.Extensions;

@@ -11,7 +11,6 @@ using XCraft.Craft.Extensions;
 using XCraft.Craft.Helpers;
 using XCraft.Craft.Items;
 using XCraft.Craft.Items.Blocks;
-using XCraft.Craft.Items.Enums;
 using static XCraft.Craft.Widgets.Enums.UI;
 using Vector3 = Core.Vector3;
 

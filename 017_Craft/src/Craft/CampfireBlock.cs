@@ -1,8 +1,6 @@
 using WELDAZO.TCraft.Helpers;
 using WELDAZO.CraftLib;
-using WELDAZO.CraftLib.Assets;
 using WELDAZO.TCraft.Blocks;
-using WELDAZO.TCraft.Lighting;
 using WELDAZO.TCraft.Mesh;
 using WELDAZO.TCraft.Redstone;
 using Core;

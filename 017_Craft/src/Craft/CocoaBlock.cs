@@ -5,7 +5,6 @@ namespace Craft
     using Core.Graphics;
     using XCraft.Craft.Items;
     using WELDAZO.CraftLib;
-    using details;
     using WELDAZO.TCraft;
     using WELDAZO.TCraft.Blocks;
     using WELDAZO.TCraft.Headers;

@@ -2,8 +2,6 @@ namespace Craft
 {
     using Core;
     using Core.Graphics;
-    using details;
-    using Extensions;
     using WELDAZO.CraftLib;
     using WELDAZO.TCraft;
     using WELDAZO.TCraft.Blocks;

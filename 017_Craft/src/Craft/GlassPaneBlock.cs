@@ -2,10 +2,8 @@ using Core;
 using Core.Graphics;
 using XCraft.Craft.Items;
 using WELDAZO.CraftLib;
-using WELDAZO.CraftLib.Tools;
 using WELDAZO.TCraft.Headers;
 using WELDAZO.TCraft.Mesh;
-using WELDAZO.TCraft.Vertices;
 using WELDAZO.TCraft;
 using TC = WELDAZO.TCraft.Blocks;
 

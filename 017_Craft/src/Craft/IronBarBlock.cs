@@ -1,9 +1,7 @@
 using Core;
 using WELDAZO.CraftLib;
-using WELDAZO.CraftLib.Tools;
 using WELDAZO.TCraft.Headers;
 using WELDAZO.TCraft.Mesh;
-using WELDAZO.TCraft.Vertices;
 using WELDAZO.TCraft;
 using TC = WELDAZO.TCraft.Blocks;
 

@@ -8,7 +8,6 @@ using XCraft.Craft.Controllers;
 using XCraft.Craft.Items;
 using XCraft.Craft.Helpers;
 using XCraft.Craft.Items.Blocks;
-using XCraft.Craft.Items.Enums;
 using static XCraft.Craft.Widgets.Enums.UI;
 using Extensions = XCraft.Craft.Extensions.Extensions;
 using Vector3 = Core.Vector3;

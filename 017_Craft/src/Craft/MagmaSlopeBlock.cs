@@ -1,8 +1,6 @@
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft;
-using XCraft.Craft.Assets.RestorePoint;
 using XCraft.Craft.Items;
-using XCraft.Craft.Utilities.GameObject;
 
 namespace Craft
 {

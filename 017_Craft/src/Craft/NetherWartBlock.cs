@@ -1,7 +1,6 @@
 using WELDAZO.TCraft.Headers;
 using Core;
 using Core.Graphics;
-using WELDAZO.TCraft.Content;
 
 namespace Craft
 {

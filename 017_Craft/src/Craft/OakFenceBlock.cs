@@ -1,7 +1,6 @@
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft;
 using WELDAZO.TCraft.Blocks;
-using WELDAZO.TCraft.Content;
 using WELDAZO.TCraft.Headers;
 
 using XCraft.Craft.Items;

@@ -1,20 +1,12 @@
 using WELDAZO.TCraft.Blocks;
-using WELDAZO.TCraft.CraftDebug;
-using WELDAZO.TCraft.Common;
 using WELDAZO.TCraft.Mesh;
 using WELDAZO.TCraft.Voxels;
 using WELDAZO.CraftLib;
 using Core;
 using Core.Graphics;
-using XCraft.Craft.Audio;
-using XCraft.Craft.Graphics;
 using XCraft.Craft.Helpers;
-using XCraft.Craft.Interaction;
 using XCraft.Craft.Items;
 using XCraft.Craft.Items.Types;
-using XCraft.Craft.Logic;
-using XCraft.Craft.Mechanics.PlayerCharacter;
-using XCraft.Craft.Utilities;
 
 namespace Craft
 {

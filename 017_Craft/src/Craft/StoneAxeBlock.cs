@@ -2,9 +2,7 @@ using Core;
 using Core.Graphics;
 using XCraft;
 using XCraft.Craft;
-using XCraft.Craft.Gui;
 using XCraft.Craft.Items;
-using XCraft.Craft.Gui.Recipe;
 using WELDAZO.CraftLib;
 
 namespace Craft

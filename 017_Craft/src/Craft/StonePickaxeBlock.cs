@@ -3,7 +3,6 @@ using Core.Graphics;
 using XCraft;
 using XCraft.Craft;
 using XCraft.Craft.Items;
-using XCraft.Craft.Gui.Recipe;
 using WELDAZO.CraftLib;
 
 namespace Craft

@@ -17,6 +17,8 @@ namespace Craft
 
         public SubsystemGameInfo SubsystemGameInfo { get; private set; }
 
+        public SubsystemSoundMaterials SubsystemSoundMaterials { get; private set; }
+
         /// <summary>
         /// A block of a handled kind was put at (x, y, z) in place of oldValue.
         /// </summary>
@@ -89,6 +91,7 @@ namespace Craft
         {
             SubsystemTerrain = Project.FindSubsystem<SubsystemTerrain>(true);
             SubsystemGameInfo = Project.FindSubsystem<SubsystemGameInfo>(true);
+            SubsystemSoundMaterials = Project.FindSubsystem<SubsystemSoundMaterials>();
         }
     }
 }

@@ -1,10 +1,4 @@
 using Craft;
-using Craft.Components;
-using Craft.ModelsComponents;
-using Craft.Renderers;
-using Craft.Subsystems;
-using Craft.Utils;
-using fNbt;
 using XCraft.Craft.Items.Types;
 using WELDAZO.CraftLib;
 
