@@ -1,8 +1,11 @@
+using System;
 using System.Linq;
 using Core;
 using Craft;
 using CoreEntity;
+using TorvaLin.Craft.Game.GameLogic.Growing.Generators.Tree;
 using WELDAZO.CraftLib;
+using XCraft.Craft.Game.GameLogic.Growing.Generators.Tree;
 using Xunit;
 
 namespace Tests
@@ -41,6 +44,73 @@ namespace Tests
             project.FindSubsystem<SubsystemGameInfo>().WorldSettings.TimeOfDayMode = TimeOfDayMode.Day;
             Assert.Equal(0.5f, timeOfDay.TimeOfDay);
             Assert.Equal(1f, sky.SkyLightIntensity);
+        }
+        /// <summary>
+        /// A terrain of 3 x 3 chunks, grass at height 10 over dirt, a sapling of the kind at (24, 11, 24).
+        /// </summary>
+        private static SubsystemTerrain SaplingOnGrass(int kind)
+        {
+            foreach (var load in BlocksManager.Initialize())
+            {
+                load();
+            }
+            var terrain = new SubsystemTerrain();
+            for (int x = 0; x < 3; x++)
+            {
+                for (int z = 0; z < 3; z++)
+                {
+                    terrain.LoadChunk(x, z);
+                }
+            }
+            for (int x = 0; x < 48; x++)
+            {
+                for (int z = 0; z < 48; z++)
+                {
+                    terrain.ChangeCell(x, 9, z, Terrain.MakeBlockValue((int)ItemId.Dirt));
+                    terrain.ChangeCell(x, 10, z, Terrain.MakeBlockValue((int)ItemId.Grass_Block));
+                }
+            }
+            terrain.ChangeCell(24, 11, 24, Terrain.MakeBlockValue((int)ItemId.Sapling, 0, kind));
+            return terrain;
+        }
+
+        [Theory]
+        [InlineData(typeof(StandardTreeGenerator), 0)]
+        [InlineData(typeof(NormalSpruceTreeGenerator), 1)]
+        [InlineData(typeof(BirchTreeGenerator), 2)]
+        [InlineData(typeof(SavannaTreeGenerator), 4)]
+        [InlineData(typeof(DarkOakTreeGenerator), 5)]
+        public void SaplingGrowsIntoATreeOfItsKindOfWood(Type generatorType, int kind)
+        {
+            SubsystemTerrain terrain = SaplingOnGrass(kind);
+            var generator = (TreeGenerator)Activator.CreateInstance(generatorType, terrain);
+
+            // No room for the trunk: nothing grows.
+            terrain.ChangeCell(24, 12, 24, Terrain.MakeBlockValue((int)ItemId.Dirt));
+            Assert.False(generator.GrowTree(24, 11, 24));
+            Assert.Equal((int)ItemId.Sapling, terrain.Terrain.GetCellContents(24, 11, 24));
+
+            terrain.ChangeCell(24, 12, 24, 0);
+            Assert.True(generator.GrowTree(24, 11, 24));
+            int trunk = terrain.Terrain.GetCellValue(24, 11, 24);
+            Assert.Equal(((int)ItemId.Wood, kind), (Terrain.ExtractContents(trunk), Terrain.ExtractData(trunk)));
+            int leaves = 0;
+            for (int x = 0; x < 48; x++)
+            {
+                for (int y = 12; y < 40; y++)
+                {
+                    for (int z = 0; z < 48; z++)
+                    {
+                        int value = terrain.Terrain.GetCellValue(x, y, z);
+                        if (Terrain.ExtractContents(value) == (int)ItemId.Leaves)
+                        {
+                            Assert.Equal(kind, Terrain.ExtractData(value));
+                            leaves++;
+                        }
+                    }
+                }
+            }
+            Assert.True(leaves > 10);
         }
     }
 }

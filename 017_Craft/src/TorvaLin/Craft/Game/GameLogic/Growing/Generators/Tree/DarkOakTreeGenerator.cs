@@ -1,5 +1,7 @@
 using Craft;
 using WELDAZO.CraftLib;
+using XCraft.Craft;
+using XCraft.Craft.Game.GameLogic.Growing.Generators.Tree;
 
 namespace TorvaLin.Craft.Game.GameLogic.Growing.Generators.Tree
 {

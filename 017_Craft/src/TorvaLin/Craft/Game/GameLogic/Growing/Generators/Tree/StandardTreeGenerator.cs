@@ -1,4 +1,5 @@
 using WELDAZO.CraftLib;
+using XCraft.Craft.Game.GameLogic.Growing.Generators.Tree;
 
 namespace TorvaLin.Craft.Game.GameLogic.Growing.Generators.Tree
 {

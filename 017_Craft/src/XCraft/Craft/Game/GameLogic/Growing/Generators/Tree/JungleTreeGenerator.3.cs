@@ -1,8 +1,6 @@
 using Craft;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft.Blocks;
-using WELDAZO.TCraft.Common;
-using WELDAZO.TCraft.EntityBase;
 using XCraft.Craft.Helpers;
 
 namespace XCraft.Craft.Game.GameLogic.Growing.Generators.Tree
@@ -69,7 +67,7 @@ namespace XCraft.Craft.Game.GameLogic.Growing.Generators.Tree
         private bool AddCocoa(TerrainChunk chunk, int x, int y, int z, EvolvedBlocks updated)
         {
             // The byte depends only on position: x=5, y=64, z=2 gives 71 % 3 = 2.
-            var data = new BlockData(ItemId.CocoaBlock, (byte)((x + y + z) % 3), Direction.NorthWest, 0x0f, 7,
+            var data = new BlockData(ItemId.Cocoa, (byte)((x + y + z) % 3), Direction.NorthWest, 0x0f, 7,
                 Direction.NorthWest, 0);
 
             // Sides are tried in the order +X, -X, +Z, -Z, and the first air block wins. The face

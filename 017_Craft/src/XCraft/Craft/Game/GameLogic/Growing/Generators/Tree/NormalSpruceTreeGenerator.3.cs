@@ -1,7 +1,3 @@
-using XCraft.Craft.Domain.Growing;
-using XCraft.Craft.Domain.World.Blocks;
-using XCraft.Craft.Game.GameLogic.World;
-
 namespace XCraft.Craft.Game.GameLogic.Growing.Generators.Tree
 {
     public partial class NormalSpruceTreeGenerator : TreeGenerator

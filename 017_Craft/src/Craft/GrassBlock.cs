@@ -1,0 +1,12 @@
+using WELDAZO.CraftLib;
+
+namespace Craft
+{
+    /// <summary>
+    /// Dirt covered with grass.
+    /// </summary>
+    public class GrassBlock : Block
+    {
+        public override ItemId ItemId => ItemId.Grass_Block;
+    }
+}
