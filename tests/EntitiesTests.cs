@@ -112,5 +112,55 @@ namespace Tests
             }
             Assert.True(leaves > 10);
         }
+        [Fact]
+        public void WaterFlowsFromItsSourceIntoAHoleAndDriesUpWhenTheSourceIsGone()
+        {
+            foreach (var load in BlocksManager.Initialize())
+            {
+                load();
+            }
+            Project project = ComponentsTests.NewWorld((int)ItemId.Dirt, out _, "Player");
+            SubsystemTerrain terrain = project.SSTerrain;
+            for (int x = 0; x < 16; x++)
+            {
+                for (int z = 0; z < 16; z++)
+                {
+                    terrain.ChangeCell(x, 10, z, Terrain.MakeBlockValue((int)ItemId.Dirt));
+                }
+            }
+            terrain.ChangeCell(8, 10, 12, 0);
+            terrain.ChangeCell(8, 9, 12, Terrain.MakeBlockValue((int)ItemId.Dirt));
+            terrain.ChangeCell(8, 11, 8, Terrain.MakeBlockValue((int)ItemId.Flowing_Water));
+            int Level(int x, int y, int z)
+            {
+                int value = terrain.Terrain.GetCellValue(x, y, z);
+                return Terrain.ExtractContents(value) == (int)ItemId.Flowing_Water ? FluidBlock.GetLevel(Terrain.ExtractData(value)) : -1;
+            }
+
+            // The water spreads once every 4 s of game time.
+            FrameSubsystems(project, 3.9f);
+            Assert.Equal(-1, Level(9, 11, 8));
+            FrameSubsystems(project, 0.2f);
+            Assert.Equal(1, Level(9, 11, 8));
+            for (int i = 0; i < 40; i++)
+            {
+                FrameSubsystems(project, 1f);
+            }
+            Assert.Equal((0, 7, -1, 4, 1), (Level(8, 11, 8), Level(15, 11, 8), Level(8, 11, 0), Level(8, 11, 12), Level(8, 10, 12)));
+            Assert.Equal(-1, Level(8, 12, 8));
+
+            terrain.ChangeCell(8, 11, 8, 0);
+            for (int i = 0; i < 120; i++)
+            {
+                FrameSubsystems(project, 1f);
+            }
+            for (int x = 0; x < 16; x++)
+            {
+                for (int z = 0; z < 16; z++)
+                {
+                    Assert.Equal((-1, -1), (Level(x, 11, z), Level(x, 10, z)));
+                }
+            }
+        }
     }
 }

@@ -13,6 +13,11 @@ namespace Craft
         public static Block[] Blocks { get; } = new Block[Enum.GetValues(typeof(WELDAZO.CraftLib.ItemId)).Cast<short>().Max() + 1];
 
         /// <summary>
+        /// The fluid blocks at their ItemId, null elsewhere.
+        /// </summary>
+        public static FluidBlock[] FluidBlocks => Blocks.Select(block => block as FluidBlock).ToArray();
+
+        /// <summary>
         /// One load action per block class: it creates the block, puts it at its ItemId and
         /// initializes it.
         /// </summary>
