@@ -3,9 +3,11 @@ using System.Linq;
 using Core;
 using Craft;
 using CoreEntity;
+using TemplatesDatabase;
 using TorvaLin.Craft.Game.GameLogic.Growing.Generators.Tree;
 using WELDAZO.CraftLib;
 using XCraft.Craft.Game.GameLogic.Growing.Generators.Tree;
+using XCraft.Craft.Items;
 using Xunit;
 
 namespace Tests
@@ -161,6 +163,61 @@ namespace Tests
                     Assert.Equal((-1, -1), (Level(x, 11, z), Level(x, 10, z)));
                 }
             }
+        }
+        /// <summary>
+        /// A player of the Player template with a hand of one slot.
+        /// </summary>
+        private static Entity AddPlayerWithHand(Project project, Vector3 position, out SlotsInventory hand)
+        {
+            var values = new ValuesDictionary();
+            values.PopulateFromDatabaseObject(DatabaseManager.GameDatabase.Database.FindDatabaseObject("Player", DatabaseManager.GameDatabase.EntityTemplateType, true));
+            var handValues = new ValuesDictionary();
+            handValues.SetValue("Class", "Tests.SlotsInventory, Tests");
+            handValues.SetValue("SlotsCount", 1);
+            values.SetValue("Hand", handValues);
+            Entity player = project.CreateEntity(values);
+            player.FindComponent<ComponentBody>(true).Position = position;
+            project.AddEntity(player);
+            hand = player.FindComponent<SlotsInventory>(true);
+            return player;
+        }
+
+        [Fact]
+        public void SheepFollowsAPlayerHoldingWheatUntilItIsPutAway()
+        {
+            foreach (var load in BlocksManager.Initialize())
+            {
+                load();
+            }
+            Project project = ComponentsTests.NewWorld((int)ItemId.Dirt, out Entity sheep, "Sheep");
+            for (int x = 0; x < 16; x++)
+            {
+                project.SSTerrain.ChangeCell(x, 10, 2, Terrain.MakeBlockValue((int)ItemId.Dirt));
+            }
+            Entity player = AddPlayerWithHand(project, new Vector3(11.5f, 11f, 2.5f), out SlotsInventory hand);
+            var follow = sheep.FindComponent<ComponentFollowItemBehavior>(true);
+            ComponentBody body = sheep.FindComponent<ComponentBody>(true);
+
+            hand.Items[0] = ItemSet.GetItemClone(ItemId.Seeds, 0, 1);
+            for (int i = 0; i < 60; i++)
+            {
+                ComponentsTests.Frame(project, sheep);
+            }
+            Assert.Null(follow.Target);
+
+            hand.Items[0] = ItemSet.GetItemClone(ItemId.Wheat, 0, 1);
+            for (int i = 0; i < 400 && body.Position.X < 7f; i++)
+            {
+                ComponentsTests.Frame(project, sheep);
+            }
+            Assert.Same(player.FindComponent<ComponentPlayer>(), follow.Target);
+            Assert.True(follow.IsActive);
+            Assert.InRange(body.Position.X, 7f, 8.5f);
+
+            hand.Items[0] = null;
+            ComponentsTests.Frame(project, sheep);
+            Assert.Null(follow.Target);
+            Assert.Equal(0f, follow.ImportanceLevel);
         }
     }
 }

@@ -1,10 +1,8 @@
 using Core;
 using Random = Core.Random;
-using Craft;
 using System;
 using TemplatesDatabase;
 using WELDAZO.CraftLib;
-using XCraft.Craft.Game.Components.Creatures.Abstract;
 using XCraft.Craft.Inventory;
 using XCraft.Craft.Items;
 
