@@ -20,6 +20,8 @@ namespace Craft
 
         public View View { get; private set; }
 
+        public ComponentLevel ComponentLevel { get; private set; }
+
         public int UpdateOrder => 1;
 
         /// <summary>
@@ -37,6 +39,7 @@ namespace Craft
             base.Load(valuesDictionary, idToEntityMap);
             ComponentMiner = Entity.FindComponent<ComponentMiner>(true);
             ComponentQuests = Entity.FindComponent<ComponentQuests>(true);
+            ComponentLevel = Entity.FindComponent<ComponentLevel>();
             View = new View(this);
             View.UpdateActiveCamera(SettingsManager.CameraGameMode);
         }

@@ -43,7 +43,7 @@ namespace Craft
             var itemStatus = ComponentInventory.GetHiddenContent(slotIndex);
             itemStatus.IsCkliked = !itemStatus.IsCkliked;
             // Refreshes the whole grid, not just the visible slots.
-            FullGridPanel(updateVisibleOnly: false);
+            FullGridPanel(isChangeCategory: false);
         }
 
         public override void Update()

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Core;
 using WELDAZO.CraftLib;
-using XCraft.Craft.Inventories;
 using XCraft.Craft.Items;
 
 namespace Craft

@@ -30,5 +30,13 @@ namespace Craft
         {
             WidgetsManager.DrawQuad(this, Subtexture, FillColor);
         }
+
+        /// <summary>
+        /// Frees the picture it shows (one made for it, e.g. a furniture icon).
+        /// </summary>
+        public void Dispose()
+        {
+            Subtexture?.Dispose();
+        }
     }
 }

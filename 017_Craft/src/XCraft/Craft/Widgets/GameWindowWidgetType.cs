@@ -15,6 +15,8 @@ namespace XCraft.Craft.Widgets
         Furniture,
         InternalWiki,
         PlaceBlueprint,
-        UploadingWorlds
+        UploadingWorlds,
+        Chest,
+        Furnace
     }
 }

@@ -9,7 +9,7 @@ namespace XCraft.Craft.Game.GameLogic.Crafting
     /// The recipe book of the game: crafting recipes in the order they were registered, each with
     /// its own id, and furnace recipes by input item.
     /// </summary>
-    public class CraftManager
+    public partial class CraftManager
     {
         public static CraftManager Instance { get; } = new CraftManager();
 
