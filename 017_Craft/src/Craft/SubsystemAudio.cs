@@ -23,6 +23,16 @@ namespace Craft
         /// </summary>
         public bool Muted { get; set; }
 
+        public void Mute()
+        {
+            Muted = true;
+        }
+
+        public void Unmute()
+        {
+            Muted = false;
+        }
+
         /// <summary>
         /// Where the world is heard from: the players' cameras.
         /// </summary>
