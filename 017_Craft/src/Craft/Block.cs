@@ -194,6 +194,14 @@ namespace Craft
         }
 
         /// <summary>
+        /// Puts the TCraft block read from a chunk file into the chunk's cell x, y, z.
+        /// </summary>
+        public virtual unsafe void ConvertBlockFromTCraftChunkFile(BlockData* bdata, int x, int y, int z, SubsystemTerrain subsystemTerrain, TerrainChunk chunk)
+        {
+            chunk.SetCellValueFast(x, y, z, FromTCraft(bdata));
+        }
+
+        /// <summary>
         /// The localized name of the item of this block.
         /// </summary>
         public virtual string GetDescription(Item item, CloneId cloneId = CloneId.Undefined, bool useEnglishFallback = false)

@@ -45,6 +45,25 @@ namespace WELDAZO.CraftLib
 
         public List<TraderData> Traders = new List<TraderData>();
 
+        // What only the world files of the older game hold (read when such a world is converted).
+        public int DataVersion;
+
+        public int BiomeMapVersion;
+
+        public long Time;
+
+        public bool IsNew;
+
+        public int Size;
+
+        public WeatherData WeatherData;
+
+        public LevelDifficulty LevelDifficulty;
+
+        public bool WasCreative;
+
+        public int ChangedBlocksCount;
+
         /// <summary>
         /// Missing keys keep the current values.
         /// </summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using WELDAZO.CraftLib;
 
 namespace WELDAZO.TCraft
@@ -8,5 +9,15 @@ namespace WELDAZO.TCraft
     public class GameData
     {
         public WorldData WorldData = new WorldData();
+
+        public List<XCraft.Craft.WorldConverter.PlayerData> PlayerData = new List<XCraft.Craft.WorldConverter.PlayerData>();
+
+        public DiffController Diffs = new DiffController();
+
+        public string Peer2PeerId;
+
+        public bool IsPeer2PeerClient;
+
+        public bool IsPeer2PeerEnabled;
     }
 }
