@@ -57,8 +57,19 @@ namespace Craft
             plate.InitContent(info);
         }
 
+        /// <summary> Blueprints saved on the device need no connection </summary>
+        protected override bool CanGetDataWithCheckInternetConnection(string category)
+            => category == "Local" || base.CanGetDataWithCheckInternetConnection(category);
+
         protected override void SendRequest(UserRequest request, Action<List<SharedBlueprintGridData>, long, UserRequest> onComplete, Action<long, UserRequest> onFail)
         {
+            // "Local" lists the blueprints saved on the device, paged here; no request is made.
+            if (request.SortingData.Category == "Local")
+            {
+                onComplete.Invoke(_blueprintLoadController.GetLocalBlueprints().Take(request.PageEndIndex).Skip(request.PageStartIndex - 1)
+                    .Select(p => new SharedBlueprintGridData(p)).ToList(), 200, request);
+                return;
+            }
             SharedEditModel editModel = new SharedEditModel
             {
                 Category = request.SortingData.Category,
