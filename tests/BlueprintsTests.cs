@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
 using Core;
@@ -169,6 +170,52 @@ namespace Tests
             Assert.Equal("House", loaded.Name);
             Assert.Equal(new Vector3i(2, 3, 2), loaded.Size);
             Assert.Equal(blueprint.Items, loaded.Items);
+        }
+
+        [Fact]
+        public void LegacyCopyHoldsTheSameBlocksAndSharedInfo()
+        {
+            var project = NewWorld();
+            var blueprint = new Blueprint { Name = "House" };
+            blueprint.Take(BuildHouse(project));
+            blueprint.SharedInfo.UniqeId = "shared-7";
+            blueprint.SharedInfo.Category = "Houses";
+            blueprint.SharedInfo.Likes = 3;
+
+            var copy = blueprint.LegacyClone();
+
+            Assert.Equal(blueprint.Size, copy.Size);
+            Assert.Equal(blueprint.Items.Select(b => b.ItemId), copy.Items.Select(b => b.ItemId));
+            Assert.Equal(("shared-7", "Houses", 3), (copy.SharedInfo.UniqeId, copy.SharedInfo.Category, copy.SharedInfo.Likes));
+        }
+
+        /// <summary> An old uncompressed .bp file: sizes, one packed block per cell, no extra data, an icon digest </summary>
+        [Fact]
+        public void LegacyFileIsReadAndMovedToTheNewFormat()
+        {
+            NewWorld();
+            var uid = Guid.NewGuid().ToString();
+            var dir = WELDAZO.TCraft.Helpers.PathHelper.BlueprintPath(uid, false);
+            Storage.CreateDirectory(dir);
+            using (var writer = new BinaryWriter(Storage.OpenFile(Storage.CombinePaths(dir, uid + ".bp"), OpenFileMode.Create)))
+            {
+                writer.Write(1);
+                writer.Write(2);
+                writer.Write(1);
+                writer.Write((ulong)(int)ItemId.Cobblestone);
+                writer.Write((ulong)(int)ItemId.Glass);
+                writer.Write(-1);
+                writer.Write("IconDigestTag");
+                writer.Write("abc");
+            }
+
+            var loaded = new Blueprint(uid, true);
+
+            Assert.Equal(new Vector3i(1, 2, 1), loaded.Size);
+            Assert.Equal(new[] { ItemId.Cobblestone, ItemId.Glass }, loaded.Items.Select(b => b.ItemId));
+            Assert.Equal((uid, "abc"), (loaded.Name, loaded.IconDigest));
+            Assert.False(Storage.FileExists(Storage.CombinePaths(dir, uid + ".bp")));
+            Assert.Equal(loaded.Items, new Blueprint(loaded.Uid, true, true).Items);
         }
 
         [Fact]

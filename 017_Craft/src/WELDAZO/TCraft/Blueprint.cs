@@ -82,7 +82,7 @@ namespace WELDAZO.TCraft
 					Storage.MoveDirectory(Path.Combine(oldPath, dir), Path.Combine(newPath, dir));
 				}
 
-				Storage.DeleteFile(deserializationResult.Path);
+				Storage.DeleteDirectory(deserializationResult.Path, true);
 
 			} while ( false );
 
