@@ -6,11 +6,9 @@ using TM;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft;
 using XCraft.Craft;
-using XCraft.Craft.ComponentsInterfaces;
 using XCraft.Craft.Game.Subsystems.Furniture;
 using XCraft.Craft.Helpers;
 using XCraft.Craft.Items;
-using XCraft.Craft.Subsystems.Furniture;
 using XCraft.Craft.Widgets;
 using static XCraft.Craft.Widgets.Enums.UI.GameWindow;
 
@@ -119,7 +117,7 @@ namespace Craft
             // A name that fails validation is rejected by putting back the last accepted name.
             _itemNameTextBox.TextChanged += a =>
             {
-                if (_itemNameTextBox.Text.ValidateName(30))
+                if (Helper.ValidateName(_itemNameTextBox.Text, 30))
                 {
                     _furnitureInfo.Name = _itemNameTextBox.Text;
                     return;
