@@ -181,7 +181,7 @@ namespace Tests
                     if (ScreensManager.CurrentScreen is PlayScreen && Local(GameType.Creative) != null)
                         name = Local(GameType.Creative).WorldSettings.WorldData.WorldName;
                 });
-                Assert.NotEqual(world.WorldSettings.WorldData.WorldName, name);
+                Assert.Equal("Renamed World", name);
                 Assert.IsType<PlayScreen>(ScreensManager.CurrentScreen);
                 Assert.False(Storage.DirectoryExists(world.DirectoryName));
                 Assert.Null(Local(GameType.Creative));
