@@ -239,5 +239,31 @@ namespace Tests
                     WorldsManager.DeleteWorld(world.DirectoryName);
             }
         }
+
+        [Fact]
+        public void NewWorldScreenMakesAWorldOfItsGameTypeAndLoadsIt()
+        {
+            Prepare();
+            Screen mainMenu = ScreensManager.CurrentScreen;
+            ScreensManager.SwitchScreen(PlayScreen.ScreenName, GameType.Survival, mainMenu);
+            Click(ScreensManager.CurrentScreen, "PlayScreen.NewWorldButton");
+            ScreensManager.Update();
+            Click(Assert.IsType<NewWorldScreen>(ScreensManager.CurrentScreen), "NewWorldScreen.PlayButton");
+            ScreensManager.Update();
+            ScreensManager.Update();
+            try
+            {
+                Assert.IsType<GameScreen>(ScreensManager.CurrentScreen);
+                Assert.Equal(GameType.Survival, GameManager.WorldInfo.WorldSettings.WorldData.GameType);
+                Assert.Contains(GameManager.WorldInfo, WorldsManager.WorldInfos);
+            }
+            finally
+            {
+                string directory = GameManager.WorldInfo?.DirectoryName;
+                GameManager.DisposeProject();
+                if (directory != null)
+                    WorldsManager.DeleteWorld(directory);
+            }
+        }
     }
 }

@@ -3,8 +3,8 @@ using WELDAZO.CraftLib;
 namespace Craft
 {
     /// <summary>
-    /// The settings of a new world of one game type, with a random name and a new seed. Opened
-    /// with the game type and the screen that back returns to.
+    /// The settings of a new world of one game type, with a random name and a new seed; Play makes
+    /// the world and loads it. Opened with the game type and the screen that back returns to.
     /// </summary>
     public class NewWorldScreen : Screen
     {
@@ -12,9 +12,12 @@ namespace Craft
 
         private Screen _returnScreen;
 
+        private readonly ButtonWidget _playButton;
+
         public NewWorldScreen()
             : base(ScreenName)
         {
+            _playButton = Children.Find<ButtonWidget>(XCraft.Craft.Widgets.Enums.UI.Screen.NewWorldScreen.PlayButton, true);
         }
 
         public static string ScreenName => "NewWorld";
@@ -34,7 +37,11 @@ namespace Craft
         public override void Update()
         {
             base.Update();
-            if (IsBackButtonClicked)
+            if (_playButton.IsClicked)
+            {
+                ScreensManager.SwitchScreen(GameLoadingScreen.ScreenName, WorldsManager.CreateWorld(_worldSettings), true);
+            }
+            else if (IsBackButtonClicked)
             {
                 ScreensManager.SwitchScreen(_returnScreen);
             }
