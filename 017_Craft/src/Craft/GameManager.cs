@@ -66,7 +66,7 @@ namespace Craft
 
 		/// <summary>
 		/// Leaves the game played: the saving screen saves the project, which is then disposed on
-		/// the main thread as the main menu is shown.
+		/// the main thread (the worlds list taking the saved world's info) as the main menu is shown.
 		/// </summary>
 		public static void LeaveGame()
 		{
@@ -74,6 +74,7 @@ namespace Craft
 			{
 				Dispatcher.Dispatch(() =>
 				{
+					WorldsManager.UpdateWorld(WorldsManager.GetWorldInfo(WorldInfo.DirectoryName));
 					DisposeProject();
 					ScreensManager.SwitchToMainMenu();
 				});
