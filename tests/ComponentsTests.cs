@@ -23,6 +23,7 @@ namespace Tests
         }
     }
 
+    [Collection("AndroidHost")]
     public class ComponentsTests
     {
         internal static Project NewWorld(int blockUnderFeet, out Entity entity, string entityTemplate)
