@@ -20,5 +20,9 @@ namespace Core.Graphics
     public static class Display
     {
         public static Viewport Viewport { get; set; } = new Viewport(0, 0, 1280, 720);
+
+        public static void Clear(Color? color, float? depth, int? stencil)
+        {
+        }
     }
 }

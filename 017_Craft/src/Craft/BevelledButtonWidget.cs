@@ -4,12 +4,15 @@ using Core.Media;
 namespace Craft
 {
     /// <summary>
-    /// A button drawn as a bevelled rectangle with a centred label; it darkens while pressed or
-    /// checked.
+    /// A button drawn as a bevelled rectangle ("BevelledButton.Rectangle") with a centred image
+    /// ("BevelledButton.Image", shown once made visible) and label; it darkens while pressed or
+    /// checked, to ClickedCenterColor when one is given.
     /// </summary>
     public class BevelledButtonWidget : ButtonWidget
     {
         private readonly BevelledRectangleWidget _rectangle;
+
+        private readonly RectangleWidget _image;
 
         private readonly LabelWidget _label;
 
@@ -17,15 +20,45 @@ namespace Craft
 
         public BevelledButtonWidget()
         {
-            _rectangle = new BevelledRectangleWidget();
+            _rectangle = new BevelledRectangleWidget { Name = "BevelledButton.Rectangle" };
+            _image = new RectangleWidget { Name = "BevelledButton.Image", FillColor = Color.White, IsVisible = false, HorizontalAlignment = WidgetAlignment.Center, VerticalAlignment = WidgetAlignment.Center };
             _label = new LabelWidget { HorizontalAlignment = WidgetAlignment.Center, VerticalAlignment = WidgetAlignment.Center };
             _clickable = new ClickableWidget();
             Children.Add(_rectangle);
+            Children.Add(_image);
             Children.Add(_label);
             Children.Add(_clickable);
         }
 
         public Color CenterColor { get; set; } = Color.Gray;
+
+        public Color NormalCenterColor
+        {
+            get => CenterColor;
+            set => CenterColor = value;
+        }
+
+        public Color? ClickedCenterColor { get; set; }
+
+        public Color BevelColor
+        {
+            get => _rectangle.BevelColor;
+            set => _rectangle.BevelColor = value;
+        }
+
+        public float BevelSize
+        {
+            get => _rectangle.BevelSize;
+            set => _rectangle.BevelSize = value;
+        }
+
+        public RectangleWidget IconRectangle => _image;
+
+        public Subtexture Subtexture
+        {
+            get => _image.Subtexture;
+            set => _image.Subtexture = value;
+        }
 
         public object Data { get; set; }
 
@@ -68,7 +101,7 @@ namespace Craft
 
         public override void MeasureOverride(Vector2 parentAvailableSize)
         {
-            _rectangle.CenterColor = _clickable.IsPressed || IsChecked ? Color.MultiplyColorOnly(CenterColor, 0.6f) : CenterColor;
+            _rectangle.CenterColor = _clickable.IsPressed || IsChecked ? ClickedCenterColor ?? Color.MultiplyColorOnly(CenterColor, 0.6f) : CenterColor;
             base.MeasureOverride(parentAvailableSize);
         }
     }

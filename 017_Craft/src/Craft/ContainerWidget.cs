@@ -37,6 +37,23 @@ namespace Craft
         }
 
         /// <summary>
+        /// Takes out every child, also when a child's removal handler throws.
+        /// </summary>
+        public void ForceClear()
+        {
+            while (Children.Count > 0)
+            {
+                try
+                {
+                    Children.RemoveAt(Children.Count - 1);
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
+
+        /// <summary>
         /// Called after a child is added to Children.
         /// </summary>
         public virtual void WidgetAdded(Widget widget)

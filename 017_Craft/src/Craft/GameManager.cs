@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using System.Xml.Linq;
 using Core;
 using CoreEntity;
+using TemplatesDatabase;
 using XmlUtilities;
 
 namespace Craft
@@ -37,7 +38,12 @@ namespace Craft
 		{
 			DisposeProject();
 			WorldsManager.GetProjectWithRepair(worldInfo.DirectoryName, out XElement projectNode);
-			var projectData = new ProjectData(DatabaseManager.GameDatabase, projectNode, null, true);
+			// The world is read from the folder it lies in now (a downloaded world names its maker's folder).
+			var gameInfo = new ValuesDictionary();
+			gameInfo.SetValue("WorldDirectoryName", worldInfo.DirectoryName);
+			var overrides = new ValuesDictionary();
+			overrides.SetValue("GameInfo", gameInfo);
+			var projectData = new ProjectData(DatabaseManager.GameDatabase, projectNode, overrides, true);
 			var project = new Project(DatabaseManager.GameDatabase, projectData);
 			if (project.MainPlayer == null)
 			{

@@ -119,6 +119,14 @@ namespace Craft
             BlackRectangle.FillColor = new Color(0, 0, 0, t);
         }
 
+        /// <summary>
+        /// For a screen with a player model: the depth is cleared before the screen's widgets draw.
+        /// </summary>
+        protected void AddClearWidget()
+        {
+            Children.Insert(0, new ClearWidget());
+        }
+
         protected void AddSpriteCoinsWidget()
         {
             SpriteCoins = new SpriteCoinsWidget();

@@ -25,6 +25,14 @@ namespace Craft
             set => _step = value;
         }
 
+        /// <summary>
+        /// How far the content moves at the next update (the step given); 0 stops it.
+        /// </summary>
+        public float ScrollSpeed
+        {
+            set => _step = Direction == LayoutDirection.Horizontal ? new Vector2(value, 0f) : new Vector2(0f, value);
+        }
+
         public float ScrollPosition
         {
             get => _scrollPosition;

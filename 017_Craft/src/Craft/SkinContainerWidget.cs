@@ -2,10 +2,8 @@ using System.Xml.Linq;
 using Core;
 using TM.BalancerApi.Domain.Models;
 using XCraft.Craft.Controllers.SkinsManager;
-using XCraft.Craft.Enums;
 using XCraft.Craft.Extensions;
-using static XCraft.Craft.Widgets.Enums.UI;
-using XCraft.Craft.Widgets.Scaffolds;
+using UI = XCraft.Craft.Widgets.Enums.UI;
 
 namespace Craft
 {
@@ -32,15 +30,15 @@ namespace Craft
             // must match.
             PlayerClass = (PlayerClass)shopSkin.Gender;
 
-            _skinButton = Children.Find<BevelledButtonWidget>(Widget.SkinContainer.SkinButton, true);
+            _skinButton = Children.Find<BevelledButtonWidget>(UI.Widget.SkinContainer.SkinButton, true);
             _lockRectangle = _skinButton.Children.Find<RectangleWidget>("BevelledButton.Image", true);
             _outerRectangle = _skinButton.Children.Find<BevelledRectangleWidget>("BevelledButton.Rectangle", true);
-            _playerModel = _skinButton.Children.Find<PlayerModelWidget>(Widget.SkinContainer.Model, true);
+            _playerModel = _skinButton.Children.Find<PlayerModelWidget>(UI.Widget.SkinContainer.Model, true);
             // The model needs PlayerClass and SkinIndex, so it is set up only after both are
             // assigned.
             _playerModel.Initialize(PlayerClass, SkinIndex);
 
-            _buyButton = Children.Find<BitmapButtonWidget>(Widget.SkinContainer.BuyButton, true);
+            _buyButton = Children.Find<BitmapButtonWidget>(UI.Widget.SkinContainer.BuyButton, true);
             // Price reads from ShopSkin, so ShopSkin must be assigned before this line.
             _buyButton.Text = Price.ToString();
 
@@ -64,7 +62,7 @@ namespace Craft
             
             widget.Size = SizeButton; // 버튼 전체 크기 결정
             widget.Margin = MarginButton; // 버튼 상하, 좌우 간격 결정
-            widget.Name = WidgetsManager.UIName(Screen.SkinsScreen.SkinContainer); // 인식될 이름
+            widget.Name = WidgetsManager.UIName(UI.Screen.SkinsScreen.SkinContainer); // 인식될 이름
             return widget;
         }
 

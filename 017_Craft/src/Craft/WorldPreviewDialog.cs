@@ -11,6 +11,7 @@ using XCraft.Craft.Extensions;
 using XCraft.Craft.Widgets;
 using XCraft.Craft.Widgets.DynamicGrid;
 using XCraft.Craft.Widgets.ScreenAndGameWindow.EntranceParameter;
+using XCraft.Craft.Widgets.ScreenAndGameWindow.EntranceParameter.WorldsGridScreen;
 using Extensions = XCraft.Craft.Extensions.Extensions;
 
 namespace Craft
@@ -108,7 +109,7 @@ namespace Craft
                 ClipboardManager.ClipboardString = _copyButton.Text;
                 TopMessageWidget.Show(null,
                     LocalizationController.Instance().GetDescriptionUI(UIElement.CopiedToBuffer), 2f,
-                    new float?(0.0f));
+                    0.0f);
             }
             else if (_playButton.IsClicked)
             {
@@ -143,7 +144,7 @@ namespace Craft
         /// Runs playAction at once only if the nickname screen was already visited. Otherwise it
         /// hides this dialog and passes the action to that screen to run later.
         /// </summary>
-        private void Play(Action playAction, WorldsGridScreen.GameModeServerType gameModeServerType)
+        private void Play(Action playAction, GameModeServerType gameModeServerType)
         {
             if (SettingsManager.IsNickNameEditScreenVisited)
             {
@@ -151,7 +152,7 @@ namespace Craft
                 return;
             }
 
-            DialogsManager.HideDialog(this, true);
+            DialogsManager.HideDialog(this);
             ScreensManager.SwitchScreen(SkinsMultiPlayerScreen.ScreenName, new NickNameEditScreenEP
             {
                 GameModeServerType = gameModeServerType,
@@ -167,7 +168,7 @@ namespace Craft
             // copy exists, PlaySharedWorld downloads it instead.
             _gameData.WorldData.MultiplayerType = MultiplayerType.Spectator;
             Play((() => { PlaySharedWorld(_spectatorWorldInfo); }),
-                WorldsGridScreen.GameModeServerType.Singleplayer);
+                GameModeServerType.Singleplayer);
         }
 
         private void OnPlayButtonClicked()
@@ -185,7 +186,7 @@ namespace Craft
                 .ToMultiplayerType().IsMinigameWorld())
             {
                 Play((() => { SharedWorldController.Instance.DownloadWorldVersionCheck(_gameData, false); }),
-                    WorldsGridScreen.GameModeServerType.Multiplayer);
+                    GameModeServerType.Multiplayer);
             }
             else
             {

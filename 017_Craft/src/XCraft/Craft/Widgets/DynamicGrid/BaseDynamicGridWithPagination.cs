@@ -105,7 +105,7 @@ namespace XCraft.Craft.Widgets.DynamicGrid
 		/// </summary>
 		public SharedWorldSortType GetSharedWorldSortTypeFromCategory()
 		{
-			return (SharedWorldSortType)Enum.Parse(typeof(SharedWorldSortType), SortingData.Category, true);
+			return GridConstants.GetSharedWorldSortTypeFromCategory(SortingData.Category);
 		}
 
 		public virtual void AddPlate()
