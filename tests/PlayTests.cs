@@ -1,12 +1,19 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Xml.Linq;
 using Android.App;
 using Core;
 using CoreEntity;
 using Craft;
+using GameServer;
 using WELDAZO.CraftLib;
+using WELDAZO.CraftLib.Network;
+using WELDAZO.TCraft;
+using XCraft.Craft.Controllers.SharedWorld;
 using Xunit;
 
 namespace Tests
@@ -264,6 +271,198 @@ namespace Tests
                 if (directory != null)
                     WorldsManager.DeleteWorld(directory);
             }
+        }
+
+        /// <summary>
+        /// The server stand-in with a world shared under EditorsChoice: the files of a world made here
+        /// and deleted (its world file names a folder that is gone). No shared world is on the device,
+        /// and the player is not registered yet (the daily reward comes). The main menu's layout follows
+        /// the server's switches, so they are switched off again when done.
+        /// </summary>
+        static void WithSharedWorld(Action<LoopbackGameServer> run, params string[] switches)
+        {
+            Prepare();
+            WorldInfo made = WorldsManager.CreateWorld(new WorldSettings("Castle", 7));
+            var files = Storage.ListFileNames(made.DirectoryName).ToDictionary(n => n, n => Storage.ReadAllBytes(Storage.CombinePaths(made.DirectoryName, n)));
+            WorldsManager.DeleteWorld(made.DirectoryName);
+            DeleteSharedWorlds();
+            string url = XSettings.ServerUrl;
+            try
+            {
+                using var server = new LoopbackGameServer();
+                server.Config["SharedWorldsEnable"] = true;
+                server.Config["SharedWorlds"] = true;
+                foreach (string name in switches)
+                    server.Config[name] = true;
+                server.ShareWorld("EditorsChoice", "Castle", files);
+                XSettings.ServerUrl = server.Url;
+                SettingsManager.PlayerRegistered = false;
+                run(server);
+            }
+            finally
+            {
+                using var plain = new LoopbackGameServer();
+                XSettings.ServerUrl = plain.Url;
+                SubsystemRemoteServer.GetRemoteConfig();
+                SpinWait.SpinUntil(() => !SubsystemRemoteServer.ServerAppConfig.SharedWorldsEnable, TimeSpan.FromSeconds(5));
+                XSettings.ServerUrl = url;
+                DeleteSharedWorlds();
+            }
+        }
+
+        static void DeleteSharedWorlds()
+        {
+            foreach (WorldInfo shared in WorldsManager.GetSharedWorldsInfo())
+                WorldsManager.DeleteWorld(shared.DirectoryName);
+            if (Storage.DirectoryExists("data:/sharedWorlds"))
+                Storage.DeleteDirectory("data:/sharedWorlds", true);
+        }
+
+        /// <summary>
+        /// No skin bought yet (the bought skins are read once, the first time they are asked for).
+        /// </summary>
+        static void NoSkinsBought()
+        {
+            if (Storage.FileExists("data:/BoughtSkins.json"))
+                Storage.DeleteFile("data:/BoughtSkins.json");
+        }
+
+        /// <summary>
+        /// The screens a run goes through, each once in a row.
+        /// </summary>
+        static Action Screens(List<string> screens)
+        {
+            return () =>
+            {
+                string name = ScreensManager.CurrentScreen?.GetScreenName();
+                if (screens.LastOrDefault() != name)
+                    screens.Add(name);
+            };
+        }
+
+        [Fact]
+        public void ScriptPlaysASharedWorldFromItsPreviewThenItsDownloadedCopy()
+        {
+            WithSharedWorld(server =>
+            {
+                var entered = new List<(string, string)>();
+                bool inGame = false;
+                Run("shared-world-play.txt", 530, () =>
+                {
+                    bool now = ScreensManager.CurrentScreen is GameScreen && GameManager.Project != null;
+                    if (now && !inGame)
+                        entered.Add((GameManager.WorldInfo.DirectoryName, GameManager.Project.SSGameInfo.DirectoryName));
+                    inGame = now;
+                });
+
+                WorldInfo copy = Assert.Single(WorldsManager.GetSharedWorldsInfo());
+                Assert.StartsWith("data:/sharedWorlds/", copy.DirectoryName);
+                Assert.Equal(new[] { (copy.DirectoryName, copy.DirectoryName), (copy.DirectoryName, copy.DirectoryName) }, entered);
+                ClientSharedWorldInfo shared = copy.WorldSettings.WorldData.SharedInfo;
+                Assert.Equal(("1", SharedWorldSortType.EditorsChoice, true, MultiplayerType.None), (shared.UniqeId, shared.SharingType, shared.IsDownloaded, copy.WorldSettings.WorldData.MultiplayerType));
+            });
+        }
+
+        [Fact]
+        public void ScriptSpectatesASharedWorldAfterTheMultiplayerSkinsAndTheNickname()
+        {
+            WithSharedWorld(server =>
+            {
+                SettingsManager.IsNickNameEditScreenVisited = false;
+                NoSkinsBought();
+                SettingsManager.PlayerClass = PlayerClass.Male;
+                SettingsManager.SkinIndex = 0;
+                var screens = new List<string>();
+                Run("spectate.txt", 450, Screens(screens));
+
+                Assert.Equal(new[] { "WorldsGrid", "SkinsMultiPlayer", "NickNameEdit", "GameLoading", "Game" }, screens.SkipWhile(s => s != "WorldsGrid").Take(5));
+                Assert.Equal(("Steve", PlayerClass.Female, 1), (SettingsManager.NickName, SettingsManager.PlayerClass, SettingsManager.SkinIndex));
+                WorldInfo copy = Assert.Single(WorldsManager.GetSharedWorldsInfo());
+                Assert.Equal(MultiplayerType.Spectator, copy.WorldSettings.WorldData.MultiplayerType);
+            }, "SpectatorMode");
+        }
+
+        [Fact]
+        public void ScriptChoosesASkinOnTheSkinsScreen()
+        {
+            Prepare();
+            string url = XSettings.ServerUrl;
+            using var server = new LoopbackGameServer();
+            XSettings.ServerUrl = server.Url;
+            NoSkinsBought();
+            // A player the server doesn't know: no daily reward, no switches on.
+            SettingsManager.PlayerRegistered = true;
+            SettingsManager.PlayerClass = PlayerClass.Female;
+            SettingsManager.SkinIndex = 0;
+            var screens = new List<string>();
+            try
+            {
+                Run("skins.txt", 240, Screens(screens));
+            }
+            finally
+            {
+                XSettings.ServerUrl = url;
+            }
+
+            Assert.Equal(new[] { "MainMenu", "GameOptions", "SkinsSinglePlayer", "GameOptions", "MainMenu" }, screens.SkipWhile(s => s != "MainMenu"));
+            Assert.Equal((PlayerClass.Male, 1), (SettingsManager.PlayerClass, SettingsManager.SkinIndex));
+        }
+
+        static void RunDispatched(Func<bool> until)
+        {
+            MethodInfo execute = typeof(Dispatcher).GetMethod("ExecuteActionsOnCurrentThread", BindingFlags.NonPublic | BindingFlags.Static);
+            Assert.True(SpinWait.SpinUntil(() =>
+            {
+                execute.Invoke(null, null);
+                return until();
+            }, TimeSpan.FromSeconds(10)));
+        }
+
+        static GameData SharedGameData(LoopbackGameServer server, int version)
+        {
+            var gameData = new GameData();
+            gameData.WorldData.SharedInfo = new ClientSharedWorldInfo { UniqeId = "1", Url = server.Url + "files/1", ServerVersion = version };
+            return gameData;
+        }
+
+        [Fact]
+        public void VersionCheckPlaysTheCopyOnTheDeviceUnlessTheServersIsNewer()
+        {
+            WithSharedWorld(server =>
+            {
+                SharedWorldController.Instance.DownloadWorld(SharedGameData(server, 2), true);
+                RunDispatched(() => ScreensManager.CurrentScreen is GameLoadingScreen);
+                WorldInfo copy = Assert.Single(WorldsManager.GetSharedWorldsInfo());
+                Assert.Equal(2, copy.WorldSettings.WorldData.SharedInfo.ServerVersion);
+
+                ScreensManager.SwitchToMainMenu();
+                SharedWorldController.Instance.DownloadWorldVersionCheck(SharedGameData(server, 2));
+                Assert.IsType<GameLoadingScreen>(ScreensManager.CurrentScreen);
+                Assert.Same(copy, Assert.Single(WorldsManager.GetSharedWorldsInfo()));
+
+                ScreensManager.SwitchToMainMenu();
+                SharedWorldController.Instance.DownloadWorldVersionCheck(SharedGameData(server, 3));
+                RunDispatched(() => ScreensManager.CurrentScreen is GameLoadingScreen);
+                Assert.Equal(2, WorldsManager.GetSharedWorldsInfo().Count);
+                ScreensManager.SwitchToMainMenu();
+            });
+        }
+
+        [Fact]
+        public void SharedWorldTheServerLacksIsNotDownloadedAndTheScreenStays()
+        {
+            WithSharedWorld(server =>
+            {
+                Screen mainMenu = ScreensManager.CurrentScreen;
+                GameData gameData = SharedGameData(server, 0);
+                gameData.WorldData.SharedInfo.Url = server.Url + "files/9";
+                SharedWorldController.Instance.DownloadWorld(gameData, true);
+
+                RunDispatched(() => WidgetsManager.RootWidget.Children.OfType<TopMessageWidget>().Any(m => m.IsVisible));
+                Assert.Same(mainMenu, ScreensManager.CurrentScreen);
+                Assert.Empty(WorldsManager.GetSharedWorldsInfo());
+                Assert.False(gameData.WorldData.SharedInfo.IsDownloaded);
+            });
         }
     }
 }

@@ -136,6 +136,7 @@ namespace GameServer
         private static void Answer(HttpListenerContext context, (int Status, byte[] Body) answer)
         {
             context.Response.StatusCode = answer.Status;
+            context.Response.ContentLength64 = answer.Body.Length;
             context.Response.OutputStream.Write(answer.Body, 0, answer.Body.Length);
             context.Response.Close();
         }

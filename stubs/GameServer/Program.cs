@@ -12,7 +12,7 @@ namespace GameServer
         /// --port N: the REST backend's port (default 5080, the client's default XSettings.ServerUrl);
         /// the relay listens on N + 1. --worlds DIR: each folder DIR/CATEGORY/NAME is a shared world
         /// (its files) in that category of the shared worlds. The backend hands out the shared worlds
-        /// switches on.
+        /// switches on, and each switch named by --on NAME (e.g. SpectatorMode).
         /// </summary>
         public static void Main(string[] args)
         {
@@ -22,6 +22,8 @@ namespace GameServer
             var relay = new MultiplayerRelay(port + 1);
             server.Config["SharedWorldsEnable"] = true;
             server.Config["SharedWorlds"] = true;
+            for (i = Array.IndexOf(args, "--on"); i >= 0; i = Array.IndexOf(args, "--on", i + 1))
+                server.Config[args[i + 1]] = true;
             i = Array.IndexOf(args, "--worlds");
             if (i >= 0)
             {

@@ -50,13 +50,13 @@ namespace XCraft.Craft.Controllers.SharedWorld
             catch (Exception e)
             {
                 _logger.LogError(e, "Downloading world error.");
-                Dispatcher.Dispatch(() => TopMessageWidget.Show(null, null, 2f));
+                Dispatcher.Dispatch(() => TopMessageWidget.Show(null, LocalizationController.Instance().GetDescriptionUI(UIElement.NoInternetConnection), 2f));
             }
         }
 
         /// <summary>
-        /// The world file's settings, with the shared world's id, sharing and multiplayer type, go
-        /// over the files written into a new shared world's folder.
+        /// The world file's settings, with the shared world's id, version, sharing and multiplayer
+        /// type, go over the files written into a new shared world's folder.
         /// </summary>
         private static WorldInfo SaveWorld(GameData gameData, System.Collections.Generic.Dictionary<string, byte[]> files, bool markDownloaded)
         {
@@ -66,6 +66,7 @@ namespace XCraft.Craft.Controllers.SharedWorld
             settings.FillSharedWorldDataFromWorldInXamarin(valuesDictionary, gameData.WorldData.SharedInfo.UniqeId);
             settings.WorldData.MultiplayerType = gameData.WorldData.MultiplayerType;
             settings.WorldData.SharedInfo.SharingType = gameData.WorldData.SharedInfo.SharingType;
+            settings.WorldData.SharedInfo.ServerVersion = gameData.WorldData.SharedInfo.ServerVersion;
             settings.WorldData.SharedInfo.IsDownloaded = markDownloaded;
             gameData.WorldData.SharedInfo.IsDownloaded |= markDownloaded;
 
