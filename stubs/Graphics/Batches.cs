@@ -77,6 +77,11 @@ namespace Core.Graphics
     {
         public Texture2D Texture;
 
+        public new void QueueTriangle(Vector3 p1, Vector3 p2, Vector3 p3, Vector2 texCoord1, Vector2 texCoord2, Vector2 texCoord3, Color color)
+        {
+            base.QueueTriangle(p1, p2, p3, texCoord1, texCoord2, texCoord3, color);
+        }
+
         public void QueueQuad(Vector3 p1, Vector3 p2, Vector3 p3, Vector3 p4, Vector2 texCoord1, Vector2 texCoord2, Vector2 texCoord3, Vector2 texCoord4, Color color)
         {
             QueueTriangle(p1, p2, p3, texCoord1, texCoord2, texCoord3, color);

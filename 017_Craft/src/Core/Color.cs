@@ -107,5 +107,13 @@ namespace Core
         {
             return new Color((int)MathF.Round(c.R * s), (int)MathF.Round(c.G * s), (int)MathF.Round(c.B * s), (int)MathF.Round(c.A * s));
         }
+
+        /// <summary>
+        /// Tints one colour by another, channel by channel (white leaves it as it is).
+        /// </summary>
+        public static Color operator *(Color c1, Color c2)
+        {
+            return new Color(c1.R * c2.R / 255, c1.G * c2.G / 255, c1.B * c2.B / 255, c1.A * c2.A / 255);
+        }
     }
 }

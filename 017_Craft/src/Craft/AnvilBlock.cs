@@ -6,6 +6,7 @@ namespace Craft
     using WELDAZO.TCraft;
     using WELDAZO.TCraft.Blocks;
     using WELDAZO.TCraft.Headers;
+    using WELDAZO.TCraft.Helpers;
     using WELDAZO.TCraft.Mesh;
     using XCraft.Craft.Extensions;
     using XCraft.Craft.Items;

@@ -35,7 +35,7 @@ namespace Craft
 
         public override ItemId ItemId => ItemId.Bed;
 
-        public override void Initialize()
+        public override unsafe void Initialize()
         {
             base.Initialize();
 
@@ -45,7 +45,7 @@ namespace Craft
             for (var i = 0; i < 4; ++i)
             {
                 var value = Terrain.MakeBlockValue(BlockIndex, 0, i);
-                ToTCraft(value, ref bdata);
+                ToTCraft(value, &bdata);
 
                 m_blockMeshFoot = MeshBuilder.CreateMesh(new[] { bdata }, Vector3i.One, Core.Matrix.CreateTranslation(0.5f, 0.5f, 0.5f), false, true, false, false, Color.White, null, false);
                 // Setting bit 0 of DecorId builds the other half of the bed.
@@ -89,30 +89,30 @@ namespace Craft
             BouncingValue = 0.66f;
         }
 
-        public override int FromTCraft(ref BlockData bdata)
+        public override unsafe int FromTCraft(BlockData* bdata)
         {
-            var rotation = CellFace.FromTCraftFaceEastWest(bdata.FaceDirection);
+            var rotation = CellFace.FromTCraftFaceEastWest(bdata->FaceDirection);
             // Only bit 0 of DecorId is kept as the type. With DecorId 1 and rotation 3 the data is
             // (1 << 2) | 3 = 7.
-            return Terrain.MakeBlockValue((short)bdata.ItemId, 0, SetType(bdata.DecorId & 1) | SetRotation(0, rotation), bdata.StateData);
+            return Terrain.MakeBlockValue((short)bdata->ItemId, 0, SetType(bdata->DecorId & 1) | SetRotation(0, rotation), bdata->StateData);
         }
 
-        public override void ToTCraft(int v, ref BlockData bdata)
+        public override unsafe void ToTCraft(int v, BlockData* bdata)
         {
             var data = Terrain.ExtractData(v);
             var direction = CellFace.ToTCraftFaceEastWest(GetRotation(data));
 
-            bdata.ItemId = (ItemId)Terrain.ExtractContents(v);
-            bdata.DecorId = (byte)GetType(data);
-            bdata.FaceDirection = direction;
+            bdata->ItemId = (ItemId)Terrain.ExtractContents(v);
+            bdata->DecorId = (byte)GetType(data);
+            bdata->FaceDirection = direction;
             // The blueprint field travels through StateData and is cut down to a byte.
-            bdata.StateData = (byte)Terrain.ExtractBlueprint(v);
+            bdata->StateData = (byte)Terrain.ExtractBlueprint(v);
         }
 
         public override Item ConvertBlockValueToItem(int value)
         {
             // Either half turns into a plain bed item.
-            return ItemSet.GetItemClone(ItemId.Bed);
+            return ItemSet.GetItemClone(ItemId.Bed, 0);
         }
         
         public override Core.Matrix GetMatrixForItemFrame()

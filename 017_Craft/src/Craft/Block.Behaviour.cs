@@ -15,9 +15,59 @@ namespace Craft
         public float Hardness;
 
         /// <summary>
+        /// The blast pressure the block withstands.
+        /// </summary>
+        public float ExplosionResilience;
+
+        /// <summary>
+        /// How much a fire next to the block spreads, and how readily the block catches fire.
+        /// </summary>
+        public float FireEncouragement;
+        public float Flammability;
+
+        /// <summary>
+        /// The redstone power the block gives off by itself (a torch, a block of redstone).
+        /// </summary>
+        public int PowerLevel;
+
+        /// <summary>
+        /// Whether bodies touching the block tell its behaviours (a portal).
+        /// </summary>
+        public bool HasCollisionBehavior;
+
+        /// <summary>
         /// Whether the item is thrown by aiming it (like an egg) rather than used at once.
         /// </summary>
         public bool IsAimable;
+
+        /// <summary>
+        /// What digging the block at the ray's cell leaves there: air by default.
+        /// </summary>
+        public virtual BlockPlacementData GetDigValue(SubsystemTerrain subsystemTerrain, ComponentMiner componentMiner, int value, int toolValue, TerrainRaycastResult raycastResult)
+        {
+            return new BlockPlacementData { Value = 0, CellFace = raycastResult.CellFace };
+        }
+
+        /// <summary>
+        /// Whether creatures keep away from the block (a lit campfire).
+        /// </summary>
+        public virtual bool ShouldAvoid(int value)
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// The face a block fixed on a side turns (kept apart from its rotation), and back.
+        /// </summary>
+        public virtual int GetFaceRotation(int data)
+        {
+            return 0;
+        }
+
+        public virtual int SetFaceRotation(int data, int rotation)
+        {
+            return data;
+        }
 
         /// <summary>
         /// What breaking oldValue drops: the block's own item, one.

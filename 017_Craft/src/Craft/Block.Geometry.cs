@@ -13,7 +13,6 @@ namespace Craft
         /// Size of the debris the block breaks into.
         /// </summary>
         public float DestructionDebrisScale = 1f;
-        public float ExplosionResilience;
         /// <summary>
         /// The tools and their materials that harvest the block; null for any.
         /// </summary>
@@ -63,6 +62,14 @@ namespace Craft
         public virtual BoundingBox[] GetCustomCollisionBoxes(SubsystemTerrain terrain, int value)
         {
             return new[] { new BoundingBox(Vector3.Zero, new Vector3(1f, (Height(value) + 1) / 16f, 1f)) };
+        }
+
+        /// <summary>
+        /// The debris the block breaks into, textured with its top face.
+        /// </summary>
+        public virtual BlockDebrisParticleSystem CreateDebrisParticleSystem(SubsystemTerrain subsystemTerrain, Vector3 position, int value, float strength)
+        {
+            return new BlockDebrisParticleSystem(subsystemTerrain, position, strength, DestructionDebrisScale, Color.White, GetFaceTextureSlot(4, value));
         }
 
         /// <summary>

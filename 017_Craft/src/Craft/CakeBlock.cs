@@ -4,7 +4,6 @@ using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Headers;
 using Core;
 using Core.Graphics;
-using Core.Windows2D;
 using XCraft.Craft.Items;
 
 namespace Craft
@@ -145,8 +144,8 @@ namespace Craft
 			cPlayer.ComponentVitalStats.EatFood(_foodProperties);
 			BlockDataPosition blockDataPosition = ssTerrain.World.GetBlockDataPosition(blockWorldPos, false);
 			BlockData blockData = blockDataPosition.Chunk.GetBlock(blockDataPosition.InChunkPos);
-			TerrainChunk chunk = ssTerrain.World.GetChunk(BlockHelper.WorldToChunkPosition(blockWorldPos));
-			WELDAZO.CraftLib.Vector3i blockArrayPos = BlockHelper.WorldToBlockArrayPos(blockWorldPos);
+			TerrainChunk chunk = ssTerrain.World.GetChunk(WELDAZO.CraftLibCore.Helpers.BlockHelper.WorldToChunkPosition(blockWorldPos));
+			WELDAZO.CraftLib.Vector3i blockArrayPos = WELDAZO.CraftLibCore.Helpers.BlockHelper.WorldToBlockArrayPos(blockWorldPos);
 			// Next stage. For example, DecorId 3 gives 4, and DecorId 6 gives 7, which clears the
 			// cell to None.
 			byte num = (byte)(blockData.DecorId + 1);
@@ -154,7 +153,7 @@ namespace Craft
 			if (num < 7)
 				newData = new WELDAZO.TCraft.Blocks.BlockData((WELDAZO.CraftLib.ItemId)92, num, (WELDAZO.CraftLib.Direction)1, 7, 14, (WELDAZO.CraftLib.Direction)1u, 0);
 			else
-				newData = new BlockData(WELDAZO.CraftLib.ItemId.None, 0);
+				newData = new BlockData(WELDAZO.CraftLib.ItemId.Air, 0);
 			chunk.SetBlock(blockArrayPos, newData, false);
 			return true;
 		}

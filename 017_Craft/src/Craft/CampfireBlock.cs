@@ -24,7 +24,7 @@ namespace Craft
             base.Initialize();
             // The mesh is built from the fire part with AdditionalData 1, so every campfire state
             // shares this one mesh.
-            var fire = new BlockData(ItemId.Campfire_Fire, 0) { AdditionalData = 1 };
+            var fire = new BlockData(ItemId.Campfire, 0) { AdditionalData = 1 };
             // Translating by half a cell centres the mesh on the block cell.
             _blockMesh = MeshBuilder.CreateMesh(
                 new[] { fire },

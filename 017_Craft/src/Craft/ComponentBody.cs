@@ -9,15 +9,11 @@ namespace Craft
     /// The physical box of an entity: its position at the middle of its bottom face, its rotation and
     /// velocity. It falls and lands on collidable cells.
     /// </summary>
-    public class ComponentBody : Component, IUpdateable
+    public class ComponentBody : ComponentFrame, IUpdateable
     {
         public const float Gravity = 10f;
 
         private SubsystemTerrain m_subsystemTerrain;
-
-        public Vector3 Position { get; set; }
-
-        public Quaternion Rotation { get; set; }
 
         public Vector3 Velocity { get; set; }
 
@@ -41,9 +37,8 @@ namespace Craft
 
         public override void Load(ValuesDictionary valuesDictionary, IdToEntityMap idToEntityMap)
         {
+            base.Load(valuesDictionary, idToEntityMap);
             m_subsystemTerrain = Project.FindSubsystem<SubsystemTerrain>(true);
-            Position = valuesDictionary.GetValue("Position", Vector3.Zero);
-            Rotation = valuesDictionary.GetValue("Rotation", Quaternion.Identity);
             BoxSize = valuesDictionary.GetValue<Vector3>("BoxSize");
         }
 

@@ -30,6 +30,8 @@ namespace Craft
 
         public ComponentCreatureSounds ComponentCreatureSounds { get; private set; }
 
+        public ComponentSpawn ComponentSpawn { get; private set; }
+
         /// <summary>
         /// The knot of the lead the creature is on, or null.
         /// </summary>
@@ -44,6 +46,7 @@ namespace Craft
             ComponentEffects = Entity.FindComponent<ComponentEffects>();
             ComponentLocomotion = Entity.FindComponent<ComponentLocomotion>();
             ComponentCreatureSounds = Entity.FindComponent<ComponentCreatureSounds>();
+            ComponentSpawn = Entity.FindComponent<ComponentSpawn>();
         }
 
         /// <summary>

@@ -18,6 +18,10 @@ namespace Craft
 
         public ComponentQuests ComponentQuests { get; private set; }
 
+        public ComponentOnFire ComponentOnFire { get; private set; }
+
+        public ComponentTeleportation ComponentTeleportation { get; private set; }
+
         public View View { get; private set; }
 
         public ComponentLevel ComponentLevel { get; private set; }
@@ -39,6 +43,8 @@ namespace Craft
             base.Load(valuesDictionary, idToEntityMap);
             ComponentMiner = Entity.FindComponent<ComponentMiner>(true);
             ComponentQuests = Entity.FindComponent<ComponentQuests>(true);
+            ComponentOnFire = Entity.FindComponent<ComponentOnFire>();
+            ComponentTeleportation = Entity.FindComponent<ComponentTeleportation>();
             ComponentLevel = Entity.FindComponent<ComponentLevel>();
             View = new View(this);
             View.UpdateActiveCamera(SettingsManager.CameraGameMode);

@@ -3,7 +3,7 @@ using WELDAZO.CraftLib;
 namespace Craft
 {
     /// <summary>
-    /// Slope form with 16 variants, built on ItemId.ConcretePowder.
+    /// Slope form with 16 variants, built on ItemId.Concrete_Powder.
     /// </summary>
     public class ConcretePowderSlopeBlock : SlopeBlock
     {
@@ -11,6 +11,6 @@ namespace Craft
 
         public override int TypeCount => 16;
 
-        public ConcretePowderSlopeBlock() : base(ItemId.ConcretePowder, 0) { }
+        public ConcretePowderSlopeBlock() : base(ItemId.Concrete_Powder, 0) { }
     }
 }

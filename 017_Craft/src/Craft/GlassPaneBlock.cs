@@ -5,6 +5,7 @@ using WELDAZO.CraftLib;
 using WELDAZO.TCraft.Headers;
 using WELDAZO.TCraft.Mesh;
 using WELDAZO.TCraft;
+using WELDAZO.TCraft.Blocks;
 using TC = WELDAZO.TCraft.Blocks;
 
 namespace Craft

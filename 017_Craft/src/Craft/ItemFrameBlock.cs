@@ -34,7 +34,7 @@ namespace Craft
         private Item _dropItem;
         public override ItemId ItemId => ItemId.Item_Frame;
 
-        public override void Initialize()
+        public override unsafe void Initialize()
         {
             base.Initialize();
 
@@ -45,7 +45,7 @@ namespace Craft
                 bdata.FaceDirection = (Direction)i;
                 // The index comes from a round trip through FromTCraft, so each mesh sits at the
                 // rotation the stored data will decode to.
-                var rotation = GetRotation(Terrain.ExtractData(FromTCraft(ref bdata)));
+                var rotation = GetRotation(Terrain.ExtractData(FromTCraft(&bdata)));
                 var r = rotation;
             
                 _blockMesh[r] = MeshBuilder.CreateMesh(new[] { bdata }, Vector3i.One, Core.Matrix.CreateTranslation(0.5f, 0.5f, 0.5f), false, true, false, false, Color.White, null, false);
@@ -72,20 +72,20 @@ namespace Craft
             UseSoundMaterial = "ItemFrame";
         }
 
-        public override int FromTCraft(ref BlockData bdata)
+        public override unsafe int FromTCraft(BlockData* bdata)
         {
-            var rotation = CellFace.FromTCraftFaceNorthSouth(bdata.FaceDirection);
-            return Terrain.MakeBlockValue((short)bdata.ItemId, 0, SetRotation(0, rotation), bdata.StateData);
+            var rotation = CellFace.FromTCraftFaceNorthSouth(bdata->FaceDirection);
+            return Terrain.MakeBlockValue((short)bdata->ItemId, 0, SetRotation(0, rotation), bdata->StateData);
         }
 
-        public override void ToTCraft(int v, ref BlockData bdata)
+        public override unsafe void ToTCraft(int v, BlockData* bdata)
         {
             var data = Terrain.ExtractData(v);
             var direction = CellFace.ToTCraftFaceNorthSouth(GetRotation(data));
 
-            bdata.ItemId = (ItemId)Terrain.ExtractContents(v);
-            bdata.FaceDirection = direction;
-            bdata.StateData = (byte)Terrain.ExtractBlueprint(v);
+            bdata->ItemId = (ItemId)Terrain.ExtractContents(v);
+            bdata->FaceDirection = direction;
+            bdata->StateData = (byte)Terrain.ExtractBlueprint(v);
         }
 
         public override int GetRotation(int data)

@@ -1,6 +1,7 @@
 using XCraft.Craft.Helpers;
 using XCraft.Craft.Items.Blocks;
 using Core;
+using Core.Graphics;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft;
 using WELDAZO.TCraft.Blocks;

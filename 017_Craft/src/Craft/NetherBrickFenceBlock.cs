@@ -4,7 +4,6 @@ using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Headers;
 using Core;
 using Core.Graphics;
-using Core.Windows2D;
 
 namespace Craft
 {

@@ -6,7 +6,6 @@ using WELDAZO.TCraft.Headers;
 using XCraft.Craft.Items;
 using Core;
 using Core.Graphics;
-using Core.Windows2D;
 
 namespace Craft
 {

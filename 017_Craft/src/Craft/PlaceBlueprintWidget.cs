@@ -1,6 +1,5 @@
 using Core;
 using XCraft.Craft.Controllers;
-using XCraft.Craft.Game.Components;
 using XCraft.Craft.Game.Subsystems.Blueprints;
 using XCraft.Craft.Widgets;
 

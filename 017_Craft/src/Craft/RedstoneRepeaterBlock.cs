@@ -1,4 +1,5 @@
 using Core;
+using Core.Graphics;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft;
 using WELDAZO.TCraft.Blocks;

@@ -19,6 +19,8 @@ namespace Craft
 
         public SubsystemSoundMaterials SubsystemSoundMaterials { get; private set; }
 
+        public SubsystemBlockEntities SubsystemBlockEntities { get; private set; }
+
         /// <summary>
         /// A block of a handled kind was put at (x, y, z) in place of oldValue.
         /// </summary>
@@ -92,6 +94,7 @@ namespace Craft
             SubsystemTerrain = Project.FindSubsystem<SubsystemTerrain>(true);
             SubsystemGameInfo = Project.FindSubsystem<SubsystemGameInfo>(true);
             SubsystemSoundMaterials = Project.FindSubsystem<SubsystemSoundMaterials>();
+            SubsystemBlockEntities = Project.FindSubsystem<SubsystemBlockEntities>();
         }
     }
 }

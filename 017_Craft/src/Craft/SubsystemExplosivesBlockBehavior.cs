@@ -7,24 +7,25 @@ using WELDAZO.CraftLib;
 namespace Craft
 {
     /// <summary>
-    /// Burns the fuses of lit TNT; when a fuse is out the TNT blows up the cells around it.
+    /// Burns the fuses of lit TNT; when a fuse is out the TNT goes off as a blast.
     /// </summary>
     public class SubsystemExplosivesBlockBehavior : Subsystem, IUpdateable
     {
         /// <summary>
-        /// Fuse length in seconds, and the blast radius in cells.
+        /// Fuse length in seconds.
         /// </summary>
         private const float FuseDuration = 4f;
-        private const int Radius = 3;
 
         private readonly Dictionary<Vector3i, float> _fuses = new Dictionary<Vector3i, float>();
         private SubsystemTerrain _subsystemTerrain;
+        private SubsystemExplosions _subsystemExplosions;
 
         public int UpdateOrder => 0;
 
         public override void Load(ValuesDictionary valuesDictionary)
         {
             _subsystemTerrain = Project.FindSubsystem<SubsystemTerrain>(true);
+            _subsystemExplosions = Project.FindSubsystem<SubsystemExplosions>(true);
         }
 
         /// <summary>
@@ -54,24 +55,10 @@ namespace Craft
             }
         }
 
-        /// <summary>
-        /// Breaks every cell within Radius except bedrock, and lights TNT caught in the blast.
-        /// </summary>
         private void Explode(Vector3i center)
         {
-            for (var x = -Radius; x <= Radius; x++)
-            for (var y = -Radius; y <= Radius; y++)
-            for (var z = -Radius; z <= Radius; z++)
-            {
-                if (x * x + y * y + z * z > Radius * Radius)
-                    continue;
-                var p = center + new Vector3i(x, y, z);
-                var itemId = _subsystemTerrain.World.GetBlock(p).ItemId;
-                if (itemId == ItemId.TNT && p != center)
-                    IgniteFuse(p.X, p.Y, p.Z, false);
-                else if (itemId != ItemId.Air && itemId != ItemId.Bedrock)
-                    _subsystemTerrain.DestroyCell(p);
-            }
+            _subsystemTerrain.DestroyCell(center);
+            _subsystemExplosions.AddExplosion(center.X, center.Y, center.Z, SubsystemExplosions.TntPressure, false, false);
         }
     }
 }

@@ -192,6 +192,14 @@ namespace Craft
 		public ItemId GetBlockId(Vector3i p) => GetBlockId(p.X, p.Y, p.Z);
 
 		/// <summary>
+		/// Writes one TCraft block at a position inside this chunk.
+		/// </summary>
+		public void SetBlock(Vector3i p, BlockData data, bool updateCell)
+		{
+			SetBlock(new List<Vector3i> { new Vector3i(Origin.X + (p.X & 15), p.Y, Origin.Y + (p.Z & 15)) }, new List<BlockData> { data }, updateCell, false);
+		}
+
+		/// <summary>
 		/// Writes TCraft blocks at world positions in this chunk: through the terrain when updateCell
 		/// is set, else straight into the cells for drawing only. With checkBlueprint, cells holding a
 		/// blueprint ghost (not built or pre-built) are left as they are.

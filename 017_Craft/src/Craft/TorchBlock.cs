@@ -1,4 +1,5 @@
 using Core;
+using Core.Graphics;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Mesh;
@@ -14,8 +15,6 @@ namespace Craft
     {
         private readonly BlockMesh[] _blockMesh = new BlockMesh[8];
         private readonly Core.BoundingBox[][] _collisionBoxes = new Core.BoundingBox[8][];
-
-        public int PowerLevel;
 
         public override unsafe void Initialize()
         {

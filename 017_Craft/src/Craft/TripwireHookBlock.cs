@@ -1,4 +1,5 @@
 using Core;
+using Core.Graphics;
 using XCraft.Craft.Helpers;
 using XCraft.Craft.Items.Blocks;
 using WELDAZO.CraftLib;

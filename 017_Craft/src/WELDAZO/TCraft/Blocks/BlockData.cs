@@ -25,6 +25,19 @@ namespace WELDAZO.TCraft.Blocks
         {
         }
 
+        public BlockData(short itemId, byte decorId)
+            : this((ItemId)itemId, decorId)
+        {
+        }
+
+        /// <summary>
+        /// A full-size block facing faceDirection with the given additional data.
+        /// </summary>
+        public BlockData(ItemId itemId, byte decorId, Direction faceDirection, byte additionalData)
+            : this(itemId, decorId, faceDirection, 15, 15, Direction.North, additionalData)
+        {
+        }
+
         public BlockData(ItemId itemId, byte decorId, Direction faceDirection, int height, int width, Direction overlayDirection, byte additionalData = 0)
         {
             ItemId = itemId;

@@ -177,6 +177,11 @@ namespace WELDAZO.TCraft.Mesh
 		}
 
 		/// <summary>
+		/// A plain mesh: not emissive, winding flipped, single-sided, white.
+		/// </summary>
+		public static BlockMesh CreateMesh(BlockData[] blocks, Vector3i dimensions, Matrix matrix) => CreateMesh(blocks, dimensions, matrix, false, true, false, false, Color.White);
+
+		/// <summary>
 		/// Создает новый меш с заданными блоками.
 		/// </summary>
 		/// <param name="blocks"></param>

@@ -57,5 +57,45 @@ namespace XCraft.Craft.Items.Blocks
         public static bool Slope(ItemId itemId) =>
             (itemId >= ItemId.SlopeWood && itemId <= ItemId.SlopeSpecial) ||
             (itemId >= ItemId.SlopeDirt && itemId <= ItemId.SlopeRedNetherBrick);
+
+        public static bool FenceGate(ItemId itemId) =>
+            itemId == ItemId.Oak_fence_gate || (itemId >= ItemId.Spruce_fence_gate && itemId <= ItemId.Acacia_fence_gate);
+
+        /// <summary>
+        /// Fences and walls (not panes or bars).
+        /// </summary>
+        public static bool FenceWall(ItemId itemId) =>
+            itemId == ItemId.Oak_Fence || itemId == ItemId.Nether_Brick_Fence || itemId == ItemId.Cobblestone_Wall;
+
+        /// <summary>
+        /// Blocks too thin on top to carry a bed or a pot: fences, walls and gates.
+        /// </summary>
+        public static bool FenceOrWallUnder(ItemId itemId) => FenceWall(itemId) || FenceGate(itemId);
+
+        public static bool TrapDoorType(ItemId itemId) => itemId == ItemId.Wooden_Trapdoor || itemId == ItemId.Iron_Trapdoor;
+
+        /// <summary>
+        /// Torches, which may hang on the side of a block.
+        /// </summary>
+        public static bool TorchForAdheredBlock(ItemId itemId) =>
+            itemId == ItemId.Torch || itemId == ItemId.Redstone_Torch_active || itemId == ItemId.Redstone_Torch_inactive;
+
+        public static bool PressurePlate(ItemId itemId) =>
+            itemId == ItemId.Stone_Pressure_Plate || itemId == ItemId.Wooden_Pressure_Plate ||
+            itemId == ItemId.Weighted_Pressure_Plate_Light || itemId == ItemId.Weighted_Pressure_Plate_Heavy;
+
+        /// <summary>
+        /// Tall grass and ferns are the shrub's variants other than the dead bush.
+        /// </summary>
+        public static bool FernOrTallGrass(BlockData blockData) => blockData.ItemId == ItemId.Shrub && blockData.DecorId != 0;
+
+        /// <summary>
+        /// Whether a lever, button, frame or hook may be fixed on the block: not on see-through or
+        /// working blocks.
+        /// </summary>
+        public static bool CanPutUpDecorationOnBlock(ItemId itemId) =>
+            itemId != ItemId.Air && itemId != ItemId.Leaves && itemId != ItemId.Glass && itemId != ItemId.SlopeGlass &&
+            itemId != ItemId.Glass_Pane && itemId != ItemId.Ice && itemId != ItemId.Packed_Ice && itemId != ItemId.Hopper &&
+            !PistonBase(itemId) && itemId != ItemId.Piston_Head;
     }
 }
