@@ -14,6 +14,24 @@ namespace Tests
 {
     public class EntitiesTests
     {
+        private static readonly System.Lazy<bool> s_blocks = new System.Lazy<bool>(() =>
+        {
+            foreach (var load in BlocksManager.Initialize())
+            {
+                load();
+            }
+            return true;
+        });
+
+        /// <summary>
+        /// The blocks are made once: made again while another test's world runs, they would be
+        /// seen half made.
+        /// </summary>
+        private static void InitializeBlocksOnce()
+        {
+            _ = s_blocks.Value;
+        }
+
         /// <summary>
         /// One frame of the world's subsystems, time first, as the game runs them.
         /// </summary>
@@ -52,10 +70,7 @@ namespace Tests
         /// </summary>
         private static SubsystemTerrain SaplingOnGrass(int kind)
         {
-            foreach (var load in BlocksManager.Initialize())
-            {
-                load();
-            }
+            InitializeBlocksOnce();
             var terrain = new SubsystemTerrain();
             for (int x = 0; x < 3; x++)
             {
@@ -117,10 +132,7 @@ namespace Tests
         [Fact]
         public void WaterFlowsFromItsSourceIntoAHoleAndDriesUpWhenTheSourceIsGone()
         {
-            foreach (var load in BlocksManager.Initialize())
-            {
-                load();
-            }
+            InitializeBlocksOnce();
             Project project = ComponentsTests.NewWorld((int)ItemId.Dirt, out _, "Player");
             SubsystemTerrain terrain = project.SSTerrain;
             for (int x = 0; x < 16; x++)
@@ -185,10 +197,7 @@ namespace Tests
         [Fact]
         public void SheepFollowsAPlayerHoldingWheatUntilItIsPutAway()
         {
-            foreach (var load in BlocksManager.Initialize())
-            {
-                load();
-            }
+            InitializeBlocksOnce();
             Project project = ComponentsTests.NewWorld((int)ItemId.Dirt, out Entity sheep, "Sheep");
             for (int x = 0; x < 16; x++)
             {

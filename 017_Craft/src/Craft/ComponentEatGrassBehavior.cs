@@ -14,7 +14,7 @@ namespace Craft
         
         public int UpdateOrder => 0;
 
-        private static SubsystemTerrain m_subsystemTerrain;
+        private SubsystemTerrain m_subsystemTerrain;
 
         private ComponentBody m_componentBody;
 
