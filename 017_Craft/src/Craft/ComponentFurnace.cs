@@ -2,14 +2,12 @@ using System;
 using XCraft.Craft.Analytics.FirebaseAnalytics;
 using XCraft.Craft.Analytics.FirebaseAnalytics.Events;
 using XCraft.Craft.Analytics.FirebaseAnalytics.Events.Enums;
-using XCraft.Craft.Data;
 using XCraft.Craft.Game.GameLogic.Crafting;
 using XCraft.Craft.Helpers;
 using XCraft.Craft.Inventory;
 using XCraft.Craft.Items;
 using XCraft.Craft.Redstone;
 using WELDAZO.CraftLib;
-using TM.Common;
 using WELDAZO.TCraft;
 
 namespace Craft

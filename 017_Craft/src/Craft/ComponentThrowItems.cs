@@ -5,7 +5,6 @@ using Core.Graphics;
 using CoreEntity;
 using TemplatesDatabase;
 using XCraft.Craft.Items;
-using XCraft.Craft.Inventory.Container;
 using WELDAZO.CraftLib;
 
 namespace Craft
