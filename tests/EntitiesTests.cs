@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Tests
 {
-    public class EntitiesTests
+    public partial class EntitiesTests
     {
         private static readonly System.Lazy<bool> s_blocks = new System.Lazy<bool>(() =>
         {

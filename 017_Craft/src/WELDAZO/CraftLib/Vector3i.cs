@@ -76,6 +76,11 @@ namespace WELDAZO.CraftLib
             return dx * dx + dy * dy + dz * dz;
         }
 
+        public int LengthSqr()
+        {
+            return X * X + Y * Y + Z * Z;
+        }
+
         public static int SqrDistance(Vector3i p1, Vector3i p2)
         {
             return DistanceSquared(p1, p2);

@@ -9,7 +9,7 @@ namespace WELDAZO.CraftLib
     /// What a world is: its name, seed, modes and spawn, its standing as a shared world, and the
     /// points a minigame map defines.
     /// </summary>
-    public class WorldData
+    public partial class WorldData
     {
         public string WorldName = string.Empty;
 

@@ -8,7 +8,7 @@ namespace WELDAZO.CraftLibCore.Helpers
     /// place inside the chunk; chunks are 16 cells wide, so negative positions floor (-1 lies in the
     /// chunk at -16, at 15).
     /// </summary>
-    public static class BlockHelper
+    public static partial class BlockHelper
     {
         public static Vector2i WorldToChunkPosition(this Vector3i worldPos) => new Vector2i(worldPos.X & ~15, worldPos.Z & ~15);
 

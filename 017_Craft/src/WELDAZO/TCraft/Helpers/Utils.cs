@@ -6,7 +6,7 @@ namespace WELDAZO.TCraft.Helpers
     /// <summary>
     /// Conversions between cell positions and world points.
     /// </summary>
-    public static class Utils
+    public static partial class Utils
     {
         /// <summary>
         /// The corner point of a cell.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using WELDAZO.CraftLib;
 using WELDAZO.CraftLib.Network;
+using WELDAZO.CraftLibCore.Helpers;
 using WELDAZO.TCraft;
 using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Headers;
@@ -27,7 +28,7 @@ namespace WELDAZO.TCraft.Portals
 				return WorldSettings.WorldData.Portals;
 			}
 		}
-		private Core.Helpers.Collections.Queue<BlockDataExt> _portalsIsBeingDestroyed = new Core.Helpers.Collections.Queue<BlockDataExt>();
+		private Queue<BlockDataExt> _portalsIsBeingDestroyed = new Queue<BlockDataExt>();
 
 		/// <summary>
 		/// Events start with no-op handlers, so Invoke needs no null check.

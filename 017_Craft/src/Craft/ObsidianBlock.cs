@@ -1,0 +1,12 @@
+using WELDAZO.CraftLib;
+
+namespace Craft
+{
+    /// <summary>
+    /// Obsidian, the frame of the portals.
+    /// </summary>
+    public class ObsidianBlock : Block
+    {
+        public override ItemId ItemId => ItemId.Obsidian;
+    }
+}
