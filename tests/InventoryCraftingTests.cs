@@ -254,7 +254,7 @@ namespace Tests
 			var arrowEffect = PotionSet.GetPotion(PotionType.NightVision, 0, true);
 			Assert.Equal(3600 / 8, arrowEffect.Duration);
 			effects.AddPotion(arrowEffect);
-			Assert.True(effects.PlayerHasNightVision);
+			Assert.True(effects.HasNightVision);
 		}
 	
 		private static GameDatabase SlotsDatabase()

@@ -53,6 +53,11 @@ namespace Craft
         /// </summary>
         public bool GetCanBeIgnitedWithFlintAndSteel = true;
 
+        /// <summary>
+        /// How far along its up axis the tip of a stuck projectile (an arrow) lies.
+        /// </summary>
+        public float ProjectileTipOffset;
+
         public enum MaterialSoundType
         {
             Place,

@@ -9,7 +9,7 @@ namespace Craft
     /// The physical box of an entity: its position at the middle of its bottom face, its rotation and
     /// velocity. It falls and lands on collidable cells.
     /// </summary>
-    public class ComponentBody : Component, IUpdateable
+    public partial class ComponentBody : Component, IUpdateable
     {
         public const float Gravity = 10f;
 

@@ -9,7 +9,7 @@ namespace Craft
     /// A living entity: its kind and the components that make it up. Potions and food act on it
     /// through its ComponentEffects.
     /// </summary>
-    public class ComponentCreature : Component, IEffectAble
+    public partial class ComponentCreature : Component, IEffectAble
     {
         public EntityId EntityId { get; private set; }
 
@@ -44,6 +44,15 @@ namespace Craft
             ComponentEffects = Entity.FindComponent<ComponentEffects>();
             ComponentLocomotion = Entity.FindComponent<ComponentLocomotion>();
             ComponentCreatureSounds = Entity.FindComponent<ComponentCreatureSounds>();
+        }
+
+        /// <summary>
+        /// The harm the creature's blows and throws do to target: the "AttackPower" of its template
+        /// (1 when it has none), raised by its effects.
+        /// </summary>
+        public float CalculateDamage(ComponentBody target)
+        {
+            return ValuesDictionary.GetValue("AttackPower", 1f) * (1f + (ComponentEffects?.MeleeDamageBoost ?? 0f));
         }
 
         /// <summary>

@@ -54,7 +54,29 @@ namespace Craft
 
         public IEnumerable<Potion> Potions => _potions;
 
-        public bool PlayerHasNightVision => _potions.Any(p => p.PotionType == PotionType.NightVision);
+        public bool HasNightVision => _potions.Any(p => p.PotionType == PotionType.NightVision);
+
+        /// <summary>
+        /// Whether the local player sees in the dark (the world is drawn lit up for it).
+        /// </summary>
+        public static bool PlayerHasNightVision => GameManager.Project?.MainPlayer?.ComponentEffects?.HasNightVision == true;
+
+        /// <summary>
+        /// Experience picked up mends, two durability a point, the damaged items held or worn that
+        /// are enchanted with Mending; true if it went to one, false if it is left for the level.
+        /// </summary>
+        public bool ApplyMending(int experience)
+        {
+            var items = new List<Item> { Entity.FindComponent<ComponentMiner>()?.ActiveItemInHand };
+            items.AddRange(Entity.FindComponent<IArmorAble>()?.Armors ?? Enumerable.Empty<Item>());
+            Item item = items.FirstOrDefault(i => i != null && i.ItemProperties.Durability < i.ItemProperties.MaxDurability && i.ItemProperties.Enchantment.Enchantments.Exists(e => e.EnchantmentType == EnchantmentType.Mending));
+            if (item == null)
+            {
+                return false;
+            }
+            item.ItemProperties.Durability = System.Math.Min(item.ItemProperties.Durability + 2f * experience, item.ItemProperties.MaxDurability);
+            return true;
+        }
 
         public float SpeedBoost { get; private set; }
 

@@ -4,7 +4,6 @@ using Core.Graphics;
 using CoreEntity;
 using TemplatesDatabase;
 using XCraft;
-using XCraft.Craft.Game.Components.Fishing;
 using XCraft.Craft.Helpers;
 using XCraft.Craft.Items;
 using WELDAZO.CraftLib;
@@ -56,7 +55,7 @@ namespace Craft
 
             // Rain counts only while the precipitation shaft's YLimit is at or below the player's
             // feet. A player under cover keeps IsRaining false.
-            if (precipitationShaftInfo.Type == Weather.PrecipitationType.Rain && precipitationShaftInfo.Intensity > 0)
+            if (precipitationShaftInfo.Type == PrecipitationType.Rain && precipitationShaftInfo.Intensity > 0)
                 IsRaining = precipitationShaftInfo.YLimit <= m_componentPlayer.Body.Position.Y;
         }
 

@@ -8,7 +8,7 @@ namespace Craft
     /// The part of a creature that digs, places and uses the item in its hand; ComponentPlayer is
     /// null for a creature that is no player.
     /// </summary>
-    public class ComponentMiner : Component
+    public partial class ComponentMiner : Component
     {
         public ComponentCreature ComponentCreature { get; private set; }
 

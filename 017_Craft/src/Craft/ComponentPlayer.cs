@@ -10,7 +10,7 @@ namespace Craft
     /// The creature a player controls, and its view of the world (its camera follows it after it
     /// moves).
     /// </summary>
-    public class ComponentPlayer : ComponentCreature, IUpdateable
+    public partial class ComponentPlayer : ComponentCreature, IUpdateable
     {
         public PlayerData PlayerData { get; internal set; }
 

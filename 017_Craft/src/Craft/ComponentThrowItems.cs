@@ -38,7 +38,7 @@ namespace Craft
             // In multiplayer, a player's item is always placed 3 blocks ahead with no velocity,
             // whatever throwItemType says.
             if (_player != null && Project.SSGameInfo.WorldSettings.WorldData.MultiplayerType !=
-                WELDAZO.TCraft.MultiplayerType.None)
+                WELDAZO.CraftLib.Network.MultiplayerType.None)
             {
                 ThrowItemInMiniGameLikePickable(item, position);
                 return;
@@ -67,7 +67,7 @@ namespace Craft
                 // The item leaves the inventory even when it is not dropped because of a curse or
                 // lava below.
                 _player.ComponentMiner.Inventory.RemoveItem(itemsList[idx], itemsList[idx].StackCount,
-                    skipNotifications: true);
+                    true, sendToNetwork: false);
 
                 var haveCurse = false;
                 foreach (var enchant in itemsList[idx].ItemProperties.Enchantment.Enchantments)

@@ -1,8 +1,16 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using Core;
+using Core.Graphics;
+using CoreEntity;
+using TemplatesDatabase;
+using WELDAZO.CraftLib;
 using XCraft.Craft.Analytics.FirebaseAnalytics;
 using XCraft.Craft.Analytics.FirebaseAnalytics.Events.OnUpdate;
-using XCraft.Craft.Game.Components.Fishing;
-using XCraft.Craft.Scripts.Chat;
-using XCraft.Craft.TestClient;
+using XCraft.Craft.Items;
+using Random = Core.Random;
 
 namespace Craft;
 
@@ -109,7 +117,7 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 
 	public event Action<Pickable> PickableRemovedFromCellFace;
 
-	public Pickable AddPickable(Item item, int count, Vector3 position, Vector3? velocity, Matrix? stuckMatrix, CellFace? hitedCellFace = null, Guid guid = default, bool sendToNetwork = true, bool canBeAddedToInventory = true)
+	public Pickable AddPickable(Item item, int count, Vector3 position, Vector3? velocity = null, Matrix? stuckMatrix = null, CellFace? hitedCellFace = null, Guid guid = default, bool sendToNetwork = true, bool canBeAddedToInventory = true)
 	{
 		if (item == null)
 		{
@@ -118,7 +126,7 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 		item.SetGuid(guid);
 		// In an online world this overload only raises ItemDropped and returns null. No local
 		// pickable is created.
-		if (sendToNetwork && Project.SSGameInfo.WorldSettings.WorldData.MultiplayerType != EMultiplayerType.Offline)
+		if (sendToNetwork && Project.SSGameInfo.WorldSettings.WorldData.MultiplayerType != WELDAZO.CraftLib.Network.MultiplayerType.None)
 		{
 			Project.ItemDropped?.Invoke(item, position.ToV3i(), arg3: true);
 			return null;
@@ -653,12 +661,8 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 			}
 			if (item.ContainsKey("HitedFace"))
 			{
-				CellFace value2 = new CellFace
-				{
-					Face = item.GetValue<int>("HitedFace"),
-					Point = item.GetValue<Vector3i>("HitedCell")
-				};
-				pickable.HitedCellFace = value2;
+				Vector3i hitedCell = item.GetValue<Vector3i>("HitedCell");
+				pickable.HitedCellFace = new CellFace(hitedCell.X, hitedCell.Y, hitedCell.Z, item.GetValue<int>("HitedFace"));
 			}
 			pickable.IsBobber = item.GetValue("IsBobber", defaultValue: false);
 			pickable.LoadItem(item, num);

@@ -104,6 +104,8 @@ namespace Craft
 
 		public int GetCellContentsFast(int x, int y, int z) => ExtractContents(GetCellValueFast(x, y, z));
 
+		public int GetCellContentsFast(Vector3i p) => GetCellContentsFast(p.X, p.Y, p.Z);
+
 		public int GetCellLight(int x, int y, int z) => ExtractLight(GetCellValue(x, y, z));
 
 		public int GetCellLightFast(int x, int y, int z) => ExtractLight(GetCellValueFast(x, y, z));
@@ -158,6 +160,8 @@ namespace Craft
 		public static int ToCell(float x) => (int)MathF.Floor(x);
 
 		public static Vector3i ToCell(Vector3 p) => new Vector3i(ToCell(p.X), ToCell(p.Y), ToCell(p.Z));
+
+		public static Vector2i ToCell(Vector2 p) => new Vector2i(ToCell(p.X), ToCell(p.Y));
 
 		public static int ToChunk(int x) => x >> 4;
 

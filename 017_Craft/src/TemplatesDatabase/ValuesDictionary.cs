@@ -62,6 +62,11 @@ namespace TemplatesDatabase
             return m_dictionary.TryGetValue(key, out value) && value is T;
         }
 
+        public bool TryGetValue(string key, out object value)
+        {
+            return m_dictionary.TryGetValue(key, out value);
+        }
+
         public void SetValue<T>(string key, T value)
         {
             m_dictionary[key] = value;
