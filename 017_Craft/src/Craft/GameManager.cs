@@ -53,6 +53,7 @@ namespace Craft
 			}
 			Project = project;
 			WorldInfo = worldInfo;
+			Logger.LogInformation("Loaded world {0}, player at {1}", worldInfo.DirectoryName, project.MainPlayer.Body.Position);
 			WorldsManager.MakeQuickWorldBackup(worldInfo.DirectoryName);
 		}
 
@@ -65,7 +66,7 @@ namespace Craft
 
 		/// <summary>
 		/// Leaves the game played: the saving screen saves the project, which is then disposed on
-		/// the main thread as the main menu is shown.
+		/// the main thread (the worlds list taking the saved world's info) as the main menu is shown.
 		/// </summary>
 		public static void LeaveGame()
 		{
@@ -73,6 +74,7 @@ namespace Craft
 			{
 				Dispatcher.Dispatch(() =>
 				{
+					WorldsManager.UpdateWorld(WorldsManager.GetWorldInfo(WorldInfo.DirectoryName));
 					DisposeProject();
 					ScreensManager.SwitchToMainMenu();
 				});
@@ -92,6 +94,7 @@ namespace Craft
 				return;
 			var projectNode = new XElement("Project");
 			Project.Save().Save(projectNode);
+			Logger.LogInformation("Saving world {0}, player at {1}", WorldInfo.DirectoryName, Project.MainPlayer?.Body.Position);
 			string path = Storage.CombinePaths(WorldInfo.DirectoryName, "world");
 			void Write()
 			{
