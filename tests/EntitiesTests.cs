@@ -12,6 +12,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("AndroidHost")]
     public partial class EntitiesTests
     {
         private static readonly System.Lazy<bool> s_blocks = new System.Lazy<bool>(() =>
