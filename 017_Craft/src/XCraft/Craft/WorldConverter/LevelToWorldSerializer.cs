@@ -108,7 +108,8 @@ namespace XCraft.Craft.WorldConverter
                 firstTime = false;
             }
 
-
+            // Set before the settings are saved below, so the world file keeps it.
+            worldInfo.WorldSettings.IsConverterNeeded = true;
             using (var stream = Storage.OpenFile(Storage.CombinePaths(worldInfo.DirectoryName, "world"), OpenFileMode.ReadWrite))
             {
                 var xNode = XmlUtils.LoadXmlFromStream(stream, null, true);
@@ -140,7 +141,6 @@ namespace XCraft.Craft.WorldConverter
                 XmlUtils.SaveXmlToStream(projectNode, stream, null, true);
             }
 
-            worldInfo.WorldSettings.IsConverterNeeded = true;
             worldInfo = WorldsManager.GetWorldInfo(worldInfo.DirectoryName);
             WorldsManager.UpdateWorld(worldInfo);
         }
