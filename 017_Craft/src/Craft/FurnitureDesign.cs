@@ -25,6 +25,15 @@ namespace Craft
 
         public Item FurnitureItem { get; set; }
 
+        /// <summary>
+        /// The design's icon, a PNG of the given size. The renderer here draws nothing, so the picture stays clear.
+        /// </summary>
+        public byte[] CreateFurnitureIconFile(SubsystemTerrain subsystemTerrain, ComponentPlayer componentPlayer, int width, int height)
+        {
+            using var image = new Core.Media.Image(width, height);
+            return image.EncodeToPNG();
+        }
+
         /// <summary> 0 when both designs give the same furniture (model, box, place, turn, mirror and name), else 1 </summary>
         public int CompareTo(FurnitureDesign other)
         {
