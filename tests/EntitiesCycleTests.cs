@@ -1,8 +1,10 @@
+using System.Linq;
 using Core;
 using Craft;
 using CoreEntity;
 using WELDAZO.CraftLib.Network;
 using WELDAZO.TCraft.Portals;
+using XCraft.Craft.Items;
 using Xunit;
 using ItemId = WELDAZO.CraftLib.ItemId;
 using Vector3i = WELDAZO.CraftLib.Vector3i;
@@ -17,8 +19,7 @@ namespace Tests
         [Fact]
         public void FireLitInAnObsidianFrameOpensAPortalThatItsPartnerFinds()
         {
-            InitializeBlocksOnce();
-            Project project = ComponentsTests.NewWorld((int)ItemId.Dirt, out _, "Player");
+            Project project = NewWorld((int)ItemId.Dirt, out _, "Player");
             SubsystemTerrain terrain = project.SSTerrain;
             for (int x = 0; x < 16; x++)
             {
@@ -70,6 +71,178 @@ namespace Tests
             terrain.ChangeCell(4, 12, 8, 0);
             Assert.Equal(0, terrain.Terrain.GetCellContents(5, 12, 8));
             Assert.False(portals.Find(portal.Position, DimensionType.Upper).PortalIsFound);
+        }
+        /// <summary>
+        /// The game's player (from the Player template) in a world with a floor of dirt at height 10.
+        /// </summary>
+        private static Project PlayerOnAFloor(out ComponentPlayer player)
+        {
+            Project project = NewWorld((int)ItemId.Dirt, out Entity entity, "Player");
+            for (int x = 0; x < 16; x++)
+            {
+                for (int z = 0; z < 16; z++)
+                {
+                    project.SSTerrain.ChangeCell(x, 10, z, Terrain.MakeBlockValue((int)ItemId.Dirt));
+                }
+            }
+            project.SSTerrain.Terrain.GetChunkAtCell(0, 0).State = TerrainChunkState.Valid;
+            player = entity.FindComponent<ComponentPlayer>(true);
+            return project;
+        }
+
+        [Fact]
+        public void EatingBreadFromTheHotbarRestoresHungerAndUsesTheBread()
+        {
+            Project project = PlayerOnAFloor(out ComponentPlayer player);
+            ComponentInventory inventory = player.ComponentMiner.Inventory;
+            inventory.AddItem(ItemSet.GetItemClone(ItemId.Bread, 0, 3));
+            Assert.Equal(ItemId.Bread, player.ComponentMiner.ActiveItemInHand.ItemId);
+            ComponentVitalStats stats = player.ComponentVitalStats;
+            stats.Food = 0.5f;
+
+            // Eating takes 2 s of game time.
+            for (int i = 0; i < 45; i++)
+            {
+                ComponentsTests.Frame(project, player.Entity);
+                stats.PlayEating();
+            }
+            Assert.Equal(0.5f + ItemSet.GetItem(ItemId.Bread, 0).ItemProperties.Food.FoodPoints / 20f, stats.Food, 3);
+            Assert.Equal(2, inventory.GetItemCount(ItemId.Bread, 0, true));
+
+            // Hunger comes back: 0.05 every 120 s of game time.
+            float food = stats.Food;
+            for (int i = 0; i < 121; i++)
+            {
+                ComponentsTests.Frame(project, player.Entity, 1f);
+            }
+            Assert.Equal(food - 0.05f, stats.Food, 3);
+        }
+
+        /// <summary>
+        /// One frame of the world being played, as the game screen runs it.
+        /// </summary>
+        private static void GameFrame(Project project, float dt)
+        {
+            foreach (IUpdateable updateable in project.Subsystems.OfType<IUpdateable>().Concat(project.Entities.SelectMany(e => e.FindComponents<IUpdateable>())).OrderBy(u => u.UpdateOrder).ToList())
+            {
+                updateable.Update(dt);
+            }
+        }
+
+        [Fact]
+        public void PickableNearThePlayerFliesToItAndIsCollectedIntoTheInventory()
+        {
+            WorldInfo world = PlayTests.NewWorld("EntitiesPickables");
+            try
+            {
+                GameManager.LoadProject(world);
+                Project project = GameManager.Project;
+                ComponentPlayer player = project.MainPlayer;
+                GameFrame(project, 0.05f);
+                Pickable apple = project.SSPickables.AddPickable(ItemSet.GetItemClone(ItemId.Apple, 0, 2), 2, player.Body.Position + new Vector3(1.3f, 0.2f, 0f), Vector3.Zero);
+                Pickable far = project.SSPickables.AddPickable(ItemSet.GetItemClone(ItemId.Apple, 0, 1), 1, player.Body.Position + new Vector3(6f, 0.2f, 0f), Vector3.Zero);
+
+                for (int i = 0; i < 60 && !apple.ToRemove; i++)
+                {
+                    GameFrame(project, 0.05f);
+                }
+                Assert.True(apple.ToRemove);
+                Assert.Equal(2, player.ComponentMiner.Inventory.GetItemCount(ItemId.Apple, 0, true));
+                Assert.Equal(ItemId.Apple, player.ComponentMiner.ActiveItemInHand.ItemId);
+                Assert.False(far.ToRemove);
+            }
+            finally
+            {
+                GameManager.DisposeProject();
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+        }
+        [Fact]
+        public void FishBitesTheBobberInWaterAndIsReeledInToThePlayer()
+        {
+            WorldInfo world = PlayTests.NewWorld("EntitiesFishing");
+            try
+            {
+                GameManager.LoadProject(world);
+                Project project = GameManager.Project;
+                SubsystemTerrain terrain = project.SSTerrain;
+                // A pool all around a pillar the player stands on, high in the air.
+                for (int x = -24; x < 24; x++)
+                {
+                    for (int z = -24; z < 24; z++)
+                    {
+                        terrain.LoadChunk(x >> 4, z >> 4);
+                        terrain.ChangeCell(x, 100, z, Terrain.MakeBlockValue((int)ItemId.Dirt));
+                        terrain.ChangeCell(x, 101, z, Terrain.MakeBlockValue(x == 0 && z == 0 ? (int)ItemId.Dirt : (int)ItemId.Flowing_Water));
+                    }
+                }
+                ComponentPlayer player = project.MainPlayer;
+                player.Body.Position = new Vector3(0.5f, 102f, 0.5f);
+                player.ComponentMiner.Inventory.AddItem(ItemSet.GetItemClone(ItemId.Fishing_Rod, 0, 1));
+                var fishing = player.Entity.FindComponent<ComponentFishing>(true);
+                GameFrame(project, 0.05f);
+
+                int caught = 0;
+                for (int cast = 0; cast < 10 && caught == 0; cast++)
+                {
+                    fishing.UseFishingRod();
+                    for (int i = 0; i < 30 * 20 && fishing.BobberPosition == 0f; i++)
+                    {
+                        GameFrame(project, 0.05f);
+                    }
+                    Assert.Equal(BobberLocation.WaterEmpty, fishing.BobberLocation);
+                    Assert.True(fishing.BobberPosition < 0f);
+                    Pickable bobber = fishing.GetBobberInstance();
+                    fishing.UseFishingRod(true);
+                    Assert.True(bobber.ToRemove);
+                    for (int i = 0; i < 100 && caught == 0; i++)
+                    {
+                        GameFrame(project, 0.05f);
+                        caught = player.ComponentMiner.Inventory.GetItemCount(ItemId.Raw_Fish, 0, false);
+                    }
+                }
+                Assert.True(caught > 0);
+            }
+            finally
+            {
+                GameManager.DisposeProject();
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+        }
+        [Fact]
+        public void PrecipitationComesAndGoesWithTheWeatherAndFallsAsSnowWhereItIsCold()
+        {
+            Project project = NewWorld((int)ItemId.Dirt, out _, "Player");
+            var weather = project.FindSubsystem<SubsystemWeather>(true);
+            TerrainChunk chunk = project.SSTerrain.Terrain.GetChunkAtCell(0, 0);
+            chunk.SetShaftValueFast(2, 2, Terrain.MakeShaftValue(10, 0, 0));
+            chunk.SetShaftValueFast(3, 2, Terrain.MakeShaftValue(10, 40, 0));
+
+            // Clear at first; a period of precipitation starts within 1600 s and lasts at most 200 s.
+            FrameSubsystems(project, 1f);
+            Assert.Equal(0f, weather.GlobalPrecipitationIntensity);
+            int frames = 0;
+            while (weather.GlobalPrecipitationIntensity < 1f && frames++ < 1700)
+            {
+                FrameSubsystems(project, 1f);
+            }
+            Assert.Equal(1f, weather.GlobalPrecipitationIntensity);
+            Assert.Equal((PrecipitationType.Snow, 1f, 11f), (weather.GetPrecipitationShaftInfo(2, 2).Type, weather.GetPrecipitationShaftInfo(2, 2).Intensity, weather.GetPrecipitationShaftInfo(2, 2).YLimit));
+            Assert.Equal(PrecipitationType.Rain, weather.GetPrecipitationShaftInfo(3, 2).Type);
+            Assert.True(weather.IsRainInPoint(new WELDAZO.CraftLib.Vector2i(3, 2)));
+            while (weather.GlobalPrecipitationIntensity > 0f && frames++ < 1950)
+            {
+                FrameSubsystems(project, 1f);
+            }
+            Assert.Equal(0f, weather.GlobalPrecipitationIntensity);
+            Assert.False(weather.IsRainInPoint(new WELDAZO.CraftLib.Vector2i(3, 2)));
+
+            // Weather asked for rains everywhere until it is asked for again.
+            weather.SetWeather(PrecipitationType.Rain);
+            Assert.Equal((PrecipitationType.Rain, 0.75f), (weather.GetPrecipitationShaftInfo(2, 2).Type, weather.GetPrecipitationShaftInfo(2, 2).Intensity));
+            weather.SetWeather(PrecipitationType.Rain);
+            Assert.Null(weather.CurrentCustomWeather);
+            Assert.Equal(0f, weather.GetPrecipitationShaftInfo(2, 2).Intensity);
         }
     }
 }

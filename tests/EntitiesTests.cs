@@ -34,6 +34,15 @@ namespace Tests
         }
 
         /// <summary>
+        /// The world of the component tests, made once the blocks are.
+        /// </summary>
+        private static Project NewWorld(int blockUnderFeet, out Entity entity, string entityTemplate)
+        {
+            InitializeBlocksOnce();
+            return ComponentsTests.NewWorld(blockUnderFeet, out entity, entityTemplate);
+        }
+
+        /// <summary>
         /// One frame of the world's subsystems, time first, as the game runs them.
         /// </summary>
         private static void FrameSubsystems(Project project, float dt)
@@ -47,7 +56,7 @@ namespace Tests
         [Fact]
         public void DayTurnsToNightAndBackOverTheFramesOfAChangingDay()
         {
-            Project project = ComponentsTests.NewWorld((int)ItemId.Stone, out _, "Player");
+            Project project = NewWorld((int)ItemId.Stone, out _, "Player");
             var timeOfDay = project.FindSubsystem<SubsystemTimeOfDay>(true);
             var sky = project.FindSubsystem<SubsystemSky>(true);
             Assert.True(sky.IsDayTime);
@@ -133,8 +142,7 @@ namespace Tests
         [Fact]
         public void WaterFlowsFromItsSourceIntoAHoleAndDriesUpWhenTheSourceIsGone()
         {
-            InitializeBlocksOnce();
-            Project project = ComponentsTests.NewWorld((int)ItemId.Dirt, out _, "Player");
+            Project project = NewWorld((int)ItemId.Dirt, out _, "Player");
             SubsystemTerrain terrain = project.SSTerrain;
             for (int x = 0; x < 16; x++)
             {
@@ -198,8 +206,7 @@ namespace Tests
         [Fact]
         public void SheepFollowsAPlayerHoldingWheatUntilItIsPutAway()
         {
-            InitializeBlocksOnce();
-            Project project = ComponentsTests.NewWorld((int)ItemId.Dirt, out Entity sheep, "Sheep");
+            Project project = NewWorld((int)ItemId.Dirt, out Entity sheep, "Sheep");
             for (int x = 0; x < 16; x++)
             {
                 project.SSTerrain.ChangeCell(x, 10, 2, Terrain.MakeBlockValue((int)ItemId.Dirt));

@@ -26,7 +26,7 @@ namespace Tests
                 load();
         }
 
-        static WorldInfo NewWorld(string name)
+        internal static WorldInfo NewWorld(string name)
         {
             Prepare();
             return WorldsManager.CreateWorld(new WorldSettings(name, 5));

@@ -21,6 +21,7 @@ namespace Core
             { typeof(XElement), (".xml", stream => XElement.Load(stream)) },
             { typeof(string), (".txt", stream => new StreamReader(stream).ReadToEnd()) },
             { typeof(Texture2D), (".png", stream => Texture2D.Load(stream)) },
+            { typeof(Model), (".model", stream => Model.Load(stream)) },
             { typeof(Craft.Subtexture), (".png", stream => new Craft.Subtexture(Texture2D.Load(stream), Vector2.Zero, Vector2.One)) }
         };
 

@@ -13,6 +13,11 @@ namespace Craft
         public EntityId EntityId => ComponentCreature?.EntityId ?? EntityId.Undefined;
 
         /// <summary>
+        /// The cell under the body's feet.
+        /// </summary>
+        public Vector3i StandingOnPos => Terrain.ToCell(Position) + Vector3i.Down;
+
+        /// <summary>
         /// A push: the impulse is added to the velocity.
         /// </summary>
         public void ApplyImpulse(Vector3 impulse)

@@ -1,4 +1,5 @@
 using Core;
+using Core.Graphics;
 using CoreEntity;
 using TemplatesDatabase;
 
@@ -26,9 +27,31 @@ namespace Craft
         /// </summary>
         public Vector3? LookAtOrder { get; set; }
 
+        /// <summary>
+        /// The scale the creature is drawn at (half for a young one).
+        /// </summary>
+        public Matrix Scale { get; set; } = Matrix.Identity;
+
+        /// <summary>
+        /// The model the creature is drawn with (the template's "ModelName"), or null.
+        /// </summary>
+        public Model Model { get; private set; }
+
+        /// <summary>
+        /// Which meshes of the model are drawn, by index.
+        /// </summary>
+        public bool[] MeshEnable { get; set; } = new bool[0];
+
         public override void Load(ValuesDictionary valuesDictionary, IdToEntityMap idToEntityMap)
         {
             ComponentCreature = Entity.FindComponent<ComponentCreature>(true);
+            string modelName = valuesDictionary.GetValue("ModelName", string.Empty);
+            if (modelName.Length > 0)
+            {
+                Model = ContentManager.Get<Model>(modelName);
+                MeshEnable = new bool[Model.Meshes.Count];
+                System.Array.Fill(MeshEnable, true);
+            }
         }
     }
 }

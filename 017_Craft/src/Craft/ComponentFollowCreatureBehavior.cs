@@ -1,4 +1,6 @@
 using System;
+using Core;
+using Random = Core.Random;
 using XCraft.Craft.Game.GameLogic.Quests.QuestConditions;
 using TemplatesDatabase;
 

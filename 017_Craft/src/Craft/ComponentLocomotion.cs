@@ -24,6 +24,14 @@ namespace Craft
         public float FlySpeed { get; set; }
 
         /// <summary>
+        /// The turn of the head (yaw X, pitch Y, in radians) wanted this frame; LookAngles follows
+        /// it at the turn speed, within a quarter turn each way.
+        /// </summary>
+        public Vector2 LookOrder { get; set; }
+
+        public Vector2 LookAngles { get; private set; }
+
+        /// <summary>
         /// Runs before the body moves.
         /// </summary>
         public int UpdateOrder => -1;
@@ -41,6 +49,8 @@ namespace Craft
             Vector3 walk = (rotation.Right * WalkOrder.X + rotation.Forward * WalkOrder.Y) * m_walkSpeed;
             m_componentBody.Velocity = new Vector3(walk.X, FlySpeed > 0f ? FlySpeed : m_componentBody.Velocity.Y, walk.Z);
             m_componentBody.Rotation *= Quaternion.CreateFromAxisAngle(Vector3.Up, -TurnOrder.X * m_turnSpeed * dt);
+            Vector2 look = LookAngles + LookOrder * m_turnSpeed * dt;
+            LookAngles = new Vector2(MathUtils.Clamp(look.X, -MathUtils.PiOver2, MathUtils.PiOver2), MathUtils.Clamp(look.Y, -MathUtils.PiOver2, MathUtils.PiOver2));
         }
     }
 }

@@ -1,3 +1,5 @@
+using WELDAZO.CraftLib.Network;
+
 namespace Craft
 {
     public partial class ComponentPlayer
@@ -5,5 +7,13 @@ namespace Craft
         public ComponentThrowItems ThrowItems => Entity.FindComponent<ComponentThrowItems>();
 
         public ComponentVitalStats ComponentVitalStats => Entity.FindComponent<ComponentVitalStats>();
+
+        /// <summary>
+        /// A player's exertion makes it hungry.
+        /// </summary>
+        public override void IncreaseExhaustion(ExhaustionType exType)
+        {
+            ComponentVitalStats?.IncreaseExhaustion(exType);
+        }
     }
 }

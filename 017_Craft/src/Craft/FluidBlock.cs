@@ -44,25 +44,25 @@ namespace Craft
         }
 
         /// <summary>
-        /// How far the surface lies below the top of the cell at its four top corners (-x-z, +x-z,
-        /// -x+z, +x+z): at each corner the highest surface of the cells of this fluid around it. Fluid
-        /// above the cell fills it to the top.
+        /// The height of the surface above the bottom of the cell at its four top corners (-x-z,
+        /// +x-z, -x+z, +x+z): at each corner the highest surface of the cells of this fluid around it.
+        /// Fluid above the cell fills it to the top.
         /// </summary>
         public void CalculateFluidBlockHeights(Terrain terrain, int x, int y, int z, int data, out float height1, out float height2, out float height3, out float height4)
         {
             if (Terrain.ExtractContents(terrain.GetCellValue(x, y + 1, z)) == BlockIndex)
             {
-                height1 = height2 = height3 = height4 = 0f;
+                height1 = height2 = height3 = height4 = 1f;
                 return;
             }
-            float own = GetSurfaceDrop(GetLevel(data));
-            height1 = CornerDrop(terrain, x, y, z, -1, -1, own);
-            height2 = CornerDrop(terrain, x, y, z, 1, -1, own);
-            height3 = CornerDrop(terrain, x, y, z, -1, 1, own);
-            height4 = CornerDrop(terrain, x, y, z, 1, 1, own);
+            float own = 1f - GetSurfaceDrop(GetLevel(data));
+            height1 = CornerHeight(terrain, x, y, z, -1, -1, own);
+            height2 = CornerHeight(terrain, x, y, z, 1, -1, own);
+            height3 = CornerHeight(terrain, x, y, z, -1, 1, own);
+            height4 = CornerHeight(terrain, x, y, z, 1, 1, own);
         }
 
-        private float CornerDrop(Terrain terrain, int x, int y, int z, int dx, int dz, float own)
+        private float CornerHeight(Terrain terrain, int x, int y, int z, int dx, int dz, float own)
         {
             float result = own;
             foreach ((int cx, int cz) in new[] { (x + dx, z), (x, z + dz), (x + dx, z + dz) })
@@ -70,7 +70,7 @@ namespace Craft
                 int value = terrain.GetCellValue(cx, y, cz);
                 if (Terrain.ExtractContents(value) == BlockIndex)
                 {
-                    result = MathUtils.Min(result, GetSurfaceDrop(GetLevel(Terrain.ExtractData(value))));
+                    result = MathUtils.Max(result, 1f - GetSurfaceDrop(GetLevel(Terrain.ExtractData(value))));
                 }
             }
             return result;

@@ -6,7 +6,7 @@ namespace Craft
     /// <summary>
     /// The world's creatures.
     /// </summary>
-    public class SubsystemCreatureSpawn : Subsystem
+    public partial class SubsystemCreatureSpawn : Subsystem
     {
         private readonly List<ComponentCreature> m_creatures = new List<ComponentCreature>();
 

@@ -83,6 +83,8 @@ namespace Craft
 
 		public int GetCellValueFast(int x, int y, int z) => GetCellValue(x, y, z);
 
+		public int GetCellValueFast(Vector3i p) => GetCellValue(p);
+
 		/// <summary>
 		/// The chunk of the column must be loaded.
 		/// </summary>
@@ -194,18 +196,18 @@ namespace Craft
 		public static int ReplaceData(int value, int data) => (value & ~(0xFFFF << 14)) | ((data & 0xFFFF) << 14);
 
 		/// <summary>
-		/// A shaft value packs the column's top height (bits 0-7), temperature (bits 8-11) and humidity
-		/// (bits 12-15).
+		/// A shaft value packs the column's top height (bits 0-7), temperature (bits 8-15: 15 or less is
+		/// cold, 100 or more hot and dry) and humidity (bits 16-19).
 		/// </summary>
 		public static int ExtractTopHeight(int value) => value & 0xFF;
 
-		public static int ExtractTemperature(int value) => (value >> 8) & 0xF;
+		public static int ExtractTemperature(int value) => (value >> 8) & 0xFF;
 
 		public static int ReplaceTopHeight(int value, int topHeight) => (value & ~0xFF) | (topHeight & 0xFF);
 
 		public static int MakeShaftValue(int topHeight, int temperature, int humidity)
 		{
-			return (topHeight & 0xFF) | ((temperature & 0xF) << 8) | ((humidity & 0xF) << 12);
+			return (topHeight & 0xFF) | ((temperature & 0xFF) << 8) | ((humidity & 0xF) << 16);
 		}
 	}
 }

@@ -46,7 +46,7 @@ namespace Craft
 				{
 					int wx = chunk.Origin.X + x;
 					int wz = chunk.Origin.Y + z;
-					int temperature = (int)(Noise(wx / 128f, wz / 128f, 3) * 15f);
+					int temperature = (int)(Noise(wx / 128f, wz / 128f, 3) * 100f);
 					int humidity = (int)(Noise(wx / 128f, wz / 128f, 4) * 15f);
 					chunk.SetShaftValueFast(x, z, Terrain.MakeShaftValue(CalculateHeight(wx, wz), temperature, humidity));
 				}
