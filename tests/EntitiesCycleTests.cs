@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Core;
 using Craft;
@@ -119,6 +120,24 @@ namespace Tests
         }
 
         /// <summary>
+        /// Plays a new world of the game, loaded as the game loads it, then deletes it.
+        /// </summary>
+        private static void InPlayedWorld(string name, Action<Project> play)
+        {
+            WorldInfo world = PlayTests.NewWorld(name);
+            try
+            {
+                GameManager.LoadProject(world);
+                play(GameManager.Project);
+            }
+            finally
+            {
+                GameManager.DisposeProject();
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+        }
+
+        /// <summary>
         /// One frame of the world being played, as the game screen runs it.
         /// </summary>
         private static void GameFrame(Project project, float dt)
@@ -132,11 +151,8 @@ namespace Tests
         [Fact]
         public void PickableNearThePlayerFliesToItAndIsCollectedIntoTheInventory()
         {
-            WorldInfo world = PlayTests.NewWorld("EntitiesPickables");
-            try
+            InPlayedWorld("EntitiesPickables", project =>
             {
-                GameManager.LoadProject(world);
-                Project project = GameManager.Project;
                 ComponentPlayer player = project.MainPlayer;
                 GameFrame(project, 0.05f);
                 Pickable apple = project.SSPickables.AddPickable(ItemSet.GetItemClone(ItemId.Apple, 0, 2), 2, player.Body.Position + new Vector3(1.3f, 0.2f, 0f), Vector3.Zero);
@@ -150,21 +166,13 @@ namespace Tests
                 Assert.Equal(2, player.ComponentMiner.Inventory.GetItemCount(ItemId.Apple, 0, true));
                 Assert.Equal(ItemId.Apple, player.ComponentMiner.ActiveItemInHand.ItemId);
                 Assert.False(far.ToRemove);
-            }
-            finally
-            {
-                GameManager.DisposeProject();
-                WorldsManager.DeleteWorld(world.DirectoryName);
-            }
+            });
         }
         [Fact]
         public void FishBitesTheBobberInWaterAndIsReeledInToThePlayer()
         {
-            WorldInfo world = PlayTests.NewWorld("EntitiesFishing");
-            try
+            InPlayedWorld("EntitiesFishing", project =>
             {
-                GameManager.LoadProject(world);
-                Project project = GameManager.Project;
                 SubsystemTerrain terrain = project.SSTerrain;
                 // A pool all around a pillar the player stands on, high in the air.
                 for (int x = -24; x < 24; x++)
@@ -202,12 +210,7 @@ namespace Tests
                     }
                 }
                 Assert.True(caught > 0);
-            }
-            finally
-            {
-                GameManager.DisposeProject();
-                WorldsManager.DeleteWorld(world.DirectoryName);
-            }
+            });
         }
         [Fact]
         public void PrecipitationComesAndGoesWithTheWeatherAndFallsAsSnowWhereItIsCold()
@@ -243,6 +246,60 @@ namespace Tests
             weather.SetWeather(PrecipitationType.Rain);
             Assert.Null(weather.CurrentCustomWeather);
             Assert.Equal(0f, weather.GetPrecipitationShaftInfo(2, 2).Intensity);
+        }
+        [Fact]
+        public void TwoSheepInLoveMeetAndTheFemaleBearsALambThatGrowsUp()
+        {
+            InPlayedWorld("EntitiesBreeding", project =>
+            {
+                for (int x = -8; x < 8; x++)
+                {
+                    for (int z = -8; z < 8; z++)
+                    {
+                        project.SSTerrain.LoadChunk(x >> 4, z >> 4);
+                        project.SSTerrain.ChangeCell(x, 100, z, Terrain.MakeBlockValue((int)ItemId.Dirt));
+                    }
+                }
+                project.MainPlayer.Body.Position = new Vector3(0.5f, 101f, 4.5f);
+                Entity Sheep(float x)
+                {
+                    Entity sheep = DatabaseManager.CreateEntity(project, "Sheep", true);
+                    sheep.FindComponent<ComponentBody>(true).Position = new Vector3(x, 101f, 0.5f);
+                    project.AddEntity(sheep);
+                    return sheep;
+                }
+                Entity ewe = Sheep(-2.5f), ram = Sheep(2.5f);
+                var eweBreed = ewe.FindComponent<ComponentBreedBehavior>(true);
+                var ramBreed = ram.FindComponent<ComponentBreedBehavior>(true);
+                GameFrame(project, 0.05f);
+                eweBreed.InLove = true;
+                ramBreed.InLove = true;
+
+                Entity lamb = null;
+                for (int i = 0; i < 20 * 20 && lamb == null; i++)
+                {
+                    GameFrame(project, 0.05f);
+                    lamb = project.Entities.FirstOrDefault(e => e != ewe && e != ram && e.FindComponent<ComponentBreedBehavior>() != null);
+                }
+                Assert.NotNull(lamb);
+                var lambBreed = lamb.FindComponent<ComponentBreedBehavior>(true);
+                Assert.False(lambBreed.Adult);
+                Assert.Equal(0.5f * ewe.FindComponent<ComponentBody>().BoxSize, lamb.FindComponent<ComponentBody>().BoxSize);
+                Assert.Contains(project.SSPickables.Pickables, p => p.ItemId == ItemId.XpOrb);
+                Assert.False(eweBreed.InLove || ramBreed.InLove);
+                // Parents breed again only after their cooldown.
+                eweBreed.InLove = true;
+                Assert.False(eweBreed.InLove);
+
+                // Ten feeds grow the lamb up.
+                GameFrame(project, 0.05f);
+                for (int i = 0; i < 10; i++)
+                {
+                    lambBreed.Feed();
+                }
+                Assert.True(lambBreed.Adult);
+                Assert.Equal(ewe.FindComponent<ComponentBody>().BoxSize, lamb.FindComponent<ComponentBody>().BoxSize);
+            });
         }
     }
 }

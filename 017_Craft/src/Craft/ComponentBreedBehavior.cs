@@ -455,7 +455,9 @@ namespace Craft
                 // Slower once within 2.5 of contact.
                 float speed = distance > ContactDistance ? 0.5f : 0.2f;
                 int priority = _importanceLevel > 200f ? 100 : 0;
-                _componentPathfinding.SetDestination(new Vector3?(body2.Position), speed, BreedRange - 1, priority, false, true, false, null);
+                // The pair walks into contact (a squared range of BreedRange - 1 stopped it 2.6
+                // apart, short of the 0.2 it needs).
+                _componentPathfinding.SetDestination(new Vector3?(body2.Position), speed, 0f, priority, false, true, false, null);
             }, null);
 
             // Breeding needs more than 3 seconds of contact, with pathfinding stopped.
