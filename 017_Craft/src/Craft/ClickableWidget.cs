@@ -19,6 +19,12 @@ namespace Craft
 
         public bool IsPressed => Input.Press.HasValue && WidgetsManager.IsHit(this, Input.Press.Value);
 
+        /// <summary> Repeats a held press (see IsPressedAutorepeat); none by default </summary>
+        public AutoRepeater AutoRepeater { get; set; }
+
+        /// <summary> A press, counted again and again while held, as the AutoRepeater times it </summary>
+        public bool IsPressedAutorepeat => AutoRepeater != null && AutoRepeater.Repeat(this, IsPressed);
+
         public bool IsClicked => _manualClickFrame == WidgetsManager.FrameIndex
             || (Input.Click.HasValue && WidgetsManager.IsHit(this, Input.Click.Value.Start) && WidgetsManager.IsHit(this, Input.Click.Value.End));
 
