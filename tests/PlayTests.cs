@@ -33,7 +33,7 @@ namespace Tests
                 load();
         }
 
-        static WorldInfo NewWorld(string name)
+        internal static WorldInfo NewWorld(string name)
         {
             Prepare();
             return WorldsManager.CreateWorld(new WorldSettings(name, 5));

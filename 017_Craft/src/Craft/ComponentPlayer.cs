@@ -10,13 +10,17 @@ namespace Craft
     /// The creature a player controls, and its view of the world (its camera follows it after it
     /// moves).
     /// </summary>
-    public class ComponentPlayer : ComponentCreature, IUpdateable
+    public partial class ComponentPlayer : ComponentCreature, IUpdateable
     {
         public PlayerData PlayerData { get; internal set; }
 
         public ComponentMiner ComponentMiner { get; private set; }
 
         public ComponentQuests ComponentQuests { get; private set; }
+
+        public ComponentOnFire ComponentOnFire { get; private set; }
+
+        public ComponentTeleportation ComponentTeleportation { get; private set; }
 
         public View View { get; private set; }
 
@@ -39,6 +43,8 @@ namespace Craft
             base.Load(valuesDictionary, idToEntityMap);
             ComponentMiner = Entity.FindComponent<ComponentMiner>(true);
             ComponentQuests = Entity.FindComponent<ComponentQuests>(true);
+            ComponentOnFire = Entity.FindComponent<ComponentOnFire>();
+            ComponentTeleportation = Entity.FindComponent<ComponentTeleportation>();
             ComponentLevel = Entity.FindComponent<ComponentLevel>();
             View = new View(this);
             View.UpdateActiveCamera(SettingsManager.CameraGameMode);
