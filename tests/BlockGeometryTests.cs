@@ -1,3 +1,4 @@
+using System.Linq;
 using Core;
 using Craft;
 using WELDAZO.CraftLib;
@@ -28,6 +29,62 @@ namespace Tests
                 Assert.InRange(v.X, 2f, 3f); Assert.InRange(v.Y, 10f, 11f); Assert.InRange(v.Z, 2f, 3f);
                 Assert.False(v.X == 3f && v.Y > 10f && v.Y < 11f);
             }
+        }
+
+        /// <summary>
+        /// A terrain with the chunks around the origin loaded, so that the origin chunk's
+        /// geometry can be lit from its neighbours.
+        /// </summary>
+        private static SubsystemTerrain NewTerrain()
+        {
+            foreach (var load in BlocksManager.Initialize()) load();
+            LightingManager.Initialize();
+            var st = new SubsystemTerrain();
+            for (int x = -1; x <= 1; x++)
+                for (int z = -1; z <= 1; z++)
+                    st.LoadChunk(x, z);
+            return st;
+        }
+
+        private static bool InCell(TerrainVertex v, int x, int y, int z) =>
+            v.X >= x && v.X <= x + 1 && v.Y >= y && v.Y <= y + 1 && v.Z >= z && v.Z <= z + 1;
+
+        [Fact]
+        public void ChunkGetsTheFacesOfACubeTheCrossOfAPlantAndTheMeshOfASlope()
+        {
+            var st = NewTerrain();
+            st.ChangeCell(2, 10, 2, Terrain.MakeBlockValue((int)ItemId.Stone));
+            st.ChangeCell(6, 10, 6, Terrain.MakeBlockValue((int)ItemId.Sugar_Canes));
+            st.ChangeCell(10, 10, 10, Terrain.MakeBlockValue((int)ItemId.SlopeDirt));
+            TerrainChunk chunk = st.Terrain.GetChunkAtCoords(0, 0);
+
+            st.GenerateChunkVertices(chunk);
+
+            Assert.Equal(TerrainChunkState.Valid, chunk.State);
+            var opaque = Enumerable.Range(0, chunk.Geometry.SubsetOpaque.Vertices.Count).Select(i => chunk.Geometry.SubsetOpaque.Vertices[i]).ToList();
+            // The stone's six faces, four corners each, and the slope's mesh in its own cell.
+            Assert.Equal(24, opaque.Count(v => InCell(v, 2, 10, 2)));
+            Assert.True(opaque.Count(v => InCell(v, 10, 10, 10)) > 0);
+            Assert.Equal(opaque.Count, opaque.Count(v => InCell(v, 2, 10, 2) || InCell(v, 10, 10, 10)));
+            // The plant: two crossed quads, each seen from both sides.
+            Assert.Equal(8, chunk.Geometry.SubsetAlphaTest.Vertices.Count);
+            Assert.True(InCell(chunk.Geometry.SubsetAlphaTest.Vertices[0], 6, 10, 6));
+        }
+
+        [Fact]
+        public void EveryPlaceableBlockOfTheCatalogueIsCreatedAndMakesItsGeometry()
+        {
+            var st = NewTerrain();
+            var blocks = BlocksManager.Blocks.Where(b => b != null).ToList();
+            Assert.Contains(blocks, b => b is RailBlock);
+            Assert.Contains(blocks, b => b is SlopeBlock);
+            var withoutGeometry = blocks.Where(b => !(b is XCraft.Craft.Items.Types.ItemBaseDisplay) && b.IsPlaceable && b.BlockIndex != 0 && b.ItemId != ItemId.SlopeSpecial).Where(block =>
+            {
+                var geometry = new TerrainGeometrySubsets();
+                block.GenerateTerrainVertices(new BlockGeometryGenerator(st.Terrain, st), geometry, Terrain.MakeBlockValue(block.BlockIndex), 7, 20, 7);
+                return geometry.SubsetOpaque.Vertices.Count + geometry.SubsetAlphaTest.Vertices.Count + geometry.SubsetTransparent.Vertices.Count == 0;
+            });
+            Assert.Equal("", string.Join(",", withoutGeometry.Select(b => b.GetType().Name)));
         }
     }
 }

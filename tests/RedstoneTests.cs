@@ -8,11 +8,14 @@ using WELDAZO.CraftLib;
 using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Redstone;
 using XCraft.Craft;
+using XCraft.Craft.Items;
+using Core;
 using Xunit;
 
 namespace Tests
 {
-    public class RedstoneTests
+    [Collection("AndroidHost")]
+    public class RedstoneTests : System.IDisposable
     {
         /// <summary>
         /// The world's blocks as the circuit sees them, kept in memory.
@@ -54,6 +57,13 @@ namespace Tests
                 load();
             _project = new Project(DatabaseManager.GameDatabase, new ProjectData(DatabaseManager.GameDatabase, XElement.Parse("<Project Name='GameProject' />"), null, true));
             _manager = new RedstoneManager(_project.FindSubsystem<SubsystemRedstone>(true), _blocks);
+            // The game's project: loot is rolled for the world played.
+            typeof(GameManager).GetProperty(nameof(GameManager.Project)).SetValue(null, _project);
+        }
+
+        public void Dispose()
+        {
+            typeof(GameManager).GetProperty(nameof(GameManager.Project)).SetValue(null, null);
         }
 
         private static Vector3i P(int x, int y = 1, int z = 0) => new Vector3i(x, y, z);
@@ -275,6 +285,177 @@ namespace Tests
             Assert.Equal(15, Power(P(1)));
             Ticks(1);
             Assert.Equal(0, Power(P(1)));
+        }
+
+        /// <summary>
+        /// The project's own world, as the game plays it: the chunks around the origin loaded, a
+        /// stone floor at y 9 and a player on it (the terrain keeps the chunks around players, the
+        /// world reads its chunks in the first player's dimension).
+        /// </summary>
+        private SubsystemTerrain LoadWorld() => LoadWorld(out _);
+
+        private SubsystemTerrain LoadWorld(out ComponentBody playerBody)
+        {
+            var subsystemTerrain = _project.FindSubsystem<SubsystemTerrain>(true);
+            for (var x = -1; x <= 1; x++)
+                for (var z = -1; z <= 1; z++)
+                    subsystemTerrain.LoadChunk(x, z);
+            var player = DatabaseManager.CreateEntity(_project, "Player", true);
+            playerBody = player.FindComponent<ComponentBody>(true);
+            playerBody.Position = new Vector3(12.5f, 10f, 12.5f);
+            _project.AddEntity(player);
+            for (var x = 0; x < 16; x++)
+                for (var z = 0; z < 16; z++)
+                    subsystemTerrain.ChangeCell(x, 9, z, Terrain.MakeBlockValue((int)ItemId.Stone));
+            return subsystemTerrain;
+        }
+
+        /// <summary>
+        /// Game frames of one tick each, as the game screen runs them: every subsystem and
+        /// component that updates, in their order.
+        /// </summary>
+        private void GameTicks(int count)
+        {
+            for (var i = 0; i < count; i++)
+            {
+                var updateables = _project.Subsystems.OfType<IUpdateable>().Concat(_project.Entities.SelectMany(e => e.FindComponents<IUpdateable>()));
+                foreach (var updateable in updateables.OrderBy(u => u.UpdateOrder).ToList())
+                    updateable.Update(0.05f);
+            }
+        }
+
+        private static int Value(BlockData block) => block.FromTCraft();
+
+        [Fact]
+        public void StickyPistonPullsBackTheBlockItPushed()
+        {
+            var world = LoadWorld().World;
+            var piston = Facing(ItemId.Sticky_Piston, Direction.West, Direction.None);
+            Place((P(4, 10), Facing(ItemId.Lever, Direction.North, Direction.Down)), (P(3, 10), piston), (P(2, 10), new BlockData(ItemId.Stone)));
+            world.SetBlock(P(3, 10), piston);
+            world.SetBlock(P(2, 10), new BlockData(ItemId.Stone));
+            Ticks(1);
+
+            _manager.Activate(P(4, 10), 15);
+            Ticks(2);
+            Assert.Equal(ItemId.Piston_Head, world.GetBlock(P(2, 10)).ItemId);
+            Assert.Equal(ItemId.Stone, world.GetBlock(P(1, 10)).ItemId);
+
+            _manager.Activate(P(4, 10), 0);
+            Ticks(2);
+            Assert.Equal(ItemId.Sticky_Piston, world.GetBlock(P(3, 10)).ItemId);
+            Assert.Equal(ItemId.Stone, world.GetBlock(P(2, 10)).ItemId);
+            Assert.Equal(ItemId.Air, world.GetBlock(P(1, 10)).ItemId);
+        }
+
+        [Fact]
+        public void LeverOnTheGroundLightsTheLampItIsWiredTo()
+        {
+            var subsystemTerrain = LoadWorld();
+            subsystemTerrain.ChangeCell(2, 10, 2, Value(Facing(ItemId.Lever, Direction.North, Direction.Down)));
+            subsystemTerrain.ChangeCell(3, 10, 2, Value(new BlockData(ItemId.Redstone)));
+            subsystemTerrain.ChangeCell(4, 10, 2, Value(new BlockData(ItemId.Redstone)));
+            subsystemTerrain.ChangeCell(5, 10, 2, Value(new BlockData(ItemId.Inactive_Redstone_Lamp)));
+            GameTicks(4);
+            Assert.Equal(ItemId.Inactive_Redstone_Lamp, subsystemTerrain.World.GetBlock(P(5, 10, 2)).ItemId);
+
+            _project.FindSubsystem<SubsystemRedstone>(true).RedstoneManager.Activate(P(2, 10, 2), 15);
+            GameTicks(6);
+            Assert.Equal(ItemId.Active_Redstone_Lamp, subsystemTerrain.World.GetBlock(P(5, 10, 2)).ItemId);
+        }
+
+        [Fact]
+        public void TntNextToALeverExplodesWhenTheLeverIsPulled()
+        {
+            var subsystemTerrain = LoadWorld();
+            subsystemTerrain.ChangeCell(4, 10, 5, Value(Facing(ItemId.Lever, Direction.North, Direction.Down)));
+            subsystemTerrain.ChangeCell(5, 10, 5, Terrain.MakeBlockValue((int)ItemId.TNT));
+            subsystemTerrain.ChangeCell(5, 11, 5, Terrain.MakeBlockValue((int)ItemId.Sand));
+            subsystemTerrain.ChangeCell(5, 10, 11, Terrain.MakeBlockValue((int)ItemId.Sand));
+            GameTicks(4);
+
+            _project.FindSubsystem<SubsystemRedstone>(true).RedstoneManager.Activate(P(4, 10, 5), 15);
+            GameTicks(6);
+            _project.FindSubsystem<SubsystemExplosivesBlockBehavior>(true).Update(0.1f);
+
+            Assert.Equal(0, subsystemTerrain.Terrain.GetCellContents(5, 10, 5));
+            Assert.Equal(0, subsystemTerrain.Terrain.GetCellContents(5, 11, 5));
+            Assert.Equal(0, subsystemTerrain.Terrain.GetCellContents(5, 9, 5));
+            // Out of the blast's reach the world stands.
+            Assert.Equal((int)ItemId.Sand, subsystemTerrain.Terrain.GetCellContents(5, 10, 11));
+        }
+
+        [Fact]
+        public void BodyStandingOnAPressurePlateLightsTheLampNextToIt()
+        {
+            var subsystemTerrain = LoadWorld(out var body);
+            subsystemTerrain.ChangeCell(5, 10, 5, Terrain.MakeBlockValue((int)ItemId.Stone_Pressure_Plate));
+            subsystemTerrain.ChangeCell(6, 10, 5, Terrain.MakeBlockValue((int)ItemId.Inactive_Redstone_Lamp));
+            GameTicks(4);
+            Assert.Equal(ItemId.Inactive_Redstone_Lamp, subsystemTerrain.World.GetBlock(P(6, 10, 5)).ItemId);
+
+            body.Position = new Vector3(5.5f, 10f, 5.5f);
+            GameTicks(4);
+            Assert.Equal(ItemId.Active_Redstone_Lamp, subsystemTerrain.World.GetBlock(P(6, 10, 5)).ItemId);
+
+            // Off the plate, the plate lets go after its time and the lamp goes out.
+            body.Position = new Vector3(9.5f, 10f, 9.5f);
+            GameTicks(18);
+            Assert.Equal(ItemId.Active_Redstone_Lamp, subsystemTerrain.World.GetBlock(P(6, 10, 5)).ItemId);
+            GameTicks(6);
+            Assert.Equal(ItemId.Inactive_Redstone_Lamp, subsystemTerrain.World.GetBlock(P(6, 10, 5)).ItemId);
+        }
+
+        [Fact]
+        public void HopperMovesTheItemsOfTheChestAboveIntoTheChestBelow()
+        {
+            ItemSet.Init();
+            var subsystemTerrain = LoadWorld();
+            var blockEntities = _project.FindSubsystem<SubsystemBlockEntities>(true);
+            var hoppers = _project.FindSubsystem<SubsystemRedstone>(true).HopperManager;
+            // As the chest behaviour does for a chest or hopper put in the world: the cell, its
+            // block entity, and the hopper known to the hopper manager.
+            foreach (var (y, id, template) in new[] { (12, ItemId.Chest, "Chest"), (11, ItemId.Hopper, "Hopper"), (10, ItemId.Chest, "Chest") })
+            {
+                blockEntities.AddBlockEntity(template, P(5, y, 5), true, null);
+                subsystemTerrain.ChangeCell(5, y, 5, Terrain.MakeBlockValue((int)id));
+                hoppers.Add(P(5, y, 5), blockEntities.GetBlockEntity(5, y, 5).Entity.FindComponent<ComponentHopperInventory>());
+            }
+            var upper = blockEntities.GetBlockEntity(5, 12, 5).Entity.FindComponent<ComponentChest>(true);
+            var lower = blockEntities.GetBlockEntity(5, 10, 5).Entity.FindComponent<ComponentChest>(true);
+            upper.AddItem(ItemSet.GetItemClone(ItemId.Cobblestone, 0, 3));
+
+            GameTicks(100);
+
+            Assert.Empty(upper);
+            Assert.Equal(3, lower.GetItemCount(ItemId.Cobblestone, 0, false));
+            Assert.Empty(blockEntities.GetBlockEntity(5, 11, 5).Entity.FindComponent<ComponentHopperInventory>(true));
+        }
+
+        [Fact]
+        public void CartPushedOnPoweredRailsRunsAlongThemAtTheirSpeed()
+        {
+            ItemSet.Init();
+            var subsystemTerrain = LoadWorld();
+            // A straight line of powered rails along x, a block of redstone beside each.
+            for (var x = 1; x <= 14; x++)
+            {
+                subsystemTerrain.ChangeCell(x, 10, 3, Terrain.MakeBlockValue((int)ItemId.Powered_Rail));
+                subsystemTerrain.ChangeCell(x, 10, 4, Terrain.MakeBlockValue((int)ItemId.Block_of_Redstone));
+            }
+            GameTicks(6);
+            Assert.True(RailBlock.GetPower(Terrain.ExtractData(subsystemTerrain.Terrain.GetCellValue(7, 10, 3))) > 6);
+
+            _project.FindSubsystem<SubsystemCartBlockBehavior>(true).SpawnCart(ItemSet.GetItemClone(ItemId.Minecart, 0), new Vector3(7.5f, 10f, 3.5f));
+            var cart = _project.Entities.Select(e => e.FindComponent<ComponentCart>()).Single(c => c != null);
+            GameTicks(2);
+            cart.Move(Vector3.UnitX);
+            GameTicks(10);
+
+            // Half a second at the powered rails' speed of 8 cells a second, along the rails.
+            Assert.InRange(MathUtils.Abs(cart._pos.X - 7f), 3.5f, 4.5f);
+            Assert.Equal(new Vector3(cart._pos.X, 10f, 3f), cart._pos);
+            Assert.True(cart._onRail);
         }
     }
 }

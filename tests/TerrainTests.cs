@@ -160,12 +160,13 @@ namespace Tests
                 load();
             }
             var wheat = new WELDAZO.TCraft.Blocks.BlockData(ItemId.Wheat);
-            BlockMesh mesh = WELDAZO.TCraft.Mesh.MeshBuilder.CreateMesh(new[] { wheat, wheat }, new Vector3i(1, 2, 1), Matrix.CreateTranslation(0.5f, 0f, 0.5f), false, false, false, false, Color.White);
+            // The model comes centred on the origin; the matrix stands it in its cells.
+            BlockMesh mesh = WELDAZO.TCraft.Mesh.MeshBuilder.CreateMesh(new[] { wheat, wheat }, new Vector3i(1, 2, 1), Matrix.CreateTranslation(0.5f, 1f, 0.5f), false, false, false, false, Color.White);
 
             Assert.Equal(10 * 4, mesh.Vertices.Count);
             Assert.Equal(10 * 6, mesh.Indices.Count);
             BoundingBox box = mesh.CalculateBoundingBox();
-            Assert.Equal((new Vector3(0.5f, 0f, 0.5f), new Vector3(1.5f, 2f, 1.5f)), (box.Min, box.Max));
+            Assert.Equal((new Vector3(0f, 0f, 0f), new Vector3(1f, 2f, 1f)), (box.Min, box.Max));
             int topVertices = 0;
             foreach (BlockMeshVertex vertex in mesh.Vertices)
             {

@@ -8,7 +8,7 @@ namespace CoreEntity
     /// An object of the world: one component for each nested dictionary of its values that names a
     /// "Class".
     /// </summary>
-    public class Entity : IDisposable
+    public partial class Entity : IDisposable
     {
         internal readonly List<Component> m_components = new List<Component>();
 

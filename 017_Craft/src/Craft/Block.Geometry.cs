@@ -33,6 +33,12 @@ namespace Craft
         public bool EternalBurning;
 
         /// <summary>
+        /// Whether the block's geometry is made again while a blueprint marker moves over it (its
+        /// look depends on its neighbours).
+        /// </summary>
+        public bool UpdateWhenBlueprintMarkerMoving;
+
+        /// <summary>
         /// Adds the block's triangles at cell (x, y, z) to the chunk's geometry; blocks never in the
         /// terrain (held items, air) add none.
         /// </summary>

@@ -20,22 +20,24 @@ namespace Craft
         public static FluidBlock[] FluidBlocks => Blocks.Select(block => block as FluidBlock).ToArray();
 
         /// <summary>
-        /// One load action per block class: it creates the block, puts it at its ItemId and
-        /// initializes it.
+        /// One load action per block class, which initializes the block. Every block is made and
+        /// put at its ItemId before the first is initialized, as a block may build on another (the
+        /// slopes' meshes are the special slope block's).
         /// </summary>
         public static IEnumerable<Action> Initialize()
         {
+            var blocks = new List<Block>();
             foreach (Type type in typeof(Block).Assembly.GetTypes())
             {
                 if (!type.IsSubclassOf(typeof(Block)) || type.IsAbstract || type.GetConstructor(Type.EmptyTypes) == null)
                     continue;
-                Type blockType = type;
-                yield return delegate
-                {
-                    var block = (Block)Activator.CreateInstance(blockType);
-                    Blocks[(int)block.ItemId] = block;
-                    block.Initialize();
-                };
+                var block = (Block)Activator.CreateInstance(type);
+                Blocks[(int)block.ItemId] = block;
+                blocks.Add(block);
+            }
+            foreach (Block block in blocks)
+            {
+                yield return block.Initialize;
             }
         }
         /// <summary>

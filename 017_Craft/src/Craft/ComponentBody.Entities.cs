@@ -10,7 +10,10 @@ namespace Craft
         /// </summary>
         public ComponentCreature ComponentCreature => Entity.FindComponent<ComponentCreature>();
 
-        public EntityId EntityId => ComponentCreature?.EntityId ?? EntityId.Undefined;
+        /// <summary>
+        /// The creature's kind, or for a body of no creature (a cart) the kind its template names.
+        /// </summary>
+        public EntityId EntityId => ComponentCreature?.EntityId ?? ValuesDictionary.GetValue("EntityId", EntityId.Undefined);
 
         /// <summary>
         /// A push: the impulse is added to the velocity.

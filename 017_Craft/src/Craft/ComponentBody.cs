@@ -35,6 +35,24 @@ namespace Craft
 
         public int UpdateOrder => 0;
 
+        /// <summary>
+        /// The share (0 to 1) of the body's height in water or lava, as UpdateImmersionData last
+        /// found it.
+        /// </summary>
+        public float ImmersionFactor { get; private set; }
+
+        public void UpdateImmersionData()
+        {
+            float bottom = Position.Y, top = Position.Y + BoxSize.Y, covered = 0f;
+            int x = Terrain.ToCell(Position.X), z = Terrain.ToCell(Position.Z);
+            for (int y = Terrain.ToCell(bottom); y <= Terrain.ToCell(top); y++)
+            {
+                if (BlocksManager.Blocks[m_subsystemTerrain.Terrain.GetCellContents(x, y, z)] is FluidBlock)
+                    covered += MathUtils.Min(top, y + 1) - MathUtils.Max(bottom, y);
+            }
+            ImmersionFactor = BoxSize.Y > 0f ? MathUtils.Clamp(covered / BoxSize.Y, 0f, 1f) : 0f;
+        }
+
         public override void Load(ValuesDictionary valuesDictionary, IdToEntityMap idToEntityMap)
         {
             base.Load(valuesDictionary, idToEntityMap);
@@ -79,6 +97,20 @@ namespace Craft
                     StandingOnValue = value;
                 }
             }
+            Collide(Terrain.ToCell(Position));
+        }
+
+        /// <summary>
+        /// The behaviours of a block with a collision behaviour (a pressure plate, a portal) in the
+        /// cell learn that the body touches it.
+        /// </summary>
+        private void Collide(Vector3i cell)
+        {
+            int contents = m_subsystemTerrain.Terrain.GetCellContents(cell.X, cell.Y, cell.Z);
+            if (BlocksManager.Blocks[contents]?.HasCollisionBehavior != true)
+                return;
+            foreach (SubsystemBlockBehavior behavior in Project.FindSubsystem<SubsystemBlockBehaviors>(true).GetBlockBehaviors(contents))
+                behavior.OnCollide(new CellFace(cell.X, cell.Y, cell.Z, 4), Velocity.Length(), this);
         }
 
         private static bool IsCollidable(int value)

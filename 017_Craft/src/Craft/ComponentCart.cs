@@ -750,7 +750,7 @@ namespace Craft
                 m_random.UniformFloat(0.8f, 1.2f), 
                 _pos, 
                 railMaxSpeed, 
-                0);
+                false);
             m_lastSoundTime = Project.SSTime.GameTime;
             indexSound++;
         }

@@ -34,7 +34,6 @@ namespace Craft
         public override void Load(ValuesDictionary valuesDictionary, CoreEntity.IdToEntityMap idToEntityMap)
         {
             base.Load(valuesDictionary, idToEntityMap);
-            WorldPos = Entity.FindComponent<ComponentBlockEntity>()?.Coordinates ?? WorldPos;
             ItemAdded += (item, count, sendToNetwork) => ContentChanged?.Invoke();
             ItemRemoved += (item, count, sendToNetwork) => ContentChanged?.Invoke();
         }

@@ -48,6 +48,29 @@ namespace Craft
         /// </summary>
         public bool SilkTouchEnabled => Entity.FindComponent<ComponentMiner>()?.ActiveItemInHand?.ItemProperties.Enchantment.Enchantments.Exists(e => e.EnchantmentType == EnchantmentType.SilkTouch) == true;
 
+        /// <summary>
+        /// The level of an enchantment on the item the creature's miner holds, 0 without it.
+        /// </summary>
+        private int GetEnchantmentLevelInHand(EnchantmentType type) =>
+            Entity.FindComponent<ComponentMiner>()?.ActiveItemInHand?.ItemProperties.Enchantment.Enchantments.Find(e => e.EnchantmentType == type)?.Level ?? 0;
+
+        /// <summary>
+        /// Fortune on the tool in hand: more of what ores and plants drop.
+        /// </summary>
+        public int FortuneLvl => GetEnchantmentLevelInHand(EnchantmentType.Fortune);
+
+        /// <summary>
+        /// Looting on the weapon in hand: a common drop may roll once more up to its level, and
+        /// the chances of uncommon, rare and worn drops grow by 0.1, 0.01 and 0.01 a level.
+        /// </summary>
+        public int CommonDrop => GetEnchantmentLevelInHand(EnchantmentType.Looting);
+
+        public float UncommonDrop => 0.1f * GetEnchantmentLevelInHand(EnchantmentType.Looting);
+
+        public float RareDrop => 0.01f * GetEnchantmentLevelInHand(EnchantmentType.Looting);
+
+        public float EquipmentDrop => 0.01f * GetEnchantmentLevelInHand(EnchantmentType.Looting);
+
         private readonly List<Potion> _potions = new List<Potion>();
 
         private long _tick;

@@ -40,7 +40,7 @@ namespace Craft
             var curpos = realPos.ToV3i();
             Move(curpos);
 
-            var uppos = curpos.Up();
+            var uppos = curpos + Vector3i.Up;
             
             // The cell above the cart decides both the slab flag and where items are pulled from.
             var underCell = SubsystemTerrain.Terrain.GetCellContentsFast(uppos.X, uppos.Y, uppos.Z);
@@ -54,7 +54,7 @@ namespace Craft
             // 0.5 is a squared distance, so items within about 0.71 of the cart are taken. With a
             // slab above, items two cells up are taken too.
             if ((item.Position - RealPos).LengthSquared() <= 0.5f || 
-                (_underSlab && item.Position.ToV3i() == WorldPos.Up().Up()) )
+                (_underSlab && item.Position.ToV3i() == WorldPos + 2 * Vector3i.Up) )
             {
                 AddItem(item.Item);
                 // The pickable is only marked here; it is removed elsewhere.

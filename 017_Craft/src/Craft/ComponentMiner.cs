@@ -1,3 +1,4 @@
+using Core;
 using CoreEntity;
 using TemplatesDatabase;
 using XCraft.Craft.Items;
@@ -25,6 +26,29 @@ namespace Craft
                 ComponentInventoryBase hand = Entity.FindComponent<ComponentInventoryBase>();
                 return hand?[hand.ActiveSlotIndex];
             }
+        }
+
+        /// <summary>
+        /// How far the miner reaches.
+        /// </summary>
+        public const float Reach = 5f;
+
+        /// <summary>
+        /// The first non-air cell along the ray within reach.
+        /// </summary>
+        public TerrainRaycastResult? PickTerrainForInteraction(Vector3 start, Vector3 direction)
+        {
+            return Project.FindSubsystem<SubsystemTerrain>(true).Raycast(start, start + Reach * Vector3.Normalize(direction), true, true, (value, distance, cell) => true);
+        }
+
+        /// <summary>
+        /// The nearest other body the ray meets within reach, at its distance from start (as the
+        /// terrain's pick gives it).
+        /// </summary>
+        public BodyRaycastResult? PickBody(Vector3 start, Vector3 direction)
+        {
+            BodyRaycastResult? result = Project.FindSubsystem<SubsystemBodies>(true).Raycast(start, start + Reach * Vector3.Normalize(direction), 0f, (body, distance) => body != ComponentCreature.Body);
+            return result.HasValue ? new BodyRaycastResult { ComponentBody = result.Value.ComponentBody, Distance = Reach * result.Value.Distance } : result;
         }
 
         public override void Load(ValuesDictionary valuesDictionary, IdToEntityMap idToEntityMap)

@@ -5,6 +5,8 @@ namespace Craft
 {
     public abstract class CubeBlock : Block
     {
+        public override bool IsCube() => true;
+
         public override void GenerateTerrainVertices(BlockGeometryGenerator generator, TerrainGeometrySubsets geometry, int value, int x, int y, int z)
         {
             // Faces go into opaque subsets, one per face.

@@ -24,6 +24,7 @@ namespace Craft
                 _blockMesh[pressed] = MeshBuilder.CreateMesh(new BlockData[1] { bdata }, Vector3i.One, Matrix.CreateTranslation(0.5f, 0.5f, 0.5f), false, true, false, false, Color.White, null, false);
             }
             IsCollidable = false;
+            HasCollisionBehavior = true;
             IsFluidBlocker = false;
             IsTransparent = true;
             LightAttenuation = 1;

@@ -20,7 +20,5 @@ namespace Craft
             ExplosionResilience = 4f;
             GetCanBeIgnitedWithFlintAndSteel = false;
         }
-
-        public override bool IsCube() => true;
     }
 }

@@ -7,6 +7,7 @@ using XCraft.Craft;
 using XCraft.Craft.Items;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft.Blocks;
+using MathHelper = Core.MathUtils;
 
 namespace Craft
 {

@@ -38,10 +38,14 @@ namespace Craft
                 Project.AddEntity(entity);
         }
 
+        /// <summary>
+        /// An entity with a block entity part belongs to its cell unless it moves on its own (a
+        /// cart keeps the part only for its name).
+        /// </summary>
         public override void OnEntityAdded(Entity entity)
         {
             ComponentBlockEntity blockEntity = entity.FindComponent<ComponentBlockEntity>();
-            if (blockEntity != null)
+            if (blockEntity != null && entity.FindComponent<ComponentFrame>() == null)
                 m_blockEntities[blockEntity.Coordinates] = blockEntity;
         }
 

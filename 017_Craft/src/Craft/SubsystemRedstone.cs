@@ -32,6 +32,15 @@ namespace Craft
 
         public SubsystemExplosivesBlockBehavior SubsystemExplosivesBlockBehavior { get; private set; }
 
+        public SubsystemBlockEntities SubsystemBlockEntities { get; private set; }
+
+        public SubsystemPickables SubsystemPickables { get; private set; }
+
+        /// <summary>
+        /// Moves the items of the world's hoppers, once a tick.
+        /// </summary>
+        public WELDAZO.TCraft.HopperManager HopperManager { get; private set; }
+
         public int UpdateOrder => 0;
 
         public override void Load(ValuesDictionary valuesDictionary)
@@ -42,7 +51,10 @@ namespace Craft
             SubsystemPistonBlockBehavior = Project.FindSubsystem<SubsystemPistonBlockBehavior>();
             SubsystemTrapdoorBlockBehavior = Project.FindSubsystem<SubsystemTrapdoorBlockBehavior>();
             SubsystemExplosivesBlockBehavior = Project.FindSubsystem<SubsystemExplosivesBlockBehavior>();
+            SubsystemBlockEntities = Project.FindSubsystem<SubsystemBlockEntities>(true);
+            SubsystemPickables = Project.FindSubsystem<SubsystemPickables>(true);
             RedstoneManager = new RedstoneManager(this);
+            HopperManager = new WELDAZO.TCraft.HopperManager(this);
         }
 
         public void Update(float dt)

@@ -28,7 +28,5 @@ namespace Craft
         }
 
         public override int GetFaceTextureSlot(int face, int value) => _textureSlots[face];
-
-        public override bool IsCube() => true;
     }
 }

@@ -173,10 +173,7 @@ namespace Craft
 		/// </summary>
 		public unsafe BlockData GetBlock(int x, int y, int z)
 		{
-			int value = GetCellValueFast(x, y, z);
-			var data = new BlockData();
-			BlocksManager.Blocks[Terrain.ExtractContents(value)].ToTCraft(value, &data);
-			return data;
+			return BlockData.ToTCraft(GetCellValueFast(x, y, z));
 		}
 
 		public BlockData GetBlock(Vector3i p) => GetBlock(p.X & 15, p.Y, p.Z & 15);
@@ -216,7 +213,7 @@ namespace Craft
 					continue;
 				}
 				BlockData data = newBlocks[i];
-				int value = BlocksManager.Blocks[(int)data.ItemId].FromTCraft(&data);
+				int value = data.FromTCraft();
 				if (updateCell)
 				{
 					m_subsystemTerrain.ChangeCell(p.X, p.Y, p.Z, value);

@@ -16,10 +16,13 @@ namespace Craft
 
 		public TerrainGeometrySubset[] AlphaTestSubsetsByFace;
 
+		public TerrainGeometrySubset[] TransparentSubsetsByFace;
+
 		public TerrainGeometrySubsets()
 		{
 			OpaqueSubsetsByFace = new[] { SubsetOpaque, SubsetOpaque, SubsetOpaque, SubsetOpaque, SubsetOpaque, SubsetOpaque };
 			AlphaTestSubsetsByFace = new[] { SubsetAlphaTest, SubsetAlphaTest, SubsetAlphaTest, SubsetAlphaTest, SubsetAlphaTest, SubsetAlphaTest };
+			TransparentSubsetsByFace = new[] { SubsetTransparent, SubsetTransparent, SubsetTransparent, SubsetTransparent, SubsetTransparent, SubsetTransparent };
 		}
 	}
 }

@@ -47,7 +47,8 @@ namespace Craft
 
         public static void SetTileMap(TileIds tile, ItemId itemId, int decorId = 0)
         {
-            Tiles[(itemId, decorId)] = tile;
+            lock (Tiles)
+                Tiles[(itemId, decorId)] = tile;
         }
     }
 }

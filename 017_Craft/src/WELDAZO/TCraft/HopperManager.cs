@@ -3,6 +3,7 @@ using WELDAZO.TCraft.Helpers;
 using Craft;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft.Blocks;
+using WELDAZO.CraftLibCore.Helpers;
 
 namespace WELDAZO.TCraft {
     /// <summary>

@@ -181,10 +181,12 @@ namespace WELDAZO.TCraft
 
 		/// <summary>
 		/// Meshes the blocks; each face goes into the submesh its block's configuration names and
-		/// is textured with its block's face tile. Returns 0; the counts and the handle are written out.
+		/// is textured with its block's face tile. A model (not a chunk) is centred on the origin.
+		/// Returns 0; the counts and the handle are written out.
 		/// </summary>
-		public static int CalculateMesh(BlockData* blocks, int sizeX, int sizeY, int sizeZ, BlockMap.Configuration* config, float* tileCoords, ushort* remap, float tileScale, ref int vertexCount, int* indexCounts, ref int handle)
+		public static int CalculateMesh(BlockData* blocks, int sizeX, int sizeY, int sizeZ, BlockMap.Configuration* config, float* tileCoords, ushort* remap, float tileScale, ref int vertexCount, int* indexCounts, ref int handle, bool centered)
 		{
+			var center = centered ? new Core.Vector3(sizeX, sizeY, sizeZ) / 2f : Core.Vector3.Zero;
 			var mesh = new MeshData();
 			for (int i = 0; i < mesh.Indices.Length; i++)
 			{
@@ -221,9 +223,9 @@ namespace WELDAZO.TCraft
 							for (int c = 0; c < 4; c++)
 							{
 								Vector3i corner = FaceCorners[face][c];
-								mesh.Positions.Add(x + corner.X);
-								mesh.Positions.Add(y + corner.Y);
-								mesh.Positions.Add(z + corner.Z);
+								mesh.Positions.Add(x + corner.X - center.X);
+								mesh.Positions.Add(y + corner.Y - center.Y);
+								mesh.Positions.Add(z + corner.Z - center.Z);
 								mesh.Colors.AddRange(new byte[] { 255, 255, 255, 255 });
 								mesh.TexCoords.Add(c == 1 || c == 2 ? u + tileScale : u);
 								mesh.TexCoords.Add(c < 2 ? v + tileScale : v);

@@ -14,6 +14,11 @@ namespace WELDAZO.CraftLibCore.Helpers
 
         public static Vector3i WorldToBlockArrayPos(this Vector3i worldPos) => new Vector3i(worldPos.X & 15, worldPos.Y, worldPos.Z & 15);
 
+        /// <summary>
+        /// Whether the two cells share a face.
+        /// </summary>
+        public static bool IsNeighbor(this Vector3i p1, Vector3i p2) => Vector3i.DistanceSquared(p1, p2) == 1;
+
         public static WorldPositionInfo GetWorldPositionInfo(this Vector3i worldPos)
         {
             return new WorldPositionInfo

@@ -33,7 +33,7 @@ namespace WELDAZO.TCraft.Blocks
         /// <summary>
         /// A full-size block facing faceDirection with the given additional data.
         /// </summary>
-        public BlockData(ItemId itemId, byte decorId, Direction faceDirection, byte additionalData)
+        public BlockData(ItemId itemId, byte decorId, Direction faceDirection, byte additionalData = 0)
             : this(itemId, decorId, faceDirection, 15, 15, Direction.North, additionalData)
         {
         }
@@ -75,12 +75,16 @@ namespace WELDAZO.TCraft.Blocks
         public bool IsTransparent => Block.IsTransparent;
 
         /// <summary>
-        /// The TCraft block of a cell value, as its block writes it.
+        /// The TCraft block of a cell value, as its block writes it; a block without a class keeps
+        /// its id, its data as variant and its blueprint state.
         /// </summary>
         public static unsafe BlockData ToTCraft(int value)
         {
             var blockData = new BlockData(0);
-            BlocksManager.Blocks[Terrain.ExtractContents(value)].ToTCraft(value, &blockData);
+            Block block = BlocksManager.Blocks[Terrain.ExtractContents(value)];
+            if (block == null)
+                return new BlockData((ItemId)Terrain.ExtractContents(value), (byte)Terrain.ExtractData(value)) { StateData = (byte)Terrain.ExtractBlueprint(value) };
+            block.ToTCraft(value, &blockData);
             return blockData;
         }
 
@@ -90,7 +94,7 @@ namespace WELDAZO.TCraft.Blocks
         public unsafe int FromTCraft()
         {
             BlockData blockData = this;
-            return Block.FromTCraft(&blockData);
+            return Block != null ? Block.FromTCraft(&blockData) : Terrain.MakeBlockValue((int)ItemId, 0, DecorId, StateData);
         }
 
         public void CodeHeight(int height)

@@ -22,7 +22,7 @@ namespace WELDAZO.TCraft.Mesh
 			// A chunk is meshed one 16-high chunklet at a time.
 			fixed (int* index_count = m_resfult.index_count)
 				return NativePlugin.CalculateMesh(mb_cfg.isChunk != 0 ? mb_cfg.bdat_current_ptr + mb_cfg.chunklet_idx * 16 * 256 : mb_cfg.bdat_current_ptr, mb_cfg.sizeX, mb_cfg.isChunk != 0 ? 16 : mb_cfg.sizeY, mb_cfg.sizeZ,
-					mb_cfg.bcfg_ptr, mb_cfg.tcoord_ptr, mb_cfg.remap_ptr, mb_cfg.tile_scale, ref m_resfult.vertex_count, index_count, ref m_resfult.vi_reserved);
+					mb_cfg.bcfg_ptr, mb_cfg.tcoord_ptr, mb_cfg.remap_ptr, mb_cfg.tile_scale, ref m_resfult.vertex_count, index_count, ref m_resfult.vi_reserved, mb_cfg.isChunk == 0);
 		}
 		private static unsafe int CopyMeshArray(void* dst_ptr, ref MeshResult m_res, int array_type) => NativePlugin.CopyMeshArray(dst_ptr, m_res.vi_reserved, array_type);
 		[DllImport("NativePlugin", CallingConvention = CallingConvention.Cdecl)]

@@ -289,11 +289,12 @@ namespace WELDAZO.TCraft.Redstone
         }
 
         /// <summary>
-        /// A wire shows its power in the low bits of its extra data.
+        /// A wire or a rail shows its power in its extra data (a cart reads a rail's power from its
+        /// cell).
         /// </summary>
         public void RenderChanges()
         {
-            if (!(this is RedstoneWire) || Block.ExtraData == PowerLevel)
+            if (!(this is RedstoneWire || this is RedstoneRail) || Block.ExtraData == PowerLevel)
                 return;
             var block = Block;
             block.ExtraData = PowerLevel;

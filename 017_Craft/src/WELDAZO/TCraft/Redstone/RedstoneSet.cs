@@ -203,11 +203,12 @@ namespace WELDAZO.TCraft.Redstone
 
         /// <summary>
         /// &amp;&amp; binds tighter than ||, so a piston base qualifies regardless of the cube,
-        /// collision and transparency tests. Farmland is excluded even when it passes them.
+        /// collision and transparency tests. Farmland is excluded even when it passes them, and so
+        /// is a block without a class.
         /// </summary>
         public static bool IsSuitableOpaqueBlock(this BlockData blockData)
         {
-            return blockData.Block.IsCube(ref blockData) && blockData.IsCollidable && !blockData.IsTransparent 
+            return blockData.Block != null && blockData.Block.IsCube(ref blockData) && blockData.IsCollidable && !blockData.IsTransparent 
                    && blockData.ItemId != ItemId.Farmland || XCraft.Craft.Items.Blocks.Is.PistonBase(blockData.ItemId);
         }
 

@@ -3184,8 +3184,8 @@ namespace XCraft.Craft.Items
                     }
                 }
 
-                if (enchant.HasValue)
-                    switch (enchant.Value.Level)
+                if (enchant != null)
+                    switch (enchant.Level)
                     {
                         // Each level moves about 20 points out of garbage, and one or two out of
                         // fish, into treasure. The total stays 1000: 848 + 71 + 81, 847 + 92 + 61

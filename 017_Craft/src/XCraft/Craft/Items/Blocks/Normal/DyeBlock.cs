@@ -1,6 +1,7 @@
 using Craft;
 using WELDAZO.CraftLib;
 using XCraft.Craft.Items.Types;
+using ContentManager = Core.ContentManager;
 using Color = Core.Color;
 using Matrix = Core.Matrix;
 using Texture2D = Core.Graphics.Texture2D;

@@ -1,0 +1,61 @@
+using System.Linq;
+using System.Xml.Linq;
+using Craft;
+using CoreEntity;
+using TemplatesDatabase;
+using WELDAZO.CraftLib;
+using XCraft.Craft.Items;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Digging: what a block drops as pickables, rolled by the loot tables for the game's project.
+    /// </summary>
+    [Collection("AndroidHost")]
+    public class BlockDropsTests
+    {
+        [Fact]
+        public void DugStoneDropsCobblestoneOnlyToAPickaxe()
+        {
+            DatabaseManager.Initialize();
+            ItemSet.Init();
+            foreach (var load in BlocksManager.Initialize())
+                load();
+            var project = new Project(DatabaseManager.GameDatabase, new ProjectData(DatabaseManager.GameDatabase, XElement.Parse("<Project Name='GameProject' />"), null, true));
+            typeof(GameManager).GetProperty(nameof(GameManager.Project)).SetValue(null, project);
+            try
+            {
+                var terrain = project.FindSubsystem<SubsystemTerrain>(true);
+                terrain.LoadChunk(0, 0);
+                // A player whose hand holds what the test gives it.
+                var values = new ValuesDictionary();
+                values.PopulateFromDatabaseObject(DatabaseManager.GameDatabase.Database.FindDatabaseObject("Player", DatabaseManager.GameDatabase.EntityTemplateType, true));
+                var hand = new ValuesDictionary();
+                hand.SetValue("Class", typeof(ComponentDropperInventory).FullName);
+                hand.SetValue("SlotsCount", 1);
+                values.SetValue("Hand", hand);
+                Entity player = project.CreateEntity(values);
+                project.AddEntity(player);
+                var miner = player.FindComponent<ComponentMiner>(true);
+                var pickables = project.FindSubsystem<SubsystemPickables>(true);
+
+                terrain.ChangeCell(2, 10, 2, Terrain.MakeBlockValue((int)ItemId.Stone));
+                terrain.DestroyCell(2, 10, 2, destroyer: miner);
+                Assert.Equal(0, terrain.Terrain.GetCellContents(2, 10, 2));
+                Assert.Empty(pickables.Pickables);
+
+                player.FindComponent<ComponentDropperInventory>(true).AddItem(ItemSet.GetItemClone(ItemId.Stone_Pickaxe, 0, 1));
+                terrain.ChangeCell(2, 10, 2, Terrain.MakeBlockValue((int)ItemId.Stone));
+                terrain.DestroyCell(2, 10, 2, destroyer: miner);
+                Pickable drop = Assert.Single(pickables.Pickables);
+                Assert.Equal((ItemId.Cobblestone, 1), (drop.ItemId, drop.Count));
+                Assert.Equal(new Core.Vector3(2.5f, 10.5f, 2.5f), drop.Position);
+            }
+            finally
+            {
+                typeof(GameManager).GetProperty(nameof(GameManager.Project)).SetValue(null, null);
+            }
+        }
+    }
+}
