@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("AndroidHost")]
     public class BlockGeometryTests
     {
         [Fact]
