@@ -23,8 +23,6 @@ namespace Craft
             }
         }
 
-        public ComponentSpawn ComponentSpawn => Entity.FindComponent<ComponentSpawn>();
-
         /// <summary>
         /// A young one just born of two parents: it starts its childhood.
         /// </summary>
