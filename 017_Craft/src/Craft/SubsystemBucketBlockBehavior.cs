@@ -1,11 +1,9 @@
 using WELDAZO.CraftLib;
-using WELDAZO.CraftLib.Json;
 using WELDAZO.TCraft;
 using Craft;
 using XCraft.Craft.Items;
 using Core;
 using Core.Media;
-using WELDAZO.TCraft.Components;
 using Items = XCraft.Craft.Items;
 
 namespace Craft {

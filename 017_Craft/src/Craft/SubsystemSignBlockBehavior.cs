@@ -8,7 +8,6 @@ using Core.Graphics;
 using Core.Media;
 using TemplatesDatabase;
 using WELDAZO.CraftLib;
-using WELDAZO.CraftLib.PlatformAdaptation;
 using WELDAZO.TCraft;
 
 namespace Craft
