@@ -21,7 +21,8 @@ namespace Core
             { typeof(XElement), (".xml", stream => XElement.Load(stream)) },
             { typeof(string), (".txt", stream => new StreamReader(stream).ReadToEnd()) },
             { typeof(Texture2D), (".png", stream => Texture2D.Load(stream)) },
-            { typeof(Craft.Subtexture), (".png", stream => new Craft.Subtexture(Texture2D.Load(stream), Vector2.Zero, Vector2.One)) }
+            { typeof(Craft.Subtexture), (".png", stream => new Craft.Subtexture(Texture2D.Load(stream), Vector2.Zero, Vector2.One)) },
+            { typeof(Core.Media.BitmapFont), (".lst", stream => new Core.Media.BitmapFont()) }
         };
 
         public static T Get<T>(string name)

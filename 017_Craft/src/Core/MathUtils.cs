@@ -12,6 +12,8 @@ namespace Core
 
         public static float Min(float x1, float x2) => x1 < x2 ? x1 : x2;
 
+        public static float Min(float x1, float x2, float x3, float x4) => Min(Min(x1, x2), Min(x3, x4));
+
         public static double Min(double x1, double x2) => x1 < x2 ? x1 : x2;
 
         public static int Max(int x1, int x2) => x1 > x2 ? x1 : x2;

@@ -57,5 +57,20 @@ namespace Core
             double u2 = m_random.NextDouble();
             return mean + stddev * (float)(Math.Sqrt(-2.0 * Math.Log(u1)) * Math.Cos(2.0 * Math.PI * u2));
         }
+
+        /// <summary>
+        /// A vector of a random direction (level when horizontal) and a length from minLength to
+        /// maxLength.
+        /// </summary>
+        public Vector3 UniformVector3(float minLength, float maxLength, bool horizontal)
+        {
+            Vector3 direction;
+            do
+            {
+                direction = new Vector3(UniformFloat(-1f, 1f), horizontal ? 0f : UniformFloat(-1f, 1f), UniformFloat(-1f, 1f));
+            }
+            while (direction.LengthSquared() < 0.01f || direction.LengthSquared() > 1f);
+            return Vector3.Normalize(direction) * UniformFloat(minLength, maxLength);
+        }
     }
 }

@@ -17,6 +17,8 @@ namespace CoreEntity
 
         public SubsystemPlayers SSPlayers => FindSubsystem<SubsystemPlayers>(true);
 
+        public SubsystemCreatureSpawn SSCreatureSpawn => FindSubsystem<SubsystemCreatureSpawn>(true);
+
         public SubsystemAudio SubsystemAudio => FindSubsystem<SubsystemAudio>(true);
 
         /// <summary>

@@ -27,6 +27,31 @@ namespace Craft
 
         public Color CenterColor { get; set; } = Color.Gray;
 
+        public Color NormalCenterColor
+        {
+            get => CenterColor;
+            set => CenterColor = value;
+        }
+
+        /// <summary>
+        /// The centre while pressed or checked; unset, the centre darkens.
+        /// </summary>
+        public Color? ClickedCenterColor { get; set; }
+
+        public Color BevelColor
+        {
+            get => _rectangle.BevelColor;
+            set => _rectangle.BevelColor = value;
+        }
+
+        public float BevelSize
+        {
+            get => _rectangle.BevelSize;
+            set => _rectangle.BevelSize = value;
+        }
+
+        public LabelWidget TextLabel => _label;
+
         public object Data { get; set; }
 
         public override bool IsClicked => _clickable.IsClicked;
@@ -68,7 +93,7 @@ namespace Craft
 
         public override void MeasureOverride(Vector2 parentAvailableSize)
         {
-            _rectangle.CenterColor = _clickable.IsPressed || IsChecked ? Color.MultiplyColorOnly(CenterColor, 0.6f) : CenterColor;
+            _rectangle.CenterColor = _clickable.IsPressed || IsChecked ? ClickedCenterColor ?? Color.MultiplyColorOnly(CenterColor, 0.6f) : CenterColor;
             base.MeasureOverride(parentAvailableSize);
         }
     }

@@ -31,6 +31,12 @@ namespace Craft
 
         public RectangleWidget BackgroundRectangle => _rectangle;
 
+        public string ClickSoundName
+        {
+            get => _clickable.SoundName;
+            set => _clickable.SoundName = value;
+        }
+
         public override bool IsClicked => _clickable.IsClicked;
 
         public override bool IsChecked

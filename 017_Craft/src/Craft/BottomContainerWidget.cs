@@ -39,7 +39,7 @@ namespace Craft {
             base.Initialize(componentPlayer, vdComponentGUI);
             // The mount may arrive as null, so `?.` then leaves no creature on the jump widget;
             // dismounting always clears it.
-            Player.ComponentRider.Mounted += mount => _mobJumpWidget.MountedCreature = mount?.ComponentBody.ComponentCreature;
+            Player.ComponentRider.Mounted += mount => _mobJumpWidget.MountedCreature = mount?.Entity.FindComponent<ComponentCreature>();
             Player.ComponentRider.Dismounted += mount => _mobJumpWidget.MountedCreature = null;
             Player.GameWidget.ControlsContainer.JumpWidget.Init(Player, _mobJumpWidget);
         }
@@ -121,7 +121,7 @@ namespace Craft {
         public void UpdateActionButton(WELDAZO.TCraft.UIElement uIElement) {
             // Shown only for a defined UI element with no modal panel open; hidden buttons get
             // empty text.
-            _actionButton.IsVisible = uIElement != WELDAZO.TCraft.UIElement.Undefined && Gui.ModalPanel == null;
+            _actionButton.IsVisible = uIElement != WELDAZO.TCraft.UIElement.None && Gui.ModalPanel == null;
             _actionButton.Text = _actionButton.IsVisible ? LocalizationController.Instance().GetDescriptionUI(uIElement) : string.Empty;
         }
 

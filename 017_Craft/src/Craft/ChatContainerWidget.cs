@@ -1,6 +1,6 @@
 using Core;
 using Core.Input;
-using static XCraft.Craft.Widgets.Enums.UI.Screen;
+using static XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
 
 namespace Craft
 {
@@ -24,9 +24,9 @@ namespace Craft
 
 		public ChatContainerWidget()
 		{
-			_scrollPanel = Children.Find<ScrollPanelWidget>(GameScreen.ChatContainer.ScrollPanel,true);
-			_chatLabel = Children.Find<ColorfulSmilesLabelWidget>(GameScreen.ChatContainer.ChatLabel, true);
-            _sizableButton = Children.Find<RectangleWidget>(GameScreen.ChatContainer.SizableButton, true);
+			_scrollPanel = Children.Find<ScrollPanelWidget>(ChatContainer.ScrollPanel,true);
+			_chatLabel = Children.Find<ColorfulSmilesLabelWidget>(ChatContainer.ChatLabel, true);
+            _sizableButton = Children.Find<RectangleWidget>(ChatContainer.SizableButton, true);
 		}
 
 		public override Vector2 Size
@@ -63,7 +63,7 @@ namespace Craft
 				// tracked. Each frame handles at most one touch.
 				if (!_lastTouchId.HasValue && touch.State == TouchLocationState.Pressed)
 				{
-					if(!_sizableButton.HitTest(touch.Position))
+					if(!_sizableButton.HitTestGlobal(touch.Position))
 					    continue;
 
 					Pressed(touch);

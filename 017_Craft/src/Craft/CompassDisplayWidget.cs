@@ -6,7 +6,7 @@ using WELDAZO.CraftLib.Network;
 using WELDAZO.TCraft.Helpers;
 using WELDAZO.TCraft.Portals;
 using XCraft.Craft.Extensions;
-using static XCraft.Craft.Widgets.Enums.UI.Screen;
+using static XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
 
 namespace Craft
 {
@@ -44,16 +44,16 @@ namespace Craft
 
         public CompassDisplayWidget()
         {
-            _northLabel = Children.Find<LabelWidget>(GameScreen.CompassDisplay.NorthLabel, true);
-            _southLabel = Children.Find<LabelWidget>(GameScreen.CompassDisplay.SouthLabel, true);
-            _westLabel = Children.Find<LabelWidget>(GameScreen.CompassDisplay.WestLabel, true);
-            _eastLabel = Children.Find<LabelWidget>(GameScreen.CompassDisplay.EastLabel, true);
-            _homeIconle = Children.Find<RectangleWidget>(GameScreen.CompassDisplay.HomeImage, true);
-            _deathIcon = Children.Find<RectangleWidget>(GameScreen.CompassDisplay.DeathImage, true);
-            _netherPortaIcon = Children.Find<RectangleWidget>(GameScreen.CompassDisplay.NetherPortalImage, true);
-            _villageIcone = Children.Find<RectangleWidget>(GameScreen.CompassDisplay.VillageImage, true);
-            _iconContainer = Children.Find<CanvasWidget>(GameScreen.CompassDisplay.IconContainer, true);
-            _hideCompassButton = Children.Find<ButtonWidget>(GameScreen.CompassDisplay.HideCompassDisplayButton, true);
+            _northLabel = Children.Find<LabelWidget>(CompassDisplay.NorthLabel, true);
+            _southLabel = Children.Find<LabelWidget>(CompassDisplay.SouthLabel, true);
+            _westLabel = Children.Find<LabelWidget>(CompassDisplay.WestLabel, true);
+            _eastLabel = Children.Find<LabelWidget>(CompassDisplay.EastLabel, true);
+            _homeIconle = Children.Find<RectangleWidget>(CompassDisplay.HomeImage, true);
+            _deathIcon = Children.Find<RectangleWidget>(CompassDisplay.DeathImage, true);
+            _netherPortaIcon = Children.Find<RectangleWidget>(CompassDisplay.NetherPortalImage, true);
+            _villageIcone = Children.Find<RectangleWidget>(CompassDisplay.VillageImage, true);
+            _iconContainer = Children.Find<CanvasWidget>(CompassDisplay.IconContainer, true);
+            _hideCompassButton = Children.Find<ButtonWidget>(CompassDisplay.HideCompassDisplayButton, true);
             // The widget stays hidden until Initialize restores the saved visibility.
             IsVisible = false;
         }
@@ -159,7 +159,7 @@ namespace Craft
         public void InitEntryPortalToNether()
         {
             // This is recorded only from the overworld, at the player's current block.
-            if (Player.PlayerData.DimensionType != DimensionType.Overworld) return;
+            if (Player.PlayerData.DimensionType != DimensionType.Upper) return;
             _entryPortalToNether = Player.Body.Position.ToV3i();
         }
 
@@ -237,8 +237,8 @@ namespace Craft
             // In the dimension of the last death the marker points at the death spot. In the other
             // dimension it points the way back: the recorded Nether entry point when in the
             // overworld, PortalToDisplay when in the Nether. -1 means nothing to show.
-            var point3 = dimType == DimensionType.Overworld
-            ? (_playerData.DimensionTypeLastDeath == DimensionType.Overworld
+            var point3 = dimType == DimensionType.Upper
+            ? (_playerData.DimensionTypeLastDeath == DimensionType.Upper
                 ? _playerData.DeathPosition
                 : (_entryPortalToNether.HasValue ? _entryPortalToNether.Value.ToV3() : new Vector3(-1f)))
             : (_playerData.DimensionTypeLastDeath == DimensionType.Nether

@@ -9,6 +9,11 @@ namespace Craft
     /// </summary>
     public class ComponentCreatureModel : Component
     {
+        /// <summary>
+        /// Debug: the creatures' boxes are shown.
+        /// </summary>
+        public static bool ShowBoxSize;
+
         public ComponentCreature ComponentCreature { get; private set; }
 
         /// <summary>
@@ -17,9 +22,16 @@ namespace Craft
         public Vector3 EyePosition => ComponentCreature.Body.Position + new Vector3(0f, ComponentCreature.Body.BoxSize.Y * 0.9f, 0f);
 
         /// <summary>
-        /// The eyes look where the body faces.
+        /// The eyes look where the body faces, turned by the look angles of its locomotion.
         /// </summary>
-        public Quaternion EyeRotation => ComponentCreature.Body.Rotation;
+        public Quaternion EyeRotation
+        {
+            get
+            {
+                Vector2 look = ComponentCreature.ComponentLocomotion?.LookAngles ?? Vector2.Zero;
+                return ComponentCreature.Body.Rotation * Quaternion.CreateFromYawPitchRoll(look.X, look.Y, 0f);
+            }
+        }
 
         /// <summary>
         /// The point a behaviour wants the head turned to, or null.

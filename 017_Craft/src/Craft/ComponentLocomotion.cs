@@ -1,3 +1,4 @@
+using System;
 using Core;
 using CoreEntity;
 using TemplatesDatabase;
@@ -6,22 +7,60 @@ namespace Craft
 {
     /// <summary>
     /// Moves the body as its behaviours order: WalkOrder is the walk direction relative to the body
-    /// (X right, Y forward, length up to 1), TurnOrder.X the turn rate (positive turns right);
-    /// a FlySpeed above 0 lifts the body at that speed.
+    /// (X right, Y forward, length up to 1), TurnOrder.X the turn rate (positive turns right),
+    /// LookOrder the rate the look angles change by (Y up), JumpOrder a jump from the ground (1 full
+    /// height); a FlySpeed above 0 lifts the body at that speed. With creative fly on, FlyOrder is
+    /// the vertical speed order (-1..1) and the body does not fall. While Stop is set nothing moves.
     /// </summary>
     public class ComponentLocomotion : Component, IUpdateable
     {
+        private const float JumpSpeed = 5f;
+
+        private const float MaxLookPitch = 1.4f;
+
         private ComponentBody m_componentBody;
 
         private float m_walkSpeed;
 
         private float m_turnSpeed;
 
+        private bool m_isCreativeFlyEnabled;
+
+        public float TurnSpeed => m_turnSpeed;
+
         public Vector2 WalkOrder { get; set; }
 
         public Vector2 TurnOrder { get; set; }
 
+        public Vector2 LookOrder { get; set; }
+
+        /// <summary>
+        /// X the yaw of the head against the body, Y its pitch (positive looks up).
+        /// </summary>
+        public Vector2 LookAngles { get; set; }
+
+        public float JumpOrder { get; set; }
+
+        public float FlyOrder { get; set; }
+
         public float FlySpeed { get; set; }
+
+        public bool Stop { get; set; }
+
+        public event Action<bool> CreativeFlyEnabledChanged;
+
+        public bool IsCreativeFlyEnabled
+        {
+            get => m_isCreativeFlyEnabled;
+            set
+            {
+                if (value != m_isCreativeFlyEnabled)
+                {
+                    m_isCreativeFlyEnabled = value;
+                    CreativeFlyEnabledChanged?.Invoke(value);
+                }
+            }
+        }
 
         /// <summary>
         /// Runs before the body moves.
@@ -37,10 +76,34 @@ namespace Craft
 
         public void Update(float dt)
         {
+            if (Stop)
+            {
+                m_componentBody.Velocity = new Vector3(0f, m_componentBody.Velocity.Y, 0f);
+                JumpOrder = 0f;
+                return;
+            }
             Matrix rotation = Matrix.CreateFromQuaternion(m_componentBody.Rotation);
             Vector3 walk = (rotation.Right * WalkOrder.X + rotation.Forward * WalkOrder.Y) * m_walkSpeed;
-            m_componentBody.Velocity = new Vector3(walk.X, FlySpeed > 0f ? FlySpeed : m_componentBody.Velocity.Y, walk.Z);
+            float velocityY = m_componentBody.Velocity.Y;
+            if (IsCreativeFlyEnabled)
+            {
+                // The body's gravity this frame is made up for, so it hovers.
+                velocityY = FlyOrder * m_walkSpeed + ComponentBody.Gravity * dt;
+            }
+            else if (FlySpeed > 0f)
+            {
+                velocityY = FlySpeed;
+            }
+            else if (JumpOrder > 0f && m_componentBody.StandingOnValue.HasValue)
+            {
+                velocityY = JumpSpeed * MathUtils.Sqrt(JumpOrder);
+            }
+            JumpOrder = 0f;
+            m_componentBody.Velocity = new Vector3(walk.X, velocityY, walk.Z);
             m_componentBody.Rotation *= Quaternion.CreateFromAxisAngle(Vector3.Up, -TurnOrder.X * m_turnSpeed * dt);
+            LookAngles = new Vector2(
+                MathUtils.Clamp(LookAngles.X + LookOrder.X * m_turnSpeed * dt, -MaxLookPitch, MaxLookPitch),
+                MathUtils.Clamp(LookAngles.Y + LookOrder.Y * m_turnSpeed * dt, -MaxLookPitch, MaxLookPitch));
         }
     }
 }

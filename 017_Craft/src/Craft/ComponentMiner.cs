@@ -1,5 +1,7 @@
+using Core;
 using CoreEntity;
 using TemplatesDatabase;
+using WELDAZO.CraftLib;
 using XCraft.Craft.Items;
 
 namespace Craft
@@ -10,6 +12,15 @@ namespace Craft
     /// </summary>
     public class ComponentMiner : Component
     {
+        /// <summary>
+        /// How far a creature reaches outside creative worlds.
+        /// </summary>
+        public const float Reach = 5f;
+
+        private SubsystemTerrain m_subsystemTerrain;
+
+        private SubsystemGameInfo m_subsystemGameInfo;
+
         public ComponentCreature ComponentCreature { get; private set; }
 
         public ComponentPlayer ComponentPlayer { get; private set; }
@@ -27,8 +38,54 @@ namespace Craft
             }
         }
 
+        /// <summary>
+        /// The first cell that is neither air nor fluid on the ray from position along direction,
+        /// within reach (the creative reach in creative worlds) and extraReach beyond it, or null.
+        /// </summary>
+        public TerrainRaycastResult? PickTerrainForInteraction(Vector3 position, Vector3 direction, bool useInteractionBoxes, float extraReach)
+        {
+            float reach = (m_subsystemGameInfo.WorldSettings.IsCreative ? SettingsManager.CreativeReach : Reach) + extraReach;
+            return m_subsystemTerrain.Raycast(position, position + Vector3.Normalize(direction) * reach, useInteractionBoxes, true,
+                (value, distance, cell) => !(BlocksManager.Blocks[Terrain.ExtractContents(value)] is FluidBlock));
+        }
+
+        /// <summary>
+        /// Takes the hit cell out of the world (what a survival world drops with it is the
+        /// terrain's to drop).
+        /// </summary>
+        public void Dig(TerrainRaycastResult raycastResult)
+        {
+            CellFace cellFace = raycastResult.CellFace;
+            m_subsystemTerrain.DestroyCell(cellFace.X, cellFace.Y, cellFace.Z, 0, m_subsystemGameInfo.WorldSettings.IsCreative, false, this);
+        }
+
+        /// <summary>
+        /// Puts the block of the item in hand into the empty cell before the hit face, unless the
+        /// creature's own body stands there. True when it was placed.
+        /// </summary>
+        public bool Place(TerrainRaycastResult raycastResult)
+        {
+            Item item = ActiveItemInHand;
+            Block block = item != null ? BlocksManager.Blocks[(int)item.ItemId] : null;
+            if (block == null || !block.IsPlaceable)
+            {
+                return false;
+            }
+            BlockPlacementData placement = block.GetPlacementValue(m_subsystemTerrain, this, block.ConvertItemToBlockValue(item), raycastResult);
+            Vector3i cell = placement.CellFace.GetOppositeCell();
+            if (Terrain.ExtractContents(m_subsystemTerrain.Terrain.GetCellValue(cell)) != 0
+                || ComponentCreature.Body.BoundingBox.Intersection(new BoundingBox(new Vector3(cell.X, cell.Y, cell.Z), new Vector3(cell.X + 1, cell.Y + 1, cell.Z + 1))))
+            {
+                return false;
+            }
+            m_subsystemTerrain.ChangeCell(cell, placement.Value, true, this);
+            return true;
+        }
+
         public override void Load(ValuesDictionary valuesDictionary, IdToEntityMap idToEntityMap)
         {
+            m_subsystemTerrain = Project.FindSubsystem<SubsystemTerrain>(true);
+            m_subsystemGameInfo = Project.FindSubsystem<SubsystemGameInfo>(true);
             ComponentCreature = Entity.FindComponent<ComponentCreature>(true);
             ComponentPlayer = ComponentCreature as ComponentPlayer;
         }

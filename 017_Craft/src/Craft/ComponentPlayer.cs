@@ -10,7 +10,7 @@ namespace Craft
     /// The creature a player controls, and its view of the world (its camera follows it after it
     /// moves).
     /// </summary>
-    public class ComponentPlayer : ComponentCreature, IUpdateable
+    public partial class ComponentPlayer : ComponentCreature, IUpdateable
     {
         public PlayerData PlayerData { get; internal set; }
 
@@ -42,7 +42,13 @@ namespace Craft
             ComponentLevel = Entity.FindComponent<ComponentLevel>();
             View = new View(this);
             View.UpdateActiveCamera(SettingsManager.CameraGameMode);
+            LoadGui();
         }
+
+        /// <summary>
+        /// Finds the player's GUI and input components (ComponentPlayer.Gui.cs).
+        /// </summary>
+        partial void LoadGui();
 
         public void Update(float dt)
         {

@@ -3,18 +3,14 @@ using System.Linq;
 using Core;
 using Random = Core.Random;
 using Core.Input;
-using Core.Input.Gesture;
-using Core.Input.MotionSensor;
 using Core.Input.Touch;
 using Core.Media;
-using Core.Platform;
 using static Core.Utilities;
 using TemplatesDatabase;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft;
 using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Helpers;
-using WELDAZO.TCraft.Multiplayer;
 using XCraft.Craft;
 using XCraft.Craft.Controllers;
 using XCraft.Craft.Controllers.Coins;
@@ -291,7 +287,7 @@ namespace Craft
 
         private void OnShowBodyBoxButtonClicked()
         {
-            ComponentModel.ShowBoxSize = !ComponentModel.ShowBoxSize;
+            ComponentCreatureModel.ShowBoxSize = !ComponentCreatureModel.ShowBoxSize;
         }
 
         private void OnForwardMoveButtonClicked()
@@ -497,7 +493,7 @@ namespace Craft
             }
 
             // Other containers hide or restore their UI. This panel leaves itself out.
-            foreach (var containerWindowWidget in Player.View.GameWidget.AllChildren.OfType<InGameCantainerWidget>()
+            foreach (var containerWindowWidget in Player.GameWidget.AllChildren.OfType<InGameCantainerWidget>()
                 .Where(w => w != this))
             {
                 containerWindowWidget.ChangeCinemaMode(isCinemaMode);

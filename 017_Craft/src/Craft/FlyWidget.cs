@@ -1,7 +1,6 @@
 using Core;
 using Core.Graphics;
 using Core.Input;
-using WELDAZO.CraftLib.Objects;
 
 namespace Craft {
     /// <summary>

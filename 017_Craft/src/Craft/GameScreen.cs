@@ -8,9 +8,10 @@ namespace Craft
     /// <summary>
     /// The world being played (GameManager.Project): each frame its subsystems and components
     /// that update do so, lowest UpdateOrder first, and those that draw are drawn with the local
-    /// player's camera, lowest draw order first. Back leaves the game.
+    /// player's camera, lowest draw order first. Back leaves the game, unless the player's GUI
+    /// (GameScreen.Gui.cs) takes it.
     /// </summary>
-    public class GameScreen : Screen
+    public partial class GameScreen : Screen
     {
         public GameScreen()
         {
@@ -31,7 +32,9 @@ namespace Craft
             {
                 return;
             }
-            if (Input.Back)
+            bool guiTakesBack = false;
+            UpdateGui(project, ref guiTakesBack);
+            if (Input.Back && !guiTakesBack)
             {
                 GameManager.LeaveGame();
                 return;
@@ -55,6 +58,11 @@ namespace Craft
                 item.Drawable.Draw(camera, item.Order);
             }
         }
+
+        /// <summary>
+        /// Shows the player's game widget; guiTakesBack is set when the GUI handles the back key.
+        /// </summary>
+        partial void UpdateGui(Project project, ref bool guiTakesBack);
 
         private static IEnumerable<T> Find<T>(Project project) where T : class
         {

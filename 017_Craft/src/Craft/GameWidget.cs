@@ -1,6 +1,5 @@
 using System.Xml.Linq;
 using Core;
-using Craft.Widgets.Container;
 using static XCraft.Craft.Widgets.Enums.UI.Screen;
 
 namespace Craft

@@ -1,4 +1,5 @@
 using System.Xml.Linq;
+using Core;
 using TemplatesDatabase;
 
 namespace Craft

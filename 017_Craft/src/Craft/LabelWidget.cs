@@ -24,6 +24,20 @@ namespace Craft
 
         public bool WordWrap { get; set; }
 
+        /// <summary>
+        /// At most this many lines are shown (0: any number).
+        /// </summary>
+        public int MaxLines { get; set; }
+
+        /// <summary>
+        /// The text is fitted to the label's size, in fonts down to MinFitFont.
+        /// </summary>
+        public bool FitFont { get; set; }
+
+        public BitmapFont MinFitFont { get; set; }
+
+        public bool DropShadow { get; set; }
+
         public LabelWidget()
         {
             IsHitTestVisible = false;
@@ -35,6 +49,8 @@ namespace Craft
         public override void MeasureOverride(Vector2 parentAvailableSize)
         {
             string[] lines = (Text ?? string.Empty).Split('\n');
+            if (MaxLines > 0 && lines.Length > MaxLines)
+                lines = lines.Take(MaxLines).ToArray();
             Vector2 glyph = GlyphCell * FontScale;
             DesiredSize = Text == string.Empty ? Vector2.Zero : new Vector2(lines.Max(l => l.Length) * glyph.X, lines.Length * glyph.Y);
         }

@@ -51,6 +51,17 @@ namespace Craft
             valuesDictionary.SetValue("Players", players);
         }
 
+        /// <summary>
+        /// Adds a player to the world: its data, and its creature at its spawn.
+        /// </summary>
+        public void AddPlayerData(PlayerData playerData)
+        {
+            PlayersData.Add(playerData);
+            Entity entity = DatabaseManager.CreateEntity(Project, "Player", true);
+            entity.FindComponent<ComponentBody>(true).Position = playerData.SpawnPosition;
+            Project.AddEntity(entity);
+        }
+
         public override void OnEntityAdded(Entity entity)
         {
             ComponentPlayer componentPlayer = entity.FindComponent<ComponentPlayer>();

@@ -186,5 +186,19 @@ namespace Craft
             }
             return false;
         }
+
+        private (Vector2 Size, Vector2 Margin)? _unscaled;
+
+        /// <summary>
+        /// Scales the widget's set size by a factor of the size it was first given, keeping its
+        /// centre where it was (the margin takes up the difference).
+        /// </summary>
+        public void ScaleToCenter(float factor)
+        {
+            _unscaled ??= (Size, Margin);
+            Vector2 size = _unscaled.Value.Size * factor;
+            Margin = _unscaled.Value.Margin + (_unscaled.Value.Size - size) / 2f;
+            Size = size;
+        }
     }
 }

@@ -91,6 +91,24 @@ namespace Craft
             return null;
         }
 
+        /// <summary>
+        /// Finds the first descendant of a type, depth first.
+        /// </summary>
+        public T Find<T>(bool throwOnError) where T : class
+        {
+            foreach (Widget widget in _widgets)
+            {
+                if (widget is T found)
+                    return found;
+                T inner = (widget as ContainerWidget)?.Children.Find<T>(false);
+                if (inner != null)
+                    return inner;
+            }
+            if (throwOnError)
+                throw new InvalidOperationException($"Required widget of type {typeof(T).Name} not found.");
+            return null;
+        }
+
         public T Find<T>(Enum name, bool throwOnError = true) where T : class
         {
             return Find<T>(WidgetsManager.UIName(name), throwOnError);

@@ -67,13 +67,26 @@ namespace Craft
             PrimitivesRenderer2D.Flush();
         }
 
+        /// <summary>
+        /// The tree is walked before any widget updates: a widget added during this frame's
+        /// updates (a dialog shown) is updated from the next frame on, so it does not act on the
+        /// input that made it.
+        /// </summary>
         private static void UpdateWidget(Widget widget)
         {
-            widget.Update();
+            var widgets = new List<Widget>();
+            CollectWidgets(widget, widgets);
+            foreach (Widget w in widgets)
+                w.Update();
+        }
+
+        private static void CollectWidgets(Widget widget, List<Widget> widgets)
+        {
+            widgets.Add(widget);
             if (widget is ContainerWidget container)
             {
-                foreach (Widget child in container.Children.ToArray())
-                    UpdateWidget(child);
+                foreach (Widget child in container.Children)
+                    CollectWidgets(child, widgets);
             }
         }
 

@@ -44,6 +44,10 @@ namespace WELDAZO.CraftLib
         /// </summary>
         public static readonly Vector3i[] Directions27 = CreateDirections27();
 
+        public Vector3i(int v) : this(v, v, v)
+        {
+        }
+
         public Vector3i(int x, int y, int z)
         {
             X = x;

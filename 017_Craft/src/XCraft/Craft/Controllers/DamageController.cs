@@ -1,4 +1,6 @@
+using Craft;
 using WELDAZO.CraftLib;
+using WELDAZO.TCraft;
 
 namespace XCraft.Craft.Controllers
 {
@@ -18,6 +20,44 @@ namespace XCraft.Craft.Controllers
                 default:
                     return 0f;
             }
+        }
+
+        /// <summary>
+        /// The localized line that tells what a player died of.
+        /// </summary>
+        public static string GetCauseOfDeath(DamageType damageType)
+        {
+            UIElement element;
+            switch (damageType)
+            {
+                case DamageType.Player:
+                    element = UIElement.SlainByPlayer;
+                    break;
+                case DamageType.Falling:
+                    element = UIElement.SlainByFalling;
+                    break;
+                case DamageType.Fire:
+                case DamageType.AfterBurning:
+                    element = UIElement.SlainByFire;
+                    break;
+                case DamageType.Lava:
+                    element = UIElement.SlainByLava;
+                    break;
+                case DamageType.Cactus:
+                    element = UIElement.SlainByCactus;
+                    break;
+                case DamageType.Blast:
+                case DamageType.Lightning:
+                    element = UIElement.SlainByBlast;
+                    break;
+                case DamageType.Hunger:
+                    element = UIElement.SlainByHunger;
+                    break;
+                default:
+                    element = UIElement.Slain;
+                    break;
+            }
+            return LocalizationController.Instance().GetDescriptionUI(element);
         }
     }
 }

@@ -24,9 +24,11 @@ namespace Craft
 		/// <summary>
 		/// The height the top banner takes from the screen.
 		/// </summary>
-		public float IndentBanner => 50f;
+		public float IndentBanner { get; set; } = 50f;
 
 		public bool IsBannerAppeared { get; private set; }
+
+		public bool IsRewardedVideoReady => m_wrapper.IsRewardedVideoReady;
 
 		private AdvertisingController(IAdvertisingWrapper wrapper)
 		{
@@ -46,6 +48,11 @@ namespace Craft
 		{
 			if (Time.RealTime - m_lastInterstitialTime >= InterstitialInterval)
 				ShowInterstitial();
+		}
+
+		public void ShowRewardedVideo()
+		{
+			m_wrapper.ShowRewardedVideo();
 		}
 
 		public void StartTestActivity()

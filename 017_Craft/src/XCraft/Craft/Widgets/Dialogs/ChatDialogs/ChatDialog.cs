@@ -3,7 +3,6 @@ using System.Linq;
 
 using WELDAZO.CraftLib;
 using WELDAZO.CraftLib.Network;
-using WELDAZO.CraftLib.UI;
 using WELDAZO.Network;
 
 using Core;
