@@ -12,8 +12,36 @@ using Xunit;
 
 namespace Tests
 {
-    public class EntitiesTests
+    [Collection("AndroidHost")]
+    public partial class EntitiesTests
     {
+        private static readonly System.Lazy<bool> s_blocks = new System.Lazy<bool>(() =>
+        {
+            foreach (var load in BlocksManager.Initialize())
+            {
+                load();
+            }
+            return true;
+        });
+
+        /// <summary>
+        /// The blocks are made once: made again while another test's world runs, they would be
+        /// seen half made.
+        /// </summary>
+        private static void InitializeBlocksOnce()
+        {
+            _ = s_blocks.Value;
+        }
+
+        /// <summary>
+        /// The world of the component tests, made once the blocks are.
+        /// </summary>
+        private static Project NewWorld(int blockUnderFeet, out Entity entity, string entityTemplate)
+        {
+            InitializeBlocksOnce();
+            return ComponentsTests.NewWorld(blockUnderFeet, out entity, entityTemplate);
+        }
+
         /// <summary>
         /// One frame of the world's subsystems, time first, as the game runs them.
         /// </summary>
@@ -28,7 +56,7 @@ namespace Tests
         [Fact]
         public void DayTurnsToNightAndBackOverTheFramesOfAChangingDay()
         {
-            Project project = ComponentsTests.NewWorld((int)ItemId.Stone, out _, "Player");
+            Project project = NewWorld((int)ItemId.Stone, out _, "Player");
             var timeOfDay = project.FindSubsystem<SubsystemTimeOfDay>(true);
             var sky = project.FindSubsystem<SubsystemSky>(true);
             Assert.True(sky.IsDayTime);
@@ -52,10 +80,7 @@ namespace Tests
         /// </summary>
         private static SubsystemTerrain SaplingOnGrass(int kind)
         {
-            foreach (var load in BlocksManager.Initialize())
-            {
-                load();
-            }
+            InitializeBlocksOnce();
             var terrain = new SubsystemTerrain();
             for (int x = 0; x < 3; x++)
             {
@@ -117,11 +142,7 @@ namespace Tests
         [Fact]
         public void WaterFlowsFromItsSourceIntoAHoleAndDriesUpWhenTheSourceIsGone()
         {
-            foreach (var load in BlocksManager.Initialize())
-            {
-                load();
-            }
-            Project project = ComponentsTests.NewWorld((int)ItemId.Dirt, out _, "Player");
+            Project project = NewWorld((int)ItemId.Dirt, out _, "Player");
             SubsystemTerrain terrain = project.SSTerrain;
             for (int x = 0; x < 16; x++)
             {
@@ -185,11 +206,7 @@ namespace Tests
         [Fact]
         public void SheepFollowsAPlayerHoldingWheatUntilItIsPutAway()
         {
-            foreach (var load in BlocksManager.Initialize())
-            {
-                load();
-            }
-            Project project = ComponentsTests.NewWorld((int)ItemId.Dirt, out Entity sheep, "Sheep");
+            Project project = NewWorld((int)ItemId.Dirt, out Entity sheep, "Sheep");
             for (int x = 0; x < 16; x++)
             {
                 project.SSTerrain.ChangeCell(x, 10, 2, Terrain.MakeBlockValue((int)ItemId.Dirt));

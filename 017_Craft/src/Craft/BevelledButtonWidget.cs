@@ -4,12 +4,15 @@ using Core.Media;
 namespace Craft
 {
     /// <summary>
-    /// A button drawn as a bevelled rectangle with a centred label; it darkens while pressed or
-    /// checked.
+    /// A button drawn as a bevelled rectangle ("BevelledButton.Rectangle") with a centred image
+    /// ("BevelledButton.Image", shown once made visible) and label; it darkens while pressed or
+    /// checked, to ClickedCenterColor when one is given.
     /// </summary>
     public class BevelledButtonWidget : ButtonWidget
     {
         private readonly BevelledRectangleWidget _rectangle;
+
+        private readonly RectangleWidget _image;
 
         private readonly LabelWidget _label;
 
@@ -17,10 +20,12 @@ namespace Craft
 
         public BevelledButtonWidget()
         {
-            _rectangle = new BevelledRectangleWidget();
+            _rectangle = new BevelledRectangleWidget { Name = "BevelledButton.Rectangle" };
+            _image = new RectangleWidget { Name = "BevelledButton.Image", FillColor = Color.White, IsVisible = false, HorizontalAlignment = WidgetAlignment.Center, VerticalAlignment = WidgetAlignment.Center };
             _label = new LabelWidget { HorizontalAlignment = WidgetAlignment.Center, VerticalAlignment = WidgetAlignment.Center };
             _clickable = new ClickableWidget();
             Children.Add(_rectangle);
+            Children.Add(_image);
             Children.Add(_label);
             Children.Add(_clickable);
         }
@@ -33,9 +38,6 @@ namespace Craft
             set => CenterColor = value;
         }
 
-        /// <summary>
-        /// The centre while pressed or checked; unset, the centre darkens.
-        /// </summary>
         public Color? ClickedCenterColor { get; set; }
 
         public Color BevelColor
@@ -50,7 +52,15 @@ namespace Craft
             set => _rectangle.BevelSize = value;
         }
 
+        public RectangleWidget IconRectangle => _image;
+
         public LabelWidget TextLabel => _label;
+
+        public Subtexture Subtexture
+        {
+            get => _image.Subtexture;
+            set => _image.Subtexture = value;
+        }
 
         public object Data { get; set; }
 

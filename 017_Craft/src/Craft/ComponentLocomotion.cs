@@ -16,8 +16,6 @@ namespace Craft
     {
         private const float JumpSpeed = 5f;
 
-        private const float MaxLookPitch = 1.4f;
-
         private ComponentBody m_componentBody;
 
         private float m_walkSpeed;
@@ -31,13 +29,6 @@ namespace Craft
         public Vector2 WalkOrder { get; set; }
 
         public Vector2 TurnOrder { get; set; }
-
-        public Vector2 LookOrder { get; set; }
-
-        /// <summary>
-        /// X the yaw of the head against the body, Y its pitch (positive looks up).
-        /// </summary>
-        public Vector2 LookAngles { get; set; }
 
         public float JumpOrder { get; set; }
 
@@ -61,6 +52,14 @@ namespace Craft
                 }
             }
         }
+
+        /// <summary>
+        /// The turn of the head (yaw X, pitch Y, in radians) wanted this frame; LookAngles follows
+        /// it at the turn speed, within a quarter turn each way.
+        /// </summary>
+        public Vector2 LookOrder { get; set; }
+
+        public Vector2 LookAngles { get; private set; }
 
         /// <summary>
         /// Runs before the body moves.
@@ -101,9 +100,8 @@ namespace Craft
             JumpOrder = 0f;
             m_componentBody.Velocity = new Vector3(walk.X, velocityY, walk.Z);
             m_componentBody.Rotation *= Quaternion.CreateFromAxisAngle(Vector3.Up, -TurnOrder.X * m_turnSpeed * dt);
-            LookAngles = new Vector2(
-                MathUtils.Clamp(LookAngles.X + LookOrder.X * m_turnSpeed * dt, -MaxLookPitch, MaxLookPitch),
-                MathUtils.Clamp(LookAngles.Y + LookOrder.Y * m_turnSpeed * dt, -MaxLookPitch, MaxLookPitch));
+            Vector2 look = LookAngles + LookOrder * m_turnSpeed * dt;
+            LookAngles = new Vector2(MathUtils.Clamp(look.X, -MathUtils.PiOver2, MathUtils.PiOver2), MathUtils.Clamp(look.Y, -MathUtils.PiOver2, MathUtils.PiOver2));
         }
     }
 }
