@@ -23,11 +23,6 @@ namespace Craft
         /// </summary>
         public ComponentEntity SelectedEntity { get; set; }
 
-        /// <summary>
-        /// Set while the player of a mini game watches instead of playing.
-        /// </summary>
-        public bool IsSpectatorModeInMiniGame { get; set; }
-
         partial void LoadGui()
         {
             ComponentGui = Entity.FindComponent<ComponentGui>(true);
