@@ -36,7 +36,7 @@ namespace Tests
         /// <summary>
         /// The world of the component tests, made once the blocks are.
         /// </summary>
-        private static Project NewWorld(int blockUnderFeet, out Entity entity, string entityTemplate)
+        internal static Project NewWorld(int blockUnderFeet, out Entity entity, string entityTemplate)
         {
             InitializeBlocksOnce();
             return ComponentsTests.NewWorld(blockUnderFeet, out entity, entityTemplate);
@@ -188,7 +188,7 @@ namespace Tests
         /// <summary>
         /// A player of the Player template with a hand of one slot.
         /// </summary>
-        private static Entity AddPlayerWithHand(Project project, Vector3 position, out SlotsInventory hand)
+        internal static Entity AddPlayerWithHand(Project project, Vector3 position, out SlotsInventory hand)
         {
             var values = new ValuesDictionary();
             values.PopulateFromDatabaseObject(DatabaseManager.GameDatabase.Database.FindDatabaseObject("Player", DatabaseManager.GameDatabase.EntityTemplateType, true));

@@ -1,6 +1,10 @@
 using System.Linq;
+using Core;
 using Craft;
+using CoreEntity;
+using WELDAZO.CraftLib;
 using XCraft.Craft.Helpers;
+using XCraft.Craft.Items;
 using Xunit;
 
 namespace Tests
@@ -69,6 +73,96 @@ namespace Tests
             Core.Input.Keyboard.HandleBackKey();
             ScreensManager.Update();
             Assert.IsType<MainMenuScreen>(ScreensManager.CurrentScreen);
+        }
+
+        [Fact]
+        public void PlayerPlacesTheBlockInHandBeforeTheFaceItLooksAtButNotWhereItStandsAndDigsItOut()
+        {
+            Project project = EntitiesTests.NewWorld((int)ItemId.Dirt, out _, "Sheep");
+            for (int x = 0; x < 8; x++)
+            {
+                project.SSTerrain.ChangeCell(x, 10, 2, Terrain.MakeBlockValue((int)ItemId.Dirt));
+            }
+            Entity player = EntitiesTests.AddPlayerWithHand(project, new Vector3(5.5f, 11f, 2.5f), out SlotsInventory hand);
+            ComponentMiner miner = player.FindComponent<ComponentMiner>(true);
+            hand.Items[0] = ItemSet.GetItemClone(ItemId.Dirt, 0, 1);
+
+            TerrainRaycastResult floor = miner.PickTerrainForInteraction(new Vector3(2.5f, 13.5f, 2.5f), -Vector3.UnitY, false, 0f).Value;
+            Assert.Equal(new Vector3i(2, 10, 2), floor.CellFace.Point);
+            Assert.True(miner.Place(floor));
+            Assert.Equal((int)ItemId.Dirt, Terrain.ExtractContents(project.SSTerrain.Terrain.GetCellValue(2, 11, 2)));
+
+            // The cell over the floor under the player is the player's own.
+            TerrainRaycastResult underPlayer = miner.PickTerrainForInteraction(new Vector3(5.5f, 13.5f, 2.5f), -Vector3.UnitY, false, 0f).Value;
+            Assert.False(miner.Place(underPlayer));
+            Assert.Equal(0, Terrain.ExtractContents(project.SSTerrain.Terrain.GetCellValue(5, 11, 2)));
+
+            // Beyond the reach of a survival world nothing is hit.
+            Assert.Null(miner.PickTerrainForInteraction(new Vector3(2.5f, 17.5f, 2.5f), -Vector3.UnitY, false, 0f));
+
+            miner.Dig(miner.PickTerrainForInteraction(new Vector3(2.5f, 13.5f, 2.5f), -Vector3.UnitY, false, 0f).Value);
+            Assert.Equal(0, Terrain.ExtractContents(project.SSTerrain.Terrain.GetCellValue(2, 11, 2)));
+        }
+
+        [Fact]
+        public void PlayerJumpsOnlyFromTheGroundAndHoversOrClimbsWhileFlying()
+        {
+            Project project = EntitiesTests.NewWorld((int)ItemId.Dirt, out Entity player, "Player");
+            var locomotion = player.FindComponent<ComponentLocomotion>(true);
+            var body = player.FindComponent<ComponentBody>(true);
+            ComponentsTests.Frame(project, player);
+            Assert.Equal(11f, body.Position.Y);
+
+            locomotion.JumpOrder = 1f;
+            ComponentsTests.Frame(project, player);
+            float risen = body.Position.Y;
+            Assert.True(risen > 11f);
+            // In the air an order to jump is dropped: the body rises slower and slower.
+            locomotion.JumpOrder = 1f;
+            ComponentsTests.Frame(project, player);
+            Assert.True(body.Position.Y - risen < risen - 11f);
+            for (int i = 0; i < 40; i++)
+            {
+                ComponentsTests.Frame(project, player);
+            }
+            Assert.Equal(11f, body.Position.Y);
+
+            int changes = 0;
+            locomotion.CreativeFlyEnabledChanged += fly => changes++;
+            locomotion.IsCreativeFlyEnabled = true;
+            locomotion.IsCreativeFlyEnabled = true;
+            locomotion.FlyOrder = 1f;
+            for (int i = 0; i < 10; i++)
+            {
+                ComponentsTests.Frame(project, player);
+            }
+            float flown = body.Position.Y;
+            Assert.True(flown > 12f);
+            locomotion.FlyOrder = 0f;
+            for (int i = 0; i < 20; i++)
+            {
+                ComponentsTests.Frame(project, player);
+            }
+            Assert.Equal(flown, body.Position.Y, 3);
+            Assert.Equal(1, changes);
+        }
+
+        [Fact]
+        public void BackOnTheMainMenuShowsTheQuitDialogWhichStaysUntilAnswered()
+        {
+            Screen menu = MainMenuTests.ShowMainMenu();
+            DialogsManager.HideAllDialogs();
+            Core.Input.Keyboard.HandleBackKey();
+            ScreensManager.Update();
+            ScreensManager.Update();
+            MessageDialog quit = DialogsManager.Dialogs.OfType<MessageDialog>().Single();
+            Assert.Same(menu, quit.ParentWidget);
+
+            // Back again answers it (no).
+            Core.Input.Keyboard.HandleBackKey();
+            ScreensManager.Update();
+            Assert.Empty(DialogsManager.Dialogs);
+            Assert.Same(menu, ScreensManager.CurrentScreen);
         }
     }
 }
