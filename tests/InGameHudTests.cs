@@ -1,0 +1,87 @@
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Core;
+using Core.Input;
+using Core.Input.Touch;
+using Craft;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The game widget in a played world: its controls act on the player, and back opens the game
+    /// menu. Screens and the world are process-wide, so these share the host's collection.
+    /// </summary>
+    [Collection("AndroidHost")]
+    public class InGameHudTests
+    {
+        static void Touch(int id, TouchLocationState state, Vector2 position)
+        {
+            TouchInput.HandleTouch(new TouchLocation { Id = id, State = state, Position = position });
+            Frame();
+        }
+
+        static void Frame()
+        {
+            Thread.Sleep(10);
+            typeof(Time).GetMethod("BeforeFrame", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            ScreensManager.Update();
+        }
+
+        [Fact]
+        public void PlayerWalksByTheMovePadTurnsByADragOnTheViewAndLeavesThroughTheGameMenu()
+        {
+            WorldInfo world = PlayTests.NewWorld("InGameHudTests");
+            try
+            {
+                ScreensManager.SwitchScreen(GameLoadingScreen.ScreenName, world, true);
+                Frame();
+                Frame();
+                ComponentPlayer player = GameManager.Project.MainPlayer;
+                Assert.Same(player.GameWidget, Assert.Single(player.Project.FindSubsystem<SubsystemViews>(true).GamesWidget.Children));
+                MoveTouchWidget pad = player.GameWidget.ControlsContainer.MoveTouch;
+                Vector2 center = pad.WidgetToScreen(pad.ActualSize / 2f);
+                Vector3 start = player.Body.Position;
+
+                // The finger comes down on the pad and moves up: forward, while it stays down.
+                Touch(1, TouchLocationState.Pressed, center);
+                Touch(1, TouchLocationState.Moved, center - new Vector2(0f, pad.ActualSize.X / 4f));
+                for (int i = 0; i < 30; i++)
+                    Frame();
+                Assert.Equal(new Vector2(0f, 1f), player.ComponentLocomotion.WalkOrder);
+                Touch(1, TouchLocationState.Released, center);
+                Frame();
+                Assert.Equal(Vector2.Zero, player.ComponentLocomotion.WalkOrder);
+                Vector3 walked = player.Body.Position - start;
+                Assert.True(new Vector2(walked.X, walked.Z).Length() > 0.5f);
+
+                // A drag right over the view turns the player right.
+                Quaternion rotation = player.Body.Rotation;
+                Touch(2, TouchLocationState.Pressed, new Vector2(900f, 200f));
+                Touch(2, TouchLocationState.Moved, new Vector2(1000f, 200f));
+                Touch(2, TouchLocationState.Released, new Vector2(1000f, 200f));
+                Frame();
+                Assert.True(player.Body.Rotation.ToYawPitchRoll().X < rotation.ToYawPitchRoll().X);
+
+                // Back opens the game menu, which stays; its exit leaves the game.
+                Keyboard.HandleBackKey();
+                Frame();
+                Frame();
+                GameMenuDialog menu = DialogsManager.Dialogs.OfType<GameMenuDialog>().Single();
+                Assert.True(player.GameWidget.IsGameMenuDialogVisible);
+                Assert.False(player.GameWidget.ControlsContainer.IsVisible);
+                menu.Children.Find<ButtonWidget>("ExitButton").Click();
+                for (int i = 0; i < 20 && !(ScreensManager.CurrentScreen is MainMenuScreen); i++)
+                    Frame();
+                Assert.IsType<MainMenuScreen>(ScreensManager.CurrentScreen);
+                Assert.Null(GameManager.Project);
+            }
+            finally
+            {
+                GameManager.DisposeProject();
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+        }
+    }
+}
