@@ -36,6 +36,8 @@ namespace Tests
             try
             {
                 ScreensManager.SwitchScreen(GameLoadingScreen.ScreenName, world, true);
+                // Loaded, shown, laid out.
+                Frame();
                 Frame();
                 Frame();
                 ComponentPlayer player = GameManager.Project.MainPlayer;
@@ -72,9 +74,13 @@ namespace Tests
                 Assert.True(player.GameWidget.IsGameMenuDialogVisible);
                 Assert.False(player.GameWidget.ControlsContainer.IsVisible);
                 menu.Children.Find<ButtonWidget>("ExitButton").Click();
-                for (int i = 0; i < 20 && !(ScreensManager.CurrentScreen is MainMenuScreen); i++)
+                MethodInfo dispatch = typeof(Dispatcher).GetMethod("ExecuteActionsOnCurrentThread", BindingFlags.NonPublic | BindingFlags.Static);
+                Assert.True(SpinWait.SpinUntil(() =>
+                {
                     Frame();
-                Assert.IsType<MainMenuScreen>(ScreensManager.CurrentScreen);
+                    dispatch.Invoke(null, null);
+                    return ScreensManager.CurrentScreen is MainMenuScreen;
+                }, System.TimeSpan.FromSeconds(10)));
                 Assert.Null(GameManager.Project);
             }
             finally

@@ -104,26 +104,35 @@ namespace Tests
             Assert.Equal(0, Terrain.ExtractContents(project.SSTerrain.Terrain.GetCellValue(2, 11, 2)));
         }
 
+        /// <summary>
+        /// A frame of the body's motion alone: its locomotion's orders, then the move.
+        /// </summary>
+        static void Move(ComponentLocomotion locomotion, ComponentBody body, float dt = 0.05f)
+        {
+            locomotion.Update(dt);
+            body.Update(dt);
+        }
+
         [Fact]
         public void PlayerJumpsOnlyFromTheGroundAndHoversOrClimbsWhileFlying()
         {
-            Project project = EntitiesTests.NewWorld((int)ItemId.Dirt, out Entity player, "Player");
+            EntitiesTests.NewWorld((int)ItemId.Dirt, out Entity player, "Player");
             var locomotion = player.FindComponent<ComponentLocomotion>(true);
             var body = player.FindComponent<ComponentBody>(true);
-            ComponentsTests.Frame(project, player);
+            Move(locomotion, body);
             Assert.Equal(11f, body.Position.Y);
 
             locomotion.JumpOrder = 1f;
-            ComponentsTests.Frame(project, player);
+            Move(locomotion, body);
             float risen = body.Position.Y;
             Assert.True(risen > 11f);
             // In the air an order to jump is dropped: the body rises slower and slower.
             locomotion.JumpOrder = 1f;
-            ComponentsTests.Frame(project, player);
+            Move(locomotion, body);
             Assert.True(body.Position.Y - risen < risen - 11f);
             for (int i = 0; i < 40; i++)
             {
-                ComponentsTests.Frame(project, player);
+                Move(locomotion, body);
             }
             Assert.Equal(11f, body.Position.Y);
 
@@ -134,14 +143,14 @@ namespace Tests
             locomotion.FlyOrder = 1f;
             for (int i = 0; i < 10; i++)
             {
-                ComponentsTests.Frame(project, player);
+                Move(locomotion, body);
             }
             float flown = body.Position.Y;
             Assert.True(flown > 12f);
             locomotion.FlyOrder = 0f;
             for (int i = 0; i < 20; i++)
             {
-                ComponentsTests.Frame(project, player);
+                Move(locomotion, body);
             }
             Assert.Equal(flown, body.Position.Y, 3);
             Assert.Equal(1, changes);

@@ -67,6 +67,7 @@ namespace Craft
         {
             ComponentPlayer = Entity.FindComponent<ComponentPlayer>(true);
             ComponentPlayer.GameWidget = new GameWidget();
+            Project.FindSubsystem<SubsystemViews>(true).GamesWidget.Children.Add(ComponentPlayer.GameWidget);
             m_modalPanelContainer = ComponentPlayer.GameWidget.Children.Find<ContainerWidget>(GameWidgetNames.ModalPanelContainer);
             FullInventory = new FullInventoryWidget(ComponentPlayer);
             ComponentPlayer.GameWidget.ControlsContainer.Initialize(ComponentPlayer, valuesDictionary);
@@ -85,6 +86,7 @@ namespace Craft
         public override void Dispose()
         {
             ComponentPlayer.GameWidget.ControlsContainer.Dispose();
+            ComponentPlayer.GameWidget.ParentWidget?.Children.Remove(ComponentPlayer.GameWidget);
         }
 
         public void Update(float dt)

@@ -10,9 +10,10 @@ namespace Craft
     public class SubsystemViews : Subsystem
     {
         /// <summary>
-        /// The game screen's container of the players' game widgets, set by the game screen.
+        /// The container of the players' game widgets (each player's GUI adds its own), which the
+        /// game screen shows.
         /// </summary>
-        public ContainerWidget GamesWidget { get; set; }
+        public ContainerWidget GamesWidget { get; set; } = new CanvasWidget();
 
         public IEnumerable<View> Views
         {
