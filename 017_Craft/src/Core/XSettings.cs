@@ -17,5 +17,10 @@ namespace Core
         /// Base address of the game's REST backend (RestApiClient).
         /// </summary>
         public static string ServerUrl = "http://127.0.0.1:5080/";
+
+        /// <summary>
+        /// Address (host:port) of the multiplayer server the players of a spectator world meet on.
+        /// </summary>
+        public static string MultiplayerServer = "127.0.0.1:5081";
     }
 }

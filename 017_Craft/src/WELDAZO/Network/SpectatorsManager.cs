@@ -6,11 +6,10 @@ using WELDAZO.CraftLib;
 using WELDAZO.CraftLib.Network;
 using WELDAZO.CraftLibCore.Messages;
 using WELDAZO.CraftLibCore.Minigames;
-using WELDAZO.CraftLibCore.Network;
 using WELDAZO.TCraft;
+using Craft;
 using XCraft.Craft;
 using XCraft.Craft.Items;
-using XCraft.Reporting.Serilog;
 
 namespace WELDAZO.Network
 {
@@ -69,7 +68,7 @@ namespace WELDAZO.Network
         public override void Init()
         {
             base.Init();
-            WELDAZO.TCraft.Helpers.Helper.CodePlayerId(Player.PlayerId, out var userId);
+            XCraft.Craft.Helpers.Helper.CodePlayerId(Player.PlayerId, out var userId);
             _chatRequestData.MsgType = MessageType.ChatRequest;
             _chatRequestData.UserId = userId;
             _chatRequestData.WorldId = WorldId;

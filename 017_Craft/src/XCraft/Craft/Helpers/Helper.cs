@@ -116,6 +116,15 @@ namespace XCraft.Craft.Helpers
 
 
 		/// <summary>
+		/// The user id a player goes by in multiplayer messages: the first eight bytes of the MD5 of
+		/// its player id, so the same player always gets the same id.
+		/// </summary>
+		public static void CodePlayerId( string playerId, out long userId )
+		{
+			userId = BitConverter.ToInt64( System.Security.Cryptography.MD5.HashData( System.Text.Encoding.UTF8.GetBytes( playerId ?? string.Empty ) ), 0 );
+		}
+
+		/// <summary>
 		/// pos is the bit index from 0 to 7. SetBit on 0b0001 with pos 2 and value true gives
 		/// 0b0101. A pos from 8 to 31 leaves the byte unchanged.
 		/// </summary>
