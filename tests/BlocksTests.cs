@@ -45,6 +45,7 @@ namespace Tests
         }
     }
 
+    [Collection("AndroidHost")]
     public class BlocksTests
     {
         private static Project NewWorld(out BtSandRecorder recorder)

@@ -16,6 +16,7 @@ using Xunit;
 namespace Tests
 {
     [Collection("GameManager.Project")]
+    [Collection("AndroidHost")]
     public class BlueprintsTests
     {
         /// <summary>

@@ -13,6 +13,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("AndroidHost")]
     public class GameTests
     {
         [Fact]

@@ -44,6 +44,7 @@ namespace Tests
 	/// <summary>
 	/// 017's inventories, crafting and recipes, food, brewing, experience and quests.
 	/// </summary>
+	[Collection("AndroidHost")]
 	public class InventoryCraftingTests
 	{
 		[Fact]

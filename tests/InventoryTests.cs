@@ -10,6 +10,7 @@ using Xunit;
 
 namespace Tests
 {
+	[Collection("AndroidHost")]
 	public class InventoryTests
 	{
 		private static GameDatabase MakeDatabase(int slots)

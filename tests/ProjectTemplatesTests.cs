@@ -59,6 +59,7 @@ namespace Tests
         }
     }
 
+    [Collection("AndroidHost")]
     public class ProjectTemplatesTests
     {
         private static GameDatabase MakeDatabase(string clockClass = "Tests.PtClockSubsystem, Tests")

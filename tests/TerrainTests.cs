@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("AndroidHost")]
     public class TerrainTests
     {
         private static SubsystemTerrain NewTerrain(long seed = 1234)
