@@ -54,6 +54,8 @@ namespace Craft
 
         public RectangleWidget IconRectangle => _image;
 
+        public LabelWidget TextLabel => _label;
+
         public Subtexture Subtexture
         {
             get => _image.Subtexture;

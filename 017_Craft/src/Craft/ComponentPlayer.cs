@@ -48,7 +48,13 @@ namespace Craft
             ComponentLevel = Entity.FindComponent<ComponentLevel>();
             View = new View(this);
             View.UpdateActiveCamera(SettingsManager.CameraGameMode);
+            LoadGui();
         }
+
+        /// <summary>
+        /// Finds the player's GUI and input components (ComponentPlayer.Gui.cs).
+        /// </summary>
+        partial void LoadGui();
 
         public void Update(float dt)
         {
