@@ -10,6 +10,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("AndroidHost")]
     public class FurnitureTests
     {
         private static Project NewProject(XElement subsystems = null)
