@@ -15,22 +15,24 @@ namespace Tests
     [Collection("AndroidHost")]
     public partial class EntitiesTests
     {
-        private static readonly System.Lazy<bool> s_blocks = new System.Lazy<bool>(() =>
+        private static Block s_madeDirt;
+
+        /// <summary>
+        /// The blocks are made once: made again while another test's world runs, they would be
+        /// seen half made. They are made again only where another test (a new loading screen) put
+        /// new, not yet initialized blocks in their place.
+        /// </summary>
+        private static void InitializeBlocksOnce()
         {
+            if (s_madeDirt != null && BlocksManager.Blocks[(int)ItemId.Dirt] == s_madeDirt)
+            {
+                return;
+            }
             foreach (var load in BlocksManager.Initialize())
             {
                 load();
             }
-            return true;
-        });
-
-        /// <summary>
-        /// The blocks are made once: made again while another test's world runs, they would be
-        /// seen half made.
-        /// </summary>
-        private static void InitializeBlocksOnce()
-        {
-            _ = s_blocks.Value;
+            s_madeDirt = BlocksManager.Blocks[(int)ItemId.Dirt];
         }
 
         /// <summary>
