@@ -28,13 +28,13 @@ namespace Tests
             {
                 var terrain = project.FindSubsystem<SubsystemTerrain>(true);
                 terrain.LoadChunk(0, 0);
-                // A player whose hand holds what the test gives it.
+                // A player whose hand (its first inventory) holds what the test gives it.
                 var values = new ValuesDictionary();
-                values.PopulateFromDatabaseObject(DatabaseManager.GameDatabase.Database.FindDatabaseObject("Player", DatabaseManager.GameDatabase.EntityTemplateType, true));
                 var hand = new ValuesDictionary();
                 hand.SetValue("Class", typeof(ComponentDropperInventory).FullName);
                 hand.SetValue("SlotsCount", 1);
                 values.SetValue("Hand", hand);
+                values.PopulateFromDatabaseObject(DatabaseManager.GameDatabase.Database.FindDatabaseObject("Player", DatabaseManager.GameDatabase.EntityTemplateType, true));
                 Entity player = project.CreateEntity(values);
                 project.AddEntity(player);
                 var miner = player.FindComponent<ComponentMiner>(true);

@@ -15,7 +15,6 @@ using Xunit;
 
 namespace Tests
 {
-    [Collection("GameManager.Project")]
     [Collection("AndroidHost")]
     public class BlueprintsTests
     {

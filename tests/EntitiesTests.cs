@@ -188,16 +188,16 @@ namespace Tests
             }
         }
         /// <summary>
-        /// A player of the Player template with a hand of one slot.
+        /// A player of the Player template with a hand of one slot, its first inventory (before the hotbar).
         /// </summary>
         internal static Entity AddPlayerWithHand(Project project, Vector3 position, out SlotsInventory hand)
         {
             var values = new ValuesDictionary();
-            values.PopulateFromDatabaseObject(DatabaseManager.GameDatabase.Database.FindDatabaseObject("Player", DatabaseManager.GameDatabase.EntityTemplateType, true));
             var handValues = new ValuesDictionary();
             handValues.SetValue("Class", "Tests.SlotsInventory, Tests");
             handValues.SetValue("SlotsCount", 1);
             values.SetValue("Hand", handValues);
+            values.PopulateFromDatabaseObject(DatabaseManager.GameDatabase.Database.FindDatabaseObject("Player", DatabaseManager.GameDatabase.EntityTemplateType, true));
             Entity player = project.CreateEntity(values);
             player.FindComponent<ComponentBody>(true).Position = position;
             project.AddEntity(player);

@@ -100,7 +100,16 @@ namespace Tests
             // Beyond the reach of a survival world nothing is hit.
             Assert.Null(miner.PickTerrainForInteraction(new Vector3(2.5f, 17.5f, 2.5f), -Vector3.UnitY, false, 0f));
 
-            miner.Dig(miner.PickTerrainForInteraction(new Vector3(2.5f, 13.5f, 2.5f), -Vector3.UnitY, false, 0f).Value);
+            // The dug block's drops are rolled for the game's project.
+            typeof(GameManager).GetProperty(nameof(GameManager.Project)).SetValue(null, project);
+            try
+            {
+                miner.Dig(miner.PickTerrainForInteraction(new Vector3(2.5f, 13.5f, 2.5f), -Vector3.UnitY, false, 0f).Value);
+            }
+            finally
+            {
+                typeof(GameManager).GetProperty(nameof(GameManager.Project)).SetValue(null, null);
+            }
             Assert.Equal(0, Terrain.ExtractContents(project.SSTerrain.Terrain.GetCellValue(2, 11, 2)));
         }
 

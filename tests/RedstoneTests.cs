@@ -57,13 +57,16 @@ namespace Tests
                 load();
             _project = new Project(DatabaseManager.GameDatabase, new ProjectData(DatabaseManager.GameDatabase, XElement.Parse("<Project Name='GameProject' />"), null, true));
             _manager = new RedstoneManager(_project.FindSubsystem<SubsystemRedstone>(true), _blocks);
-            // The game's project: loot is rolled for the world played.
+            // The game's project and world: loot is rolled for the world played, pickables wait on
+            // chunks only in multiplayer worlds.
             typeof(GameManager).GetProperty(nameof(GameManager.Project)).SetValue(null, _project);
+            typeof(GameManager).GetProperty(nameof(GameManager.WorldInfo)).SetValue(null, new WorldInfo());
         }
 
         public void Dispose()
         {
             typeof(GameManager).GetProperty(nameof(GameManager.Project)).SetValue(null, null);
+            typeof(GameManager).GetProperty(nameof(GameManager.WorldInfo)).SetValue(null, null);
         }
 
         private static Vector3i P(int x, int y = 1, int z = 0) => new Vector3i(x, y, z);

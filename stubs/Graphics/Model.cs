@@ -1,7 +1,9 @@
 // Stand-in for the engine's models (Core.Graphics.Model): the bones and named meshes of a model,
-// read from a ".model" file (<Model><Bone Name= Parent= /><Mesh Name= Bone= /></Model>); no geometry.
+// read from a ".model" file (<Model><Bone Name= Parent= /><Mesh Name= Bone= /></Model>); a mesh's
+// parts carry their triangles (<Part Vertices="x y z nx ny nz u v ..." Indices="0 1 2 ..." />).
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -27,9 +29,26 @@ namespace Core.Graphics
             }
             foreach (XElement mesh in root.Elements("Mesh"))
             {
-                model.Meshes.Add(new ModelMesh { Name = (string)mesh.Attribute("Name"), ParentBone = model.FindBone((string)mesh.Attribute("Bone"), true) });
+                var modelMesh = new ModelMesh { Name = (string)mesh.Attribute("Name"), ParentBone = model.FindBone((string)mesh.Attribute("Bone"), true) };
+                foreach (XElement part in mesh.Elements("Part"))
+                {
+                    float[] v = Numbers((string)part.Attribute("Vertices")).Select(n => float.Parse(n, CultureInfo.InvariantCulture)).ToArray();
+                    modelMesh.MeshParts.Add(new ModelMeshPart
+                    {
+                        Positions = Enumerable.Range(0, v.Length / 8).Select(i => new Vector3(v[8 * i], v[8 * i + 1], v[8 * i + 2])).ToArray(),
+                        Normals = Enumerable.Range(0, v.Length / 8).Select(i => new Vector3(v[8 * i + 3], v[8 * i + 4], v[8 * i + 5])).ToArray(),
+                        TextureCoordinates = Enumerable.Range(0, v.Length / 8).Select(i => new Vector2(v[8 * i + 6], v[8 * i + 7])).ToArray(),
+                        Indices = Numbers((string)part.Attribute("Indices")).Select(int.Parse).ToArray()
+                    });
+                }
+                model.Meshes.Add(modelMesh);
             }
             return model;
+        }
+
+        private static string[] Numbers(string text)
+        {
+            return (text ?? "").Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
         }
 
         public ModelBone FindBone(string name, bool throwIfNotFound)
@@ -37,7 +56,7 @@ namespace Core.Graphics
             return Bones.FirstOrDefault(b => b.Name == name) ?? (throwIfNotFound ? throw new InvalidOperationException($"Bone \"{name}\" not found.") : null);
         }
 
-        public ModelMesh FindMesh(string name, bool throwIfNotFound)
+        public ModelMesh FindMesh(string name, bool throwIfNotFound = true)
         {
             return Meshes.FirstOrDefault(m => m.Name == name) ?? (throwIfNotFound ? throw new InvalidOperationException($"Mesh \"{name}\" not found.") : null);
         }
@@ -59,5 +78,21 @@ namespace Core.Graphics
         public string Name;
 
         public ModelBone ParentBone;
+
+        public List<ModelMeshPart> MeshParts { get; } = new List<ModelMeshPart>();
+    }
+
+    /// <summary>
+    /// Triangles of a mesh: its vertices (position, normal, texture coordinates) and their indices, three a triangle.
+    /// </summary>
+    public class ModelMeshPart
+    {
+        public Vector3[] Positions;
+
+        public Vector3[] Normals;
+
+        public Vector2[] TextureCoordinates;
+
+        public int[] Indices;
     }
 }

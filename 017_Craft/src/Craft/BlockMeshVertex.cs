@@ -11,5 +11,7 @@ namespace Craft
 		public Color Color;
 
 		public BlockFaceDirection Face;
+
+		public bool IsEmissive;
 	}
 }

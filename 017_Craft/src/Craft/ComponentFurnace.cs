@@ -332,7 +332,7 @@ namespace Craft
                 // with the same state does not retry the block swap.
                 m_lastBurningState = burningState;
                 ItemId defaultContents = burningState ? ItemId.Burning_Furnace : ItemId.Furnace;
-                Vector3i coordinates = ComponentBlockEntity.Coordinates;
+                Vector3i coordinates = Entity.FindComponent<ComponentBlockEntity>(true).Coordinates;
                 var chunkAtCell = SubsystemTerrain.Terrain.GetChunkAtCell(coordinates.X, coordinates.Z);
                 if (chunkAtCell != null && chunkAtCell.State == TerrainChunkState.Valid)
                 {
@@ -439,7 +439,7 @@ namespace Craft
                         if (AdditionalFuel?.ItemId == ItemId.Bucket && Ingredient.ItemId == ItemId.Sponge &&
                             Ingredient.DecorId == 1)
                         {
-                            AdditionalFuel = Utils.GetItemClone((ItemId) ItemIds.Wet_Sponge, 0);
+                            AdditionalFuel = Utils.GetItemClone(ItemId.Water_Bucket, 0);
                             AdditionalFuel.BackpackId = AdditionalFuelSlotIndex;
                             OnFuelUse(Fuel);
                         }
@@ -460,7 +460,7 @@ namespace Craft
         private void AddEmptyBucketFromLavabucket(int burningTime)
         {
             Fuel = new Item(1, ItemId.Bucket, 0, false, null, burningTime, 1, 0, 15, 15, "");
-            AdditionalFuel = Utils.GetItemClone((ItemId) ItemIds.Lava, 0);
+            AdditionalFuel = Utils.GetItemClone(ItemId.Lava_Bucket, 0);
             AdditionalFuel.BackpackId = AdditionalFuelSlotIndex;
         }
 

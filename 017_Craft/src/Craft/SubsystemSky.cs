@@ -43,6 +43,13 @@ namespace Craft
             m_subsystemAudio.PlaySound("Audio/Thunder", 1f, m_random.UniformFloat(-0.2f, 0.2f), position, 64f, false);
         }
 
+        /// <summary>
+        /// Clears the view of fog. The sky here draws no fog (nothing is drawn), so there is none to clear.
+        /// </summary>
+        public void ClearFog()
+        {
+        }
+
         public void Update(float dt)
         {
             m_lightningStrikeBrightness = MathUtils.Max(m_lightningStrikeBrightness - dt, 0f);

@@ -540,7 +540,7 @@ namespace WELDAZO.TCraft
         /// Recursively removes the whole blueprint directory, including both formats. Does nothing
         /// if the directory is missing.
         /// </summary>
-        public static void Delete(this Blueprint bp, bool caching)
+        public static void Delete(this Blueprint bp, bool caching = false)
         {
             var path = PathHelper.BlueprintPath(bp.Uid, caching);
             if (Directory.Exists(path))

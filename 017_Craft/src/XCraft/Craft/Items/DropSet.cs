@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Craft;
+using XCraft.Craft.Game.GameLogic.Enchantment;
 using XCraft.Craft.Helpers;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft;
