@@ -8,7 +8,8 @@ using Xunit;
 
 namespace Tests
 {
-    public class ConverterTests
+    [Collection("AndroidHost")]
+    public partial class ConverterTests
     {
         private static string TempPath(string name)
         {

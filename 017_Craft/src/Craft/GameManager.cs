@@ -12,7 +12,7 @@ namespace Craft
 	/// <summary>
 	/// The game being played: its project and world, and the modes the game widgets switch.
 	/// </summary>
-	public static class GameManager
+	public static partial class GameManager
 	{
 		private static readonly IXCraftLogger Logger = new XCraftLogger("Craft.GameManager");
 
@@ -37,6 +37,7 @@ namespace Craft
 		public static void LoadProject(WorldInfo worldInfo)
 		{
 			DisposeProject();
+			ConvertOldFormatLevel(ref worldInfo);
 			WorldsManager.GetProjectWithRepair(worldInfo.DirectoryName, out XElement projectNode);
 			// The world is read from the folder it lies in now (a downloaded world names its maker's folder).
 			var gameInfo = new ValuesDictionary();
@@ -45,6 +46,7 @@ namespace Craft
 			overrides.SetValue("GameInfo", gameInfo);
 			var projectData = new ProjectData(DatabaseManager.GameDatabase, projectNode, overrides, true);
 			var project = new Project(DatabaseManager.GameDatabase, projectData);
+			ConvertOldFormatWorld(project);
 			if (project.MainPlayer == null)
 			{
 				SubsystemPlayers players = project.SSPlayers;
@@ -121,5 +123,16 @@ namespace Craft
 					throw;
 			}
 		}
+
+		/// <summary>
+		/// A world in the older game's format takes its settings and players from its level
+		/// (GameManager.Converter.cs)...
+		/// </summary>
+		static partial void ConvertOldFormatLevel(ref WorldInfo worldInfo);
+
+		/// <summary>
+		/// ...and its chunks and furniture once its terrain is there.
+		/// </summary>
+		static partial void ConvertOldFormatWorld(Project project);
 	}
 }

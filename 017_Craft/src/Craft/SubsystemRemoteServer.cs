@@ -12,7 +12,7 @@ namespace Craft
     /// balancer-era pair, or registering a new pair on first start) and keeps the server's feature
     /// config.
     /// </summary>
-    public class SubsystemRemoteServer : CoreEntity.Subsystem
+    public partial class SubsystemRemoteServer : CoreEntity.Subsystem
     {
         public static ServerAppConfig ServerAppConfig { get; private set; } = new ServerAppConfig();
 
