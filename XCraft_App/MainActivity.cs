@@ -20,6 +20,7 @@ namespace XCraft_App
             Core.XSettings.CreatureSpawnEnable = Intent.GetBooleanExtra("CreatureSpawnEnable", Core.XSettings.CreatureSpawnEnable);
             Core.XSettings.EvolutionEnable = Intent.GetBooleanExtra("EvolutionEnable", Core.XSettings.EvolutionEnable);
             Core.XSettings.ServerUrl = Intent.GetStringExtra("ServerUrl") ?? Core.XSettings.ServerUrl;
+            Core.XSettings.MultiplayerServer = Intent.GetStringExtra("MultiplayerServer") ?? Core.XSettings.MultiplayerServer;
             base.OnCreate(savedInstanceState);
             SettingsManager.Initialize();
             BillingManager.InitBillingManager();
