@@ -12,8 +12,6 @@ using GameServer;
 using WELDAZO.CraftLib;
 using WELDAZO.CraftLibCore.Messages;
 using WELDAZO.Network;
-using WELDAZO.TCraft.Blocks;
-using WELDAZO.TCraft.Serialization;
 using Xunit;
 
 namespace Tests
@@ -24,7 +22,7 @@ namespace Tests
     public partial class ConverterTests
     {
         [Fact]
-        public void OldFormatWorldOpensWithThePlayerAndBlocksWhereItsLevelHadThem()
+        public void OldFormatWorldOpensWithThePlayerWhereItsLevelHadIt()
         {
             WorldInfo world = PlayTests.NewWorld("ConverterTestsWorld");
             string unity = Storage.GetSystemPath(world.GetUnityPath());
@@ -35,18 +33,12 @@ namespace Tests
                     new NbtInt("SpawnPosX", 1), new NbtInt("SpawnPosY", 70), new NbtInt("SpawnPosZ", 1), new NbtLong("Seed", 77),
                     new NbtCompound("Player") { new NbtInt("SpawnX", 20), new NbtInt("Spawny", 65), new NbtInt("Spawnz", -4) }
                 }).SaveToFile(Path.Combine(unity, "level"), NbtCompression.GZip);
-                var chunk = new Chunk { ChunkPath = Path.Combine(unity, "c.16.-16.scs") };
-                // Cells are y*256 + x*16 + z: x 4, y 64, z 12 of the chunk at 16, -16.
-                chunk.Blocks[64 * 256 + 4 * 16 + 12] = new BlockData(ItemId.Stone);
-                SafeChunkSerializer.Serialize(chunk);
 
                 GameManager.LoadProject(world);
 
                 CoreEntity.Project project = GameManager.Project;
                 Assert.Equal(new Vector3(20f, 65f, -4f), project.MainPlayer.Body.Position);
                 Assert.Equal(77, project.SSGameInfo.WorldSettings.WorldData.RandomSeed);
-                Assert.Equal((int)ItemId.Stone, Terrain.ExtractContents(project.SSTerrain.LoadChunk(1, -1).GetCellValueFast(4, 64, 12)));
-                Assert.Equal(0, Terrain.ExtractContents(project.SSTerrain.LoadChunk(1, -1).GetCellValueFast(4, 65, 12)));
                 // Converted once: the old files are gone and the world no longer asks for it.
                 Assert.Empty(Directory.GetFiles(unity));
                 Assert.False(project.SSGameInfo.WorldSettings.IsConverterNeeded);

@@ -1,9 +1,12 @@
 using System;
 using System.IO;
+using Core;
+using Craft;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft;
 using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Serialization;
+using XCraft.Craft.WorldConverter;
 using Xunit;
 
 namespace Tests
@@ -29,6 +32,34 @@ namespace Tests
             chunk.Biomes[255] = 4;
             SafeChunkSerializer.Serialize(chunk);
             return chunk;
+        }
+
+        [Fact]
+        public void OldChunkFilesBecomeTheWorldsChunksWithTheirBlocks()
+        {
+            WorldInfo world = PlayTests.NewWorld("ConverterTestsChunks");
+            string unity = Storage.GetSystemPath(world.GetUnityPath());
+            try
+            {
+                var chunk = new Chunk { ChunkPath = Path.Combine(unity, "c.16.-16.scs") };
+                // Cells are y*256 + x*16 + z: x 4, y 120, z 12 of the chunk at 16, -16; all else is air.
+                chunk.Blocks[120 * 256 + 4 * 16 + 12] = new BlockData(ItemId.Dirt);
+                SafeChunkSerializer.Serialize(chunk);
+                GameManager.LoadProject(world);
+                SubsystemTerrain terrain = GameManager.Project.SSTerrain;
+
+                TCraftWorldConverter.ConvertFromTCraft(terrain);
+
+                TerrainChunk converted = terrain.LoadChunk(1, -1);
+                Assert.Equal((int)ItemId.Dirt, Terrain.ExtractContents(converted.GetCellValueFast(4, 120, 12)));
+                Assert.Equal(0, Terrain.ExtractContents(converted.GetCellValueFast(4, 1, 12)));
+                Assert.Empty(Directory.GetFiles(unity));
+            }
+            finally
+            {
+                GameManager.DisposeProject();
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
         }
 
         [Fact]
