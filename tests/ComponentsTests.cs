@@ -56,6 +56,8 @@ namespace Tests
         {
             Project project = NewWorld((int)ItemId.Cactus, out Entity player, "Player");
             ComponentHealth health = player.FindComponent<ComponentPlayer>(true).ComponentHealth;
+            // Fed well enough not to starve, not so well that it heals.
+            player.FindComponent<ComponentVitalStats>(true).Food = 0.5f;
 
             for (int i = 0; i < 21; i++)
             {

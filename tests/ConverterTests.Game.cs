@@ -58,10 +58,11 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void SpectatorsJoinAndLeaveThroughTheRelay()
+        /// <summary>
+        /// A spectator world with its player, its multiplayer side meeting on the relay.
+        /// </summary>
+        static Project SpectatorWorld(MultiplayerRelay relay)
         {
-            using var relay = new MultiplayerRelay();
             XSettings.MultiplayerServer = relay.Host + ":" + relay.Port;
             DatabaseManager.Initialize();
             var project = new Project(DatabaseManager.GameDatabase, new ProjectData(DatabaseManager.GameDatabase, XElement.Parse(@"
@@ -69,16 +70,33 @@ namespace Tests
   <Value Name='MultiplayerType' Type='WELDAZO.CraftLib.Network.MultiplayerType' Value='Spectator' />
 </Values></Subsystems></Project>"), null, true));
             project.AddEntity(DatabaseManager.CreateEntity(project, "Player", true));
+            return project;
+        }
+
+        /// <summary>
+        /// Another player's client on the relay, keeping what it receives.
+        /// </summary>
+        static MultiplayerClient OtherPlayer(MultiplayerRelay relay, out BlockingCollection<byte[]> received)
+        {
+            var other = new MultiplayerClient();
+            received = new BlockingCollection<byte[]>();
+            other.MessageReceived += received.Add;
+            other.Init(relay.Host, relay.Port, 20);
+            other.Start();
+            return other;
+        }
+
+        [Fact]
+        public void SpectatorsJoinAndLeaveThroughTheRelay()
+        {
+            using var relay = new MultiplayerRelay();
+            var project = SpectatorWorld(relay);
             var manager = project.SSRemoteServer.MultiplayerManager;
             var joined = new List<long>();
             var left = new List<long>();
             manager.SpectatorConnected += (userId, data) => joined.Add(userId);
             manager.SpectatorDisconnected += left.Add;
-            var other = new MultiplayerClient();
-            var received = new BlockingCollection<byte[]>();
-            other.MessageReceived += received.Add;
-            other.Init(relay.Host, relay.Port, 20);
-            other.Start();
+            var other = OtherPlayer(relay, out var received);
             project.SSRemoteServer.Update(0.05f);
 
             // The server's init sets how long a silent player stays.
@@ -98,6 +116,31 @@ namespace Tests
             Assert.Equal(new[] { 42L }, left);
             Assert.Empty(manager.Spectators);
             Assert.DoesNotContain(project.Entities, e => e.FindComponent<ComponentSpectator>() != null);
+            other.Close();
+            project.Dispose();
+        }
+
+        [Fact]
+        public void ChatLinesGoThroughTheRelayToTheOtherPlayersAndBack()
+        {
+            using var relay = new MultiplayerRelay();
+            var project = SpectatorWorld(relay);
+            ChatManager chat = project.SSRemoteServer.ChatManager;
+            var other = OtherPlayer(relay, out var received);
+            project.SSRemoteServer.Update(0.05f);
+
+            // A line for someone else is not shown; lines for all are.
+            other.AddGlobalMessageToSendQueue(new ChatMessage { UserId = 42, Receiver = 7, Nickname = "Alex", Message = "secret" }.Serialize(MultiplayerClient.Version));
+            other.AddGlobalMessageToSendQueue(new ChatMessage { UserId = 42, Receiver = -1, Nickname = "Alex", Message = "hi" }.Serialize(MultiplayerClient.Version));
+            Assert.True(SpinWait.SpinUntil(() => { project.SSRemoteServer.Update(0.05f); return chat.GetMessages(10) != ""; }, TimeSpan.FromSeconds(10)));
+            Assert.Equal("Alex: hi", chat.GetMessages(10));
+
+            // The chat dialog's send: the line goes to the others and to the local chat.
+            project.SSRemoteServer.MultiplayerManager.SendChatMessage(false, -1, "hello");
+            byte[] data;
+            while (received.TryTake(out data, TimeSpan.FromSeconds(10)) && (MessageType)data[1] != MessageType.Chat) { }
+            Assert.Equal(("hello", -1L), (new ChatMessage().Deserialize(data).Message, new ChatMessage().Deserialize(data).Receiver));
+            Assert.EndsWith(": hello", chat.GetMessages(1));
             other.Close();
             project.Dispose();
         }

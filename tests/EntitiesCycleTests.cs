@@ -212,6 +212,23 @@ namespace Tests
                 Assert.True(caught > 0);
             });
         }
+
+        [Fact]
+        public void AFishedUpEnchantedBookCarriesThreeDifferentEnchantments()
+        {
+            InPlayedWorld("EntitiesFishingTreasure", project =>
+            {
+                Item book = null;
+                for (int seed = 0; seed < 5000 && book?.ItemId != ItemId.Enchanted_Book; seed++)
+                {
+                    XCraft.Craft.Helpers.RandomManager.SetSeed(seed);
+                    book = DropSet.GetInstance.GetFishingLoot(project.MainPlayer, out _);
+                }
+                var enchantments = book.ItemProperties.Enchantment.Enchantments;
+                Assert.Equal(3, enchantments.Select(e => e.EnchantmentType).Distinct().Count());
+                Assert.All(enchantments, e => Assert.InRange(e.Level, 1, 3));
+            });
+        }
         [Fact]
         public void PrecipitationComesAndGoesWithTheWeatherAndFallsAsSnowWhereItIsCold()
         {

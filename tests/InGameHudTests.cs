@@ -89,5 +89,35 @@ namespace Tests
                 WorldsManager.DeleteWorld(world.DirectoryName);
             }
         }
+
+        [Fact]
+        public void ATapOnAnArrowOfTheMoveButtonsClicksItsDirectionOnce()
+        {
+            WorldInfo world = PlayTests.NewWorld("InGameHudTests");
+            SettingsManager.MoveControlMode = MoveControlMode.Buttons;
+            try
+            {
+                ScreensManager.SwitchScreen(GameLoadingScreen.ScreenName, world, true);
+                Frame();
+                Frame();
+                Frame();
+                MoveRoseWidget rose = GameManager.Project.MainPlayer.GameWidget.ControlsContainer.MoveRose;
+                Vector2 right = rose.WidgetToScreen(rose.ActualSize / 2f + new Vector2(rose.ActualSize.X / 3f, 0f));
+
+                // Held, the arrow walks; lifted, it is clicked in that frame only.
+                Touch(1, TouchLocationState.Pressed, right);
+                Assert.Equal((WELDAZO.CraftLib.Direction.East, false), (rose.Direction, rose.IsClickDirection));
+                Touch(1, TouchLocationState.Released, right);
+                Assert.Equal((WELDAZO.CraftLib.Direction.East, true), (rose.Direction, rose.IsClickDirection));
+                Frame();
+                Assert.Equal((WELDAZO.CraftLib.Direction.None, false), (rose.Direction, rose.IsClickDirection));
+            }
+            finally
+            {
+                SettingsManager.MoveControlMode = MoveControlMode.Pad;
+                GameManager.DisposeProject();
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+        }
     }
 }

@@ -157,7 +157,7 @@ namespace Tests
             Vector3 spawn = Vector3.Zero, left = Vector3.Zero, reopened = Vector3.Zero;
             string name = null;
 
-            // The player walks (as the game's controls would have it) while the first run plays.
+            // The script's finger on the move pad walks the player while the first run plays.
             Run("play-new-world.txt", 400, () =>
             {
                 if (ScreensManager.CurrentScreen is GameScreen && GameManager.Project != null)
@@ -165,7 +165,6 @@ namespace Tests
                     if (spawn == Vector3.Zero)
                         spawn = GameManager.Project.MainPlayer.Body.Position;
                     left = GameManager.Project.MainPlayer.Body.Position;
-                    GameManager.Project.MainPlayer.ComponentLocomotion.WalkOrder = new Vector2(0f, 1f);
                 }
             });
             WorldInfo world = Local(GameType.Creative);

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using WELDAZO.CraftLib;
 using XCraft.Craft.Items;
@@ -70,14 +71,32 @@ namespace Craft
         }
 
         /// <summary>
-        /// What breaking oldValue drops: the block's own item, one.
+        /// Whether digging the block with the tool (null for the bare hand) yields its drops: any
+        /// tool when the block names none, else one of HarvestTools, made of one of
+        /// HarvestMaterials when it is a tool at all.
+        /// </summary>
+        public bool IsHarvestedBy(Item tool)
+        {
+            if (HarvestTools == null)
+                return true;
+            ToolType toolType = tool?.ItemProperties.Tool.ToolType ?? ToolType.None;
+            return Array.IndexOf(HarvestTools, toolType) >= 0
+                && (toolType == ToolType.None || HarvestMaterials == null || Array.IndexOf(HarvestMaterials, tool.ItemProperties.Tool.ItemMaterial) >= 0);
+        }
+
+        /// <summary>
+        /// What breaking oldValue drops, as the loot tables of DropSet give it for the player who
+        /// broke it (silk touch, shears and fortune count).
         /// </summary>
         public virtual void GetDropValues(int oldValue, ComponentPlayer componentPlayer, List<BlockDropValue> dropValues)
         {
-            Item item = ConvertBlockValueToItem(oldValue);
-            if (item != null)
+            byte additionalData = WELDAZO.TCraft.Blocks.BlockData.ToTCraft(oldValue).AdditionalData;
+            foreach (Item item in DropSet.GetInstance.GetDrop(ItemId, (byte)GetType(Terrain.ExtractData(oldValue)), true, SilkTouch, componentPlayer, additionalData))
             {
-                dropValues.Add(new BlockDropValue { Item = item, Count = 1 });
+                if (item != null)
+                {
+                    dropValues.Add(new BlockDropValue { Item = item, Count = item.StackCount });
+                }
             }
         }
 

@@ -148,7 +148,7 @@ namespace Craft
                 // Integer midpoint of the bounds on X/Z; division truncates, e.g. start 0 and end
                 // 5 give 2.
                 var bpPosition = (i.Bounds.StartPos.ToV2i() + i.Bounds.EndPos.ToV2i()) / 2;
-                return Vector2i.SqrDistance(pos, bpPosition);
+                return (float) Vector2i.SqrDistance(pos, bpPosition);
             });
         }
     }

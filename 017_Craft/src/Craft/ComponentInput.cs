@@ -63,7 +63,7 @@ namespace Craft
             var input = new PlayerInput();
             if (m_componentPlayer.View.ActiveCamera.IsEntityControlEnabled)
             {
-                Vector2 walk = controls.MoveTouch.Direction + controls.MoveRose.Direction;
+                Vector2 walk = controls.MoveTouch.Direction + ((MoveTouchWidget)controls.MoveRose).Direction;
                 input.Move = new Vector3(walk.X, controls.FlyWidget.Direction.Y, walk.Y);
                 if (!BlockCameraLook)
                 {

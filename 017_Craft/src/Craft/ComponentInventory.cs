@@ -66,6 +66,14 @@ namespace Craft
                 AddItem(decorItem, -1, true, true);
         }
 
+        /// <summary>
+        /// Takes an item of the creative panel into the backpack, in the active hotbar slot.
+        /// </summary>
+        public void SelectItemInCreativeBackpack(Item item)
+        {
+            HotBar?.MoveItemFromCreativePanel(item);
+        }
+
         public override void RemoveFromHotBar(Item it)
         {
             HotBar?.RemoveItem(it);

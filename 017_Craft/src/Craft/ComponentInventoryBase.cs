@@ -28,6 +28,13 @@ namespace Craft
 
         public SubsystemTerrain SubsystemTerrain { get; private set; }
 
+        public SubsystemRedstone SubsystemRedstone { get; private set; }
+
+        /// <summary>
+        /// The cell the items are in: their block's, or their cart's as it moves.
+        /// </summary>
+        public Vector3i WorldPos { get; set; }
+
         protected virtual bool CanHaveNullItem => false;
 
         public virtual Item this[int index] => index >= 0 && index < Items.Count ? Items[index] : null;
@@ -40,6 +47,8 @@ namespace Craft
         public override void Load(ValuesDictionary valuesDictionary, IdToEntityMap idToEntityMap)
         {
             SubsystemTerrain = Project.FindSubsystem<SubsystemTerrain>();
+            SubsystemRedstone = Project.FindSubsystem<SubsystemRedstone>();
+            WorldPos = Entity.FindComponent<ComponentBlockEntity>()?.Coordinates ?? WorldPos;
             StoreSlotsCount = valuesDictionary.GetValue<int>("SlotsCount");
             Items.Clear();
             if (CanHaveNullItem)
@@ -107,6 +116,30 @@ namespace Craft
 
                 int slot = CanHaveNullItem ? i : item.BackpackId;
                 slots.SetValue(slot.ToString(System.Globalization.CultureInfo.InvariantCulture), data);
+            }
+        }
+
+        /// <summary>
+        /// How full the inventory is, as the signal a comparator reads from it (0 to 15).
+        /// </summary>
+        public virtual byte Level => 0;
+
+        /// <summary>
+        /// Leaves every item as a pickable at position (a broken chest spills its contents).
+        /// </summary>
+        public virtual void DropAllItems(Vector3 position)
+        {
+            SubsystemPickables subsystemPickables = Project.FindSubsystem<SubsystemPickables>(true);
+            for (int i = 0; i < Items.Count; i++)
+            {
+                if (Items[i] != null)
+                    subsystemPickables.AddPickable(Items[i], Items[i].StackCount, position, null, null);
+            }
+            Items.Clear();
+            if (CanHaveNullItem)
+            {
+                for (int i = 0; i < StoreSlotsCount; i++)
+                    Items.Add(null);
             }
         }
 

@@ -31,6 +31,11 @@ namespace Craft
             m_updateEnabled = false;
         }
 
+        public void StopBurning()
+        {
+            m_fireDuration = 0f;
+        }
+
         public void Update(float dt)
         {
             if (!m_updateEnabled)

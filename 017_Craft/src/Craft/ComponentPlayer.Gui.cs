@@ -23,6 +23,23 @@ namespace Craft
         /// </summary>
         public ComponentEntity SelectedEntity { get; set; }
 
+        /// <summary>
+        /// The action button with no entity selected: a player riding something leaves it.
+        /// </summary>
+        public void DoUsableAction(XCraft.Craft.Items.Item item)
+        {
+            if (ComponentRider.Mount != null)
+                ComponentRider.StartDismounting(true);
+        }
+
+        /// <summary>
+        /// Puts the player out.
+        /// </summary>
+        public void StopBurning()
+        {
+            ComponentOnFire?.StopBurning();
+        }
+
         partial void LoadGui()
         {
             ComponentGui = Entity.FindComponent<ComponentGui>(true);

@@ -22,6 +22,18 @@ namespace Craft
 
         public ComponentTeleportation ComponentTeleportation { get; private set; }
 
+        public ComponentClothing ComponentClothing { get; private set; }
+
+        /// <summary>
+        /// The user the backend knows the player by (its login).
+        /// </summary>
+        public string PlayerId => SettingsManager.PlayerPublicKey;
+
+        /// <summary>
+        /// How many times over an ore drops under Fortune: at random from 1 to the level plus 1.
+        /// </summary>
+        public int FortuneMultiplier => Core.MathUtils.Max(1, XCraft.Craft.Helpers.RandomManager.Next(0, ComponentEffects.FortuneLvl + 2));
+
         public View View { get; private set; }
 
         public ComponentLevel ComponentLevel { get; private set; }
@@ -45,6 +57,7 @@ namespace Craft
             ComponentQuests = Entity.FindComponent<ComponentQuests>(true);
             ComponentOnFire = Entity.FindComponent<ComponentOnFire>();
             ComponentTeleportation = Entity.FindComponent<ComponentTeleportation>();
+            ComponentClothing = Entity.FindComponent<ComponentClothing>();
             ComponentLevel = Entity.FindComponent<ComponentLevel>();
             View = new View(this);
             View.UpdateActiveCamera(SettingsManager.CameraGameMode);

@@ -1,4 +1,5 @@
 using WELDAZO.CraftLib;
+using XCraft.Craft.Extensions;
 using TCraft = WELDAZO.TCraft;
 
 namespace Craft

@@ -5,7 +5,7 @@ namespace Craft
     /// <summary>
     /// Dirt, the ground trees and grass grow on.
     /// </summary>
-    public class DirtBlock : Block
+    public class DirtBlock : CubeBlock
     {
         public override ItemId ItemId => ItemId.Dirt;
     }

@@ -16,5 +16,10 @@ namespace Craft
             IsFluidBlocker = false;
             IsTransparent = true;
         }
+
+        public override void GenerateTerrainVertices(BlockGeometryGenerator generator, TerrainGeometrySubsets geometry, int value, int x, int y, int z)
+        {
+            generator.GenerateFireVertices(x, y, z, DefaultTextureSlot, geometry.AlphaTestSubsetsByFace);
+        }
     }
 }

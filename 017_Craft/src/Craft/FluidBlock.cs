@@ -62,6 +62,15 @@ namespace Craft
             height4 = CornerHeight(terrain, x, y, z, 1, 1, own);
         }
 
+        /// <summary>
+        /// The fluid's cell: its faces against other contents, its top at each corner's surface height.
+        /// </summary>
+        public override void GenerateTerrainVertices(BlockGeometryGenerator generator, TerrainGeometrySubsets geometry, int value, int x, int y, int z)
+        {
+            CalculateFluidBlockHeights(generator.Terrain, x, y, z, Terrain.ExtractData(value), out float height1, out float height2, out float height3, out float height4);
+            generator.GenerateTopFluidVertices(this, value, x, y, z, height1, height2, height4, height3, Color.White, Color.White, Color.White, Color.White, Color.White, GetFaceTextureSlot(4, value), geometry.TransparentSubsetsByFace);
+        }
+
         private float CornerHeight(Terrain terrain, int x, int y, int z, int dx, int dz, float own)
         {
             float result = own;

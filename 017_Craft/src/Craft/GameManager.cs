@@ -73,6 +73,14 @@ namespace Craft
 		}
 
 		/// <summary>
+		/// Shows a line in the log panel of the game played (dropped while the panel is hidden).
+		/// </summary>
+		public static void LogGameInfo(string data)
+		{
+			Project?.MainPlayer?.GameWidget?.ControlsContainer.LogGameInfo(data);
+		}
+
+		/// <summary>
 		/// Leaves the game played: the saving screen saves the project, which is then disposed on
 		/// the main thread (the worlds list taking the saved world's info) as the main menu is shown.
 		/// </summary>

@@ -5,7 +5,7 @@ namespace Craft
     /// <summary>
     /// Dirt covered with grass.
     /// </summary>
-    public class GrassBlock : Block
+    public class GrassBlock : CubeBlock
     {
         public override ItemId ItemId => ItemId.Grass_Block;
     }

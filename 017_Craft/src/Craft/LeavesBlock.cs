@@ -5,7 +5,7 @@ namespace Craft
     /// <summary>
     /// Leaves; their type is the kind of wood. Leaves that a player placed keep their state flag and never decay.
     /// </summary>
-    public class LeavesBlock : Block
+    public class LeavesBlock : CubeBlock
     {
         public override ItemId ItemId => ItemId.Leaves;
 

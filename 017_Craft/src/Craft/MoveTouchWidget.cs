@@ -52,6 +52,8 @@ namespace Craft
             }
         }
 
+        protected bool IsTouched => m_touchId.HasValue;
+
         public void Init(ComponentPlayer player)
         {
             m_player = player;

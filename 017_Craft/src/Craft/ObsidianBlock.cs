@@ -5,7 +5,7 @@ namespace Craft
     /// <summary>
     /// Obsidian, the frame of the portals.
     /// </summary>
-    public class ObsidianBlock : Block
+    public class ObsidianBlock : CubeBlock
     {
         public override ItemId ItemId => ItemId.Obsidian;
     }

@@ -1,5 +1,6 @@
 using Core;
 using XCraft.Craft.Controllers;
+using XCraft.Craft.Extensions;
 using XCraft.Craft.Game.Subsystems.Blueprints;
 using XCraft.Craft.Widgets;
 

@@ -5,7 +5,7 @@ namespace Craft
     /// <summary>
     /// A sapling, which grows into a tree of its type's kind of wood.
     /// </summary>
-    public class SaplingBlock : Block
+    public class SaplingBlock : CrossBlock
     {
         public override ItemId ItemId => ItemId.Sapling;
 

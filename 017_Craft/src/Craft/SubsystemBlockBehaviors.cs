@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using CoreEntity;
 using WELDAZO.CraftLib;
 using TemplatesDatabase;
+using WELDAZO.TCraft.Blocks;
 
 namespace Craft
 {
@@ -57,6 +58,9 @@ namespace Craft
                     behavior.OnNeighborBlockChanged(nx, ny, nz, x, y, z);
                 }
             }
+            // The circuits and the hoppers follow every change, as TCraft blocks.
+            subsystemTerrain.World.RiseOnBlockChanged(subsystemTerrain.Terrain.GetChunkAtCell(x, z), new List<Vector3i> { new Vector3i(x, y, z) },
+                new List<BlockData> { BlockData.ToTCraft(oldValue) }, new List<BlockData> { BlockData.ToTCraft(value) }, false);
         }
 
         public override void Load(ValuesDictionary valuesDictionary)

@@ -4,16 +4,21 @@ using WELDAZO.Network;
 namespace Craft
 {
     /// <summary>
-    /// In a spectator world the subsystem also runs the world's multiplayer side.
+    /// In a spectator or minigame world the subsystem also runs the world's multiplayer side.
     /// </summary>
     public partial class SubsystemRemoteServer : IUpdateable
     {
         private bool _multiplayerStarted;
 
         /// <summary>
-        /// The multiplayer side of a spectator world; null in any other world.
+        /// The multiplayer side of a spectator or minigame world; null in any other world.
         /// </summary>
         public BaseMultiplayerModeManager MultiplayerManager { get; private set; }
+
+        /// <summary>
+        /// The world's chat (empty in a world played alone).
+        /// </summary>
+        public ChatManager ChatManager { get; } = new ChatManager();
 
         public int UpdateOrder => 0;
 
@@ -21,6 +26,8 @@ namespace Craft
         {
             if (Project.SSGameInfo.WorldSettings.IsSpectator)
                 MultiplayerManager = new SpectatorsManager(Project);
+            else if (Project.SSGameInfo.WorldSettings.IsMinigameWorld)
+                MultiplayerManager = new MinigameManager(Project);
         }
 
         /// <summary>

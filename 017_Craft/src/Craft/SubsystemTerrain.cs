@@ -20,6 +20,15 @@ namespace Craft
 
 		public Terrain Terrain { get; private set; } = new Terrain();
 
+		private WELDAZO.TCraft.World m_world;
+
+		private BlockGeometryGenerator m_blockGeometryGenerator;
+
+		/// <summary>
+		/// The cells as TCraft blocks.
+		/// </summary>
+		public WELDAZO.TCraft.World World => m_world ?? (m_world = new WELDAZO.TCraft.World(this));
+
 		public TerrainContentsGenerator TerrainContentsGenerator { get; set; }
 
 		public TerrainSerializer TerrainSerializer { get; set; }
@@ -83,9 +92,9 @@ namespace Craft
 					TerrainSerializer?.SaveChunkBlocks(chunk);
 					Terrain.FreeChunk(chunk);
 				}
-				else if (chunk.State == TerrainChunkState.InvalidVertices)
+				else if (chunk.State == TerrainChunkState.InvalidVertices && AreNeighborsLoaded(coords))
 				{
-					chunk.State = TerrainChunkState.Valid;
+					GenerateChunkVertices(chunk);
 				}
 			}
 		}
@@ -111,6 +120,51 @@ namespace Craft
 			chunk.State = TerrainChunkState.InvalidLight;
 			UpdateLight(chunk);
 			return Terrain.AllocateChunk(chunkX, chunkZ, chunk);
+		}
+
+		/// <summary>
+		/// Whether the eight chunks around the chunk at coords are there: a block's geometry is lit
+		/// from the cells around it.
+		/// </summary>
+		private bool AreNeighborsLoaded(Vector2i coords)
+		{
+			for (int x = -1; x <= 1; x++)
+			{
+				for (int z = -1; z <= 1; z++)
+				{
+					if (Terrain.GetChunkAtCoords(coords.X + x, coords.Y + z) == null)
+					{
+						return false;
+					}
+				}
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Makes the chunk's geometry anew: every block in it adds its triangles through the
+		/// geometry generator; the chunk is then valid.
+		/// </summary>
+		public void GenerateChunkVertices(TerrainChunk chunk)
+		{
+			m_blockGeometryGenerator = m_blockGeometryGenerator ?? new BlockGeometryGenerator(Terrain, this);
+			chunk.Geometry = new TerrainGeometrySubsets();
+			for (int x = 0; x < TerrainChunk.Size; x++)
+			{
+				for (int z = 0; z < TerrainChunk.Size; z++)
+				{
+					for (int y = 0; y < TerrainChunk.Height; y++)
+					{
+						int value = chunk.GetCellValueFast(x, y, z);
+						int contents = Terrain.ExtractContents(value);
+						if (contents != 0)
+						{
+							BlocksManager.Blocks[contents]?.GenerateTerrainVertices(m_blockGeometryGenerator, chunk.Geometry, value, chunk.Origin.X + x, y, chunk.Origin.Y + z);
+						}
+					}
+				}
+			}
+			chunk.State = TerrainChunkState.Valid;
 		}
 
 		public void SaveChunks()
@@ -191,9 +245,27 @@ namespace Craft
 			ChangeCell(p.X, p.Y, p.Z, value, updateModificationCounter, changer, notifyBehaviors, dontChangeSoundMaterial, ignoreAllTerrainOperationModes);
 		}
 
+		/// <summary>
+		/// Breaks the block at (x, y, z): unless noDrop, what it drops lies there as pickables. A
+		/// miner gets the drops only when the tool in its hand harvests the block.
+		/// </summary>
 		public void DestroyCell(int x, int y, int z, int newValue = 0, bool noDrop = false, bool noParticleSystem = false, Component destroyer = null, bool updateModificationCounter = true, bool dontChangeSoundMaterial = false, bool ignoreAllTerrainOperationModes = false)
 		{
+			int oldValue = Terrain.GetCellValue(x, y, z);
 			ChangeCell(x, y, z, newValue, updateModificationCounter, destroyer, true, dontChangeSoundMaterial, ignoreAllTerrainOperationModes);
+			Block block = BlocksManager.Blocks[Terrain.ExtractContents(oldValue)];
+			var miner = destroyer as ComponentMiner;
+			if (noDrop || block == null || Terrain.ExtractContents(oldValue) == 0 || (miner != null && !block.IsHarvestedBy(miner.ActiveItemInHand)))
+			{
+				return;
+			}
+			var drops = new List<BlockDropValue>();
+			block.GetDropValues(oldValue, miner?.ComponentPlayer, drops);
+			SubsystemPickables subsystemPickables = Project?.FindSubsystem<SubsystemPickables>();
+			foreach (BlockDropValue drop in drops)
+			{
+				subsystemPickables?.AddPickable(drop.Item, drop.Count, new Vector3(x + 0.5f, y + 0.5f, z + 0.5f), null, null);
+			}
 		}
 
 		public void DestroyCell(Vector3i p, int newValue = 0, bool noDrop = false, bool noParticleSystem = false)

@@ -62,5 +62,7 @@ namespace WELDAZO.CraftLib
         public static Vector2i operator -(Vector2i p1, Vector2i p2) => new Vector2i(p1.X - p2.X, p1.Y - p2.Y);
 
         public static Vector2i operator *(Vector2i p, int s) => new Vector2i(p.X * s, p.Y * s);
+
+        public static Vector2i operator /(Vector2i p, int d) => new Vector2i(p.X / d, p.Y / d);
     }
 }

@@ -69,6 +69,11 @@ namespace WELDAZO.Network
         /// </summary>
         protected abstract UIElement NicknameMessage { get; }
 
+        /// <summary>
+        /// Raised with the local player's user id, nickname and team once it is connected.
+        /// </summary>
+        public event Action<long, string, Team> PlayerConnected;
+
         public event Action<long, SpectatorData> SpectatorConnected;
 
         public event Action<long> SpectatorDisconnected;
@@ -79,12 +84,18 @@ namespace WELDAZO.Network
         public event Action<Dictionary<long, SpectatorData>> Reconnect;
 
         /// <summary>
+        /// The world's chat: the players heard of and the lines said.
+        /// </summary>
+        protected ChatManager Chat => Project.SSRemoteServer.ChatManager;
+
+        /// <summary>
         /// Once the local player is in the world: takes its user id, then connects.
         /// </summary>
         public void Start()
         {
             Init();
             Connect();
+            PlayerConnected?.Invoke(PlayerData.UserId, SettingsManager.NickName, Team.None);
         }
 
         public virtual void Init()
@@ -147,6 +158,15 @@ namespace WELDAZO.Network
                 case MessageType.ChatResponse:
                     ChatHistoryReceived = true;
                     break;
+                case MessageType.Chat:
+                    var chat = new ChatMessage().Deserialize(data);
+                    if (chat.Receiver == -1 || chat.Receiver == PlayerData.UserId)
+                        Chat.AddMessage(chat.UserId, chat.Nickname, chat.Receiver != -1, chat.Message);
+                    break;
+                case MessageType.UpdateNickname:
+                    var nickname = new UpdateNicknameMessage().Deserialize(data);
+                    Chat.RenamePlayer(nickname.UserId, nickname.Nickname);
+                    break;
             }
         }
 
@@ -166,6 +186,7 @@ namespace WELDAZO.Network
             var data = new SpectatorData { Active = true };
             _spectatorDatas[userId] = data;
             SpectatorConnected?.Invoke(userId, data);
+            Chat.AddPlayer(userId, data);
             // The newcomer is asked to tell its equipment.
             MultiplayerClient.AddGlobalMessageToSendQueue(new RequestHelloMessage { UserId = userId, RequestId = PlayerData.UserId }.Serialize(WELDAZO.Network.MultiplayerClient.Version));
             return spectator;
@@ -204,6 +225,18 @@ namespace WELDAZO.Network
                 Spectators.Remove(userId);
             }
             _spectatorDatas.Remove(userId);
+            Chat.RemovePlayer(userId);
+        }
+
+        /// <summary>
+        /// Says a line to every player, or to the receiver alone when private; the line also goes
+        /// to the local chat.
+        /// </summary>
+        public void SendChatMessage(bool isPrivate, long receiver, string message)
+        {
+            var nickname = SettingsManager.NickName ?? string.Empty;
+            MultiplayerClient?.AddGlobalMessageToSendQueue(new ChatMessage { UserId = PlayerData.UserId, Receiver = isPrivate ? receiver : -1, Nickname = nickname, Message = message }.Serialize(WELDAZO.Network.MultiplayerClient.Version));
+            Chat.AddMessage(PlayerData.UserId, nickname, false, message);
         }
 
         protected void SendEquipment(Item item, ArmorType armorType)

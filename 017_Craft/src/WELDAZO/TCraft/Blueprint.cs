@@ -459,6 +459,8 @@ namespace WELDAZO.TCraft
             set { _builtCount = value; }
         }
         #endregion
+        /// <summary> Границы схемы в мире </summary>
+        public BlueprintBounds Bounds => this;
         #endregion
 
         #region Methods (public)

@@ -27,9 +27,17 @@ namespace WELDAZO.TCraft.Helpers
         /// <summary>
         /// The column (X, Z) of the cell holding a point.
         /// </summary>
-        public static Vector2i ToV2i(Vector3 point)
+        public static Vector2i ToV2i(this Vector3 point)
         {
             return new Vector2i(Craft.Terrain.ToCell(point.X), Craft.Terrain.ToCell(point.Z));
+        }
+
+        /// <summary>
+        /// The column (X, Z) of a cell.
+        /// </summary>
+        public static Vector2i ToV2i(this Vector3i cell)
+        {
+            return new Vector2i(cell.X, cell.Z);
         }
     }
 }

@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using WELDAZO.CraftLib;
+using XCraft.Craft.Helpers;
 using XCraft.Craft.Items;
 
 namespace XCraft.Craft.Game.GameLogic.Enchantment
@@ -16,6 +18,25 @@ namespace XCraft.Craft.Game.GameLogic.Enchantment
         private static readonly EnchantmentType[] ToolEnchantments = { EnchantmentType.Efficiency, EnchantmentType.SilkTouch, EnchantmentType.Fortune, EnchantmentType.Unbreaking };
 
         private static readonly EnchantmentType[] BookEnchantments = { EnchantmentType.Protection, EnchantmentType.Sharpness, EnchantmentType.Efficiency, EnchantmentType.Unbreaking };
+
+        /// <summary>
+        /// Rolls enchantments that suit the item onto it, as a table offer of that many levels:
+        /// one kind and one more for every 15 levels, each of level 1 to level / 10 (at least 1).
+        /// Treasure enchantments (Mending) may come only when treasure is allowed.
+        /// </summary>
+        public static void SetEnchants(Item item, int level, bool treasure)
+        {
+            var types = new List<EnchantmentType>(GetEnchantmentTypes(item));
+            if (treasure)
+                types.Add(EnchantmentType.Mending);
+            int count = 1 + level / 15;
+            for (int i = 0; i < count && types.Count > 0; i++)
+            {
+                EnchantmentType type = types[RandomManager.Next(types.Count)];
+                types.Remove(type);
+                item.ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(RandomManager.Next(1, System.Math.Max(level / 10, 1) + 1), type));
+            }
+        }
 
         public static bool IsEnchantmentSource(Item item)
         {

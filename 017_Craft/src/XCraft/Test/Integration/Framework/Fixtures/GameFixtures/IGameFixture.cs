@@ -1,3 +1,4 @@
+using Craft;
 using XCraft.Craft.Widgets;
 using XCraft.Craft.Widgets.GameWindow;
 
