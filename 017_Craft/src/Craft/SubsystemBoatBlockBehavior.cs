@@ -1,6 +1,7 @@
 using System;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft;
+using Random = Core.Random;
 using Items = XCraft.Craft.Items;
 
 namespace Craft {

@@ -26,8 +26,8 @@ internal class PickablesToggle : PlayerInGameToggle
             },
             false);
         GameFixture.SleepUntill(() => Player.Project.SSPickables.Pickables.Count == 0,
-            timeout: 10000,
-            failureMessage: "Pickables have not been deleted.");
+            10000,
+            "Pickables have not been deleted.");
     }
 
     public bool IsPickablesHasItemId(ItemId itemId)

@@ -55,7 +55,7 @@ namespace XCraft.Test.Integration.Framework.Fixtures.GameFixtures.PlayerInGameTo
             {
                 // The slot widget is the grid child at the hotbar's active index, and it is used
                 // as an InventorySlotWidget.
-                var slot = Player.GameWidget.GetChildrenWidget<GridPanelWidget>(HotbarInventoryWidget.InventoryGrid).Children[Player.ComponentMiner.Inventory.HotBar.ActiveSlotIndex];
+                var slot = Player.GameWidget.GetChildrenWidget<GridPanelWidget>(XCraft.Craft.Widgets.Enums.UI.GameWindow.HotbarInventoryWidget.InventoryGrid).Children[Player.ComponentMiner.Inventory.HotBar.ActiveSlotIndex];
                 // Caps the request at the stack size: asking for 10 from a stack of 4 drops at
                 // most 4.
                 countToDrop = MathUtils.Min(countToDrop, itemInHand.StackCount);
