@@ -107,6 +107,8 @@ namespace Tests
         [InlineData(typeof(StandardTreeGenerator), 0)]
         [InlineData(typeof(NormalSpruceTreeGenerator), 1)]
         [InlineData(typeof(BirchTreeGenerator), 2)]
+        [InlineData(typeof(JungleTreeGenerator), 3)]
+        [InlineData(typeof(SmallJungleTreeGenerator), 3)]
         [InlineData(typeof(SavannaTreeGenerator), 4)]
         [InlineData(typeof(DarkOakTreeGenerator), 5)]
         public void SaplingGrowsIntoATreeOfItsKindOfWood(Type generatorType, int kind)
@@ -213,18 +215,23 @@ namespace Tests
             {
                 project.SSTerrain.ChangeCell(x, 10, 2, Terrain.MakeBlockValue((int)ItemId.Dirt));
             }
-            Entity player = AddPlayerWithHand(project, new Vector3(11.5f, 11f, 2.5f), out SlotsInventory hand);
+            Entity player = DatabaseManager.CreateEntity(project, "Player", true);
+            player.FindComponent<ComponentBody>(true).Position = new Vector3(11.5f, 11f, 2.5f);
+            project.AddEntity(player);
+            var hotbar = player.FindComponent<ComponentHotbarInventory>(true);
             var follow = sheep.FindComponent<ComponentFollowItemBehavior>(true);
             ComponentBody body = sheep.FindComponent<ComponentBody>(true);
 
-            hand.Items[0] = ItemSet.GetItemClone(ItemId.Seeds, 0, 1);
+            // The hotbar is the hand: its first slot gets the seeds, its second the wheat.
+            player.FindComponent<ComponentInventory>(true).AddItem(ItemSet.GetItemClone(ItemId.Seeds, 0, 1));
+            player.FindComponent<ComponentInventory>(true).AddItem(ItemSet.GetItemClone(ItemId.Wheat, 0, 1));
             for (int i = 0; i < 60; i++)
             {
                 ComponentsTests.Frame(project, sheep);
             }
             Assert.Null(follow.Target);
 
-            hand.Items[0] = ItemSet.GetItemClone(ItemId.Wheat, 0, 1);
+            hotbar.ActiveSlotIndex = 1;
             for (int i = 0; i < 400 && body.Position.X < 7f; i++)
             {
                 ComponentsTests.Frame(project, sheep);
@@ -233,7 +240,8 @@ namespace Tests
             Assert.True(follow.IsActive);
             Assert.InRange(body.Position.X, 7f, 8.5f);
 
-            hand.Items[0] = null;
+            // An empty slot chosen puts the wheat away.
+            hotbar.ActiveSlotIndex = 2;
             ComponentsTests.Frame(project, sheep);
             Assert.Null(follow.Target);
             Assert.Equal(0f, follow.ImportanceLevel);
