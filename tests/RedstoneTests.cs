@@ -415,14 +415,11 @@ namespace Tests
             ItemSet.Init();
             var subsystemTerrain = LoadWorld();
             var blockEntities = _project.FindSubsystem<SubsystemBlockEntities>(true);
-            var hoppers = _project.FindSubsystem<SubsystemRedstone>(true).HopperManager;
-            // As the chest behaviour does for a chest or hopper put in the world: the cell, its
-            // block entity, and the hopper known to the hopper manager.
-            foreach (var (y, id, template) in new[] { (12, ItemId.Chest, "Chest"), (11, ItemId.Hopper, "Hopper"), (10, ItemId.Chest, "Chest") })
+            // The chest behaviour gives a chest or hopper put in the world its block entity and
+            // makes the hopper known to the hopper manager.
+            foreach (var (y, id) in new[] { (12, ItemId.Chest), (11, ItemId.Hopper), (10, ItemId.Chest) })
             {
-                blockEntities.AddBlockEntity(template, P(5, y, 5), true, null);
                 subsystemTerrain.ChangeCell(5, y, 5, Terrain.MakeBlockValue((int)id));
-                hoppers.Add(P(5, y, 5), blockEntities.GetBlockEntity(5, y, 5).Entity.FindComponent<ComponentHopperInventory>());
             }
             var upper = blockEntities.GetBlockEntity(5, 12, 5).Entity.FindComponent<ComponentChest>(true);
             var lower = blockEntities.GetBlockEntity(5, 10, 5).Entity.FindComponent<ComponentChest>(true);

@@ -21,6 +21,8 @@ namespace Craft
 
         public SubsystemBlockEntities SubsystemBlockEntities { get; private set; }
 
+        public SubsystemAudio SubsystemAudio { get; private set; }
+
         /// <summary>
         /// A block of a handled kind was put at (x, y, z) in place of oldValue.
         /// </summary>
@@ -95,6 +97,7 @@ namespace Craft
             SubsystemGameInfo = Project.FindSubsystem<SubsystemGameInfo>(true);
             SubsystemSoundMaterials = Project.FindSubsystem<SubsystemSoundMaterials>();
             SubsystemBlockEntities = Project.FindSubsystem<SubsystemBlockEntities>();
+            SubsystemAudio = Project.FindSubsystem<SubsystemAudio>();
         }
     }
 }

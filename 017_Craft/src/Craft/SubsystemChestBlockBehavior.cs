@@ -1,7 +1,8 @@
 using System.Linq;
 using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Helpers;
-using WELDAZO.TCraft.Inventories;
+using WELDAZO.CraftLibCore.Helpers;
+using TemplatesDatabase;
 using Utils = XCraft.Craft.Helpers.Utils;
 
 namespace Craft;
@@ -20,9 +21,9 @@ public class SubsystemChestBlockBehavior : SubsystemBlockBehavior
 {
     public override int[] HandledBlocks => new[]
     {
-        BlockId.Chest,
+        (int)ItemId.Chest,
         154,
-        BlockId.Dispenser,
+        (int)ItemId.Dispenser,
         125,
     };
 
@@ -237,7 +238,7 @@ public class SubsystemChestBlockBehavior : SubsystemBlockBehavior
         }
 
         int contents = SubsystemTerrain.Terrain.GetCellContentsFast(coordinates);
-        if (contents == BlockId.Chest)
+        if (contents == (int)ItemId.Chest)
         {
             var blockEntity = SubsystemBlockEntities.GetBlockEntity(coordinates.X, coordinates.Y, coordinates.Z);
             var chest = blockEntity?.Entity.FindComponent<ComponentChest>();
@@ -407,7 +408,7 @@ public class SubsystemChestBlockBehavior : SubsystemBlockBehavior
         // Coins are added only when some loot was drawn, so an empty roll leaves the chest empty.
         if (items.Count > 0)
         {
-            Item coins = Utils.GetItemClone(ItemId.GoldCoins);
+            Item coins = Utils.GetItemClone(ItemId.Coin);
             coins.StackCount = _random.UniformInt(10, coins.MaxStackCount - 1);
             items.Add(coins);
         }

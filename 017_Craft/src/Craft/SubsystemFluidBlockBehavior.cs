@@ -22,8 +22,6 @@ namespace Craft
 
         protected SubsystemTime SubsystemTime { get; private set; }
 
-        protected SubsystemAudio SubsystemAudio { get; private set; }
-
         protected SubsystemAmbientSounds SubsystemAmbientSounds { get; private set; }
 
         protected SubsystemFluidBlockBehavior(FluidBlock fluidBlock, bool generateSources)
@@ -36,7 +34,6 @@ namespace Craft
         {
             base.Load(valuesDictionary);
             SubsystemTime = Project.FindSubsystem<SubsystemTime>(true);
-            SubsystemAudio = Project.FindSubsystem<SubsystemAudio>(true);
             SubsystemAmbientSounds = Project.FindSubsystem<SubsystemAmbientSounds>(true);
         }
 

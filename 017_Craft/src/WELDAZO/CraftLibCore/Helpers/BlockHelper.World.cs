@@ -27,5 +27,7 @@ namespace WELDAZO.CraftLibCore.Helpers
             }
             return result;
         }
+
+        public static bool IsStairs(BlockData blockData) => blockData.Block is StairsBlock;
     }
 }
