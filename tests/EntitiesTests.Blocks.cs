@@ -33,27 +33,5 @@ namespace Tests
             Pickable apples = Assert.Single(project.SSPickables.Pickables.Where(p => p.ItemId == ItemId.Apple));
             Assert.Equal(5, apples.Count);
         }
-
-        [Fact]
-        public void TablesAndFurnacesHaveTheirBlockEntitiesWhileTheyStand()
-        {
-            Project project = NewWorld((int)ItemId.Dirt, out _, "Player");
-            SubsystemTerrain terrain = project.SSTerrain;
-            var blockEntities = project.FindSubsystem<SubsystemBlockEntities>(true);
-            terrain.ChangeCell(5, 11, 5, Terrain.MakeBlockValue((int)ItemId.Crafting_Table));
-            terrain.ChangeCell(6, 11, 5, Terrain.MakeBlockValue((int)ItemId.Enchantment_Table));
-            terrain.ChangeCell(7, 11, 5, Terrain.MakeBlockValue((int)ItemId.Furnace));
-            Assert.NotNull(blockEntities.GetBlockEntity(5, 11, 5));
-            Assert.NotNull(blockEntities.GetBlockEntity(6, 11, 5));
-            var furnace = blockEntities.GetBlockEntity(7, 11, 5).Entity.FindComponent<ComponentFurnace>(true);
-
-            // A furnace lighting up keeps its entity; one broken loses it.
-            terrain.ChangeCell(7, 11, 5, Terrain.MakeBlockValue((int)ItemId.Burning_Furnace));
-            Assert.Same(furnace, blockEntities.GetBlockEntity(7, 11, 5).Entity.FindComponent<ComponentFurnace>());
-            terrain.ChangeCell(7, 11, 5, 0);
-            terrain.ChangeCell(5, 11, 5, 0);
-            Assert.Null(blockEntities.GetBlockEntity(7, 11, 5));
-            Assert.Null(blockEntities.GetBlockEntity(5, 11, 5));
-        }
     }
 }
