@@ -46,7 +46,17 @@ namespace Craft
         {
             float reach = (m_subsystemGameInfo.WorldSettings.IsCreative ? SettingsManager.CreativeReach : Reach) + extraReach;
             return m_subsystemTerrain.Raycast(position, position + Vector3.Normalize(direction) * reach, useInteractionBoxes, skipAirBlocks,
-                (value, distance, cell) => !(BlocksManager.Blocks[Terrain.ExtractContents(value)] is FluidBlock));
+                (value, distance, cell) => Terrain.ExtractContents(value) != 0 && !(BlocksManager.Blocks[Terrain.ExtractContents(value)] is FluidBlock));
+        }
+
+        /// <summary>
+        /// The first cell that is not air on the ray, fluids too (what a bucket gathers), within
+        /// reach, or null.
+        /// </summary>
+        public TerrainRaycastResult? PickTerrainForGathering(Vector3 position, Vector3 direction)
+        {
+            float reach = m_subsystemGameInfo.WorldSettings.IsCreative ? SettingsManager.CreativeReach : Reach;
+            return m_subsystemTerrain.Raycast(position, position + Vector3.Normalize(direction) * reach, false, true, (value, distance, cell) => true);
         }
 
         /// <summary>
@@ -72,13 +82,26 @@ namespace Craft
                 return false;
             }
             BlockPlacementData placement = block.GetPlacementValue(m_subsystemTerrain, this, block.ConvertItemToBlockValue(item), raycastResult);
-            Vector3i cell = placement.CellFace.GetOppositeCell();
+            return Place(placement.CellFace, placement.Value);
+        }
+
+        /// <summary>
+        /// Puts value (a bucket's fluid) into the empty cell before the hit face, as Place does.
+        /// </summary>
+        public bool Place(TerrainRaycastResult raycastResult, int value)
+        {
+            return Place(raycastResult.CellFace, value);
+        }
+
+        private bool Place(CellFace cellFace, int value)
+        {
+            Vector3i cell = cellFace.GetOppositeCell();
             if (Terrain.ExtractContents(m_subsystemTerrain.Terrain.GetCellValue(cell)) != 0
                 || ComponentCreature.Body.BoundingBox.Intersection(new BoundingBox(new Vector3(cell.X, cell.Y, cell.Z), new Vector3(cell.X + 1, cell.Y + 1, cell.Z + 1))))
             {
                 return false;
             }
-            m_subsystemTerrain.ChangeCell(cell, placement.Value, true, this);
+            m_subsystemTerrain.ChangeCell(cell, value, true, this);
             return true;
         }
 
