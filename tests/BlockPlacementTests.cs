@@ -64,5 +64,19 @@ namespace Tests
             Assert.Equal((3, false), Place(Vector3.UnitX, 2));
             Assert.Equal((0, true), Place(-Vector3.UnitZ, 5));
         }
+
+        [Fact]
+        public void SignItemStandsOnAPostOnTopAndHangsOnASideFacingOut()
+        {
+            var player = NewPlayer();
+            Block sign = BlocksManager.Blocks[(int)ItemId.Sign_item];
+            player.FindComponent<ComponentBody>(true).Rotation = Vector3.LookAt(Vector3.UnitX);
+            int Place(int face) => sign.GetPlacementValue(null, player.FindComponent<ComponentMiner>(true), Terrain.MakeBlockValue((int)ItemId.Sign_item), new TerrainRaycastResult { CellFace = new CellFace(3, 10, 3, face) }).Value;
+
+            Assert.Equal(Terrain.MakeBlockValue((int)ItemId.Standing_Sign, 0, 1), Place(4));
+            Assert.Equal(Terrain.MakeBlockValue((int)ItemId.Wall_Sign, 0, 2), Place(2));
+            Assert.Equal(new Vector3(0f, 0f, -1f), ((SignBlock)BlocksManager.Blocks[(int)ItemId.Wall_Sign]).GetSignSurfaceNormal(2));
+            Assert.Equal(0, Place(5));
+        }
     }
 }

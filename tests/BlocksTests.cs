@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using Core;
 using System.Xml.Linq;
 using Craft;
@@ -59,6 +61,16 @@ namespace Tests
             project.FindSubsystem<SubsystemTerrain>(true).LoadChunk(0, 0);
             recorder = project.FindSubsystem<BtSandRecorder>(true);
             return project;
+        }
+
+        [Fact]
+        public void EveryItemIdHasItsBlockOnceTheBlocksAreLoaded()
+        {
+            foreach (var load in BlocksManager.Initialize())
+                load();
+
+            var missing = Enum.GetValues<ItemId>().Where(id => BlocksManager.Blocks[(int)id]?.ItemId != id);
+            Assert.Equal("", string.Join(",", missing));
         }
 
         [Fact]

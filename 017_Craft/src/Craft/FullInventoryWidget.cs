@@ -30,9 +30,7 @@ namespace Craft
             TopBar.Initialize(LocalizationController.Instance().GetDescriptionUI(UIElement.BackpackHeader));
             _tabButtons = Children.Find<StackPanelWidget>("PanelTabs");
             _panels = Children.Find<ContainerWidget>("Panels").Children.OfType<InventoryPanelWidget>().ToList();
-            // The creative panel shows the player's creative inventory: a player without one gets
-            // the backpack's panels.
-            bool creative = componentPlayer.Project.SSGameInfo.WorldSettings.IsCreative && componentPlayer.Entity.FindComponent<ComponentCreativeInventory>() != null;
+            bool creative = componentPlayer.Project.SSGameInfo.WorldSettings.IsCreative;
             foreach (InventoryPanelWidget panel in _panels.ToList())
             {
                 if ((panel.WindowWidgetType == GameWindowWidgetType.CreativeInventoryPanel) != creative && panel.WindowWidgetType != GameWindowWidgetType.CraftingPanel)

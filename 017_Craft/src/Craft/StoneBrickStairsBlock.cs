@@ -19,6 +19,13 @@ namespace Craft
 		{
 		}
 
+		/// <summary>
+		/// Stairs of another stone, one atlas slot per type.
+		/// </summary>
+		protected StoneBrickStairsBlock(int[] textureSlots) : base(textureSlots)
+		{
+		}
+
 		public override void Initialize()
 		{
 			// Settings after this call override the Wood sound materials set by StairsBlock.

@@ -50,11 +50,15 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 
 		/// <summary>
 		/// Whether the neighbour across face lets that face of the cell show (a block without a class
-		/// does).
+		/// does); a face toward the world's bottom or top never shows.
 		/// </summary>
 		protected virtual bool IsFaceShown(int x, int y, int z, int face)
 		{
 			var offset = CellFace.FaceToPoint3(face);
+			if (!Terrain.IsCellValid(x + offset.X, y + offset.Y, z + offset.Z))
+			{
+				return false;
+			}
 			int neighborValue = Terrain.GetCellValue(x + offset.X, y + offset.Y, z + offset.Z);
 			return BlocksManager.Blocks[Terrain.ExtractContents(neighborValue)]?.IsFaceTransparent(SubsystemTerrain, CellFace.OppositeFace(face), neighborValue) ?? true;
 		}

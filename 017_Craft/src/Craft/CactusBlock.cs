@@ -1,0 +1,21 @@
+using WELDAZO.CraftLib;
+
+namespace Craft
+{
+    public class CactusBlock : CubeBlock
+    {
+        public override ItemId ItemId => ItemId.Cactus;
+
+        public override void Initialize()
+        {
+            base.Initialize();
+            Hardness = 0.4f;
+            DefaultTextureSlot = 233;
+            PlaceSoundMaterial = "Common";
+            ImpactSoundMaterial = "None";
+            DestroySoundMaterial = "Pumpkin";
+            FootstepSoundMaterial = "Leaves";
+            ExplosionResilience = 2f;
+        }
+    }
+}

@@ -1,0 +1,23 @@
+using WELDAZO.CraftLib;
+
+namespace Craft
+{
+    public class CobblestoneBlock : CubeBlock
+    {
+        public override ItemId ItemId => ItemId.Cobblestone;
+
+        public override void Initialize()
+        {
+            base.Initialize();
+            Hardness = 2f;
+            HarvestTools = new[] { ToolType.Pickaxe };
+            HarvestMaterials = new[] { ItemMaterial.Wooden, ItemMaterial.Stone, ItemMaterial.Iron, ItemMaterial.Dimond, ItemMaterial.Golden };
+            DefaultTextureSlot = 6;
+            PlaceSoundMaterial = "Common";
+            ImpactSoundMaterial = "Stone";
+            DestroySoundMaterial = "Common";
+            FootstepSoundMaterial = "Stone";
+            ExplosionResilience = 30f;
+        }
+    }
+}

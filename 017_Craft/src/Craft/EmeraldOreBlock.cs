@@ -1,0 +1,9 @@
+using WELDAZO.CraftLib;
+
+namespace Craft
+{
+    public class EmeraldOreBlock : OreBlock
+    {
+        public override ItemId ItemId => ItemId.Emerald_Ore;
+    }
+}

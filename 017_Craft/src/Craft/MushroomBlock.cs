@@ -1,0 +1,12 @@
+namespace Craft
+{
+    /// <summary>
+    /// A mushroom, brown or red.
+    /// </summary>
+    public abstract class MushroomBlock : PlantBlock
+    {
+        protected MushroomBlock() : base(14)
+        {
+        }
+    }
+}
