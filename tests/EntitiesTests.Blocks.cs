@@ -64,5 +64,47 @@ namespace Tests
                 Assert.Equal(ItemId.Bucket, player.ComponentMiner.ActiveItemInHand.ItemId);
             });
         }
+
+        [Fact]
+        public void CactusOnSandBreaksBesideASolidBlockAndACarpetWithNothingUnderIt()
+        {
+            InPlayedWorld("EntitiesCactus", project =>
+            {
+                SubsystemTerrain terrain = project.SSTerrain;
+                terrain.ChangeCell(5, 100, 5, Terrain.MakeBlockValue((int)ItemId.Sand));
+                terrain.ChangeCell(5, 101, 5, Terrain.MakeBlockValue((int)ItemId.Cactus));
+                terrain.ChangeCell(5, 102, 5, Terrain.MakeBlockValue((int)ItemId.Cactus));
+                terrain.ChangeCell(6, 103, 5, Terrain.MakeBlockValue((int)ItemId.Dirt));
+                Assert.Equal((int)ItemId.Cactus, terrain.Terrain.GetCellContents(5, 102, 5));
+                terrain.ChangeCell(6, 102, 5, Terrain.MakeBlockValue((int)ItemId.Dirt));
+                Assert.Equal(((int)ItemId.Cactus, 0), (terrain.Terrain.GetCellContents(5, 101, 5), terrain.Terrain.GetCellContents(5, 102, 5)));
+                Assert.Contains(project.SSPickables.Pickables, p => p.ItemId == ItemId.Cactus);
+
+                terrain.ChangeCell(8, 100, 8, Terrain.MakeBlockValue((int)ItemId.Dirt));
+                terrain.ChangeCell(8, 101, 8, Terrain.MakeBlockValue((int)ItemId.Carpet));
+                terrain.ChangeCell(8, 100, 8, 0);
+                Assert.Equal(0, terrain.Terrain.GetCellContents(8, 101, 8));
+            });
+        }
+
+        [Fact]
+        public void CakeIsEatenSliceBySliceAndFeedsThePlayer()
+        {
+            Project project = PlayerOnAFloor(out ComponentPlayer player);
+            SubsystemTerrain terrain = project.SSTerrain;
+            terrain.ChangeCell(5, 11, 5, Terrain.MakeBlockValue(CakeBlock.Index));
+            player.ComponentVitalStats.Food = 0.2f;
+            var behavior = project.FindSubsystem<SubsystemCommonBlockBehavior>(true);
+            var hit = new TerrainRaycastResult { CellFace = new CellFace(5, 11, 5, 4) };
+
+            Assert.True(behavior.OnInteract(hit, player.ComponentMiner));
+            Assert.True(player.ComponentVitalStats.Food > 0.2f);
+            for (int i = 1; i < 7; i++)
+            {
+                Assert.Equal(CakeBlock.Index, terrain.Terrain.GetCellContents(5, 11, 5));
+                behavior.OnInteract(hit, player.ComponentMiner);
+            }
+            Assert.Equal(0, terrain.Terrain.GetCellContents(5, 11, 5));
+        }
     }
 }

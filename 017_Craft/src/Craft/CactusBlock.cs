@@ -6,6 +6,14 @@ namespace Craft
     {
         public override ItemId ItemId => ItemId.Cactus;
 
+        /// <summary>
+        /// A cactus breaks beside a block that is solid.
+        /// </summary>
+        public static bool CanDestroyCactus(int neighborValue)
+        {
+            return BlocksManager.Blocks[Terrain.ExtractContents(neighborValue)].GetCollidable(neighborValue);
+        }
+
         public override void Initialize()
         {
             base.Initialize();

@@ -14,6 +14,8 @@ namespace Craft
 	/// </summary>
 	public class CakeBlock : Block
 	{
+		public const int Index = (int)ItemId.Cake_Block;
+
 		/// <summary>
 		/// Holds one collision box array per stage, indexed by block data. It is sized 7 to match
 		/// TypeCount.

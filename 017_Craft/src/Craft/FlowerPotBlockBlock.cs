@@ -17,6 +17,8 @@ namespace Craft
     /// </summary>
     public class FlowerPotBlockBlock : Block
     {
+        public const int Index = (int)ItemId.Flower_Pot_Block;
+
         /// <summary>
         /// There is one slot for every possible data byte. Slots for combinations not built in
         /// Initialize stay null.

@@ -65,6 +65,11 @@ namespace WELDAZO.Network
         public Dictionary<long, ComponentSpectator> Spectators { get; } = new Dictionary<long, ComponentSpectator>();
 
         /// <summary>
+        /// The blocks the players set in a minigame's world.
+        /// </summary>
+        public WorldChangesRepository WorldChangesRepository { get; } = new WorldChangesRepository();
+
+        /// <summary>
         /// The message asking the player for a nickname in this mode.
         /// </summary>
         protected abstract UIElement NicknameMessage { get; }
@@ -162,6 +167,12 @@ namespace WELDAZO.Network
                     var chat = new ChatMessage().Deserialize(data);
                     if (chat.Receiver == -1 || chat.Receiver == PlayerData.UserId)
                         Chat.AddMessage(chat.UserId, chat.Nickname, chat.Receiver != -1, chat.Message);
+                    break;
+                case MessageType.SetBlock:
+                    var setBlock = new SetBlockMessage().Deserialize(data);
+                    WorldChangesRepository.Add(setBlock.Dimension, setBlock.WorldPos, setBlock.CurrentBlock);
+                    if (setBlock.Dimension == Player.PlayerData.DimensionType && Project.SSTerrain.Terrain.GetChunkAtCell(setBlock.WorldPos.X, setBlock.WorldPos.Z) != null)
+                        Project.SSTerrain.World.SetBlock(setBlock.WorldPos, new TCraft.Blocks.BlockData(setBlock.CurrentBlock.ItemId, setBlock.CurrentBlock.DecorId));
                     break;
                 case MessageType.UpdateNickname:
                     var nickname = new UpdateNicknameMessage().Deserialize(data);
