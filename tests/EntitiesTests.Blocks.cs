@@ -1,8 +1,10 @@
+using System.Collections.Generic;
 using System.Linq;
 using Core;
 using Craft;
 using CoreEntity;
 using XCraft.Craft.Items;
+using XCraft.Craft.Scripting;
 using Xunit;
 using ItemId = WELDAZO.CraftLib.ItemId;
 
@@ -105,6 +107,73 @@ namespace Tests
                 behavior.OnInteract(hit, player.ComponentMiner);
             }
             Assert.Equal(0, terrain.Terrain.GetCellContents(5, 11, 5));
+        }
+
+        [Fact]
+        public void PlantBehaviourGrowsASaplingIntoItsTreeAndRipensCropsThatBoneMealHurries()
+        {
+            Project project = NewWorld((int)ItemId.Dirt, out _, "Player");
+            SubsystemTerrain terrain = project.SSTerrain;
+            for (int x = 0; x < 16; x++)
+            {
+                for (int z = 0; z < 16; z++)
+                {
+                    terrain.ChangeCell(x, 10, z, Terrain.MakeBlockValue((int)ItemId.Grass_Block));
+                }
+            }
+            var plants = project.FindSubsystem<SubsystemPlantBlockBehavior>(true);
+            var replacements = new List<Replacement>();
+            XCraft.Craft.Helpers.RandomManager.SetSeed(3);
+
+            // A birch sapling: now and then, as the world evolves, it grows into a birch.
+            terrain.ChangeCell(8, 11, 8, Terrain.MakeBlockValue((int)ItemId.Sapling, 0, 2));
+            for (int i = 0; i < 50 && terrain.Terrain.GetCellContents(8, 11, 8) == (int)ItemId.Sapling; i++)
+            {
+                plants.Evolve(terrain.Terrain.GetCellValue(8, 11, 8), 8, 11, 8, replacements);
+            }
+            Assert.Equal(Terrain.MakeBlockValue((int)ItemId.Wood, 0, 2), Terrain.ReplaceLight(terrain.Terrain.GetCellValue(8, 11, 8), 0));
+
+            // Wheat on farmland ripens a stage at a time, queued; bone meal puts it two to five on.
+            terrain.ChangeCell(3, 10, 3, Terrain.MakeBlockValue((int)ItemId.Farmland));
+            terrain.ChangeCell(3, 11, 3, Terrain.MakeBlockValue((int)ItemId.Crops));
+            for (int i = 0; i < 50 && replacements.Count == 0; i++)
+            {
+                plants.Evolve(terrain.Terrain.GetCellValue(3, 11, 3), 3, 11, 3, replacements);
+            }
+            Assert.Equal(1, Terrain.ExtractData(Assert.Single(replacements).NewValue));
+            Assert.True(plants.ApplyBoneMeal(new CellFace(3, 11, 3, 4)));
+            Assert.InRange(Terrain.ExtractData(terrain.Terrain.GetCellValue(3, 11, 3)), 2, 5);
+            Assert.Equal((int)ItemId.Crops, terrain.Terrain.GetCellContents(3, 11, 3));
+        }
+
+        [Fact]
+        public void LeavesFarFromWoodFallAwayAsThePlayedWorldEvolves()
+        {
+            InPlayedWorld("EntitiesEvolution", project =>
+            {
+                Vector3 position = project.MainPlayer.Body.Position;
+                TerrainChunk chunk = project.SSTerrain.Terrain.GetChunkAtCell(Terrain.ToCell(position.X), Terrain.ToCell(position.Z));
+                int leaves = Terrain.MakeBlockValue((int)ItemId.Leaves);
+                int Leaves()
+                {
+                    int count = 0;
+                    for (int i = 0; i < 16 * 16 * 120; i++)
+                    {
+                        count += chunk.GetCellValueFast(i & 15, i >> 8, (i >> 4) & 15) == leaves ? 1 : 0;
+                    }
+                    return count;
+                }
+                for (int i = 0; i < 16 * 16 * 120; i++)
+                {
+                    chunk.SetCellValueFast(i & 15, i >> 8, (i >> 4) & 15, leaves);
+                }
+
+                for (int i = 0; i < 100 && Leaves() == 16 * 16 * 120; i++)
+                {
+                    GameFrame(project, 0.05f);
+                }
+                Assert.True(Leaves() < 16 * 16 * 120);
+            });
         }
     }
 }
