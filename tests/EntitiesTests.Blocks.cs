@@ -73,6 +73,7 @@ namespace Tests
             InPlayedWorld("EntitiesCactus", project =>
             {
                 SubsystemTerrain terrain = project.SSTerrain;
+                terrain.ChangeCell(5, 99, 5, Terrain.MakeBlockValue((int)ItemId.Dirt));
                 terrain.ChangeCell(5, 100, 5, Terrain.MakeBlockValue((int)ItemId.Sand));
                 terrain.ChangeCell(5, 101, 5, Terrain.MakeBlockValue((int)ItemId.Cactus));
                 terrain.ChangeCell(5, 102, 5, Terrain.MakeBlockValue((int)ItemId.Cactus));
@@ -174,6 +175,27 @@ namespace Tests
                 }
                 Assert.True(Leaves() < 16 * 16 * 120);
             });
+        }
+
+        [Fact]
+        public void SandWhoseSupportIsDugAwayFallsAndLandsOnTheGround()
+        {
+            Project project = PlayerOnAFloor(out _);
+            SubsystemTerrain terrain = project.SSTerrain;
+            terrain.ChangeCell(5, 11, 5, Terrain.MakeBlockValue((int)ItemId.Dirt));
+            terrain.ChangeCell(5, 12, 5, Terrain.MakeBlockValue((int)ItemId.Dirt));
+            terrain.ChangeCell(5, 13, 5, Terrain.MakeBlockValue((int)ItemId.Sand));
+            terrain.ChangeCell(5, 14, 5, Terrain.MakeBlockValue((int)ItemId.Gravel));
+
+            terrain.ChangeCell(5, 12, 5, 0);
+            var movingBlocks = project.FindSubsystem<SubsystemMovingBlocks>(true);
+            Assert.Equal((2, 0, 0), (movingBlocks.MovingBlockSets.Count, terrain.Terrain.GetCellContents(5, 13, 5), terrain.Terrain.GetCellContents(5, 14, 5)));
+            for (int i = 0; i < 40 && movingBlocks.MovingBlockSets.Count > 0; i++)
+            {
+                FrameSubsystems(project, 0.05f);
+            }
+            Assert.Empty(movingBlocks.MovingBlockSets);
+            Assert.Equal(((int)ItemId.Sand, (int)ItemId.Gravel, 0), (terrain.Terrain.GetCellContents(5, 12, 5), terrain.Terrain.GetCellContents(5, 13, 5), terrain.Terrain.GetCellContents(5, 14, 5)));
         }
     }
 }

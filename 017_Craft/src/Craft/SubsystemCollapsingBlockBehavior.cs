@@ -5,7 +5,9 @@ namespace Craft;
 using System.Collections.Generic;
 using System.Linq;
 using WELDAZO.CraftLib;
-using WELDAZO.CraftLibCore.Subsystems.FallingBlockBehaviors;
+using TemplatesDatabase;
+using Core;
+using WELDAZO.CraftLibCore.Helpers;
 using WELDAZO.TCraft.Headers;
 using WELDAZO.TCraft.Helpers;
 using XCraft.Craft.Helpers;
@@ -20,8 +22,8 @@ public class SubsystemCollapsingBlockBehavior : SubsystemBlockBehavior
     private static int[] m_handledBlocks = new int[]
     {
         // Cannot use ConcretePowder.PowderId1, will cause NPE
-        BlockId.Sand, BlockId.Gravel, 237,
-        BlockId.Anvil, 46, 78, 222, 601,
+        (int)ItemId.Sand, (int)ItemId.Gravel, 237,
+        (int)ItemId.Anvil, 46, 78, 222, 601,
     };
 
     private SubsystemSoundMaterials m_subsystemSoundMaterials;
@@ -136,7 +138,7 @@ public class SubsystemCollapsingBlockBehavior : SubsystemBlockBehavior
 
             // Each block falls as its own one-block set; the delegate clears that block's source
             // cell.
-            m_subsystemMovingBlocks.AddMovingBlockSet(new Vector3(blockPosition), new Vector3(p.X, -2f, p.Z), 0f, 10f, 0, new Vector2(0f), blockList, "CollapsingBlock", null, true, delegate
+            m_subsystemMovingBlocks.AddMovingBlockSet(blockPosition.ToV3(), new Vector3(p.X, -2f, p.Z), 0f, 10f, 0, new Vector2(0f), blockList, "CollapsingBlock", null, true, delegate
             {
                 SubsystemTerrain.ChangeCell(blockPosition.X, blockPosition.Y, blockPosition.Z, 0, true, null, true, false);
             });
@@ -264,16 +266,16 @@ public class SubsystemCollapsingBlockBehavior : SubsystemBlockBehavior
                     byte dataFormat = (byte)(block.AdditionalData + currentBlock.AdditionalData);
                     if (dataFormat < 8)
                     {
-                        BlockData comBlock = new BlockData(ItemId.SnowWithGrass, 0, dataFormat * 2, dataFormat);
+                        BlockData comBlock = new BlockData(ItemId.Snow, 0, dataFormat * 2, dataFormat);
                         movingBlockSet.SetFirstBlock(comBlock.FromTCraft());
                     }
                     else
                     {
-                        BlockData comSnowBlock = new BlockData(ItemId.Snow2, 0);
+                        BlockData comSnowBlock = new BlockData(ItemId.Snow_Block, 0);
                         byte num7 = (byte)(dataFormat - 8);
                         if (num7 > 0)
                         {
-                            BlockData firstSnowBlock = new BlockData(ItemId.SnowWithGrass, 0, num7 * 2, num7);
+                            BlockData firstSnowBlock = new BlockData(ItemId.Snow, 0, num7 * 2, num7);
                             movingBlockSet.SetFirstBlock(firstSnowBlock.FromTCraft());
                             movingBlockSet.InsertFirstBlock(comSnowBlock.FromTCraft());
                         }

@@ -163,6 +163,8 @@ namespace Craft
 
 		public static Vector3i ToCell(Vector3 p) => new Vector3i(ToCell(p.X), ToCell(p.Y), ToCell(p.Z));
 
+		public static Vector3i ToCell(float x, float y, float z) => new Vector3i(ToCell(x), ToCell(y), ToCell(z));
+
 		public static Vector2i ToCell(Vector2 p) => new Vector2i(ToCell(p.X), ToCell(p.Y));
 
 		public static int ToChunk(int x) => x >> 4;
