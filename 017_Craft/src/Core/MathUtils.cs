@@ -22,6 +22,8 @@ namespace Core
 
         public static double Max(double x1, double x2) => x1 > x2 ? x1 : x2;
 
+        public static int Max(int x1, int x2, int x3) => Max(Max(x1, x2), x3);
+
         public static float Max(float x1, float x2, float x3) => Max(Max(x1, x2), x3);
 
         public static float Max(float x1, float x2, float x3, float x4) => Max(Max(x1, x2), Max(x3, x4));

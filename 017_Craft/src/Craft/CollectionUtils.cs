@@ -7,7 +7,7 @@ namespace Craft
         /// <summary>
         /// The index of the first item equal to value, or -1.
         /// </summary>
-        public static int FirstIndex<T>(IEnumerable<T> items, T value)
+        public static int FirstIndex<T>(this IEnumerable<T> items, T value)
         {
             return items.FirstIndex(item => EqualityComparer<T>.Default.Equals(item, value));
         }

@@ -106,6 +106,14 @@ namespace Craft
                 scrollPanel.SetScrollToStart();
         }
 
+        /// <summary>
+        /// Shows the current panel again with the inventory as it is now (after a furniture design was removed).
+        /// </summary>
+        public void FurniturePanelEnterWithRefresh()
+        {
+            ShowTab(_currentTab);
+        }
+
         private void AddTab(GameWindowWidgetType panelType, string title, int? creativeIndex)
         {
             _tabs.Add(new PanelData { PanelType = panelType, Title = title, CreativeIndex = creativeIndex });

@@ -286,7 +286,7 @@ namespace Craft
             // The item is removed from the regular inventory with int.MaxValue as the count, then
             // recorded as created furniture.
             _componentInventory.RemoveItem(furnitureItem, int.MaxValue, false);
-            _componentInventory.AddCreatedFurniture(furnitureItem);
+            _componentInventory.HotBar.AddCreatedFurniture(furnitureItem);
 
             return itemId;
         }

@@ -58,6 +58,16 @@ namespace Craft
             set => _button.HideItemCount = value;
         }
 
+        public BlockIconWidget BlockIcon => _button.BlockIcon;
+
+        /// <summary>
+        /// Drops the picture made for a furniture item's icon.
+        /// </summary>
+        public void DisposeFurnitureIcon()
+        {
+            BlockIcon.FurnitureIconCleanAndHide();
+        }
+
         public Item SlotItemClone => Inventory?[SlotIndex]?.Clone();
 
         /// <summary>

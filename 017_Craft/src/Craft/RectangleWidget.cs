@@ -21,6 +21,11 @@ namespace Craft
 
         public Subtexture Subtexture { get; set; }
 
+        /// <summary>
+        /// A picture is set: the rectangle is drawn textured.
+        /// </summary>
+        public bool HasTexturedBatch => Subtexture != null;
+
         public RectangleWidget()
         {
             IsDrawRequired = true;

@@ -50,6 +50,20 @@ namespace Craft
             return design?.FurnitureItem;
         }
 
+        /// <summary>
+        /// Drops the designs of a bundle (by its token) and takes their items out of the furniture inventory, so that
+        /// the bundle can be added again without doubles
+        /// </summary>
+        public void RemoveFurnitures(string bundleToken, ComponentFurnitureInventory furnitureInventory)
+        {
+            if (string.IsNullOrEmpty(bundleToken))
+                return;
+            var designs = FurnitureDesigns.Where(d => d != null && d.FurnitureInfo.BundleToken == bundleToken).ToList();
+            foreach (var design in designs)
+                FurnitureDesigns[design.FurnitureInfo.Id] = null;
+            furnitureInventory.RemoveItemsPack(designs.Select(d => d.FurnitureItem));
+        }
+
         public override void Load(ValuesDictionary valuesDictionary)
         {
             var designs = valuesDictionary.GetValue<string>("FurnitureDesigns", null);

@@ -615,7 +615,7 @@ namespace XCraft.Craft.Controllers
             }
             catch (Exception ex)
             {
-                Storage.DeleteDirectory(path, true);
+                Directory.Delete(path, true);
                 var errorMessage = $"Failed to load furniture bundle. Furniture bundle with token: {manifest?.Token} was removed.";
                 _logger.LogWarning(errorMessage);
                 throw new ApplicationException(errorMessage, ex);
