@@ -19,7 +19,7 @@ namespace Craft
         {
             _rectangle = new RectangleWidget { FillColor = Color.White };
             _label = new LabelWidget { HorizontalAlignment = WidgetAlignment.Center, VerticalAlignment = WidgetAlignment.Center };
-            _clickable = new ClickableWidget();
+            _clickable = new ClickableWidget { Name = "Button.Clickable" };
             Children.Add(_rectangle);
             Children.Add(_label);
             Children.Add(_clickable);

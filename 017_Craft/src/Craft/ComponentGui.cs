@@ -91,7 +91,8 @@ namespace Craft
 
         public void Update(float dt)
         {
-            if (ToggleInputBack || ComponentPlayer.GameWidget.Input.Back)
+            // An open window takes the back key itself (its IsBackButtonClicked).
+            if (ToggleInputBack || ComponentPlayer.GameWidget.Input.Back && ModalPanel == null)
             {
                 ToggleInputBack = false;
                 ComponentPlayer.GameWidget.ControlsContainer.OnBackClicked();

@@ -3,12 +3,14 @@ using static XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
 namespace Craft
 {
     /// <summary>
-    /// The buttons down the right of the game screen: back (the game menu) and, in creative
+    /// The buttons down the right of the game screen: back (the game menu), the blueprints window and, in creative
     /// worlds, the weather: rain or snow brought on or taken off, the one on shown checked.
     /// </summary>
     public class RightContainerWidget : InGameCantainerWidget
     {
         private readonly ButtonWidget _backButton;
+
+        private readonly ButtonWidget _blueprintsButton;
 
         private readonly Widget _weatherContainer;
 
@@ -19,6 +21,7 @@ namespace Craft
         public RightContainerWidget()
         {
             _backButton = Children.Find<ButtonWidget>(RightContainer.BackButton);
+            _blueprintsButton = Children.Find<ButtonWidget>(RightContainer.BlueprintsButton);
             _weatherContainer = Children.Find<Widget>(RightContainer.WeatherContainer);
             _rainButton = Children.Find<ButtonWidget>(WeatherContainer.RainButton);
             _snowButton = Children.Find<ButtonWidget>(WeatherContainer.SnowButton);
@@ -34,6 +37,12 @@ namespace Craft
             if (_backButton.IsClicked)
             {
                 Player.GameWidget.ControlsContainer.OnBackClicked();
+            }
+            else if (_blueprintsButton.IsClicked)
+            {
+                var window = new BlueprintsWidget(Player);
+                Player.ComponentGui.ModalPanel = window;
+                window.Enter();
             }
             else if (_rainButton.IsClicked || _snowButton.IsClicked)
             {

@@ -17,6 +17,7 @@ namespace XCraft.Craft.Widgets
         PlaceBlueprint,
         UploadingWorlds,
         Chest,
-        Furnace
+        Furnace,
+        Blueprints
     }
 }

@@ -82,7 +82,7 @@ namespace Craft
             // A new blueprint gets its local id as a loaded one without id does.
             var blueprint = new Blueprint { LocalId = System.Guid.NewGuid().ToString() };
             blueprint.Take(bounds);
-            new SaveBlueprintWidget(Player, blueprint, bounds);
+            Player.ComponentGui.ModalPanel = new SaveBlueprintWidget(Player, blueprint, bounds);
         }
     }
 }

@@ -358,7 +358,7 @@ namespace XCraft.Craft.Game.Subsystems.Blueprints.Controllers
             var matrix = Core.Matrix.CreateFromYawPitchRoll(viewRotation.ToYawPitchRoll().X, 0, 0);
             var transformByCamera = Core.Vector3.TransformNormal(WELDAZO.TCraft.Helpers.Utils.ToV3(direction), matrix);
             transformByCamera.Y = 0;
-            direction = Core.Vector3.Normalize(transformByCamera).ToV3i();
+            direction = Core.Vector3.Normalize(transformByCamera).RoundToV3i();
             direction.X *= -1;
             var newPos = MarkerPosition + direction;
 
