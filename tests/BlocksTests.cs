@@ -115,6 +115,8 @@ namespace Tests
         [Fact]
         public void BrokenBlockDropsOneOfItsOwnItemOfItsVariant()
         {
+            // Drops read the game's world (a creative one drops nothing): a survival one.
+            typeof(GameManager).GetProperty(nameof(GameManager.Project)).SetValue(null, NewWorld(out _));
             ItemSet.Init();
             var drops = new List<BlockDropValue>();
             new SugarBlock().GetDropValues(Terrain.MakeBlockValue((int)ItemId.Sugar), null, drops);

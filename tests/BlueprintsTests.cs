@@ -10,6 +10,7 @@ using WELDAZO.CraftLib;
 using WELDAZO.TCraft;
 using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Helpers;
+using XCraft.Craft.Controllers.Blueprints;
 using XCraft.Craft.Game.Subsystems.Blueprints.Controllers;
 using Xunit;
 
@@ -232,6 +233,46 @@ namespace Tests
 
             var error = Assert.ThrowsAny<Exception>(() => new Blueprint(path, false, true));
             Assert.Contains("corrupted", error.Message);
+        }
+
+        /// <summary>
+        /// The README's run (blueprint.txt) in the sample creative world: a 2x2x2 box taken two cells into the
+        /// ground from the blueprints window, saved as Hut, listed there again and placed four cells on.
+        /// </summary>
+        [Fact]
+        public void ScriptTakesABlueprintSavesItListsItAndPlacesItElsewhere()
+        {
+            WorldsManager.Initialize();
+            foreach (var creative in WorldsManager.WorldInfos.Where(w => w.WorldSettings.WorldData.GameType == GameType.Creative).ToList())
+                WorldsManager.DeleteWorld(creative.DirectoryName);
+            if (Storage.DirectoryExists("data:/blueprints"))
+                Storage.DeleteDirectory("data:/blueprints", true);
+            var sample = AppContext.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(sample, "XCraft_App", "scripts")))
+                sample = Path.GetDirectoryName(sample);
+            sample = Path.Combine(sample, "XCraft_App", "scripts", "old-world");
+            foreach (var file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
+            {
+                var target = Path.Combine(Storage.GetSystemPath("data:/worlds/old-world"), Path.GetRelativePath(sample, file));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
+            try
+            {
+                PlayTests.Run("blueprint.txt", 620, () => { });
+
+                var saved = Assert.Single(BlueprintLoadController.Instance.GetLocalBlueprints());
+                Assert.Equal(("Hut", new Vector3i(2, 2, 2)), (saved.Name, saved.Size));
+                Assert.Equal(new[] { ItemId.Dirt, ItemId.Grass_Block }, saved.Items.Select(b => b.ItemId).Distinct());
+                var placed = XElement.Load(Storage.GetSystemPath("data:/worlds/old-world/world")).Descendants("Values")
+                    .Single(v => (string)v.Attribute("Name") == "0" && (string)v.Parent.Attribute("Name") == "Blueprints")
+                    .Elements().ToDictionary(e => (string)e.Attribute("Name"), e => (string)e.Attribute("Value"));
+                Assert.Equal(("Hut", "7,65,13", "8,66,14"), (placed["Name"], placed["StartPos"], placed["EndPos"]));
+            }
+            finally
+            {
+                WorldsManager.DeleteWorld("data:/worlds/old-world");
+            }
         }
     }
 }

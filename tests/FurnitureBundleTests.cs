@@ -12,6 +12,7 @@ using TM.BalancerApi.Domain.Models.ViewModels;
 using WELDAZO.TCraft.Serialization.Furniture;
 using XCraft.Craft.Controllers;
 using XCraft.Craft.Items;
+using XCraft.Craft.Widgets.Dialogs.FurnitureBundleSelectDialog;
 using Xunit;
 
 namespace Tests
@@ -95,6 +96,27 @@ namespace Tests
             var added = other.SSTerrain.SubsystemFurnitureBlockBehavior.FurnitureDesigns.Where(d => d?.FurnitureInfo.BundleName == bundle.Name).ToList();
             Assert.Equal(new[] { "Lamp", "Chair" }, added.Select(d => d.FurnitureInfo.Name));
             Assert.Equal(2, inventory.Count(i => added.Any(d => d.FurnitureItem.DecorId == i.DecorId)));
+        }
+
+        /// <summary> The dialog choosing a bundle's designs loads their icons one by one, then hides its loader </summary>
+        [Fact]
+        public void SelectionDialogLoadsEveryIconThenHidesItsLoader()
+        {
+            MainMenuTests.ShowMainMenu();
+            foreach (var load in BlocksManager.Initialize())
+                load();
+            var (project, _, items) = NewWorld();
+            DialogsManager.HideAllDialogs();
+            var dialog = new CreateFurnitureBundleSelectDialog(items, project.SSTerrain);
+            DialogsManager.ShowDialog(null, dialog);
+
+            for (var i = 0; i < 10; i++)
+                WidgetsManager.Update();
+
+            var icons = dialog.Children.Find<GridPanelWidget>("ItemPanel", true).Children.OfType<FurnitureCheckBoxSlotWidget>().Select(s => s.BlockIcon);
+            Assert.All(icons, icon => Assert.True(icon.Rectangle.HasTexturedBatch));
+            Assert.False(dialog.Children.Find<LoaderWidget>("LoaderIcon", true).IsVisible);
+            DialogsManager.HideDialog(dialog);
         }
     }
 }

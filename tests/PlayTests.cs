@@ -132,7 +132,7 @@ namespace Tests
             }
         }
     
-        static void Run(string script, int frames, Action onFrame)
+        internal static void Run(string script, int frames, Action onFrame)
         {
             string directory = AppContext.BaseDirectory;
             while (!Directory.Exists(Path.Combine(directory, "XCraft_App", "scripts")))

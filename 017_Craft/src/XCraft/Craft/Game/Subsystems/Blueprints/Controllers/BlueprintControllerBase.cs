@@ -37,9 +37,8 @@ namespace XCraft.Craft.Game.Subsystems.Blueprints.Controllers
         }
 
         /// <summary>
-        /// Returns null when no cell carries blueprint state. The cursor is the first PreBuilt
-        /// cell. IsFirst is true when that cell is also the first blueprint cell. First throws if
-        /// cells exist but none is PreBuilt.
+        /// Returns null when no cell is left to build (PreBuilt). The cursor is the first PreBuilt
+        /// cell. IsFirst is true when that cell is also the first blueprint cell.
         /// </summary>
         protected Cursor FindCursor(BlueprintInfo info)
         {
@@ -49,7 +48,7 @@ namespace XCraft.Craft.Game.Subsystems.Blueprints.Controllers
                     position: p,
                     state: (BlueprintState) global::Craft.Terrain.ExtractBlueprint(terrain.GetCellValue(p))))
                 .Where(p => p.state != 0).ToArray();
-            if (posAndStates.Any())
+            if (posAndStates.Any(p => p.state == BlueprintState.PreBuilt))
             {
                 var firstPosition = posAndStates.First(p => p.state == BlueprintState.PreBuilt).position;
                 return new Cursor

@@ -353,13 +353,13 @@ namespace XCraft.Craft.Game.Subsystems.Blueprints.Controllers
             if (direction.Y != 0) return MarkerPosition + direction;
 
             // Horizontal steps are rotated by the camera yaw alone, so "forward" follows the view.
-            // The result is flattened, normalised and snapped to the grid, and X is mirrored.
+            // The result is flattened, normalised and snapped to the grid, and Z is mirrored (forward is +Z here).
             var viewRotation = Player.View.ActiveCamera.ViewMatrix;
             var matrix = Core.Matrix.CreateFromYawPitchRoll(viewRotation.ToYawPitchRoll().X, 0, 0);
             var transformByCamera = Core.Vector3.TransformNormal(WELDAZO.TCraft.Helpers.Utils.ToV3(direction), matrix);
             transformByCamera.Y = 0;
             direction = Core.Vector3.Normalize(transformByCamera).RoundToV3i();
-            direction.X *= -1;
+            direction.Z *= -1;
             var newPos = MarkerPosition + direction;
 
             // Returns null when the target chunk is missing or unstable. The caller then ignores
