@@ -14,7 +14,7 @@ namespace Tests
     /// Screens and settings are process-wide, so these share the host's collection.
     /// </summary>
     [Collection("AndroidHost")]
-    public class InGameUiTests
+    public partial class InGameUiTests
     {
         static SettingsScreen ShowSettings(params object[] parameters)
         {
@@ -51,6 +51,8 @@ namespace Tests
             SettingsManager.LeftHandedLayout = false;
             SettingsManager.DisplayFpsCounter = false;
             SettingsManager.ControlsSize = 0.71f;
+            SettingsManager.LevelDifficulty = LevelDifficulty.Normal;
+            SettingsManager.ObjectsShadowsEnabled = true;
             SettingsScreen screen = ShowSettings();
 
             var controls = ShowTab<ControlsSettingsTabScreenWidget>(screen);
@@ -64,10 +66,19 @@ namespace Tests
             // A click on the hidden controls tab changes nothing.
             Click(controls.Children.Find<ButtonWidget>("LeftHandedLayout"));
 
+            var game = ShowTab<GameSettingsTabScreenWidget>(screen);
+            Click(game.Children.Find<SliderWithButtonsWidget>("DifficultyLevelSliderWithButtons").Children.OfType<ButtonWidget>().Last());
+            var debug = ShowTab<DebugSettingsTabScreenWidget>(screen);
+            Click(debug.Children.Find<ButtonWidget>("ObjectShadowsButton"));
+
             SettingsManager.Initialize();
             Assert.True(SettingsManager.LeftHandedLayout);
             Assert.Equal(0.8f, SettingsManager.ControlsSize);
             Assert.True(SettingsManager.DisplayFpsCounter);
+            Assert.Equal(LevelDifficulty.Hard, SettingsManager.LevelDifficulty);
+            Assert.False(SettingsManager.ObjectsShadowsEnabled);
+            SettingsManager.LevelDifficulty = LevelDifficulty.Normal;
+            SettingsManager.ObjectsShadowsEnabled = true;
 
             // Opened without a world, back leads to the main menu.
             Core.Input.Keyboard.HandleBackKey();

@@ -89,7 +89,11 @@ namespace Craft
             PlayerInput = input;
 
             ComponentLocomotion locomotion = m_componentPlayer.ComponentLocomotion;
-            if (controls.FlyWidget.IsEndFlyMode)
+            if (ComponentLocomotion.AlwaysFlyEnable)
+            {
+                locomotion.IsCreativeFlyEnabled = true;
+            }
+            else if (controls.FlyWidget.IsEndFlyMode)
             {
                 locomotion.IsCreativeFlyEnabled = false;
             }

@@ -40,6 +40,11 @@ namespace Craft
 
         public event Action<bool> CreativeFlyEnabledChanged;
 
+        /// <summary>
+        /// A tester's switch (debug settings tab): the player flies in any world and stays flying.
+        /// </summary>
+        public static bool AlwaysFlyEnable { get; set; }
+
         public bool IsCreativeFlyEnabled
         {
             get => m_isCreativeFlyEnabled;

@@ -1,6 +1,5 @@
 using TemplatesDatabase;
 using WELDAZO.TCraft;
-using WELDAZO.TCraft.Subsystems.Crafting.Behaviors;
 using XCraft.Craft.Widgets;
 using static XCraft.Craft.Widgets.Enums.UI.GameWindow;
 
