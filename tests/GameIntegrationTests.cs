@@ -19,7 +19,7 @@ namespace Tests
     public class GameIntegrationTests
     {
         [Fact]
-        public void StartWithIntegrationTestsRunsTheGuiFixturesAndWritesTheJsonReport()
+        public void StartWithIntegrationTestsRunsTheFixturesAndTheBenchmarkAndWritesTheJsonReport()
         {
             string report = Path.Combine(Storage.GetExternalPrivateDirectory(), "test-result-int.json");
             File.Delete(report);
@@ -35,10 +35,20 @@ namespace Tests
 
             Assert.True(IntegrationTestsLauncher.Running.IsCompletedSuccessfully);
             JToken totals = JObject.Parse(File.ReadAllText(report))["ProgramStatistics"];
-            Assert.Equal(2, (int)totals["Total"]);
-            Assert.Equal(2, (int)totals["Passed"]);
+            Assert.Equal(5, (int)totals["Total"]);
+            Assert.Equal(5, (int)totals["Passed"]);
             Assert.Equal(0, (int)totals["Failed"]);
             Assert.NotNull(totals["Fixtures"][nameof(MainScreenTestFixture)]);
+            Assert.Equal(2, (int)totals["Fixtures"][nameof(GameOptionsCreativeScreenFixture)]["Passed"]);
+
+            // The benchmark played the bundled world, reported its frame rates, and deleted the world after.
+            JToken benchmark = totals["Fixtures"]["FramesBenchmarkSpinAndFlyForwardTestFixture"]["DetailInformation"]["SpinAndFlyForward"][0];
+            JObject fps = JObject.Parse((string)benchmark["ActionResult"]);
+            Assert.All(new[] { "Min fps", "Average fps", "Max fps" }, key => Assert.Equal(JTokenType.Float, fps[key].Type));
+            Assert.InRange((double)fps["Min fps"], 1.0, (double)fps["Average fps"]);
+            Assert.InRange((double)fps["Max fps"], (double)fps["Average fps"], 1000.0);
+            Assert.NotEmpty(fps["Samples"]);
+            Assert.False(Storage.DirectoryExists("data:/worlds/JungleWoodTestFps"));
         }
 
         [Fact]

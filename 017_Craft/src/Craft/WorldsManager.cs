@@ -435,12 +435,14 @@ namespace Craft
 		}
 
 		/// <summary>
-		/// Wipes local worlds and refills them from the bundled test worlds.
+		/// Wipes local worlds and refills them from the bundled test worlds; the list is read again.
 		/// </summary>
 		public static void CleanUpLocalWorldsForIntegrationTests()
 		{
 			CleanUpWorlds(WorldsDirectoryName);
 			StorageAssetsUtilities.SetUpCopyTestWorldsFromAssets(WorldsDirectoryName, "app:TestWorlds");
+			foreach (var action in InitializeWorldsList())
+				action();
 		}
 
 		public static void CleanUpAllWorldsForIntegrationTests()

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Craft;
 using TorvaLin.Test.Integration.Core;
 using TorvaLin.Test.Integration.Core.Extension;
@@ -20,6 +22,14 @@ namespace XCraft.Test.Integration.Framework.Helpers
 			var worldSettings = screen.GetPrivateField<WorldSettings>("_worldSettings");
 			assert.True(worldSettings.WorldData.GameType == gameType, "game type of the new world");
 			assert.False(string.IsNullOrEmpty(worldSettings.WorldData.WorldName), "world name empty");
+		}
+
+		/// <summary>
+		/// The worlds of this game type on the device (not the shared ones), as the play screen lists them.
+		/// </summary>
+		public static IEnumerable<WorldInfo> GetLocalWorlds(GameType gameType)
+		{
+			return WorldsManager.WorldInfos.Where(w => !w.WorldSettings.IsShared && w.WorldSettings.WorldData.GameType == gameType);
 		}
 	}
 }

@@ -39,7 +39,7 @@ namespace XCraft.Test.Integration.Framework.Transfers
 
         /// <summary>
         /// Leaving a game takes two steps. The back button opens GameMenuDialog, and its
-        /// ExitGameButton then leads to the main menu. Returns only after the main menu screen is
+        /// ExitButton then leads to the main menu. Returns only after the main menu screen is
         /// current.
         /// </summary>
         public override bool ClickBack()
@@ -58,7 +58,7 @@ namespace XCraft.Test.Integration.Framework.Transfers
             // A fixed pause after the dialog is reported shown, before its exit button is looked
             // up.
             TransferManager.Sleep(500);
-            global::Craft.BitmapButtonWidget exitGame = menuDialog.Children.Find<global::Craft.BitmapButtonWidget>("ExitGameButton", true);
+            global::Craft.ButtonWidget exitGame = menuDialog.Children.Find<global::Craft.ButtonWidget>("ExitButton", true);
             exitGame.Click();
             Type mainMenuType = typeof(global::Craft.MainMenuScreen);
 

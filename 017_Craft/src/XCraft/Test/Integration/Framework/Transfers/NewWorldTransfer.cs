@@ -138,7 +138,7 @@ namespace XCraft.Test.Integration.Framework.Transfers
         private bool MakeFlatMode()
         {
             if (TestedWorldSettings.WorldData.WorldType
-                == global::nornebex.VoxelMap.WorldType.Standart)
+                == global::WELDAZO.CraftLib.WorldType.Endless)
             {
                 // The flat button lives in the additional-settings container, so that container is
                 // opened first.

@@ -123,7 +123,7 @@ namespace XCraft.Test.Integration.Framework.Transfers
             // Selecting the row makes its Properties button reachable through SelectedWidget.
             worldsList.ToggleSelectedIndex = index;
             TransferManager.Sleep(500);
-            worldsList.SelectedWidget.GetChildrenWidget<ButtonWidget>(WidgetsManager.UIName(UI.Widget.SavedWorldItem.Properties)).Click();
+            ((ContainerWidget)worldsList.SelectedWidget).GetChildrenWidget<ButtonWidget>(WidgetsManager.UIName(UI.Widget.SavedWorldItem.Properties)).Click();
             worldsList.ToggleSelectedIndex = index;
 
             // Switches the manager's current transfer, then blocks until ModifyWorldScreen is
@@ -160,7 +160,7 @@ namespace XCraft.Test.Integration.Framework.Transfers
             worldsList.ToggleSelectedIndex = index;
             TransferManager.Sleep(500);
 
-            worldsList.SelectedWidget.GetChildrenWidget<ButtonWidget>(WidgetsManager.UIName(UI.Widget.SavedWorldItem.Properties)).Click();
+            ((ContainerWidget)worldsList.SelectedWidget).GetChildrenWidget<ButtonWidget>(WidgetsManager.UIName(UI.Widget.SavedWorldItem.Properties)).Click();
             worldsList.ToggleSelectedIndex = index;
             
             var type = typeof(ModifyWorldScreen);
@@ -197,7 +197,7 @@ namespace XCraft.Test.Integration.Framework.Transfers
             worldsList.ToggleSelectedIndex = index;
             TransferManager.Sleep(1000);
 
-            worldsList.SelectedWidget.GetChildrenWidget<ButtonWidget>(WidgetsManager.UIName(UI.Widget.SavedWorldItem.Play)).Click();
+            ((ContainerWidget)worldsList.SelectedWidget).GetChildrenWidget<ButtonWidget>(WidgetsManager.UIName(UI.Widget.SavedWorldItem.Play)).Click();
             worldsList.ToggleSelectedIndex = index;
             TransferManager.Sleep(1000);
 

@@ -87,7 +87,7 @@ internal abstract class FramesBenchmarkFixture : BenchmarkFixture
 
     private void RecordSample()
     {
-        var newSampleAdded = _averageFrameTime.AddSample(Program.LastFrameTime);
+        var newSampleAdded = _averageFrameTime.AddSample(Time.FrameDuration);
         // Fps is the inverse of the running average frame time: 0.02 s gives 50 fps. An average of
         // 0 gives infinity.
         float currentFps = 1.0f / _averageFrameTime.Value;
