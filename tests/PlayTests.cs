@@ -24,7 +24,7 @@ namespace Tests
     [Collection("AndroidHost")]
     public class PlayTests
     {
-        static void Prepare()
+        internal static void Prepare()
         {
             MainMenuTests.ShowMainMenu();
             DialogsManager.HideAllDialogs();
@@ -132,15 +132,20 @@ namespace Tests
             }
         }
     
-        static void Run(string script, int frames, Action onFrame)
+        internal static string ScriptsDirectory()
         {
             string directory = AppContext.BaseDirectory;
             while (!Directory.Exists(Path.Combine(directory, "XCraft_App", "scripts")))
                 directory = Path.GetDirectoryName(directory);
+            return Path.Combine(directory, "XCraft_App", "scripts");
+        }
+
+        internal static void Run(string script, int frames, Action onFrame)
+        {
             Window.Frame += onFrame;
             try
             {
-                Assert.Equal(0, AndroidHost.Run(typeof(XCraft_App.MainActivity).Assembly, new[] { "--frames", frames.ToString(), "--input", Path.Combine(directory, "XCraft_App", "scripts", script) }));
+                Assert.Equal(0, AndroidHost.Run(typeof(XCraft_App.MainActivity).Assembly, new[] { "--frames", frames.ToString(), "--input", Path.Combine(ScriptsDirectory(), script) }));
             }
             finally
             {

@@ -249,7 +249,7 @@ namespace Tests
         }
 
         [Fact]
-        public void PoweredPistonPushesTheBlockInFrontAndDrawsItsHeadBackWhenThePowerStops()
+        public void PoweredPistonPushesTheRowOfBlocksInFrontAndDrawsItsHeadBackWhenThePowerStops()
         {
             var subsystemTerrain = _project.FindSubsystem<SubsystemTerrain>(true);
             subsystemTerrain.LoadChunk(0, 0);
@@ -258,22 +258,23 @@ namespace Tests
             var world = subsystemTerrain.World;
             // The piston faces west (its facing keeps through the terrain's cell value), the lever east of it.
             var piston = Facing(ItemId.Piston, Direction.West, Direction.None);
-            Place((P(4), Facing(ItemId.Lever, Direction.North, Direction.Down)), (P(3), piston), (P(2), new BlockData(ItemId.Stone)));
-            world.SetBlock(P(3), piston);
-            world.SetBlock(P(2), new BlockData(ItemId.Stone));
+            Place((P(5), Facing(ItemId.Lever, Direction.North, Direction.Down)), (P(4), piston), (P(3), new BlockData(ItemId.Stone)), (P(2), new BlockData(ItemId.Wooden_Planks)));
+            world.SetBlock(P(4), piston);
+            world.SetBlock(P(3), new BlockData(ItemId.Stone));
+            world.SetBlock(P(2), new BlockData(ItemId.Wooden_Planks));
             Ticks(1);
 
-            _manager.Activate(P(4), 15);
+            _manager.Activate(P(5), 15);
             Ticks(2);
-            Assert.Equal(ItemId.Piston_Extension, world.GetBlock(P(3)).ItemId);
-            Assert.Equal(ItemId.Piston_Head, world.GetBlock(P(2)).ItemId);
-            Assert.Equal(ItemId.Stone, world.GetBlock(P(1)).ItemId);
+            Assert.Equal(ItemId.Piston_Extension, world.GetBlock(P(4)).ItemId);
+            Assert.Equal(ItemId.Piston_Head, world.GetBlock(P(3)).ItemId);
+            Assert.Equal((ItemId.Stone, ItemId.Wooden_Planks), (world.GetBlock(P(2)).ItemId, world.GetBlock(P(1)).ItemId));
 
-            _manager.Activate(P(4), 0);
+            _manager.Activate(P(5), 0);
             Ticks(2);
-            Assert.Equal(ItemId.Piston, world.GetBlock(P(3)).ItemId);
-            Assert.Equal(ItemId.Air, world.GetBlock(P(2)).ItemId);
-            Assert.Equal(ItemId.Stone, world.GetBlock(P(1)).ItemId);
+            Assert.Equal(ItemId.Piston, world.GetBlock(P(4)).ItemId);
+            Assert.Equal(ItemId.Air, world.GetBlock(P(3)).ItemId);
+            Assert.Equal((ItemId.Stone, ItemId.Wooden_Planks), (world.GetBlock(P(2)).ItemId, world.GetBlock(P(1)).ItemId));
         }
 
         [Fact]
@@ -352,7 +353,7 @@ namespace Tests
         }
 
         [Fact]
-        public void LeverOnTheGroundLightsTheLampItIsWiredTo()
+        public void LeverOnTheGroundTappedSwitchesTheLampItIsWiredToOnAndOff()
         {
             var subsystemTerrain = LoadWorld();
             subsystemTerrain.ChangeCell(2, 10, 2, Value(Facing(ItemId.Lever, Direction.North, Direction.Down)));
@@ -362,9 +363,16 @@ namespace Tests
             GameTicks(4);
             Assert.Equal(ItemId.Inactive_Redstone_Lamp, subsystemTerrain.World.GetBlock(P(5, 10, 2)).ItemId);
 
-            _project.FindSubsystem<SubsystemRedstone>(true).RedstoneManager.Activate(P(2, 10, 2), 15);
+            // The player's tap on the lever, as the input hands it to the lever's behaviour.
+            void Tap() => Assert.True(_project.FindSubsystem<SubsystemRedstone>(true).OnInteract(
+                new TerrainRaycastResult { CellFace = new CellFace(2, 10, 2, 4), Value = subsystemTerrain.Terrain.GetCellValue(2, 10, 2) }, null));
+            Tap();
             GameTicks(6);
             Assert.Equal(ItemId.Active_Redstone_Lamp, subsystemTerrain.World.GetBlock(P(5, 10, 2)).ItemId);
+
+            Tap();
+            GameTicks(6);
+            Assert.Equal(ItemId.Inactive_Redstone_Lamp, subsystemTerrain.World.GetBlock(P(5, 10, 2)).ItemId);
         }
 
         [Fact]

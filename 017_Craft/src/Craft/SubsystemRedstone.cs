@@ -1,15 +1,18 @@
 using System;
 using CoreEntity;
 using TemplatesDatabase;
+using WELDAZO.CraftLib;
+using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Redstone;
 
 namespace Craft
 {
     /// <summary>
     /// Runs the circuits of the world: it counts game ticks and hands each one to the
-    /// RedstoneManager, and holds the subsystems the circuit parts act through.
+    /// RedstoneManager, and holds the subsystems the circuit parts act through. As the behaviour of
+    /// levers and buttons it switches them when the player taps them.
     /// </summary>
-    public class SubsystemRedstone : Subsystem, IUpdateable
+    public class SubsystemRedstone : SubsystemBlockBehavior, IUpdateable
     {
         private long _tick;
 
@@ -19,10 +22,6 @@ namespace Craft
         public event Action<long> OnTick;
 
         public RedstoneManager RedstoneManager { get; private set; }
-
-        public SubsystemTerrain SubsystemTerrain { get; private set; }
-
-        public SubsystemGameInfo SubsystemGameInfo { get; private set; }
 
         public SubsystemRailBlockBehavior SubsystemRailBlockBehavior { get; private set; }
 
@@ -43,10 +42,22 @@ namespace Craft
 
         public int UpdateOrder => 0;
 
+        public override int[] HandledBlocks => new[] { (int)ItemId.Lever, (int)ItemId.Stone_Button, (int)ItemId.Wooden_Button };
+
+        /// <summary>
+        /// A lever is switched over, a button pressed (it lets go by itself).
+        /// </summary>
+        public override bool OnInteract(TerrainRaycastResult raycastResult, ComponentMiner componentMiner)
+        {
+            CellFace cellFace = raycastResult.CellFace;
+            bool isOn = Terrain.ExtractContents(raycastResult.Value) == (int)ItemId.Lever && (BlockData.ToTCraft(raycastResult.Value).AdditionalData & 1) != 0;
+            RedstoneManager.Activate(new Vector3i(cellFace.X, cellFace.Y, cellFace.Z), isOn ? (byte)0 : (byte)15);
+            return true;
+        }
+
         public override void Load(ValuesDictionary valuesDictionary)
         {
-            SubsystemTerrain = Project.FindSubsystem<SubsystemTerrain>(true);
-            SubsystemGameInfo = Project.FindSubsystem<SubsystemGameInfo>(true);
+            base.Load(valuesDictionary);
             SubsystemRailBlockBehavior = Project.FindSubsystem<SubsystemRailBlockBehavior>();
             SubsystemPistonBlockBehavior = Project.FindSubsystem<SubsystemPistonBlockBehavior>();
             SubsystemTrapdoorBlockBehavior = Project.FindSubsystem<SubsystemTrapdoorBlockBehavior>();

@@ -90,6 +90,7 @@ namespace Craft
 				if (!needed.Contains(coords) && !needed.Contains(coords + Vector2i.Left) && !needed.Contains(coords + Vector2i.Right) && !needed.Contains(coords + Vector2i.Forward) && !needed.Contains(coords + Vector2i.Back))
 				{
 					TerrainSerializer?.SaveChunkBlocks(chunk);
+					Project?.FindSubsystem<SubsystemRedstone>()?.RedstoneManager?.RemoveChunk(chunk);
 					Terrain.FreeChunk(chunk);
 				}
 				else if (chunk.State == TerrainChunkState.InvalidVertices && AreNeighborsLoaded(coords))
@@ -116,6 +117,11 @@ namespace Craft
 			if (TerrainSerializer == null || !TerrainSerializer.LoadChunkBlocks(chunk))
 			{
 				TerrainContentsGenerator?.GenerateChunkContents(chunk);
+			}
+			else
+			{
+				// The circuits of a chunk read from its file join the world's.
+				Project?.FindSubsystem<SubsystemRedstone>()?.RedstoneManager?.AddChunkToRedstone(chunk);
 			}
 			chunk.State = TerrainChunkState.InvalidLight;
 			UpdateLight(chunk);

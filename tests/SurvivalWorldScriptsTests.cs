@@ -1,0 +1,105 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Craft;
+using WELDAZO.CraftLib;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The scripts played in the sample survival world (XCraft_App/scripts/survival-world), copied
+    /// into the data folder as the README says.
+    /// </summary>
+    [Collection("AndroidHost")]
+    public class SurvivalWorldScriptsTests
+    {
+        /// <summary>
+        /// The sample world, the only survival world the play screen lists.
+        /// </summary>
+        static WorldInfo CopySampleWorld()
+        {
+            // The screens registered, whatever screen an earlier test left shown.
+            ScreensManager.Initialize();
+            PlayTests.Prepare();
+            foreach (WorldInfo survival in WorldsManager.WorldInfos.Where(w => w.WorldSettings.WorldData.GameType == GameType.Survival).ToList())
+                WorldsManager.DeleteWorld(survival.DirectoryName);
+            string directory = Core.Storage.GetSystemPath("data:/worlds/survival-world");
+            Directory.CreateDirectory(directory);
+            foreach (string file in Directory.GetFiles(Path.Combine(PlayTests.ScriptsDirectory(), "survival-world")))
+                File.Copy(file, Path.Combine(directory, Path.GetFileName(file)), true);
+            WorldsManager.Initialize();
+            // As on a first start: the taps aim from the player's eyes.
+            SettingsManager.CameraGameMode = CameraGameMode.FirstPerson;
+            return WorldsManager.GetWorldInfo("data:/worlds/survival-world");
+        }
+
+        static ItemId At(int x, int y, int z) => (ItemId)Terrain.ExtractContents(GameManager.Project.SSTerrain.LoadChunk(0, 0).GetCellValueFast(x, y, z));
+
+        /// <summary>
+        /// Each frame of the world played, until it is left.
+        /// </summary>
+        static System.Action InGame(System.Action<int> onFrame)
+        {
+            int frame = 0;
+            return () =>
+            {
+                frame++;
+                if (ScreensManager.CurrentScreen is GameScreen && GameManager.Project != null)
+                    onFrame(frame);
+            };
+        }
+
+        [Fact]
+        public void ScriptPlacesASlopeAndAStairDigsThemAndPicksUpTheirItems()
+        {
+            WorldInfo world = CopySampleWorld();
+            var placed = new HashSet<(ItemId, ItemId)>();
+            int handEmptied = 0;
+            try
+            {
+                PlayTests.Run("place-dig.txt", 700, InGame(frame =>
+                {
+                    placed.Add((At(0, 65, 2), At(0, 65, 3)));
+                    if (!GameManager.Project.MainPlayer.ComponentMiner.Inventory.Any())
+                        handEmptied++;
+                }));
+                // The slope on the ground, then the stair before it; both gone again, the inventory
+                // empty in between.
+                Assert.Contains((ItemId.Air, ItemId.SlopeWoodenPlanks), placed);
+                Assert.Contains((ItemId.Oak_Wood_Stairs, ItemId.SlopeWoodenPlanks), placed);
+                Assert.True(handEmptied > 0);
+
+                GameManager.LoadProject(world);
+                var inventory = GameManager.Project.MainPlayer.ComponentMiner.Inventory;
+                Assert.Equal((1, 1), (inventory.GetItemCount(ItemId.SlopeWoodenPlanks, 0, false), inventory.GetItemCount(ItemId.Oak_Wood_Stairs, 0, false)));
+                Assert.Equal((ItemId.Air, ItemId.Air), (At(0, 65, 2), At(0, 65, 3)));
+            }
+            finally
+            {
+                GameManager.DisposeProject();
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+        }
+
+        [Fact]
+        public void ScriptTapsTheLeverAndTheLampItIsWiredToLights()
+        {
+            WorldInfo world = CopySampleWorld();
+            var lamp = new SortedDictionary<int, ItemId>();
+            try
+            {
+                PlayTests.Run("lever-lamp.txt", 400, InGame(frame => lamp[frame] = At(4, 65, 3)));
+            }
+            finally
+            {
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+
+            // Off until the tap (frame 200), lit a few frames after, and lit until the world is left.
+            Assert.All(lamp.Where(l => l.Key <= 200), l => Assert.Equal(ItemId.Inactive_Redstone_Lamp, l.Value));
+            Assert.All(lamp.Where(l => l.Key > 240), l => Assert.Equal(ItemId.Active_Redstone_Lamp, l.Value));
+            Assert.Contains(lamp, l => l.Key > 300);
+        }
+    }
+}
