@@ -247,10 +247,7 @@ namespace Tests
                 WorldsManager.DeleteWorld(creative.DirectoryName);
             if (Storage.DirectoryExists("data:/blueprints"))
                 Storage.DeleteDirectory("data:/blueprints", true);
-            var sample = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(sample, "XCraft_App", "scripts")))
-                sample = Path.GetDirectoryName(sample);
-            sample = Path.Combine(sample, "XCraft_App", "scripts", "old-world");
+            var sample = Path.Combine(PlayTests.ScriptsDirectory(), "old-world");
             foreach (var file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
             {
                 var target = Path.Combine(Storage.GetSystemPath("data:/worlds/old-world"), Path.GetRelativePath(sample, file));
