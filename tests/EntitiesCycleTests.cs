@@ -173,6 +173,8 @@ namespace Tests
         {
             InPlayedWorld("EntitiesFishing", project =>
             {
+                // The world does not evolve: where it is cold the pool would freeze.
+                project.SSGameInfo.WorldSettings.EvolutionEnable = false;
                 SubsystemTerrain terrain = project.SSTerrain;
                 // A pool all around a pillar the player stands on, high in the air.
                 for (int x = -24; x < 24; x++)
@@ -234,6 +236,8 @@ namespace Tests
         {
             Project project = NewWorld((int)ItemId.Dirt, out _, "Player");
             var weather = project.FindSubsystem<SubsystemWeather>(true);
+            // The world does not evolve: the snow would settle on the ground.
+            project.SSGameInfo.WorldSettings.EvolutionEnable = false;
             TerrainChunk chunk = project.SSTerrain.Terrain.GetChunkAtCell(0, 0);
             chunk.SetShaftValueFast(2, 2, Terrain.MakeShaftValue(10, 0, 0));
             chunk.SetShaftValueFast(3, 2, Terrain.MakeShaftValue(10, 40, 0));

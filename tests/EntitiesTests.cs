@@ -148,6 +148,8 @@ namespace Tests
         {
             Project project = NewWorld((int)ItemId.Dirt, out _, "Player");
             SubsystemTerrain terrain = project.SSTerrain;
+            // The world does not evolve: where it is cold the water would freeze.
+            project.SSGameInfo.WorldSettings.EvolutionEnable = false;
             for (int x = 0; x < 16; x++)
             {
                 for (int z = 0; z < 16; z++)
