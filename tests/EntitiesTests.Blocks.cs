@@ -197,5 +197,25 @@ namespace Tests
             Assert.Empty(movingBlocks.MovingBlockSets);
             Assert.Equal(((int)ItemId.Sand, (int)ItemId.Gravel, 0), (terrain.Terrain.GetCellContents(5, 12, 5), terrain.Terrain.GetCellContents(5, 13, 5), terrain.Terrain.GetCellContents(5, 14, 5)));
         }
+
+        [Fact]
+        public void BedPutDownGetsItsHeadAndWhereItWasUsedIsTheSpawnUntilItIsBroken()
+        {
+            Project project = PlayerOnAFloor(out ComponentPlayer player);
+            SubsystemTerrain terrain = project.SSTerrain;
+            var bed = (BedBlock)BlocksManager.Blocks[(int)ItemId.Bed];
+            terrain.ChangeCell(5, 11, 5, Terrain.MakeBlockValue((int)ItemId.Bed, 0, bed.SetRotation(0, 1)));
+            int head = terrain.Terrain.GetCellValue(6, 11, 5);
+            Assert.Equal(((int)ItemId.Bed, 1), (Terrain.ExtractContents(head), bed.GetType(Terrain.ExtractData(head))));
+
+            // By day the player can't sleep, but the bed becomes the spawn all the same.
+            var behavior = project.FindSubsystem<SubsystemBedBlockBehavior>(true);
+            Assert.True(behavior.OnInteract(new TerrainRaycastResult { CellFace = new CellFace(6, 11, 5, 4) }, player.ComponentMiner));
+            Assert.Equal(new Vector3(6f, 12f, 5.5f), player.PlayerData.SpawnPosition);
+
+            terrain.ChangeCell(5, 11, 5, 0);
+            Assert.Equal(0, terrain.Terrain.GetCellContents(6, 11, 5));
+            Assert.Equal(project.FindSubsystem<SubsystemPlayers>(true).GlobalSpawnPosition, player.PlayerData.SpawnPosition);
+        }
     }
 }

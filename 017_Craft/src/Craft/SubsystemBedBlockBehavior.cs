@@ -5,6 +5,7 @@ using WELDAZO.CraftLib;
 using WELDAZO.TCraft;
 using WELDAZO.TCraft.Helpers;
 using XCraft.Craft.Items.Blocks;
+using Random = Core.Random;
 
 namespace Craft
 {

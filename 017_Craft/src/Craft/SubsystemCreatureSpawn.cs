@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using CoreEntity;
+using WELDAZO.CraftLib;
 
 namespace Craft
 {
@@ -11,6 +12,14 @@ namespace Craft
         private readonly List<ComponentCreature> m_creatures = new List<ComponentCreature>();
 
         public IEnumerable<ComponentCreature> Creatures => m_creatures;
+
+        /// <summary>
+        /// Animals that attack when near, the wolf among them.
+        /// </summary>
+        public static bool IsAggressiveAnimal(EntityId entityId)
+        {
+            return entityId == EntityId.Wolf || entityId == EntityId.Lion || entityId == EntityId.GrizzlyBear || entityId == EntityId.PolarBear || entityId == EntityId.AggressiveFish;
+        }
 
         public override void OnEntityAdded(Entity entity)
         {
