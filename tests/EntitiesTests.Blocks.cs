@@ -3,6 +3,7 @@ using System.Linq;
 using Core;
 using Craft;
 using CoreEntity;
+using TemplatesDatabase;
 using XCraft.Craft.Items;
 using XCraft.Craft.Scripting;
 using Xunit;
@@ -216,6 +217,36 @@ namespace Tests
             terrain.ChangeCell(5, 11, 5, 0);
             Assert.Equal(0, terrain.Terrain.GetCellContents(6, 11, 5));
             Assert.Equal(project.FindSubsystem<SubsystemPlayers>(true).GlobalSpawnPosition, player.PlayerData.SpawnPosition);
+        }
+
+        [Fact]
+        public void SignUsedOpensItsWindowAndWhatIsWrittenThereStaysOnTheSignAndWithTheWorld()
+        {
+            Project project = PlayerOnAFloor(out ComponentPlayer player);
+            SubsystemTerrain terrain = project.SSTerrain;
+            int sign = Terrain.MakeBlockValue((int)ItemId.Standing_Sign);
+            terrain.ChangeCell(5, 11, 5, sign);
+            var signs = project.FindSubsystem<SubsystemSignBlockBehavior>(true);
+            var hit = new TerrainRaycastResult { CellFace = new CellFace(5, 11, 5, 4), Value = sign };
+
+            Assert.True(signs.OnInteract(hit, player.ComponentMiner));
+            var window = Assert.IsType<SignWidget>(player.ComponentGui.ModalPanel);
+            window.Children.Find<DefaultTextBoxWidget>("SignWidget.TextBoxButton").Text = "Home sweet home";
+            window.Children.Find<ButtonWidget>("SignWidget.OkButton").Click();
+            WidgetsManager.Update();
+            window.Update();
+            Assert.Null(player.ComponentGui.ModalPanel);
+
+            // Written once: it opens no window again, and is saved as its lines.
+            Assert.False(signs.OnInteract(hit, player.ComponentMiner));
+            var saved = new ValuesDictionary();
+            signs.Save(saved);
+            Assert.Equal("Home sweet\nhome", saved.GetValue<ValuesDictionary>("SignData0").GetValue<string>("Text"));
+
+            terrain.ChangeCell(5, 11, 5, 0);
+            saved = new ValuesDictionary();
+            signs.Save(saved);
+            Assert.Null(saved.GetValue<ValuesDictionary>("SignData0", null));
         }
     }
 }

@@ -24,11 +24,11 @@ namespace Craft
             TopBar.Initialize(LocalizationController.Instance().GetDescriptionUI(UIElement.ElephantHeader), null, 
 				UIElement.None);
 
-            _textBox = Children.Find<DefaultTextBoxWidget>(SignWidget.TextBoxButton);
+            _textBox = Children.Find<DefaultTextBoxWidget>(XCraft.Craft.Widgets.Enums.UI.GameWindow.SignWidget.TextBoxButton);
             // Names are capped at 43 characters.
             _textBox.MaximumLength = 43;
             _textBox.DefaultUIElement = UIElement.EnterElephantName;
-            _okButton = Children.Find<ButtonWidget>(SignWidget.OkButton);
+            _okButton = Children.Find<ButtonWidget>(XCraft.Craft.Widgets.Enums.UI.GameWindow.SignWidget.OkButton);
             _elephantCreature = elephantCreature;
           
             Enter();            

@@ -18,6 +18,7 @@ namespace XCraft.Craft.Widgets
         UploadingWorlds,
         Chest,
         Furnace,
-        Blueprints
+        Blueprints,
+        Sign
     }
 }
