@@ -61,7 +61,8 @@ namespace Craft
 			}
 			Project = project;
 			WorldInfo = worldInfo;
-			Logger.LogInformation("Loaded world {0}, player at {1}", worldInfo.DirectoryName, project.MainPlayer.Body.Position);
+			Logger.LogInformation("Loaded world {0}, player at {1}, food {2:0.00}, time of day {3:0.000}", worldInfo.DirectoryName, project.MainPlayer.Body.Position,
+				project.MainPlayer.ComponentVitalStats?.Food, project.FindSubsystem<SubsystemTimeOfDay>(true).TimeOfDay);
 			WorldsManager.MakeQuickWorldBackup(worldInfo.DirectoryName);
 		}
 
@@ -110,7 +111,8 @@ namespace Craft
 				return;
 			var projectNode = new XElement("Project");
 			Project.Save().Save(projectNode);
-			Logger.LogInformation("Saving world {0}, player at {1}", WorldInfo.DirectoryName, Project.MainPlayer?.Body.Position);
+			Logger.LogInformation("Saving world {0}, player at {1}, food {2:0.00}, time of day {3:0.000}", WorldInfo.DirectoryName, Project.MainPlayer?.Body.Position,
+				Project.MainPlayer?.ComponentVitalStats?.Food, Project.FindSubsystem<SubsystemTimeOfDay>(true).TimeOfDay);
 			string path = Storage.CombinePaths(WorldInfo.DirectoryName, "world");
 			void Write()
 			{
