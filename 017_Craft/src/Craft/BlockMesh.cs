@@ -91,6 +91,11 @@ namespace Craft
 		}
 
 		/// <summary>
+		/// The middle of the box around all vertices.
+		/// </summary>
+		public Vector3 Center => CalculateBoundingBox().Center();
+
+		/// <summary>
 		/// The box around all vertices; an empty mesh gives an empty box at the origin.
 		/// </summary>
 		public BoundingBox CalculateBoundingBox()
