@@ -13,8 +13,20 @@ namespace Tests
     /// The host's state is process-wide: these runs must not overlap another test's host run.
     /// </summary>
     [CollectionDefinition("AndroidHost", DisableParallelization = true)]
-    public class AndroidHostCollection
+    public class AndroidHostCollection : ICollectionFixture<LoadedContent>
     {
+    }
+
+    /// <summary>
+    /// What the loading screen has made before any world is played: the skins (a player's
+    /// inventory shows its figure).
+    /// </summary>
+    public class LoadedContent
+    {
+        public LoadedContent()
+        {
+            XCraft.Craft.Controllers.SkinsManager.SkinsManager.Instance.Initialize();
+        }
     }
 
     [Collection("AndroidHost")]

@@ -1,15 +1,9 @@
 using System;
 using System.Linq;
-using Craft.Game.Components.Models;
-using XCraft.Craft.Game.Components.Models;
-using XCraft.Craft.Invenotry;
+using WELDAZO.CraftLib;
 using XCraft.Craft.Widgets;
 using XCraft.Craft.Widgets.GameWindow.Inventory.Panels;
-using XCraft.Craft.Widgets.FullInventory.Panels.PanelTypes;
-using XCraft.Craft.Widgets.FullInventory;
-using XCraft.Craft.Widgets.FontHammerSettings;
 using XCraft.Craft.Items;
-using XCraft.Craft.ContentManagers;
 
 namespace Craft
 {
@@ -90,7 +84,7 @@ namespace Craft
         {
             // Only non-null backpack items with an armour type are listed, in the backpack's own
             // order.
-            var armorsItems = ComponentPlayer.ComponentMiner.Inventory.Where(it => it != null && it.ItemProperties.Armor.ArmorType != Armor.ArmorTypes.None).ToList();
+            var armorsItems = ComponentPlayer.ComponentMiner.Inventory.Where(it => it != null && it.ItemProperties.Armor.ArmorType != ArmorType.None).ToList();
             var itemCount = armorsItems.Count();
 
             // With no armour, every cell is unbound and the scroll is left as it was.
@@ -134,10 +128,12 @@ namespace Craft
 
 
         /// <summary>
-        /// Both arguments are ignored; each worn item is reapplied to the preview.
+        /// Both arguments are ignored; the backpack's armour is listed and each worn item is
+        /// reapplied to the preview.
         /// </summary>
         public override void ChangeInventoryPanel(PanelData newPanelTap, int quantitySlots)
         {
+            InitializeClothingGridPanel();
             foreach (var item in ComponentPlayer.ComponentClothing)
             {
                 if (item != null)

@@ -28,6 +28,11 @@ namespace Craft
         /// </summary>
         public ComponentPlayer ComponentPlayer { get; set; }
 
+        /// <summary>
+        /// The figure's model, with the armour it wears.
+        /// </summary>
+        public ModelWidget ModelWidget { get; } = new ModelWidget();
+
         public void Initialize()
         {
             Initialize(SettingsManager.PlayerClass, SettingsManager.SkinIndex);
