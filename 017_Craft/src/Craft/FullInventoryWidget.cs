@@ -30,9 +30,7 @@ namespace Craft
             TopBar.Initialize(LocalizationController.Instance().GetDescriptionUI(UIElement.BackpackHeader));
             _tabButtons = Children.Find<StackPanelWidget>("PanelTabs");
             _panels = Children.Find<ContainerWidget>("Panels").Children.OfType<InventoryPanelWidget>().ToList();
-            // The creative panel shows the player's creative inventory: a player without one gets
-            // the backpack's panels.
-            bool creative = componentPlayer.Project.SSGameInfo.WorldSettings.IsCreative && componentPlayer.Entity.FindComponent<ComponentCreativeInventory>() != null;
+            bool creative = componentPlayer.Project.SSGameInfo.WorldSettings.IsCreative;
             foreach (InventoryPanelWidget panel in _panels.ToList())
             {
                 if ((panel.WindowWidgetType == GameWindowWidgetType.CreativeInventoryPanel) != creative && panel.WindowWidgetType != GameWindowWidgetType.CraftingPanel)
@@ -104,6 +102,14 @@ namespace Craft
             SetManualScrollLength(scrollPanel, MarginHeight, columnsCount, slotsCount);
             if (scrollToStart)
                 scrollPanel.SetScrollToStart();
+        }
+
+        /// <summary>
+        /// Shows the current panel again with the inventory as it is now (after a furniture design was removed).
+        /// </summary>
+        public void FurniturePanelEnterWithRefresh()
+        {
+            ShowTab(_currentTab);
         }
 
         private void AddTab(GameWindowWidgetType panelType, string title, int? creativeIndex)
