@@ -22,7 +22,7 @@ namespace Tests
             Frame();
         }
 
-        static void Frame()
+        internal static void Frame()
         {
             Thread.Sleep(10);
             typeof(Time).GetMethod("BeforeFrame", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);

@@ -79,6 +79,9 @@ namespace Tests
             Assert.False(SettingsManager.ObjectsShadowsEnabled);
             SettingsManager.LevelDifficulty = LevelDifficulty.Normal;
             SettingsManager.ObjectsShadowsEnabled = true;
+            SettingsManager.LeftHandedLayout = false;
+            SettingsManager.DisplayFpsCounter = false;
+            SettingsManager.ControlsSize = 0.71f;
 
             // Opened without a world, back leads to the main menu.
             Core.Input.Keyboard.HandleBackKey();

@@ -1,16 +1,8 @@
 using Android.Graphics;
 using Android.OS;
-using XCraft.Craft.Blocks;
-using XCraft.Craft.Components.BlockEntities;
-using XCraft.Craft.Database;
-using XCraft.Craft.Invenotry;
 using XCraft.Craft.Items;
-using XCraft.Craft.Logging;
 using XCraft.Craft.Widgets;
 using XCraft.Craft.Widgets.GameWindow.Inventory.Panels;
-using XCraft.Craft.Widgets.GameWindow.Inventory.Panels.PanelTypes;
-using XCraft.Craft.Widgets.InventoryMessage;
-using XCraft.Craft.Widgets.State;
 
 namespace Craft
 {

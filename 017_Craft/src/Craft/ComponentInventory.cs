@@ -74,6 +74,14 @@ namespace Craft
             HotBar?.MoveItemFromCreativePanel(item);
         }
 
+        /// <summary>
+        /// Puts a backpack item in the active hotbar slot (swapped with it when on the hotbar already).
+        /// </summary>
+        public void MoveItemsBackPackToHotBar(Item item)
+        {
+            HotBar?.MoveItemFromBackPack(item);
+        }
+
         public override void RemoveFromHotBar(Item it)
         {
             HotBar?.RemoveItem(it);

@@ -37,5 +37,12 @@ namespace Craft
         {
             FullInventory.Leave();
         }
+
+        /// <summary>
+        /// A panel has no frame of its own (its full inventory's frame is updated).
+        /// </summary>
+        public override void Update()
+        {
+        }
     }
 }
