@@ -291,5 +291,50 @@ namespace Tests
                 Assert.Equal(4, player.ComponentLevel.Level);
             }, ItemSet.GetItemClone(ItemId.Iron_Sword, 0, 1), ItemSet.GetItemClone(ItemId.Lapis_Lazuli, 4, 1));
         }
+
+        [Fact]
+        public void ScriptTakesABlockFromTheCreativeInventoryPlacesItAndChangesASettingOnEachTab()
+        {
+            PlayTests.Prepare();
+            // As on a first start: the first person view, the vertical axis not flipped.
+            SettingsManager.CameraGameMode = CameraGameMode.FirstPerson;
+            SettingsManager.FlipVerticalAxis = false;
+            foreach (WorldInfo creative in WorldsManager.WorldInfos.Where(w => w.WorldSettings.WorldData.GameType == GameType.Creative).ToList())
+                WorldsManager.DeleteWorld(creative.DirectoryName);
+            ItemId? inHand = null;
+            int placed = 0;
+            try
+            {
+                PlayTests.Run("inventory-and-settings.txt", 640, () =>
+                {
+                    if (!(ScreensManager.CurrentScreen is GameScreen) || GameManager.Project == null)
+                        return;
+                    ComponentPlayer player = GameManager.Project.MainPlayer;
+                    inHand = player.ComponentMiner.ActiveItemInHand?.ItemId ?? inHand;
+                    Vector3i p = new Vector3i((int)MathUtils.Floor(player.Body.Position.X), (int)player.Body.Position.Y, (int)MathUtils.Floor(player.Body.Position.Z));
+                    int count = 0;
+                    for (int x = -6; x <= 6; x++)
+                        for (int y = -6; y <= 2; y++)
+                            for (int z = -6; z <= 6; z++)
+                                count += Terrain.ExtractContents(player.Project.SSTerrain.Terrain.GetCellValue(p.X + x, p.Y + y, p.Z + z)) == (int)ItemId.Cobblestone ? 1 : 0;
+                    placed = MathUtils.Max(placed, count);
+                });
+                Assert.Equal(ItemId.Cobblestone, inHand);
+                Assert.Equal(1, placed);
+                Assert.IsType<MainMenuScreen>(ScreensManager.CurrentScreen);
+                Assert.Null(GameManager.Project);
+                SettingsManager.Initialize();
+                Assert.Equal((true, true, LevelDifficulty.Hard, false), (SettingsManager.DisplayFpsCounter, SettingsManager.FlipVerticalAxis, SettingsManager.LevelDifficulty, SettingsManager.ObjectsShadowsEnabled));
+            }
+            finally
+            {
+                SettingsManager.DisplayFpsCounter = false;
+                SettingsManager.FlipVerticalAxis = false;
+                SettingsManager.LevelDifficulty = LevelDifficulty.Normal;
+                SettingsManager.ObjectsShadowsEnabled = true;
+                if (PlayTests.Local(GameType.Creative) != null)
+                    WorldsManager.DeleteWorld(PlayTests.Local(GameType.Creative).DirectoryName);
+            }
+        }
     }
 }

@@ -106,6 +106,13 @@ namespace Tests
             Assert.True(miner.Place(floor));
             Assert.Equal((int)ItemId.Dirt, Terrain.ExtractContents(project.SSTerrain.Terrain.GetCellValue(2, 11, 2)));
 
+            // Through water the pick meets the floor; the block takes the water's place.
+            project.SSTerrain.ChangeCell(3, 11, 2, Terrain.MakeBlockValue((int)ItemId.Flowing_Water));
+            TerrainRaycastResult underWater = miner.PickTerrainForInteraction(new Vector3(3.5f, 13.5f, 2.5f), -Vector3.UnitY, false, 0f).Value;
+            Assert.Equal(new Vector3i(3, 10, 2), underWater.CellFace.Point);
+            Assert.True(miner.Place(underWater));
+            Assert.Equal((int)ItemId.Dirt, Terrain.ExtractContents(project.SSTerrain.Terrain.GetCellValue(3, 11, 2)));
+
             // The cell over the floor under the player is the player's own.
             TerrainRaycastResult underPlayer = miner.PickTerrainForInteraction(new Vector3(5.5f, 13.5f, 2.5f), -Vector3.UnitY, false, 0f).Value;
             Assert.False(miner.Place(underPlayer));

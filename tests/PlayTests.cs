@@ -24,7 +24,7 @@ namespace Tests
     [Collection("AndroidHost")]
     public class PlayTests
     {
-        static void Prepare()
+        internal static void Prepare()
         {
             MainMenuTests.ShowMainMenu();
             DialogsManager.HideAllDialogs();
@@ -44,7 +44,7 @@ namespace Tests
             widget.Children.Find<ButtonWidget>(button, true).Click();
         }
 
-        static WorldInfo Local(GameType gameType)
+        internal static WorldInfo Local(GameType gameType)
         {
             return WorldsManager.WorldInfos.SingleOrDefault(w => w.WorldSettings.WorldData.GameType == gameType && !w.WorldSettings.IsShared);
         }
@@ -132,7 +132,7 @@ namespace Tests
             }
         }
     
-        static void Run(string script, int frames, Action onFrame)
+        internal static void Run(string script, int frames, Action onFrame)
         {
             string directory = AppContext.BaseDirectory;
             while (!Directory.Exists(Path.Combine(directory, "XCraft_App", "scripts")))

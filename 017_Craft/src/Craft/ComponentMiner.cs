@@ -70,8 +70,8 @@ namespace Craft
         }
 
         /// <summary>
-        /// Puts the block of the item in hand into the empty cell before the hit face, unless the
-        /// creature's own body stands there. True when it was placed.
+        /// Puts the block of the item in hand into the empty (or fluid) cell before the hit face,
+        /// unless the creature's own body stands there. True when it was placed.
         /// </summary>
         public bool Place(TerrainRaycastResult raycastResult)
         {
@@ -96,7 +96,8 @@ namespace Craft
         private bool Place(CellFace cellFace, int value)
         {
             Vector3i cell = cellFace.GetOppositeCell();
-            if (Terrain.ExtractContents(m_subsystemTerrain.Terrain.GetCellValue(cell)) != 0
+            int contents = Terrain.ExtractContents(m_subsystemTerrain.Terrain.GetCellValue(cell));
+            if ((contents != 0 && !(BlocksManager.Blocks[contents] is FluidBlock))
                 || ComponentCreature.Body.BoundingBox.Intersection(new BoundingBox(new Vector3(cell.X, cell.Y, cell.Z), new Vector3(cell.X + 1, cell.Y + 1, cell.Z + 1))))
             {
                 return false;
