@@ -293,6 +293,34 @@ namespace Tests
         }
 
         [Fact]
+        public void WikiListsACategoryAndShowsAnItemsDescriptionAndRecipeAndBackLeadsOut()
+        {
+            PlayWorld((player, backpack) =>
+            {
+                Tap(player.GameWidget.Children.Find<ButtonWidget>("RightContainer.InternalWikiButton", true));
+                var wiki = Assert.IsType<InternalWikiWidget>(player.ComponentGui.ModalPanel);
+                // From All, two steps on: the equipment.
+                Tap(wiki.Children.Find<ButtonWidget>("WikiNextCategoryButton", true));
+                Tap(wiki.Children.Find<ButtonWidget>("WikiNextCategoryButton", true));
+                Assert.Equal("Equipment", wiki.Children.Find<LabelWidget>("WikiCategoryLabel", true).Text);
+
+                Tap(ItemButton(wiki, "WikiItemsGrid", ItemId.Iron_Chestplate));
+                Assert.True(wiki.Children.Find<Widget>("DescriptionContainer", true).IsVisible);
+                Assert.Equal(ItemId.Iron_Chestplate, wiki.PanelOptions.SelectedItem.ItemId);
+                Tap(wiki.Children.Find<ButtonWidget>("WikiRecipeButton", true));
+                var grid = wiki.Children.Find<GridPanelWidget>("WikiRecipeGrid", true).Children.Select(b => ItemOf(b)?.ItemId).ToArray();
+                Assert.Equal(new ItemId?[] { ItemId.Iron_Ingot, null, ItemId.Iron_Ingot, ItemId.Iron_Ingot, ItemId.Iron_Ingot, ItemId.Iron_Ingot, ItemId.Iron_Ingot, ItemId.Iron_Ingot, ItemId.Iron_Ingot }, grid);
+                Assert.Equal(ItemId.Iron_Chestplate, ItemOf(wiki.Children.Find<Widget>("WikiRecipeResult", true)).ItemId);
+
+                // The window's back goes to the list, then out.
+                Tap(wiki.Children.Find<ButtonWidget>("BackButton", true));
+                Assert.True(wiki.Children.Find<Widget>("WikiPanelContainer", true).IsVisible);
+                Tap(wiki.Children.Find<ButtonWidget>("BackButton", true));
+                Assert.Null(player.ComponentGui.ModalPanel);
+            });
+        }
+
+        [Fact]
         public void ScriptTakesABlockFromTheCreativeInventoryPlacesItAndChangesASettingOnEachTab()
         {
             PlayTests.Prepare();

@@ -3,7 +3,7 @@ using static XCraft.Craft.Widgets.Enums.UI.Screen.GameScreen;
 namespace Craft
 {
     /// <summary>
-    /// The buttons down the right of the game screen: back (the game menu), the blueprints window and, in creative
+    /// The buttons down the right of the game screen: back (the game menu), the blueprints window, the wiki and, in creative
     /// worlds, the weather: rain or snow brought on or taken off, the one on shown checked.
     /// </summary>
     public class RightContainerWidget : InGameCantainerWidget
@@ -11,6 +11,8 @@ namespace Craft
         private readonly ButtonWidget _backButton;
 
         private readonly ButtonWidget _blueprintsButton;
+
+        private readonly ButtonWidget _wikiButton;
 
         private readonly Widget _weatherContainer;
 
@@ -22,6 +24,7 @@ namespace Craft
         {
             _backButton = Children.Find<ButtonWidget>(RightContainer.BackButton);
             _blueprintsButton = Children.Find<ButtonWidget>(RightContainer.BlueprintsButton);
+            _wikiButton = Children.Find<ButtonWidget>(RightContainer.InternalWikiButton);
             _weatherContainer = Children.Find<Widget>(RightContainer.WeatherContainer);
             _rainButton = Children.Find<ButtonWidget>(WeatherContainer.RainButton);
             _snowButton = Children.Find<ButtonWidget>(WeatherContainer.SnowButton);
@@ -43,6 +46,10 @@ namespace Craft
                 var window = new BlueprintsWidget(Player);
                 Player.ComponentGui.ModalPanel = window;
                 window.Enter();
+            }
+            else if (_wikiButton.IsClicked)
+            {
+                Player.ComponentGui.ModalPanel = new InternalWikiWidget(Player);
             }
             else if (_rainButton.IsClicked || _snowButton.IsClicked)
             {
