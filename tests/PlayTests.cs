@@ -44,7 +44,7 @@ namespace Tests
             widget.Children.Find<ButtonWidget>(button, true).Click();
         }
 
-        static WorldInfo Local(GameType gameType)
+        internal static WorldInfo Local(GameType gameType)
         {
             return WorldsManager.WorldInfos.SingleOrDefault(w => w.WorldSettings.WorldData.GameType == gameType && !w.WorldSettings.IsShared);
         }
