@@ -79,6 +79,9 @@ namespace Tests
             Assert.False(SettingsManager.ObjectsShadowsEnabled);
             SettingsManager.LevelDifficulty = LevelDifficulty.Normal;
             SettingsManager.ObjectsShadowsEnabled = true;
+            SettingsManager.LeftHandedLayout = false;
+            SettingsManager.DisplayFpsCounter = false;
+            SettingsManager.ControlsSize = 0.71f;
 
             // Opened without a world, back leads to the main menu.
             Core.Input.Keyboard.HandleBackKey();
@@ -102,6 +105,13 @@ namespace Tests
             Assert.Equal(new Vector3i(2, 10, 2), floor.CellFace.Point);
             Assert.True(miner.Place(floor));
             Assert.Equal((int)ItemId.Dirt, Terrain.ExtractContents(project.SSTerrain.Terrain.GetCellValue(2, 11, 2)));
+
+            // Through water the pick meets the floor; the block takes the water's place.
+            project.SSTerrain.ChangeCell(3, 11, 2, Terrain.MakeBlockValue((int)ItemId.Flowing_Water));
+            TerrainRaycastResult underWater = miner.PickTerrainForInteraction(new Vector3(3.5f, 13.5f, 2.5f), -Vector3.UnitY, false, 0f).Value;
+            Assert.Equal(new Vector3i(3, 10, 2), underWater.CellFace.Point);
+            Assert.True(miner.Place(underWater));
+            Assert.Equal((int)ItemId.Dirt, Terrain.ExtractContents(project.SSTerrain.Terrain.GetCellValue(3, 11, 2)));
 
             // The cell over the floor under the player is the player's own.
             TerrainRaycastResult underPlayer = miner.PickTerrainForInteraction(new Vector3(5.5f, 13.5f, 2.5f), -Vector3.UnitY, false, 0f).Value;
