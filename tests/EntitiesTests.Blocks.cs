@@ -3,6 +3,7 @@ using System.Linq;
 using Core;
 using Craft;
 using CoreEntity;
+using TemplatesDatabase;
 using XCraft.Craft.Items;
 using XCraft.Craft.Scripting;
 using Xunit;
@@ -196,6 +197,56 @@ namespace Tests
             }
             Assert.Empty(movingBlocks.MovingBlockSets);
             Assert.Equal(((int)ItemId.Sand, (int)ItemId.Gravel, 0), (terrain.Terrain.GetCellContents(5, 12, 5), terrain.Terrain.GetCellContents(5, 13, 5), terrain.Terrain.GetCellContents(5, 14, 5)));
+        }
+
+        [Fact]
+        public void BedPutDownGetsItsHeadAndWhereItWasUsedIsTheSpawnUntilItIsBroken()
+        {
+            Project project = PlayerOnAFloor(out ComponentPlayer player);
+            SubsystemTerrain terrain = project.SSTerrain;
+            var bed = (BedBlock)BlocksManager.Blocks[(int)ItemId.Bed];
+            terrain.ChangeCell(5, 11, 5, Terrain.MakeBlockValue((int)ItemId.Bed, 0, bed.SetRotation(0, 1)));
+            int head = terrain.Terrain.GetCellValue(6, 11, 5);
+            Assert.Equal(((int)ItemId.Bed, 1), (Terrain.ExtractContents(head), bed.GetType(Terrain.ExtractData(head))));
+
+            // By day the player can't sleep, but the bed becomes the spawn all the same.
+            var behavior = project.FindSubsystem<SubsystemBedBlockBehavior>(true);
+            Assert.True(behavior.OnInteract(new TerrainRaycastResult { CellFace = new CellFace(6, 11, 5, 4) }, player.ComponentMiner));
+            Assert.Equal(new Vector3(6f, 12f, 5.5f), player.PlayerData.SpawnPosition);
+
+            terrain.ChangeCell(5, 11, 5, 0);
+            Assert.Equal(0, terrain.Terrain.GetCellContents(6, 11, 5));
+            Assert.Equal(project.FindSubsystem<SubsystemPlayers>(true).GlobalSpawnPosition, player.PlayerData.SpawnPosition);
+        }
+
+        [Fact]
+        public void SignUsedOpensItsWindowAndWhatIsWrittenThereStaysOnTheSignAndWithTheWorld()
+        {
+            Project project = PlayerOnAFloor(out ComponentPlayer player);
+            SubsystemTerrain terrain = project.SSTerrain;
+            int sign = Terrain.MakeBlockValue((int)ItemId.Standing_Sign);
+            terrain.ChangeCell(5, 11, 5, sign);
+            var signs = project.FindSubsystem<SubsystemSignBlockBehavior>(true);
+            var hit = new TerrainRaycastResult { CellFace = new CellFace(5, 11, 5, 4), Value = sign };
+
+            Assert.True(signs.OnInteract(hit, player.ComponentMiner));
+            var window = Assert.IsType<SignWidget>(player.ComponentGui.ModalPanel);
+            window.Children.Find<DefaultTextBoxWidget>("SignWidget.TextBoxButton").Text = "Home sweet home";
+            window.Children.Find<ButtonWidget>("SignWidget.OkButton").Click();
+            WidgetsManager.Update();
+            window.Update();
+            Assert.Null(player.ComponentGui.ModalPanel);
+
+            // Written once: it opens no window again, and is saved as its lines.
+            Assert.False(signs.OnInteract(hit, player.ComponentMiner));
+            var saved = new ValuesDictionary();
+            signs.Save(saved);
+            Assert.Equal("Home sweet\nhome", saved.GetValue<ValuesDictionary>("SignData0").GetValue<string>("Text"));
+
+            terrain.ChangeCell(5, 11, 5, 0);
+            saved = new ValuesDictionary();
+            signs.Save(saved);
+            Assert.Null(saved.GetValue<ValuesDictionary>("SignData0", null));
         }
     }
 }
