@@ -5,7 +5,9 @@ using Core;
 using Core.Input;
 using Core.Input.Touch;
 using Craft;
+using XCraft.Craft.Items;
 using Xunit;
+using ItemId = WELDAZO.CraftLib.ItemId;
 
 namespace Tests
 {
@@ -29,18 +31,25 @@ namespace Tests
             ScreensManager.Update();
         }
 
+        /// <summary>
+        /// Opens the world as the play screen does: loaded, shown, laid out.
+        /// </summary>
+        static ComponentPlayer Open(WorldInfo world)
+        {
+            ScreensManager.SwitchScreen(GameLoadingScreen.ScreenName, world, true);
+            Frame();
+            Frame();
+            Frame();
+            return GameManager.Project.MainPlayer;
+        }
+
         [Fact]
         public void PlayerWalksByTheMovePadTurnsByADragOnTheViewAndLeavesThroughTheGameMenu()
         {
             WorldInfo world = PlayTests.NewWorld("InGameHudTests");
             try
             {
-                ScreensManager.SwitchScreen(GameLoadingScreen.ScreenName, world, true);
-                // Loaded, shown, laid out.
-                Frame();
-                Frame();
-                Frame();
-                ComponentPlayer player = GameManager.Project.MainPlayer;
+                ComponentPlayer player = Open(world);
                 Assert.Same(player.GameWidget, Assert.Single(player.Project.FindSubsystem<SubsystemViews>(true).GamesWidget.Children));
                 MoveTouchWidget pad = player.GameWidget.ControlsContainer.MoveTouch;
                 Vector2 center = pad.WidgetToScreen(pad.ActualSize / 2f);
@@ -91,17 +100,41 @@ namespace Tests
         }
 
         [Fact]
+        public void ATapOnTheViewWithAnEmptyBucketTowardWaterFillsIt()
+        {
+            WorldInfo world = PlayTests.NewWorld("InGameHudTests");
+            try
+            {
+                ComponentPlayer player = Open(world);
+                player.ComponentMiner.Inventory.AddItem(ItemSet.GetItemClone(ItemId.Bucket, 0, 1));
+                Camera camera = player.View.ActiveCamera;
+                WELDAZO.CraftLib.Vector3i water = Terrain.ToCell(camera.ViewPosition + camera.ViewDirection * 1.5f);
+                player.Project.SSTerrain.ChangeCell(water, Terrain.MakeBlockValue((int)ItemId.Flowing_Water));
+
+                // A tap in the middle of the view, seen by the player's input the frame after: the
+                // bucket's own use gathers the water (no bucket is placed).
+                GameViewWidget view = player.GameWidget.GameViewWidget;
+                Touch(1, TouchLocationState.Pressed, view.WidgetToScreen(view.ActualSize / 2f));
+                Touch(1, TouchLocationState.Released, view.WidgetToScreen(view.ActualSize / 2f));
+                Frame();
+                Assert.Equal(ItemId.Water_Bucket, player.ComponentMiner.ActiveItemInHand.ItemId);
+                Assert.Equal(0, player.Project.SSTerrain.Terrain.GetCellContents(water.X, water.Y, water.Z));
+            }
+            finally
+            {
+                GameManager.DisposeProject();
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+        }
+
+        [Fact]
         public void ATapOnAnArrowOfTheMoveButtonsClicksItsDirectionOnce()
         {
             WorldInfo world = PlayTests.NewWorld("InGameHudTests");
             SettingsManager.MoveControlMode = MoveControlMode.Buttons;
             try
             {
-                ScreensManager.SwitchScreen(GameLoadingScreen.ScreenName, world, true);
-                Frame();
-                Frame();
-                Frame();
-                MoveRoseWidget rose = GameManager.Project.MainPlayer.GameWidget.ControlsContainer.MoveRose;
+                MoveRoseWidget rose = Open(world).GameWidget.ControlsContainer.MoveRose;
                 Vector2 right = rose.WidgetToScreen(rose.ActualSize / 2f + new Vector2(rose.ActualSize.X / 3f, 0f));
 
                 // Held, the arrow walks; lifted, it is clicked in that frame only.

@@ -7,9 +7,9 @@ namespace Craft
     /// <summary>
     /// The player's input: each frame it reads the player's controls (the move pad or rose, the
     /// fly control, touches on the game view) into PlayerInput and hands it on: walking, flying
-    /// and looking to the locomotion, digging and interacting (a block's own use, else placing
-    /// the item in hand) to the miner. A drag on the game view turns the view by up to half a turn
-    /// across the screen's width, more or less with the look sensitivity.
+    /// and looking to the locomotion, digging and interacting (the item in hand's own use, else
+    /// the block's, else placing the item in hand) to the miner. A drag on the game view turns the
+    /// view by up to half a turn across the screen's width, more or less with the look sensitivity.
     /// </summary>
     public class ComponentInput : Component, IUpdateable
     {
@@ -112,7 +112,7 @@ namespace Craft
                     miner.Dig(result.Value);
                 }
             }
-            if (input.Interact.HasValue)
+            if (input.Interact.HasValue && !Use(input.Interact.Value))
             {
                 TerrainRaycastResult? result = miner.PickTerrainForInteraction(input.Interact.Value.Position, input.Interact.Value.Direction, true, 0f);
                 if (result.HasValue && !Interact(result.Value) && miner.Place(result.Value) && !m_subsystemGameInfo.WorldSettings.IsCreative)
@@ -120,6 +120,24 @@ namespace Craft
                     Entity.FindComponent<ComponentInventory>(true).UseActiveItem();
                 }
             }
+        }
+
+        /// <summary>
+        /// The behaviours of the item in hand use it along the ray (a bucket gathers or pours, a cart
+        /// or boat is set down), each taking the item from the inventory itself; true when one did.
+        /// </summary>
+        private bool Use(Ray3 ray)
+        {
+            ComponentMiner miner = m_componentPlayer.ComponentMiner;
+            int contents = miner.ActiveItemInHand != null ? (int)miner.ActiveItemInHand.ItemId : 0;
+            foreach (SubsystemBlockBehavior behavior in m_subsystemBlockBehaviors.GetBlockBehaviors(contents))
+            {
+                if (behavior.OnUse(ray.Position, ray.Direction, miner))
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>
