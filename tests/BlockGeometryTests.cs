@@ -73,6 +73,22 @@ namespace Tests
         }
 
         [Fact]
+        public void BlocksOnTheTopLayerAtTheChunkEdgesMakeTheirGeometry()
+        {
+            var st = NewTerrain();
+            st.ChangeCell(15, 127, 14, Terrain.MakeBlockValue((int)ItemId.Leaves));
+            st.ChangeCell(0, 127, 0, Terrain.MakeBlockValue((int)ItemId.Stone));
+            st.ChangeCell(14, 127, 0, Terrain.MakeBlockValue((int)ItemId.Stone_Slab));
+            TerrainChunk chunk = st.Terrain.GetChunkAtCoords(0, 0);
+
+            st.GenerateChunkVertices(chunk);
+
+            var opaque = Enumerable.Range(0, chunk.Geometry.SubsetOpaque.Vertices.Count).Select(i => chunk.Geometry.SubsetOpaque.Vertices[i]).ToList();
+            // No face toward the world's top, but the slab's own top.
+            Assert.Equal((20, 20, 24), (opaque.Count(v => InCell(v, 15, 127, 14)), opaque.Count(v => InCell(v, 0, 127, 0)), opaque.Count(v => InCell(v, 14, 127, 0))));
+        }
+
+        [Fact]
         public void EveryPlaceableBlockOfTheCatalogueIsCreatedAndMakesItsGeometry()
         {
             var st = NewTerrain();

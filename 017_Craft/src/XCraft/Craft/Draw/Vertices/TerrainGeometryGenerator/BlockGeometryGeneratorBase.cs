@@ -35,11 +35,11 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 			// "x - 1 & 15" parses as (x - 1) & 15. At x = 0 this gives local column 15 of the
 			// chunk returned for cell x = -1.
 			int cellIndex1 = TerrainChunk.CalculateCellIndex(x - 1 & 15, y, z & 15);
-			int cellValueFast1 = chunkAtCellX.GetCellValueFast(cellIndex1);
+			int cellValueFast1 = y < TerrainChunk.Height ? chunkAtCellX.GetCellValueFast(cellIndex1) : 0;
 			int cellValueFast2 = cellIndex1 > 0 ? chunkAtCellX.GetCellValueFast(cellIndex1 - 1) : 0;
 			TerrainChunk chunkAtCellXZ = Terrain.GetChunkAtCell(x, z);
 			int cellIndex2 = TerrainChunk.CalculateCellIndex(x & 15, y, z & 15);
-			int cellValueFast3 = chunkAtCellXZ.GetCellValueFast(cellIndex2);
+			int cellValueFast3 = y < TerrainChunk.Height ? chunkAtCellXZ.GetCellValueFast(cellIndex2) : 0;
 			int cellValueFast4 = cellIndex2 > 0 ? chunkAtCellXZ.GetCellValueFast(cellIndex2 - 1) : 0;
 			return (Terrain.ExtractLight(cellValueFast2) + Terrain.ExtractLight(cellValueFast1) + Terrain.ExtractLight(cellValueFast4) + Terrain.ExtractLight(cellValueFast3) + 3) / 4;
 		}
@@ -48,11 +48,11 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 		{
 			TerrainChunk chunkAtCellZ = Terrain.GetChunkAtCell(x, z - 1);
 			int cellIndex1 = TerrainChunk.CalculateCellIndex(x & 15, y, z - 1 & 15);
-			int cellValueFast1 = chunkAtCellZ.GetCellValueFast(cellIndex1);
+			int cellValueFast1 = y < TerrainChunk.Height ? chunkAtCellZ.GetCellValueFast(cellIndex1) : 0;
 			int cellValueFast2 = cellIndex1 > 0 ? chunkAtCellZ.GetCellValueFast(cellIndex1 - 1) : 0;
 			TerrainChunk chunkAtCellXZ = Terrain.GetChunkAtCell(x, z);
 			int cellIndex2 = TerrainChunk.CalculateCellIndex(x & 15, y, z & 15);
-			int cellValueFast3 = chunkAtCellXZ.GetCellValueFast(cellIndex2);
+			int cellValueFast3 = y < TerrainChunk.Height ? chunkAtCellXZ.GetCellValueFast(cellIndex2) : 0;
 			int cellValueFast4 = cellIndex2 > 0 ? chunkAtCellXZ.GetCellValueFast(cellIndex2 - 1) : 0;
 			return (Terrain.ExtractLight(cellValueFast2) + Terrain.ExtractLight(cellValueFast1) + Terrain.ExtractLight(cellValueFast4) + Terrain.ExtractLight(cellValueFast3) + 3) / 4;
 		}
@@ -61,11 +61,11 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 		{
 			TerrainChunk chunkAtCellXZ = Terrain.GetChunkAtCell(x - 1, z - 1);
 			int cellIndex1 = TerrainChunk.CalculateCellIndex(x - 1 & 15, y, z - 1 & 15);
-			int cellValueFast1 = chunkAtCellXZ.GetCellValueFast(cellIndex1);
+			int cellValueFast1 = y < TerrainChunk.Height ? chunkAtCellXZ.GetCellValueFast(cellIndex1) : 0;
 			int cellValueFast2 = cellIndex1 > 0 ? chunkAtCellXZ.GetCellValueFast(cellIndex1 - 1) : 0;
 			TerrainChunk chunkAtCellX = Terrain.GetChunkAtCell(x, z - 1);
 			int cellIndex2 = TerrainChunk.CalculateCellIndex(x & 15, y, z - 1 & 15);
-			int cellValueFast3 = chunkAtCellX.GetCellValueFast(cellIndex2);
+			int cellValueFast3 = y < TerrainChunk.Height ? chunkAtCellX.GetCellValueFast(cellIndex2) : 0;
 			int cellValueFast4 = cellIndex2 > 0 ? chunkAtCellX.GetCellValueFast(cellIndex2 - 1) : 0;
 			return (Terrain.ExtractLight(cellValueFast2) + Terrain.ExtractLight(cellValueFast1) + Terrain.ExtractLight(cellValueFast4) + Terrain.ExtractLight(cellValueFast3) + 3) / 4;
 		}
@@ -74,11 +74,11 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 		{
 			TerrainChunk chunkAtCellXZ = Terrain.GetChunkAtCell(x - 1, z - 1);
 			int cellIndex1 = TerrainChunk.CalculateCellIndex(x - 1 & 15, y, z - 1 & 15);
-			int cellValueFast1 = chunkAtCellXZ.GetCellValueFast(cellIndex1);
+			int cellValueFast1 = y < TerrainChunk.Height ? chunkAtCellXZ.GetCellValueFast(cellIndex1) : 0;
 			int cellValueFast2 = cellIndex1 > 0 ? chunkAtCellXZ.GetCellValueFast(cellIndex1 - 1) : 0;
 			TerrainChunk chunkAtCellX = Terrain.GetChunkAtCell(x - 1, z);
 			int cellIndex2 = TerrainChunk.CalculateCellIndex(x - 1 & 15, y, z & 15);
-			int cellValueFast3 = chunkAtCellX.GetCellValueFast(cellIndex2);
+			int cellValueFast3 = y < TerrainChunk.Height ? chunkAtCellX.GetCellValueFast(cellIndex2) : 0;
 			int cellValueFast4 = cellIndex2 > 0 ? chunkAtCellX.GetCellValueFast(cellIndex2 - 1) : 0;
 			return (Terrain.ExtractLight(cellValueFast2) + Terrain.ExtractLight(cellValueFast1) + Terrain.ExtractLight(cellValueFast4) + Terrain.ExtractLight(cellValueFast3) + 3) / 4;
 		}
@@ -89,10 +89,10 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 		/// </summary>
 		protected int CalculateVertexLightFace4(int x, int y, int z)
 		{
-			int cellValue1 = Terrain.GetCellValueFastChunkExists(x - 1, y, z - 1);
-			int cellValue2 = Terrain.GetCellValueFastChunkExists(x, y, z - 1);
-			int cellValue3 = Terrain.GetCellValueFastChunkExists(x - 1, y, z);
-			int cellValue4 = Terrain.GetCellValueFastChunkExists(x, y, z);
+			int cellValue1 = Terrain.GetCellValue(x - 1, y, z - 1);
+			int cellValue2 = Terrain.GetCellValue(x, y, z - 1);
+			int cellValue3 = Terrain.GetCellValue(x - 1, y, z);
+			int cellValue4 = Terrain.GetCellValue(x, y, z);
 			return (Terrain.ExtractLight(cellValue1) + Terrain.ExtractLight(cellValue2) + Terrain.ExtractLight(cellValue3) + Terrain.ExtractLight(cellValue4) + 3) / 4;
 		}
 
