@@ -262,6 +262,28 @@ namespace Tests
         }
 
         [Fact]
+        public void ChestInALoadedChunkGetsItsEntityButNoLoot()
+        {
+            DatabaseManager.Initialize();
+            WorldsManager.Initialize();
+            WorldInfo created = WorldsManager.CreateWorld(new WorldSettings("Chests", 7));
+            // A chunk written without a project (as a converted world's): no entity stands for its chest.
+            SubsystemTerrain plain = NewTerrain(7);
+            plain.TerrainSerializer = new TerrainSerializer(created.DirectoryName);
+            plain.LoadChunk(0, 0);
+            plain.ChangeCell(3, 100, 3, Terrain.MakeBlockValue((int)ItemId.Chest));
+            plain.SaveChunks();
+
+            WorldsManager.GetProjectWithRepair(created.DirectoryName, out System.Xml.Linq.XElement projectNode);
+            var project = new CoreEntity.Project(DatabaseManager.GameDatabase, new CoreEntity.ProjectData(DatabaseManager.GameDatabase, projectNode, null, true));
+            project.FindSubsystem<SubsystemTerrain>(true).LoadChunk(0, 0);
+            ComponentChest chest = project.FindSubsystem<SubsystemBlockEntities>(true).GetBlockEntity(3, 100, 3)?.Entity.FindComponent<ComponentChest>();
+            Assert.NotNull(chest);
+            Assert.DoesNotContain(chest.Items, item => item != null);
+            WorldsManager.DeleteWorld(created.DirectoryName);
+        }
+
+        [Fact]
         public void ChunkSavedToItsFileLoadsBackInsteadOfBeingGenerated()
         {
             string dir = "data:/TerrainTests-" + System.Guid.NewGuid().ToString("N");

@@ -102,7 +102,7 @@ namespace Craft
 
 		/// <summary>
 		/// Allocates the chunk at chunk coordinates (x, z): its saved cells when it has a file,
-		/// else generated contents, then sky light.
+		/// else generated contents, then sky light; then the behaviours of its blocks learn of them.
 		/// </summary>
 		public TerrainChunk LoadChunk(int chunkX, int chunkZ)
 		{
@@ -114,7 +114,8 @@ namespace Craft
 			chunk = new TerrainChunk(chunkX, chunkZ, this, DimensionType);
 			chunk.State = TerrainChunkState.InvalidContents;
 			TerrainContentsGenerator?.GenerateShafts(chunk);
-			if (TerrainSerializer == null || !TerrainSerializer.LoadChunkBlocks(chunk))
+			bool isLoaded = TerrainSerializer != null && TerrainSerializer.LoadChunkBlocks(chunk);
+			if (!isLoaded)
 			{
 				TerrainContentsGenerator?.GenerateChunkContents(chunk);
 			}
@@ -125,7 +126,17 @@ namespace Craft
 			}
 			chunk.State = TerrainChunkState.InvalidLight;
 			UpdateLight(chunk);
-			return Terrain.AllocateChunk(chunkX, chunkZ, chunk);
+			Terrain.AllocateChunk(chunkX, chunkZ, chunk);
+			// The behaviours of the blocks in it learn of them (a chest gets its entity, a sign its text).
+			SubsystemBlockBehaviors subsystemBlockBehaviors = Project?.FindSubsystem<SubsystemBlockBehaviors>();
+			for (int i = 0; subsystemBlockBehaviors != null && i < chunk.Cells.Length; i++)
+			{
+				foreach (SubsystemBlockBehavior behavior in subsystemBlockBehaviors.GetBlockBehaviors(Terrain.ExtractContents(chunk.Cells[i])))
+				{
+					behavior.OnBlockGenerated(chunk.Cells[i], chunk.Origin.X + i / TerrainChunk.Height % TerrainChunk.Size, i % TerrainChunk.Height, chunk.Origin.Y + i / (TerrainChunk.Height * TerrainChunk.Size), isLoaded);
+				}
+			}
+			return chunk;
 		}
 
 		/// <summary>
