@@ -90,6 +90,7 @@ namespace Tests
             manager.SpectatorDisconnected += left.Add;
             var other = OtherPlayer(relay, out var received);
             project.SSRemoteServer.Update(0.05f);
+            Assert.True(SpinWait.SpinUntil(() => relay.ClientCount == 2, TimeSpan.FromSeconds(10)));
 
             // The server's init sets how long a silent player stays.
             other.AddGlobalMessageToSendQueue(new InitSpectatorMessage { ReconnectTimeoutInSec = 1 }.Serialize(MultiplayerClient.Version));
@@ -120,6 +121,7 @@ namespace Tests
             ChatManager chat = project.SSRemoteServer.ChatManager;
             var other = OtherPlayer(relay, out var received);
             project.SSRemoteServer.Update(0.05f);
+            Assert.True(SpinWait.SpinUntil(() => relay.ClientCount == 2, TimeSpan.FromSeconds(10)));
 
             // A line for someone else is not shown; lines for all are.
             other.AddGlobalMessageToSendQueue(new ChatMessage { UserId = 42, Receiver = 7, Nickname = "Alex", Message = "secret" }.Serialize(MultiplayerClient.Version));

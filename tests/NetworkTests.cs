@@ -202,6 +202,8 @@ namespace Tests
                 client.Init(relay.Host, relay.Port, 20);
                 client.Start();
             }
+            // Sent before the relay has taken the receiver in, a message would reach no one.
+            Assert.True(SpinWait.SpinUntil(() => relay.ClientCount == 2, TimeSpan.FromSeconds(10)));
             sender.AddSubscription(7, new Chunk2i(16, -32, 0));
             sender.UpdateMovementData(new PlayerDataMessage { UserId = 7, PosX = 1.5f, PosY = 70f, PosZ = -4f });
             var got = new List<MessageType>();

@@ -24,6 +24,9 @@ namespace GameServer
 
         public int Port { get; }
 
+        /// <summary>The clients taken in so far (a client's connect returns before the relay takes it).</summary>
+        public int ClientCount { get { lock (_clients) return _clients.Count; } }
+
         /// <summary>Listens on the port given, or on a free one.</summary>
         public MultiplayerRelay(int port = 0)
         {
