@@ -56,6 +56,8 @@ namespace Tests
         static Project SpectatorWorld(MultiplayerRelay relay)
         {
             XSettings.MultiplayerServer = relay.Host + ":" + relay.Port;
+            foreach (var load in BlocksManager.Initialize())
+                load();
             DatabaseManager.Initialize();
             var project = new Project(DatabaseManager.GameDatabase, new ProjectData(DatabaseManager.GameDatabase, XElement.Parse(@"
 <Project Name='GameProject'><Subsystems><Values Name='GameInfo'>
