@@ -39,6 +39,8 @@ namespace Craft
 
         public override bool IsClicked => _clickable.IsClicked;
 
+        public bool IsPressed => _clickable.IsPressed;
+
         public override bool IsChecked
         {
             get => _clickable.IsChecked;

@@ -139,6 +139,8 @@ namespace Craft {
 
         public bool IsCinemaMode => _debugConteiner.IsCinemaMode;
 
+        public bool IsActionButtonPressed => _actionButton.IsPressed;
+
         public void DisplayMessage(string text, bool blinking, bool blinkingWithTheSameText) {
             _smallMessage.DisplayMessage(text, blinking, blinkingWithTheSameText);
         }

@@ -9,11 +9,9 @@ namespace Craft
     /// A living entity: its kind and the components that make it up. Potions and food act on it
     /// through its ComponentEffects.
     /// </summary>
-    public partial class ComponentCreature : Component, IEffectAble
+    public partial class ComponentCreature : ComponentEntity, IEffectAble
     {
         public EntityId EntityId { get; private set; }
-
-        public ComponentBody Body { get; private set; }
 
         public ComponentHealth ComponentHealth { get; private set; }
 
@@ -39,8 +37,8 @@ namespace Craft
 
         public override void Load(ValuesDictionary valuesDictionary, IdToEntityMap idToEntityMap)
         {
+            base.Load(valuesDictionary, idToEntityMap);
             EntityId = valuesDictionary.GetValue<EntityId>("EntityId");
-            Body = Entity.FindComponent<ComponentBody>(true);
             ComponentHealth = Entity.FindComponent<ComponentHealth>(true);
             ComponentCreatureModel = Entity.FindComponent<ComponentCreatureModel>(true);
             ComponentEffects = Entity.FindComponent<ComponentEffects>();

@@ -7,7 +7,7 @@ namespace Craft
     /// <summary>
     /// The player's input: each frame it reads the player's controls (the move pad or rose, the
     /// fly control, touches on the game view) into PlayerInput and hands it on: walking, flying
-    /// and looking to the locomotion, digging and interacting (the item in hand's own use, else
+    /// and looking to the locomotion, digging and interacting (an entity tapped is selected, else the item in hand's own use, else
     /// the block's, else placing the item in hand) to the miner. A drag on the game view turns the
     /// view by up to half a turn across the screen's width, more or less with the look sensitivity.
     /// </summary>
@@ -112,7 +112,7 @@ namespace Craft
                     miner.Dig(result.Value);
                 }
             }
-            if (input.Interact.HasValue && !Use(input.Interact.Value))
+            if (input.Interact.HasValue && !m_componentPlayer.Select(input.Interact.Value) && !Use(input.Interact.Value))
             {
                 TerrainRaycastResult? result = miner.PickTerrainForInteraction(input.Interact.Value.Position, input.Interact.Value.Direction, true, 0f);
                 if (result.HasValue && !Interact(result.Value) && miner.Place(result.Value) && !m_subsystemGameInfo.WorldSettings.IsCreative)

@@ -72,6 +72,7 @@ namespace Craft
         public void Update(float dt)
         {
             View.ActiveCamera.Update(dt);
+            UpdateUsableAction();
         }
     }
 }

@@ -3,12 +3,14 @@ using System.Collections.Generic;
 using CoreEntity;
 using TemplatesDatabase;
 using WELDAZO.CraftLib;
+using WELDAZO.TCraft;
+using XCraft.Craft.Items;
 
 namespace Craft
 {
     /// <summary>
-    /// A creature that eats the items its template lists as "Food" (item ids, comma separated)
-    /// and follows a player who holds one.
+    /// A creature that eats the items its template lists as "Food" (item ids, comma separated),
+    /// follows a player who holds one and is fed one by the action button.
     /// </summary>
     public class FeededCreature : ComponentCreature
     {
@@ -25,6 +27,26 @@ namespace Craft
         public bool CanFollowItem()
         {
             return Health > 0f;
+        }
+
+        public override UIElement GetUsableAction(Item item)
+        {
+            return item != null && CanEat((short)item.ItemId) && Health > 0f ? UIElement.UseMobFeed : UIElement.None;
+        }
+
+        /// <summary>
+        /// Fed, an adult falls in love (when its breeding allows) and a young one grows; the food
+        /// leaves the player's hand (kept in creative).
+        /// </summary>
+        public override void DoUsableAction(Item item)
+        {
+            if (GetUsableAction(item) != UIElement.UseMobFeed)
+                return;
+            ComponentBreedBehavior breed = Entity.FindComponent<ComponentBreedBehavior>(true);
+            breed.InLove = true;
+            breed.Feed();
+            if (!GameManager.IsCreativeMode)
+                Project.MainPlayer.ComponentMiner.Inventory.UseActiveItem();
         }
 
         public override void Load(ValuesDictionary valuesDictionary, IdToEntityMap idToEntityMap)
