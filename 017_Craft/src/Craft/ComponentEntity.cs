@@ -7,8 +7,8 @@ using XCraft.Craft.Items;
 namespace Craft
 {
     /// <summary>
-    /// An entity the player can select and use (a cart, a creature): its body, the action it offers for the
-    /// item in hand, and what it leaves behind when destroyed.
+    /// An entity the player can select and use (a cart, a creature): its body, the action it
+    /// offers for the item in hand, and what it leaves behind when destroyed.
     /// </summary>
     public class ComponentEntity : Component
     {

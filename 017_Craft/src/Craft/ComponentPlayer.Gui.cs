@@ -65,7 +65,7 @@ namespace Craft
         /// <summary>
         /// Each frame: the selection is dropped once out of reach, the action button shows what the
         /// selected entity (or the player itself) offers for the item in hand, and while the
-        /// button is held with nothing selected the player eats or drinks (stopping when it is let go).
+        /// button is held with nothing selected the player eats or drinks (stopping when let go).
         /// </summary>
         void UpdateUsableAction()
         {
