@@ -7,8 +7,8 @@ namespace Craft
     /// <summary>
     /// The player's input: each frame it reads the player's controls (the move pad or rose, the
     /// fly control, touches on the game view) into PlayerInput and hands it on: walking, flying
-    /// and looking to the locomotion, digging and interacting (an entity tapped is selected, else
-    /// the item in hand's own use, else the block's, else placing the item in hand) to the miner. A drag on the game view turns the
+    /// and looking to the locomotion, digging and interacting (the item in hand's own use, else
+    /// the block's, else placing the item in hand) to the miner. A drag on the game view turns the
     /// view by up to half a turn across the screen's width, more or less with the look sensitivity.
     /// </summary>
     public class ComponentInput : Component, IUpdateable
