@@ -112,7 +112,7 @@ namespace Craft
                     miner.Dig(result.Value);
                 }
             }
-            if (input.Interact.HasValue && !Use(input.Interact.Value))
+            if (input.Interact.HasValue && !m_componentPlayer.Select(input.Interact.Value) && !Use(input.Interact.Value))
             {
                 TerrainRaycastResult? result = miner.PickTerrainForInteraction(input.Interact.Value.Position, input.Interact.Value.Direction, true, 0f);
                 if (result.HasValue && !Interact(result.Value) && miner.Place(result.Value) && !m_subsystemGameInfo.WorldSettings.IsCreative)
