@@ -8,8 +8,9 @@ namespace Craft
     /// <summary>
     /// The options of a game type (or of the shared worlds), opened with a GameOptionsScreenEP:
     /// a game type leads to its worlds and to a new world, the shared worlds to the worlds grid;
-    /// both lead to the skins. Entered again without parameters (back from a screen it opened), it
-    /// keeps its options. Back leads to the main menu.
+    /// both lead to the skins, and Male and Female choose the player's class. Entered again
+    /// without parameters (back from a screen it opened), it keeps its options. Back leads to the
+    /// main menu.
     /// </summary>
     public class GameOptionsScreen : Screen
     {
@@ -17,6 +18,8 @@ namespace Craft
         private readonly ButtonWidget _newWorldButton;
         private readonly ButtonWidget _skinsButton;
         private readonly ButtonWidget _pregeneratedWorldButton;
+        private readonly ButtonWidget _maleButton;
+        private readonly ButtonWidget _femaleButton;
 
         private GameOptionsScreenEP _options;
 
@@ -27,6 +30,8 @@ namespace Craft
             _newWorldButton = Children.Find<ButtonWidget>(XCraft.Craft.Widgets.Enums.UI.Screen.GameOptionsScreen.NewWorldButton, true);
             _skinsButton = Children.Find<ButtonWidget>(XCraft.Craft.Widgets.Enums.UI.Screen.GameOptionsScreen.SkinsButton, true);
             _pregeneratedWorldButton = Children.Find<ButtonWidget>(XCraft.Craft.Widgets.Enums.UI.Screen.GameOptionsScreen.PregeneratedWorldButton, true);
+            _maleButton = Children.Find<ButtonWidget>(XCraft.Craft.Widgets.Enums.UI.Screen.GameOptionsScreen.MaleButton, true);
+            _femaleButton = Children.Find<ButtonWidget>(XCraft.Craft.Widgets.Enums.UI.Screen.GameOptionsScreen.FemaleButton, true);
         }
 
         public static string ScreenName => "GameOptions";
@@ -69,6 +74,14 @@ namespace Craft
                     Category = SharedWorldSortType.EditorsChoice.ToString(),
                     StartedScreen = this
                 });
+            }
+            else if (_maleButton.IsClicked)
+            {
+                SettingsManager.PlayerClass = PlayerClass.Male;
+            }
+            else if (_femaleButton.IsClicked)
+            {
+                SettingsManager.PlayerClass = PlayerClass.Female;
             }
             else if (IsBackButtonClicked)
             {
