@@ -296,10 +296,10 @@ namespace Craft
 		/// </summary>
 		public static WorldInfo CreateWorld(WorldSettings worldSettings, bool isShared = false)
 		{
-			string availableWorldDirectoryName = GetUnusedWorldDirectoryName(isShared);
-			Storage.CreateDirectory(availableWorldDirectoryName);
 			if (!Helper.ValidateName(worldSettings.WorldData.WorldName, MAX_WORLD_NAME_LENGTH))
 				throw new InvalidOperationException("World name \"" + worldSettings.WorldData.WorldName + "\" is invalid.");
+			string availableWorldDirectoryName = GetUnusedWorldDirectoryName(isShared);
+			Storage.CreateDirectory(availableWorldDirectoryName);
 			var gameDictionary = new TemplatesDatabase.ValuesDictionary();
 			worldSettings.Save(gameDictionary);
 			gameDictionary.SetValue("WorldDirectoryName", availableWorldDirectoryName);
