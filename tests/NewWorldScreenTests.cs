@@ -1,7 +1,15 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
+using Android.App;
+using Core;
 using Craft;
+using TorvaLin.Test.Integration.Contract;
+using TorvaLin.Test.Integration.Core;
+using TorvaLin.Test.Integration.Core.Attribute;
+using TorvaLin.Test.Integration.Core.Extension;
 using WELDAZO.CraftLib;
+using XCraft.Test.Integration.Framework.Fixtures;
 using Xunit;
 
 namespace Tests
@@ -92,6 +100,63 @@ namespace Tests
             });
 
             Assert.Equal(new[] { PlayerClass.Female, PlayerClass.Male, PlayerClass.Female }, classes);
+        }
+    
+        /// <summary>
+        /// NewWorldTransfer's own helpers on the screen, as a game fixture sets up its world.
+        /// </summary>
+        [TestFixture]
+        public class NewWorldTransferFixture : ScreenFixture<NewWorldScreen>
+        {
+            [TestCase]
+            public void MakesAFlatCreativeWorldThatIsAlwaysDay()
+            {
+                ButtonClick("MakeFlatMode");
+                ButtonClick("MakeAlwaysDay");
+                var worldSettings = ScreensManager.CurrentScreen.GetPrivateField<WorldSettings>("_worldSettings");
+                Assert.True(worldSettings.WorldData.WorldType == WorldType.Flat, "flat");
+                Assert.True(worldSettings.IsCreative, "creative");
+                Assert.True(worldSettings.TimeOfDayMode == TimeOfDayMode.Constant, "always day");
+            }
+        }
+
+        [Fact]
+        public void NewWorldTransfersHelpersSetTheWorldTypeTheGameTypeAndAlwaysDay()
+        {
+            Prepare();
+            // The transfers' route to the screen goes through the creative play screen, which lists a world.
+            var creative = new WorldSettings("NewWorldScreenTests", 5);
+            creative.WorldData.GameType = GameType.Creative;
+            WorldInfo world = WorldsManager.CreateWorld(creative);
+            Task<IProgramStatistics> running = null;
+            System.Action onFrame = () =>
+            {
+                if (running == null && ScreensManager.CurrentScreen is MainMenuScreen)
+                    running = Task.Run(() =>
+                    {
+                        try
+                        {
+                            return IntegrationTestProgram.Main(new[] { typeof(NewWorldTransferFixture) });
+                        }
+                        finally
+                        {
+                            Dispatcher.Dispatch(Window.Close);
+                        }
+                    });
+            };
+            Window.Frame += onFrame;
+            try
+            {
+                Assert.Equal(0, AndroidHost.Run(typeof(XCraft_App.MainActivity).Assembly, new[] { "--frames", "1800" }));
+            }
+            finally
+            {
+                Window.Frame -= onFrame;
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+
+            IProgramStatistics statistics = running.Result;
+            Assert.True(statistics.Passed == 1, string.Join("; ", statistics.FailedFixtures.SelectMany(f => f.Value)));
         }
     }
 }
