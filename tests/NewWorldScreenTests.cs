@@ -73,7 +73,7 @@ namespace Tests
         {
             Prepare();
             int worlds = WorldsManager.WorldInfos.Count;
-            int folders = Core.Storage.ListDirectoryNames("data:/worlds").Count();
+            int folders = Storage.ListDirectoryNames("data:/worlds").Count();
             var errors = new HashSet<string>();
             PlayTests.Run("new-world-empty-name.txt", 240, () =>
             {
@@ -83,7 +83,7 @@ namespace Tests
 
             Assert.Equal("World name \"\" is invalid.", Assert.Single(errors));
             Assert.Equal(worlds, WorldsManager.WorldInfos.Count);
-            Assert.Equal(folders, Core.Storage.ListDirectoryNames("data:/worlds").Count());
+            Assert.Equal(folders, Storage.ListDirectoryNames("data:/worlds").Count());
             Assert.IsType<GameOptionsScreen>(ScreensManager.CurrentScreen);
         }
 
@@ -101,7 +101,7 @@ namespace Tests
 
             Assert.Equal(new[] { PlayerClass.Female, PlayerClass.Male, PlayerClass.Female }, classes);
         }
-    
+
         /// <summary>
         /// NewWorldTransfer's own helpers on the screen, as a game fixture sets up its world.
         /// </summary>
