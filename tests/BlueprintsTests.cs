@@ -256,7 +256,8 @@ namespace Tests
             }
             try
             {
-                PlayTests.Run("blueprint.txt", 620, () => { });
+                XCraft.Craft.Game.Subsystems.Blueprints.Cursor placedCursor = null, reopenedCursor = null;
+                PlayTests.Run("blueprint.txt", 620, () => placedCursor = GameManager.Project?.SSBlueprints.BlueprintStorage.Blueprints.Values.SingleOrDefault() ?? placedCursor);
 
                 var saved = Assert.Single(BlueprintLoadController.Instance.GetLocalBlueprints());
                 Assert.Equal(("Hut", new Vector3i(2, 2, 2)), (saved.Name, saved.Size));
@@ -265,6 +266,12 @@ namespace Tests
                     .Single(v => (string)v.Attribute("Name") == "0" && (string)v.Parent.Attribute("Name") == "Blueprints")
                     .Elements().ToDictionary(e => (string)e.Attribute("Name"), e => (string)e.Attribute("Value"));
                 Assert.Equal(("Hut", "7,65,13", "8,66,14"), (placed["Name"], placed["StartPos"], placed["EndPos"]));
+
+                // Opened again (blueprint-reopen.txt), the placed blueprint gets its cursor as it had it when placed,
+                // is drawn, and the world is saved with it when left.
+                PlayTests.Run("blueprint-reopen.txt", 300, () => reopenedCursor = GameManager.Project?.SSBlueprints.BlueprintStorage.Blueprints.Values.SingleOrDefault() ?? reopenedCursor);
+                Assert.Equal((placedCursor.Position, placedCursor.IsFirst), (reopenedCursor.Position, reopenedCursor.IsFirst));
+                Assert.Contains("Hut", File.ReadAllText(Storage.GetSystemPath("data:/worlds/old-world/world")));
             }
             finally
             {

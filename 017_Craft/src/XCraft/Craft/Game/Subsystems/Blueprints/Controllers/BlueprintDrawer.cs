@@ -59,7 +59,7 @@ namespace XCraft.Craft.Game.Subsystems.Blueprints.Controllers
             var delta = Project.SSTime.GameTimeDelta;
             foreach (var (info, cursor) in SubsystemBlueprints.BlueprintStorage.Blueprints)
             {
-                if (!cursor.Visible) continue;
+                if (cursor == null || !cursor.Visible) continue;
                 var v = WELDAZO.TCraft.Helpers.Utils.ToV3(cursor.Position);
                 var box = new Core.BoundingBox(v, v + Core.Vector3.One);
                 _flatBatch.QueueBoundingBox(box, Core.Color.White);
