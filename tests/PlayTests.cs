@@ -283,7 +283,7 @@ namespace Tests
         /// and the player is not registered yet (the daily reward comes). The main menu's layout follows
         /// the server's switches, so they are switched off again when done.
         /// </summary>
-        static void WithSharedWorld(Action<LoopbackGameServer> run, params string[] switches)
+        internal static void WithSharedWorld(Action<LoopbackGameServer> run, params string[] switches)
         {
             Prepare();
             WorldInfo made = WorldsManager.CreateWorld(new WorldSettings("Castle", 7));

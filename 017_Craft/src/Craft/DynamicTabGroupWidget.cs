@@ -73,7 +73,8 @@ namespace Craft
 
             if (WebManager.IsInternetConnectionAvailable())
             {
-                _categoryRequest = RestApiClient.Instance.RequestTabCategories(tabPanel, (statusCode, response) =>
+                // The answers come on a worker thread: the tabs are added and selected on the frame's.
+                _categoryRequest = RestApiClient.Instance.RequestTabCategories(tabPanel, (statusCode, response) => Dispatcher.Dispatch(() =>
                 {
                     // Cleared first so CancelRequest never cancels a request that has already
                     // answered.
@@ -96,7 +97,7 @@ namespace Craft
                     InitializeLocalTabs();
                     SelectTab(category);
                     TabsInitialized = true;
-                }, (statusCode) =>
+                }), (statusCode) => Dispatcher.Dispatch(() =>
                 {
                     // A cancelled request (see Dispose) changes nothing, not even the local
                     // fallback.
@@ -104,7 +105,7 @@ namespace Craft
                         return;
                     InitializeLocalTabs();
                     SelectFirstTab();
-                });
+                }));
             }
             else
             {

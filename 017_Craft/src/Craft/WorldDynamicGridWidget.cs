@@ -79,9 +79,10 @@ namespace Craft
                 PageEndIndex = request.PageEndIndex,
                 SearchString = request.SortingData.SearchString
             };
+            // The answers come on a worker thread: the plates are added on the frame's.
             RestApiClient.Instance.RequestWorlds(editModel,
-                        (statusCode, response) => onComplete.Invoke(ToData(response.Infos.ToList(), request.IsMultiplayer, request.SortingData), statusCode, request),
-                        s => onFail.Invoke(s, request), false);
+                        (statusCode, response) => Core.Dispatcher.Dispatch(() => onComplete.Invoke(ToData(response.Infos.ToList(), request.IsMultiplayer, request.SortingData), statusCode, request)),
+                        s => Core.Dispatcher.Dispatch(() => onFail.Invoke(s, request)), false);
         }
 
         protected override WorldGridPlateWidget CreateNewPlate()

@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using Craft;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The shared worlds grid, the in-game chat panel and the other players' spectators.
+    /// </summary>
+    [Collection("AndroidHost")]
+    public class WorldsOnlineTests
+    {
+        /// <summary>
+        /// shared-worlds-30.txt enters the shared worlds grid 30 times and leaves it with back; the server's answers
+        /// (the worlds, the category tabs) come on worker threads and are handed to the frame's thread, where the
+        /// grid's plates are added and its tabs selected.
+        /// </summary>
+        [Fact]
+        public void ScriptEntersTheSharedWorldsGrid30TimesItsPlatesAndTabsAddedOnTheFramesThread()
+        {
+            PlayTests.WithSharedWorld(server =>
+            {
+                int frameThread = Environment.CurrentManagedThreadId;
+                var threads = new ConcurrentQueue<(string, int)>();
+                bool inGrid = false, watched = false;
+                int entries = 0;
+                PlayTests.Run("shared-worlds-30.txt", 1340, () =>
+                {
+                    if (!watched && ScreensManager.CurrentScreen is MainMenuScreen)
+                    {
+                        watched = true;
+                        var grid = ScreensManager.FindScreen<Screen>("WorldsGrid");
+                        var plates = grid.Children.Find<Widget>("WorldsGridScreen.WorldDynamicGrid", true);
+                        plates.GetType().GetEvent("PlateContentInited").AddEventHandler(plates, (Action)(() => threads.Enqueue(("plate", Environment.CurrentManagedThreadId))));
+                        var tabs = grid.Children.Find<Widget>("DynamicTabGroup", true);
+                        tabs.GetType().GetEvent("TabSelected").AddEventHandler(tabs, (Action<string>)(c => threads.Enqueue(("tab", Environment.CurrentManagedThreadId))));
+                    }
+                    bool now = ScreensManager.CurrentScreen?.GetScreenName() == "WorldsGrid";
+                    if (now && !inGrid)
+                        entries++;
+                    inGrid = now;
+                });
+
+                Assert.Equal(30, entries);
+                Assert.IsType<MainMenuScreen>(ScreensManager.CurrentScreen);
+                Assert.True(threads.Count(t => t.Item1 == "plate") >= 30);
+                Assert.Contains(threads, t => t.Item1 == "tab");
+                Assert.All(threads, t => Assert.Equal(frameThread, t.Item2));
+            });
+        }
+    }
+}
