@@ -53,7 +53,7 @@ namespace Tests
         /// <summary>
         /// A spectator world with its player, its multiplayer side meeting on the relay.
         /// </summary>
-        static Project SpectatorWorld(MultiplayerRelay relay)
+        internal static Project SpectatorWorld(MultiplayerRelay relay)
         {
             XSettings.MultiplayerServer = relay.Host + ":" + relay.Port;
             foreach (var load in BlocksManager.Initialize())

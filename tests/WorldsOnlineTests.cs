@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
+using System.Threading;
+using CoreEntity;
 using Craft;
+using GameServer;
 using Xunit;
 
 namespace Tests
@@ -49,6 +52,35 @@ namespace Tests
                 Assert.Contains(threads, t => t.Item1 == "tab");
                 Assert.All(threads, t => Assert.Equal(frameThread, t.Item2));
             });
+        }
+
+        /// <summary>
+        /// Two spectators of one world on the relay: each says a line, and each one's chat panel shows the other's.
+        /// </summary>
+        [Fact]
+        public void TwoSpectatorsOnTheRelaySeeEachOthersChatLineInTheirPanels()
+        {
+            using var relay = new MultiplayerRelay();
+            Project first = ConverterTests.SpectatorWorld(relay), second = ConverterTests.SpectatorWorld(relay);
+            LabelWidget Panel(Project project) => project.MainPlayer.GameWidget.Children.Find<LabelWidget>("ChatContainer.ChatLabel", true);
+            try
+            {
+                Assert.True(SpinWait.SpinUntil(() => { first.SSRemoteServer.Update(0.05f); second.SSRemoteServer.Update(0.05f); return relay.ClientCount == 2; }, TimeSpan.FromSeconds(10)));
+                first.SSRemoteServer.MultiplayerManager.SendChatMessage(false, -1, "hello from the first");
+                second.SSRemoteServer.MultiplayerManager.SendChatMessage(false, -1, "hello from the second");
+
+                Assert.True(SpinWait.SpinUntil(() =>
+                {
+                    first.SSRemoteServer.Update(0.05f);
+                    second.SSRemoteServer.Update(0.05f);
+                    return Panel(first).Text.Contains("hello from the second") && Panel(second).Text.Contains("hello from the first");
+                }, TimeSpan.FromSeconds(10)));
+            }
+            finally
+            {
+                first.Dispose();
+                second.Dispose();
+            }
         }
     }
 }

@@ -45,6 +45,8 @@ namespace Craft
 			base.Initialize(componentPlayer, vdComponentGUI);
 			IsVisible = GameInfo.WorldSettings.IsMultiplayer;
 			SetMessage();
+			// Each line the chat receives (or the player says) shows in the panel.
+			Player.Project.SSRemoteServer.ChatManager.MessageReceived += (userId, forYou, message) => SetMessage();
 		}
 
 		public override void Update()
