@@ -2,9 +2,13 @@ using System;
 using System.Collections.Concurrent;
 using System.Linq;
 using System.Threading;
+using Core;
 using CoreEntity;
 using Craft;
 using GameServer;
+using WELDAZO.CraftLib.Network;
+using WELDAZO.CraftLibCore.Messages;
+using WELDAZO.Network;
 using Xunit;
 
 namespace Tests
@@ -80,6 +84,45 @@ namespace Tests
             {
                 first.Dispose();
                 second.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// A spectator world where another player's spectator has joined through the relay, saved and left, then
+        /// opened again: the spectator left with its player, and only the world's own player comes back.
+        /// </summary>
+        [Fact]
+        public void SpectatorWorldOpenedAgainHoldsNoOtherPlayersSpectator()
+        {
+            using var relay = new MultiplayerRelay();
+            XSettings.MultiplayerServer = relay.Host + ":" + relay.Port;
+            PlayTests.Prepare();
+            var settings = new WorldSettings("WorldsOnlineSpectators", 5);
+            settings.WorldData.MultiplayerType = MultiplayerType.Spectator;
+            WorldInfo world = WorldsManager.CreateWorld(settings);
+            var other = new MultiplayerClient();
+            try
+            {
+                GameManager.LoadProject(world);
+                var remote = GameManager.Project.SSRemoteServer;
+                remote.Update(0.05f);
+                other.Init(relay.Host, relay.Port, 20);
+                other.Start();
+                Assert.True(SpinWait.SpinUntil(() => relay.ClientCount == 2, TimeSpan.FromSeconds(10)));
+                other.UpdateMovementData(new PlayerDataMessage { UserId = 42, PosX = 3f, PosY = 70f, PosZ = -5f });
+                Assert.True(SpinWait.SpinUntil(() => { remote.Update(0.05f); return remote.MultiplayerManager.Spectators.Count == 1; }, TimeSpan.FromSeconds(10)));
+                GameManager.SaveProject().Wait();
+                GameManager.LoadProject(world);
+
+                Assert.Equal(MultiplayerType.Spectator, GameManager.Project.SSGameInfo.WorldSettings.WorldData.MultiplayerType);
+                Assert.NotNull(GameManager.Project.MainPlayer);
+                Assert.DoesNotContain(GameManager.Project.Entities, e => e.FindComponent<ComponentSpectator>() != null);
+            }
+            finally
+            {
+                other.Close();
+                GameManager.DisposeProject();
+                WorldsManager.DeleteWorld(world.DirectoryName);
             }
         }
     }

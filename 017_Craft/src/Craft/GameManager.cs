@@ -110,7 +110,10 @@ namespace Craft
 			if (Project == null)
 				return;
 			var projectNode = new XElement("Project");
-			Project.Save().Save(projectNode);
+			var projectData = Project.Save();
+			// The other players' spectators leave with their players: they are not kept with the world.
+			projectData.EntityDataList.RemoveAll(e => e.ValuesDictionary.DatabaseObject.Name == "Spectator");
+			projectData.Save(projectNode);
 			Logger.LogInformation("Saving world {0}, player at {1}, food {2:0.00}, time of day {3:0.000}", WorldInfo.DirectoryName, Project.MainPlayer?.Body.Position,
 				Project.MainPlayer?.ComponentVitalStats?.Food, Project.FindSubsystem<SubsystemTimeOfDay>(true).TimeOfDay);
 			string path = Storage.CombinePaths(WorldInfo.DirectoryName, "world");
