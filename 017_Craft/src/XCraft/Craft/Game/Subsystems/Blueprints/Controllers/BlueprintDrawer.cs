@@ -59,6 +59,7 @@ namespace XCraft.Craft.Game.Subsystems.Blueprints.Controllers
             var delta = Project.SSTime.GameTimeDelta;
             foreach (var (info, cursor) in SubsystemBlueprints.BlueprintStorage.Blueprints)
             {
+                // No cursor yet (its chunk not loaded: FillCursors tries again next frame) or no cell left to build.
                 if (cursor == null || !cursor.Visible) continue;
                 var v = WELDAZO.TCraft.Helpers.Utils.ToV3(cursor.Position);
                 var box = new Core.BoundingBox(v, v + Core.Vector3.One);
