@@ -11,7 +11,8 @@ namespace Java.Util {
 			Language = language;
 		}
 
-		public static Locale Default => new Locale (CultureInfo.CurrentCulture.TwoLetterISOLanguageName);
+		// Android's Locale keeps the legacy ISO code of Indonesian ("in" for .NET's "id").
+		public static Locale Default => new Locale (CultureInfo.CurrentCulture.TwoLetterISOLanguageName == "id" ? "in" : CultureInfo.CurrentCulture.TwoLetterISOLanguageName);
 
 		public string Language { get; }
 	}
