@@ -21,8 +21,8 @@ namespace GameServer
     }
 
     /// <summary>
-    /// Players register and log in with a key pair and get a token; coins and skins are
-    /// kept per player in memory. Shared lists hold what was uploaded. Error codes: 1 NotEnoughCoins,
+    /// Players register and log in with a key pair and get a token; coins, skins and the next daily
+    /// reward's time are kept per player in memory. Shared lists hold what was uploaded. Error codes: 1 NotEnoughCoins,
     /// 2 AlreadyBought.
     /// </summary>
     public class LoopbackGameServer : IDisposable
@@ -31,6 +31,7 @@ namespace GameServer
         {
             public string Login, Password, UserName, Token, ProviderKey;
             public int Coins;
+            public DateTime NextDailyReward;
             public readonly HashSet<string> Transactions = new HashSet<string>();
             public readonly List<JObject> Skins = new List<JObject>();
         }
@@ -44,6 +45,11 @@ namespace GameServer
         private readonly Dictionary<string, SortedDictionary<string, byte[]>> _folders = new Dictionary<string, SortedDictionary<string, byte[]>>();
 
         public string Url { get; }
+
+        /// <summary>The daily reward: the coins it gives and the time from a claim to the next one.</summary>
+        public int DailyRewardCoins = 100;
+
+        public TimeSpan DailyRewardInterval = TimeSpan.FromDays(1);
 
         /// <summary>The answer to api/config.</summary>
         public JObject Config = new JObject();
@@ -246,7 +252,15 @@ namespace GameServer
                         player.Coins += (int)body["Coins"];
                     return (200, CoinsOf(player));
                 case "GET api/coins/daily-reward":
-                    return (200, new JObject { ["TimeLeft"] = TimeSpan.Zero.ToString(), ["CanClaim"] = true });
+                    var timeLeft = player.NextDailyReward - DateTime.UtcNow;
+                    return (200, new JObject { ["TimeLeft"] = (timeLeft > TimeSpan.Zero ? timeLeft : TimeSpan.Zero).ToString(), ["CanClaim"] = timeLeft <= TimeSpan.Zero });
+                case "POST api/coins/daily-reward":
+                    // A reward is given once until the next one's time.
+                    if (player.NextDailyReward > DateTime.UtcNow)
+                        return (409, null);
+                    player.Coins += DailyRewardCoins;
+                    player.NextDailyReward = DateTime.UtcNow + DailyRewardInterval;
+                    return (200, CoinsOf(player));
                 case "POST api/purchases/validate":
                     // The store confirms no purchase (nothing is ever paid), so no token passes.
                     return (400, null);

@@ -1,11 +1,12 @@
 using TM.BalancerApi.Domain.Models.ViewModels;
 using WELDAZO.TCraft;
+using XCraft.Craft.Controllers.Coins;
 
 namespace Craft
 {
 	/// <summary>
 	/// Tells the player about the daily reward: that it can be claimed now, or the time left until
-	/// the next one. The button or back closes it.
+	/// the next one. The button claims the reward; it or back closes the dialog.
 	/// </summary>
 	public class DailyRewardDialog : Dialog
 	{
@@ -26,6 +27,9 @@ namespace Craft
 		public override void Update()
 		{
 			base.Update();
+			// Claim asks the server for the reward (one not ready yet it refuses).
+			if (_okButton.IsClicked)
+				CoinsController.SendClaimDailyRewardRequest();
 			if (_okButton.IsClicked || IsBackButtonClicked)
 				DialogsManager.HideDialog(this);
 		}

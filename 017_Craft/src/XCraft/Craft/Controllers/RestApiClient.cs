@@ -49,6 +49,8 @@ namespace XCraft.Craft.Controllers
 
         private string _token;
 
+        private Task _authorization = Task.CompletedTask;
+
         public static RestApiClient Instance { get; } = new RestApiClient();
 
         public long HttpErrorCode => 666;
@@ -61,31 +63,44 @@ namespace XCraft.Craft.Controllers
 
         public void Register(LoginEditModel editModel, Action<long, LoginViewModel> onSuccess, Action<long> onFailure)
         {
-            Send<LoginViewModel>(HttpMethod.Post, "api/account/register", editModel, (statusCode, response) =>
+            Authorize("api/account/register", editModel, (statusCode, response) =>
             {
-                _token = response.Token;
                 onSuccess(statusCode, response);
                 Registered?.Invoke(response);
-            }, (statusCode, error) => onFailure(statusCode), false);
+            }, onFailure);
         }
 
         public void Login(LoginEditModel editModel, Action<long, LoginViewModel> onSuccess, Action<long> onFailure)
         {
-            Send<LoginViewModel>(HttpMethod.Post, "api/account/login", editModel, (statusCode, response) =>
+            Authorize("api/account/login", editModel, (statusCode, response) =>
             {
-                _token = response.Token;
                 onSuccess(statusCode, response);
                 LoggedIn?.Invoke(response);
-            }, (statusCode, error) => onFailure(statusCode), false);
+            }, onFailure);
         }
 
         public void UpdateAuthorization(UpdateAuthorizationEditModel editModel, Action<long, LoginViewModel> onSuccess, Action<long> onFailure)
         {
-            Send<LoginViewModel>(HttpMethod.Post, "api/account/authorization", editModel, (statusCode, response) =>
+            Authorize("api/account/authorization", editModel, onSuccess, onFailure);
+        }
+
+        /// <summary>
+        /// The calls sent with the player's token after this one wait for its answer, so they carry the token it gives.
+        /// </summary>
+        private void Authorize(string path, object editModel, Action<long, LoginViewModel> onSuccess, Action<long> onFailure)
+        {
+            var authorization = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+            _authorization = authorization.Task;
+            Send<LoginViewModel>(HttpMethod.Post, path, editModel, (statusCode, response) =>
             {
                 _token = response.Token;
+                authorization.SetResult();
                 onSuccess(statusCode, response);
-            }, (statusCode, error) => onFailure(statusCode), false);
+            }, (statusCode, error) =>
+            {
+                authorization.SetResult();
+                onFailure(statusCode);
+            }, false);
         }
 
         public void UpdatePlayerName(UserNameEditModel editModel, Action<long> onSuccess, Action<long> onFailure)
@@ -111,6 +126,11 @@ namespace XCraft.Craft.Controllers
         public void RequestDailyReward(Action<long, DailyRewardViewModel> onSuccess, Action<long> onFailure)
         {
             Send(HttpMethod.Get, "api/coins/daily-reward", null, onSuccess, (statusCode, error) => onFailure(statusCode));
+        }
+
+        public void ClaimDailyReward(Action<long, CoinsViewModel> onSuccess, Action<long> onFailure)
+        {
+            Send(HttpMethod.Post, "api/coins/daily-reward", null, onSuccess, (statusCode, error) => onFailure(statusCode));
         }
 
         public void ValidatePurchase(PurchaseEditModel editModel, Action<long, CoinsViewModel> onSuccess, Action<long, ErrorViewModel> onFailure)
@@ -186,13 +206,15 @@ namespace XCraft.Craft.Controllers
         private IRESTApiRequest Send<T>(HttpMethod method, string path, object body, Action<long, T> onSuccess, Action<long, ErrorViewModel> onFailure, bool withAuthorization = true)
         {
             var request = new RESTApiRequest();
-            var token = _token;
+            var authorization = withAuthorization ? _authorization : Task.CompletedTask;
             Task.Run(async () =>
             {
                 long statusCode;
                 string json;
                 try
                 {
+                    await authorization.WaitAsync(request.Cancellation.Token).ConfigureAwait(false);
+                    var token = _token;
                     using var message = new HttpRequestMessage(method, new Uri(new Uri(XSettings.ServerUrl), path));
                     if (body != null)
                         message.Content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");

@@ -58,5 +58,17 @@ namespace XCraft.Craft.Controllers.Coins
 				return;
 			RestApiClient.Instance.RequestDailyReward((statusCode, response) => DailyRewardTimerManager.Instance.OnRequestDailyReward(response), statusCode => { });
 		}
+
+		/// <summary>
+		/// Claims the daily reward: the server gives its coins, then the next reward's time is asked.
+		/// </summary>
+		public static void SendClaimDailyRewardRequest()
+		{
+			RestApiClient.Instance.ClaimDailyReward((statusCode, response) =>
+			{
+				SyncCoinsAmount(response);
+				SendRequestDailyRewardRequest();
+			}, statusCode => { });
+		}
 	}
 }
