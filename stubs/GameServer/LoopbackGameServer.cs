@@ -18,6 +18,7 @@ namespace GameServer
         public string Path;
         public string Body;
         public string Authorization;
+        public int Status;
     }
 
     /// <summary>
@@ -119,6 +120,7 @@ namespace GameServer
                 {
                     (status, answer) = (400, null);
                 }
+                request.Status = status;
             }
             Log?.WriteLine($"{request.Method} {request.Path} -> {status}");
             Answer(context, (status, Encoding.UTF8.GetBytes(answer?.ToString(Formatting.None) ?? string.Empty)));

@@ -57,16 +57,34 @@ namespace XCraft.Craft.Controllers
 
         public long AbortedErrorCode => 499;
 
-        public event Action<LoginViewModel> LoggedIn;
+        private Action<LoginViewModel> _loggedIn, _registered;
 
-        public event Action<LoginViewModel> Registered;
+        private LoginViewModel _login, _registration;
+
+        /// <summary>
+        /// Raised with a login's answer. A handler added after the answer came (the start logs in while
+        /// the main menu is still to be made) is called with it at once, until the next authorization is
+        /// sent; so is Registered's.
+        /// </summary>
+        public event Action<LoginViewModel> LoggedIn
+        {
+            add { _loggedIn += value; if (_login != null) value(_login); }
+            remove => _loggedIn -= value;
+        }
+
+        public event Action<LoginViewModel> Registered
+        {
+            add { _registered += value; if (_registration != null) value(_registration); }
+            remove => _registered -= value;
+        }
 
         public void Register(LoginEditModel editModel, Action<long, LoginViewModel> onSuccess, Action<long> onFailure)
         {
             Authorize("api/account/register", editModel, (statusCode, response) =>
             {
                 onSuccess(statusCode, response);
-                Registered?.Invoke(response);
+                _registration = response;
+                _registered?.Invoke(response);
             }, onFailure);
         }
 
@@ -75,7 +93,8 @@ namespace XCraft.Craft.Controllers
             Authorize("api/account/login", editModel, (statusCode, response) =>
             {
                 onSuccess(statusCode, response);
-                LoggedIn?.Invoke(response);
+                _login = response;
+                _loggedIn?.Invoke(response);
             }, onFailure);
         }
 
@@ -91,6 +110,7 @@ namespace XCraft.Craft.Controllers
         {
             var authorization = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
             _authorization = authorization.Task;
+            _login = _registration = null;
             Send<LoginViewModel>(HttpMethod.Post, path, editModel, (statusCode, response) =>
             {
                 _token = response.Token;
