@@ -60,6 +60,12 @@ namespace Tests
             }
         }
 
+        static int DailyRewardRequests(LoopbackGameServer server)
+        {
+            lock (server.Received)
+                return server.Received.Count(r => r.Path == "api/coins/daily-reward");
+        }
+
         [Fact]
         public void AMainMenuMadeAfterTheLoginAnsweredAsksForTheDailyReward()
         {
@@ -69,14 +75,13 @@ namespace Tests
             try
             {
                 NetworkTests.Register("main-menu-after-login");
+                // The main menus made by the tests before (still listening) have asked by now.
+                Thread.Sleep(500);
+                int asked = DailyRewardRequests(server);
                 ScreensManager.Initialize();
                 MainMenuTests.ShowMainMenu();
 
-                Assert.True(SpinWait.SpinUntil(() =>
-                {
-                    lock (server.Received)
-                        return server.Received.Any(r => r.Path == "api/coins/daily-reward");
-                }, 5000));
+                Assert.True(SpinWait.SpinUntil(() => DailyRewardRequests(server) > asked, 5000));
             }
             finally
             {
