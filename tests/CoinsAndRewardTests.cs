@@ -8,6 +8,7 @@ using Craft;
 using GameServer;
 using TM.BalancerApi.Domain.Models.EditModels;
 using XCraft.Craft.Controllers;
+using XCraft.Craft.Helpers;
 using Xunit;
 
 namespace Tests
@@ -18,6 +19,16 @@ namespace Tests
     [Collection("AndroidHost")]
     public class CoinsAndRewardTests
     {
+        /// <summary>
+        /// As a new process starts: no dialog, and no reward timer until the server tells of a reward.
+        /// </summary>
+        static void NewStart()
+        {
+            DialogsManager.HideAllDialogs();
+            DailyRewardTimerManager.Initialize();
+            DailyRewardTimerManager.Instance.Enable = false;
+        }
+
         [Fact]
         public void ScriptClaimsTheRewardsCoinsTheServerHoldsAndTheNextStartHasNoneReady()
         {
@@ -31,6 +42,7 @@ namespace Tests
             Action onFrame = () => shown |= DialogsManager.Dialogs.Any(d => d is DailyRewardDialog);
             try
             {
+                NewStart();
                 PlayTests.Run("daily-reward.txt", 150, onFrame);
                 Assert.True(shown);
                 Assert.True(SpinWait.SpinUntil(() => SettingsManager.CoinsCount == 35, 5000));
@@ -38,6 +50,7 @@ namespace Tests
                 Assert.Equal("35", ScreensManager.CurrentScreen.TopBar.CoinsCountButton.Text);
 
                 shown = false;
+                NewStart();
                 Window.Frame += onFrame;
                 try
                 {
