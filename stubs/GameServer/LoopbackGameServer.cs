@@ -23,8 +23,8 @@ namespace GameServer
 
     /// <summary>
     /// Players register and log in with a key pair and get a token; coins, skins and the next daily
-    /// reward's time are kept per player in memory. Shared lists hold what was uploaded. Error codes: 1 NotEnoughCoins,
-    /// 2 AlreadyBought.
+    /// reward's time are kept per player in memory. Shared lists hold what was uploaded. Error codes:
+    /// 1 NotEnoughCoins, 2 AlreadyBought.
     /// </summary>
     public class LoopbackGameServer : IDisposable
     {
@@ -47,10 +47,8 @@ namespace GameServer
 
         public string Url { get; }
 
-        /// <summary>The daily reward: the coins it gives and the time from a claim to the next one.</summary>
+        /// <summary>The coins a daily reward gives; the next one comes a day after a claim.</summary>
         public int DailyRewardCoins = 100;
-
-        public TimeSpan DailyRewardInterval = TimeSpan.FromDays(1);
 
         /// <summary>The answer to api/config.</summary>
         public JObject Config = new JObject();
@@ -261,7 +259,7 @@ namespace GameServer
                     if (player.NextDailyReward > DateTime.UtcNow)
                         return (409, null);
                     player.Coins += DailyRewardCoins;
-                    player.NextDailyReward = DateTime.UtcNow + DailyRewardInterval;
+                    player.NextDailyReward = DateTime.UtcNow.AddDays(1);
                     return (200, CoinsOf(player));
                 case "POST api/purchases/validate":
                     // The store confirms no purchase (nothing is ever paid), so no token passes.

@@ -104,7 +104,8 @@ namespace XCraft.Craft.Controllers
         }
 
         /// <summary>
-        /// The calls sent with the player's token after this one wait for its answer, so they carry the token it gives.
+        /// The calls sent with the player's token after this one wait for its answer, so they carry the
+        /// token it gives.
         /// </summary>
         private void Authorize(string path, object editModel, Action<long, LoginViewModel> onSuccess, Action<long> onFailure)
         {
