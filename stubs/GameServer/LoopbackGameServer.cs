@@ -18,12 +18,13 @@ namespace GameServer
         public string Path;
         public string Body;
         public string Authorization;
+        public int Status;
     }
 
     /// <summary>
-    /// Players register and log in with a key pair and get a token; coins and skins are
-    /// kept per player in memory. Shared lists hold what was uploaded. Error codes: 1 NotEnoughCoins,
-    /// 2 AlreadyBought.
+    /// Players register and log in with a key pair and get a token; coins, skins and the next daily
+    /// reward's time are kept per player in memory. Shared lists hold what was uploaded. Error codes:
+    /// 1 NotEnoughCoins, 2 AlreadyBought.
     /// </summary>
     public class LoopbackGameServer : IDisposable
     {
@@ -31,6 +32,7 @@ namespace GameServer
         {
             public string Login, Password, UserName, Token, ProviderKey;
             public int Coins;
+            public DateTime NextDailyReward;
             public readonly HashSet<string> Transactions = new HashSet<string>();
             public readonly List<JObject> Skins = new List<JObject>();
         }
@@ -44,6 +46,9 @@ namespace GameServer
         private readonly Dictionary<string, SortedDictionary<string, byte[]>> _folders = new Dictionary<string, SortedDictionary<string, byte[]>>();
 
         public string Url { get; }
+
+        /// <summary>The coins a daily reward gives; the next one comes a day after a claim.</summary>
+        public int DailyRewardCoins = 100;
 
         /// <summary>The answer to api/config.</summary>
         public JObject Config = new JObject();
@@ -113,6 +118,7 @@ namespace GameServer
                 {
                     (status, answer) = (400, null);
                 }
+                request.Status = status;
             }
             Log?.WriteLine($"{request.Method} {request.Path} -> {status}");
             Answer(context, (status, Encoding.UTF8.GetBytes(answer?.ToString(Formatting.None) ?? string.Empty)));
@@ -246,7 +252,15 @@ namespace GameServer
                         player.Coins += (int)body["Coins"];
                     return (200, CoinsOf(player));
                 case "GET api/coins/daily-reward":
-                    return (200, new JObject { ["TimeLeft"] = TimeSpan.Zero.ToString(), ["CanClaim"] = true });
+                    var timeLeft = player.NextDailyReward - DateTime.UtcNow;
+                    return (200, new JObject { ["TimeLeft"] = (timeLeft > TimeSpan.Zero ? timeLeft : TimeSpan.Zero).ToString(), ["CanClaim"] = timeLeft <= TimeSpan.Zero });
+                case "POST api/coins/daily-reward":
+                    // A reward is given once until the next one's time.
+                    if (player.NextDailyReward > DateTime.UtcNow)
+                        return (409, null);
+                    player.Coins += DailyRewardCoins;
+                    player.NextDailyReward = DateTime.UtcNow.AddDays(1);
+                    return (200, CoinsOf(player));
                 case "POST api/purchases/validate":
                     // The store confirms no purchase (nothing is ever paid), so no token passes.
                     return (400, null);

@@ -49,43 +49,79 @@ namespace XCraft.Craft.Controllers
 
         private string _token;
 
+        private Task _authorization = Task.CompletedTask;
+
         public static RestApiClient Instance { get; } = new RestApiClient();
 
         public long HttpErrorCode => 666;
 
         public long AbortedErrorCode => 499;
 
-        public event Action<LoginViewModel> LoggedIn;
+        private Action<LoginViewModel> _loggedIn, _registered;
 
-        public event Action<LoginViewModel> Registered;
+        private LoginViewModel _login, _registration;
+
+        /// <summary>
+        /// Raised with a login's answer. A handler added after the answer came (the start logs in while
+        /// the main menu is still to be made) is called with it at once, until the next authorization is
+        /// sent; so is Registered's.
+        /// </summary>
+        public event Action<LoginViewModel> LoggedIn
+        {
+            add { _loggedIn += value; if (_login != null) value(_login); }
+            remove => _loggedIn -= value;
+        }
+
+        public event Action<LoginViewModel> Registered
+        {
+            add { _registered += value; if (_registration != null) value(_registration); }
+            remove => _registered -= value;
+        }
 
         public void Register(LoginEditModel editModel, Action<long, LoginViewModel> onSuccess, Action<long> onFailure)
         {
-            Send<LoginViewModel>(HttpMethod.Post, "api/account/register", editModel, (statusCode, response) =>
+            Authorize("api/account/register", editModel, (statusCode, response) =>
             {
-                _token = response.Token;
                 onSuccess(statusCode, response);
-                Registered?.Invoke(response);
-            }, (statusCode, error) => onFailure(statusCode), false);
+                _registration = response;
+                _registered?.Invoke(response);
+            }, onFailure);
         }
 
         public void Login(LoginEditModel editModel, Action<long, LoginViewModel> onSuccess, Action<long> onFailure)
         {
-            Send<LoginViewModel>(HttpMethod.Post, "api/account/login", editModel, (statusCode, response) =>
+            Authorize("api/account/login", editModel, (statusCode, response) =>
             {
-                _token = response.Token;
                 onSuccess(statusCode, response);
-                LoggedIn?.Invoke(response);
-            }, (statusCode, error) => onFailure(statusCode), false);
+                _login = response;
+                _loggedIn?.Invoke(response);
+            }, onFailure);
         }
 
         public void UpdateAuthorization(UpdateAuthorizationEditModel editModel, Action<long, LoginViewModel> onSuccess, Action<long> onFailure)
         {
-            Send<LoginViewModel>(HttpMethod.Post, "api/account/authorization", editModel, (statusCode, response) =>
+            Authorize("api/account/authorization", editModel, onSuccess, onFailure);
+        }
+
+        /// <summary>
+        /// The calls sent with the player's token after this one wait for its answer, so they carry the
+        /// token it gives.
+        /// </summary>
+        private void Authorize(string path, object editModel, Action<long, LoginViewModel> onSuccess, Action<long> onFailure)
+        {
+            var authorization = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+            _authorization = authorization.Task;
+            _login = _registration = null;
+            Send<LoginViewModel>(HttpMethod.Post, path, editModel, (statusCode, response) =>
             {
                 _token = response.Token;
+                authorization.SetResult();
                 onSuccess(statusCode, response);
-            }, (statusCode, error) => onFailure(statusCode), false);
+            }, (statusCode, error) =>
+            {
+                authorization.SetResult();
+                onFailure(statusCode);
+            }, false);
         }
 
         public void UpdatePlayerName(UserNameEditModel editModel, Action<long> onSuccess, Action<long> onFailure)
@@ -111,6 +147,11 @@ namespace XCraft.Craft.Controllers
         public void RequestDailyReward(Action<long, DailyRewardViewModel> onSuccess, Action<long> onFailure)
         {
             Send(HttpMethod.Get, "api/coins/daily-reward", null, onSuccess, (statusCode, error) => onFailure(statusCode));
+        }
+
+        public void ClaimDailyReward(Action<long, CoinsViewModel> onSuccess, Action<long> onFailure)
+        {
+            Send(HttpMethod.Post, "api/coins/daily-reward", null, onSuccess, (statusCode, error) => onFailure(statusCode));
         }
 
         public void ValidatePurchase(PurchaseEditModel editModel, Action<long, CoinsViewModel> onSuccess, Action<long, ErrorViewModel> onFailure)
@@ -186,13 +227,15 @@ namespace XCraft.Craft.Controllers
         private IRESTApiRequest Send<T>(HttpMethod method, string path, object body, Action<long, T> onSuccess, Action<long, ErrorViewModel> onFailure, bool withAuthorization = true)
         {
             var request = new RESTApiRequest();
-            var token = _token;
+            var authorization = withAuthorization ? _authorization : Task.CompletedTask;
             Task.Run(async () =>
             {
                 long statusCode;
                 string json;
                 try
                 {
+                    await authorization.WaitAsync(request.Cancellation.Token).ConfigureAwait(false);
+                    var token = _token;
                     using var message = new HttpRequestMessage(method, new Uri(new Uri(XSettings.ServerUrl), path));
                     if (body != null)
                         message.Content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");
