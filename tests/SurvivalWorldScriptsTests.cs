@@ -12,26 +12,26 @@ namespace Tests
     /// into the data folder as the README says.
     /// </summary>
     [Collection("AndroidHost")]
-    public class SurvivalWorldScriptsTests
+    public partial class SurvivalWorldScriptsTests
     {
         /// <summary>
-        /// The sample world, the only survival world the play screen lists.
+        /// The sample world (or another sample folder), the only survival world the play screen lists.
         /// </summary>
-        static WorldInfo CopySampleWorld()
+        static WorldInfo CopySampleWorld(string folder = "survival-world")
         {
             // The screens registered, whatever screen an earlier test left shown.
             ScreensManager.Initialize();
             PlayTests.Prepare();
             foreach (WorldInfo survival in WorldsManager.WorldInfos.Where(w => w.WorldSettings.WorldData.GameType == GameType.Survival).ToList())
                 WorldsManager.DeleteWorld(survival.DirectoryName);
-            string directory = Core.Storage.GetSystemPath("data:/worlds/survival-world");
+            string directory = Core.Storage.GetSystemPath("data:/worlds/" + folder);
             Directory.CreateDirectory(directory);
-            foreach (string file in Directory.GetFiles(Path.Combine(PlayTests.ScriptsDirectory(), "survival-world")))
+            foreach (string file in Directory.GetFiles(Path.Combine(PlayTests.ScriptsDirectory(), folder)))
                 File.Copy(file, Path.Combine(directory, Path.GetFileName(file)), true);
             WorldsManager.Initialize();
             // As on a first start: the taps aim from the player's eyes.
             SettingsManager.CameraGameMode = CameraGameMode.FirstPerson;
-            return WorldsManager.GetWorldInfo("data:/worlds/survival-world");
+            return WorldsManager.GetWorldInfo("data:/worlds/" + folder);
         }
 
         static ItemId At(int x, int y, int z) => (ItemId)Terrain.ExtractContents(GameManager.Project.SSTerrain.LoadChunk(0, 0).GetCellValueFast(x, y, z));

@@ -101,10 +101,15 @@ namespace WELDAZO.TCraft {
         }
 
         /// <summary>
-        /// A null hopper or an already used position is ignored, so ResetPipes runs only on first
-        /// registration.
+        /// A container came at worldPos: the hoppers next to it look up their containers again (its
+        /// entity may come after theirs, as when its chunk is loaded). A null hopper or an already
+        /// used position is then ignored, so ResetPipes runs only on first registration.
         /// </summary>
         public void Add(Vector3i worldPos, ComponentHopperInventory hopper) {
+            foreach (var other in _hoppers.Values) {
+                other.Update(worldPos);
+            }
+
             if (hopper != null && !_hoppers.TryGetValue(worldPos, out _)) {
                 _hoppers.Add(worldPos, hopper);
                 hopper.ResetPipes();
