@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests
 {
     [Collection("AndroidHost")]
-    public class RedstoneTests : System.IDisposable
+    public partial class RedstoneTests : System.IDisposable
     {
         /// <summary>
         /// The world's blocks as the circuit sees them, kept in memory.

@@ -47,6 +47,20 @@ namespace WELDAZO.TCraft.Redstone
             Activate(RedstoneActivationData.ActivationData(isOn), tick);
         }
 
+        /// <summary>
+        /// Opens or closes the door or gate at pos: its data (its decor id as a TCraft block) holds
+        /// open in bit 2.
+        /// </summary>
+        protected void SetOpen(Vector3i pos, bool open)
+        {
+            var block = Manager.GetBlockData(pos);
+            var decorId = (byte)(open ? block.DecorId | 4 : block.DecorId & ~4);
+            if (decorId == block.DecorId)
+                return;
+            block.DecorId = decorId;
+            Manager.SetBlock(pos, block);
+        }
+
         public override byte GetPowerWithoutSource(RedstoneComponent source, int deep, HashSet<Vector3i> chain,
             Dictionary<RedstonePair, byte> powers)
         {
