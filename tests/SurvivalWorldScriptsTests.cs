@@ -12,10 +12,10 @@ namespace Tests
     /// into the data folder as the README says.
     /// </summary>
     [Collection("AndroidHost")]
-    public class SurvivalWorldScriptsTests
+    public partial class SurvivalWorldScriptsTests
     {
         /// <summary>
-        /// The sample world, the only survival world the play screen lists.
+        /// The sample world (or another sample folder), the only survival world the play screen lists.
         /// </summary>
         internal static WorldInfo CopySampleWorld(string name = "survival-world")
         {
