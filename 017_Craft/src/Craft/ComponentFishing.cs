@@ -229,7 +229,10 @@ namespace Craft
         public void Update(float dt)
         {
             var playerInput = m_componentPlayer.ComponentInput.PlayerInput;
-            if (m_bobberActive)
+            // A tap with the rod in hand casts, or reels in the bobber cast before.
+            if (playerInput.Interact != null && m_componentPlayer.ComponentMiner.ActiveItemInHand?.ItemId == ItemId.Fishing_Rod)
+                UseFishingRod(true);
+            else if (m_bobberActive)
             {
                 var bober = GetBobberInstance();
                 // Reels in without a click when the rod leaves the hand, the player digs, the
