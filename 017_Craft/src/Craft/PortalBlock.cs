@@ -24,8 +24,9 @@ namespace Craft
             var bdata = new BlockData((short)BlockIndex, 0);
             _blockMesh = MeshBuilder.CreateMesh(new[] { bdata }, Vector3i.One, Core.Matrix.CreateTranslation(0.5f, 0.5f, 0.5f), false, true, false, false, Color.White, null, false);
 
-            // Lets entities that touch the block trigger its collision behaviour.
+            // Entities walk into the block, which triggers its collision behaviour.
             HasCollisionBehavior = true;
+            IsCollidable = false;
             Hardness = 0.3f;
             FirstPersonScale = 0.4f;
             FirstPersonOffset = new Vector3(-0.8f, -0.5f, -1.3f);

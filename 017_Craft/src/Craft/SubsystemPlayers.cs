@@ -35,6 +35,9 @@ namespace Craft
                     DimensionType = values.GetValue("DimensionType", DimensionType.Upper)
                 });
             }
+            // The world's cells are those of the dimension the first player is in.
+            if (PlayersData.Count > 0)
+                Project.SSTerrain.DimensionType = PlayersData[0].DimensionType;
         }
 
         public override void Save(ValuesDictionary valuesDictionary)

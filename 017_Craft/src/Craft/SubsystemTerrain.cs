@@ -89,15 +89,32 @@ namespace Craft
 				var coords = new Vector2i(chunk.Origin.X >> 4, chunk.Origin.Y >> 4);
 				if (!needed.Contains(coords) && !needed.Contains(coords + Vector2i.Left) && !needed.Contains(coords + Vector2i.Right) && !needed.Contains(coords + Vector2i.Forward) && !needed.Contains(coords + Vector2i.Back))
 				{
-					TerrainSerializer?.SaveChunkBlocks(chunk);
-					Project?.FindSubsystem<SubsystemRedstone>()?.RedstoneManager?.RemoveChunk(chunk);
-					Terrain.FreeChunk(chunk);
+					FreeChunk(chunk);
 				}
 				else if (chunk.State == TerrainChunkState.InvalidVertices && AreNeighborsLoaded(coords))
 				{
 					GenerateChunkVertices(chunk);
 				}
 			}
+		}
+
+		private void FreeChunk(TerrainChunk chunk)
+		{
+			TerrainSerializer?.SaveChunkBlocks(chunk);
+			Project?.FindSubsystem<SubsystemRedstone>()?.RedstoneManager?.RemoveChunk(chunk);
+			Terrain.FreeChunk(chunk);
+		}
+
+		/// <summary>
+		/// Lets go (saved) of every chunk; the chunks loaded from then on are those of the dimension.
+		/// </summary>
+		public void ChangeDimension(DimensionType dimensionType)
+		{
+			foreach (TerrainChunk chunk in Terrain.AllocatedChunks)
+			{
+				FreeChunk(chunk);
+			}
+			DimensionType = dimensionType;
 		}
 
 		/// <summary>
