@@ -15,23 +15,24 @@ namespace Tests
     public class SurvivalWorldScriptsTests
     {
         /// <summary>
-        /// The sample world, the only survival world the play screen lists.
+        /// The sample world (or another sample survival world of the scripts' folder), the only
+        /// survival world the play screen lists.
         /// </summary>
-        static WorldInfo CopySampleWorld()
+        internal static WorldInfo CopySampleWorld(string name = "survival-world")
         {
             // The screens registered, whatever screen an earlier test left shown.
             ScreensManager.Initialize();
             PlayTests.Prepare();
             foreach (WorldInfo survival in WorldsManager.WorldInfos.Where(w => w.WorldSettings.WorldData.GameType == GameType.Survival).ToList())
                 WorldsManager.DeleteWorld(survival.DirectoryName);
-            string directory = Core.Storage.GetSystemPath("data:/worlds/survival-world");
+            string directory = Core.Storage.GetSystemPath("data:/worlds/" + name);
             Directory.CreateDirectory(directory);
-            foreach (string file in Directory.GetFiles(Path.Combine(PlayTests.ScriptsDirectory(), "survival-world")))
+            foreach (string file in Directory.GetFiles(Path.Combine(PlayTests.ScriptsDirectory(), name)))
                 File.Copy(file, Path.Combine(directory, Path.GetFileName(file)), true);
             WorldsManager.Initialize();
             // As on a first start: the taps aim from the player's eyes.
             SettingsManager.CameraGameMode = CameraGameMode.FirstPerson;
-            return WorldsManager.GetWorldInfo("data:/worlds/survival-world");
+            return WorldsManager.GetWorldInfo("data:/worlds/" + name);
         }
 
         static ItemId At(int x, int y, int z) => (ItemId)Terrain.ExtractContents(GameManager.Project.SSTerrain.LoadChunk(0, 0).GetCellValueFast(x, y, z));
@@ -39,7 +40,7 @@ namespace Tests
         /// <summary>
         /// Each frame of the world played, until it is left.
         /// </summary>
-        static System.Action InGame(System.Action<int> onFrame)
+        internal static System.Action InGame(System.Action<int> onFrame)
         {
             int frame = 0;
             return () =>
