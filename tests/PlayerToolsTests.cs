@@ -19,13 +19,31 @@ namespace Tests
     {
         static ItemId At(int x, int y, int z) => (ItemId)GameManager.Project.SSTerrain.Terrain.GetCellContents(x, y, z);
 
+        /// <summary>
+        /// The test in a copy of the sample world, taken out again after it.
+        /// </summary>
+        static void InSampleWorld(string name, System.Action<WorldInfo> test)
+        {
+            WorldInfo world = SurvivalWorldScriptsTests.CopySampleWorld(name);
+            try
+            {
+                test(world);
+            }
+            finally
+            {
+                GameManager.DisposeProject();
+                foreach (System.Action load in WorldsManager.InitializeWorldsList())
+                    load();
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+        }
+
         [Fact]
         public void ScriptCastsTheRodAtTheWaterAndReelsInACatch()
         {
-            WorldInfo world = SurvivalWorldScriptsTests.CopySampleWorld("fishing-world");
-            var bobberInWater = false;
-            try
+            InSampleWorld("fishing-world", world =>
             {
+                var bobberInWater = false;
                 PlayTests.Run("fishing.txt", 2200, SurvivalWorldScriptsTests.InGame(frame =>
                     bobberInWater |= GameManager.Project.MainPlayer.Entity.FindComponent<ComponentFishing>().BobberLocation == BobberLocation.WaterEmpty));
                 Assert.True(bobberInWater);
@@ -36,21 +54,15 @@ namespace Tests
                 Assert.Equal(ItemId.Fishing_Rod, miner.ActiveItemInHand.ItemId);
                 Assert.True(miner.ActiveItemInHand.ItemProperties.Durability < 65f);
                 Assert.True(miner.Inventory.Items.Count() > 1);
-            }
-            finally
-            {
-                GameManager.DisposeProject();
-                WorldsManager.DeleteWorld(world.DirectoryName);
-            }
+            });
         }
 
         [Fact]
         public void ScriptSetsTheTntOffWithFlintAndSteel()
         {
-            WorldInfo world = SurvivalWorldScriptsTests.CopySampleWorld("tools-world");
-            var tnt = new SortedDictionary<int, ItemId>();
-            try
+            InSampleWorld("tools-world", world =>
             {
+                var tnt = new SortedDictionary<int, ItemId>();
                 PlayTests.Run("flint-tnt.txt", 400, SurvivalWorldScriptsTests.InGame(frame => tnt[frame] = At(1, 65, 3)));
                 // There (once its chunk is loaded) until the tap (frame 200), blown up at once.
                 Assert.All(tnt.SkipWhile(t => t.Value == ItemId.Air).Where(t => t.Key <= 200), t => Assert.Equal(ItemId.TNT, t.Value));
@@ -60,22 +72,16 @@ namespace Tests
                 GameManager.LoadProject(world);
                 Assert.Equal(64f, GameManager.Project.MainPlayer.ComponentMiner.ActiveItemInHand.ItemProperties.Durability);
                 Assert.Equal(ItemId.Air, At(1, 64, 3));
-            }
-            finally
-            {
-                GameManager.DisposeProject();
-                WorldsManager.DeleteWorld(world.DirectoryName);
-            }
+            });
         }
 
         [Fact]
         public void ScriptLightsTheObsidianFrameAndWalksThroughThePortal()
         {
-            WorldInfo world = SurvivalWorldScriptsTests.CopySampleWorld("tools-world");
-            var lit = new SortedDictionary<int, ItemId>();
-            var dimension = new SortedDictionary<int, DimensionType>();
-            try
+            InSampleWorld("tools-world", world =>
             {
+                var lit = new SortedDictionary<int, ItemId>();
+                var dimension = new SortedDictionary<int, DimensionType>();
                 PlayTests.Run("portal.txt", 500, SurvivalWorldScriptsTests.InGame(frame =>
                 {
                     dimension[frame] = GameManager.Project.SSTerrain.DimensionType;
@@ -94,19 +100,13 @@ namespace Tests
                 Assert.Equal((DimensionType.Nether, DimensionType.Nether), (player.PlayerData.DimensionType, GameManager.Project.SSTerrain.DimensionType));
                 GameManager.Project.SSTerrain.LoadChunk(0, 0);
                 Assert.Contains(Vector3i.Directions6, d => At(Terrain.ToCell(player.Body.Position.X) + d.X, 66, Terrain.ToCell(player.Body.Position.Z) + d.Z) == ItemId.Portal);
-            }
-            finally
-            {
-                GameManager.DisposeProject();
-                WorldsManager.DeleteWorld(world.DirectoryName);
-            }
+            });
         }
 
         [Fact]
         public void FlintAndSteelLeavesABlockThatCannotBeIgnitedAsItIs()
         {
-            WorldInfo world = SurvivalWorldScriptsTests.CopySampleWorld("tools-world");
-            try
+            InSampleWorld("tools-world", world =>
             {
                 GameManager.LoadProject(world);
                 var terrain = GameManager.Project.SSTerrain;
@@ -122,14 +122,7 @@ namespace Tests
                 terrain.ChangeCell(0, 64, 2, (int)ItemId.Grass_Block);
                 Assert.True(fire.OnUse(eye, new Vector3(0.5f, 65f, 2.5f) - eye, miner));
                 Assert.Equal((ItemId.Fire, 64f), (At(0, 65, 2), miner.ActiveItemInHand.ItemProperties.Durability));
-            }
-            finally
-            {
-                GameManager.DisposeProject();
-                foreach (System.Action load in WorldsManager.InitializeWorldsList())
-                    load();
-                WorldsManager.DeleteWorld(world.DirectoryName);
-            }
+            });
         }
     }
 }
