@@ -273,6 +273,8 @@ namespace Tests
         {
             InPlayedWorld("EntitiesBreeding", project =>
             {
+                // No other sheep spawns while the two breed.
+                project.SSGameInfo.WorldSettings.CreatureSpawnEnable = false;
                 for (int x = -8; x < 8; x++)
                 {
                     for (int z = -8; z < 8; z++)

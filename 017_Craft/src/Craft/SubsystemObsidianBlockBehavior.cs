@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Core;
 using TemplatesDatabase;
@@ -23,8 +24,6 @@ namespace Craft
 
         private readonly Dictionary<ComponentBody, double> m_portalTouchTimes = new Dictionary<ComponentBody, double>();
 
-        private ComponentPlayer m_travellingPlayer;
-
         public override int[] HandledBlocks => new[] { (int)ItemId.Fire, (int)ItemId.Portal, (int)ItemId.Obsidian };
 
         public PortalManager PortalManager { get; private set; }
@@ -33,11 +32,6 @@ namespace Craft
         {
             base.Load(valuesDictionary);
             PortalManager = new PortalManager(SubsystemTerrain);
-            PortalManager.PortalCreated += result =>
-            {
-                PortalManager.AddPortal(result.PortalData);
-                Arrive(result.PortalData);
-            };
         }
 
         public override void OnBlockAdded(int value, int oldValue, int x, int y, int z, ComponentMiner componentMiner, bool updateCell)
@@ -83,26 +77,33 @@ namespace Craft
                     SubsystemTerrain.LoadChunk(x, z);
                 }
             }
-            m_travellingPlayer = componentPlayer;
             PortalResult to = PortalManager.Find(target.Position, target.DimensionType);
             if (to.PortalIsFound)
             {
                 PortalManager.EnablePortal(to.PortalData);
-                Arrive(to.PortalData);
+                Arrive(componentPlayer, to.PortalData);
             }
             else
             {
+                // The manager builds the portal there and tells of it at once.
+                Action<PortalResult> created = result =>
+                {
+                    PortalManager.AddPortal(result.PortalData);
+                    Arrive(componentPlayer, result.PortalData);
+                };
                 PortalData fromData = from.PortalData;
+                PortalManager.PortalCreated += created;
                 PortalManager.CreatePortal(target.Position, ref fromData);
+                PortalManager.PortalCreated -= created;
             }
         }
 
         /// <summary>
-        /// The travelling player stands in the portal it arrived at.
+        /// The player stands in the portal it arrived at.
         /// </summary>
-        private void Arrive(PortalData portal)
+        private void Arrive(ComponentPlayer componentPlayer, PortalData portal)
         {
-            ComponentBody body = m_travellingPlayer.Body;
+            ComponentBody body = componentPlayer.Body;
             body.Position = new Vector3(portal.PlayerPosition.X + 0.5f, portal.PlayerPosition.Y, portal.PlayerPosition.Z + 0.5f);
             body.Velocity = Vector3.Zero;
             m_portalTouchTimes[body] = Project.SSTime.GameTime;
