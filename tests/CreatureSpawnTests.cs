@@ -16,6 +16,8 @@ namespace Tests
     {
         static ComponentCreature[] PlaySavedWorldsCreatures(params string[] extras)
         {
+            // As a launch has it (an earlier test's integration fixtures leave it off).
+            XSettings.CreatureSpawnEnable = true;
             WorldInfo world = SurvivalWorldScriptsTests.CopySampleWorld();
             try
             {
