@@ -94,6 +94,14 @@ namespace Craft
             return result;
         }
 
+        /// <summary>
+        /// The face looking away from the block the button is fixed on.
+        /// </summary>
+        public override int GetRotation(int data)
+        {
+            return CellFace.OppositeFace(data & 7);
+        }
+
         public override Core.BoundingBox[] GetCustomCollisionBoxes(SubsystemTerrain terrain, int value)
         {
             return _collisionBoxes[Terrain.ExtractData(value) & 15] ?? base.GetCustomCollisionBoxes(terrain, value);

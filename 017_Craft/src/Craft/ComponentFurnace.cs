@@ -170,14 +170,14 @@ namespace Craft
         public void AddIngredient(ComponentInventory componentInventory, XCraft.Craft.Items.Item ingredient, int count)
         {
             // Nothing happens unless the inventory holds at least count items. They are removed
-            // before being added here.
+            // once the furnace has taken them.
             if (componentInventory.ItemAvailableStack(ingredient) < count)
                 return;
-            componentInventory.RemoveItem(ingredient, count, true, true, true);
-            AddIngredientInternal(ingredient, count);
+            if (AddIngredientInternal(ingredient, count))
+                componentInventory.RemoveItem(ingredient, count, true, true, true);
         }
 
-        public void AddIngredientInternal(XCraft.Craft.Items.Item ingredient, int count)
+        public bool AddIngredientInternal(XCraft.Craft.Items.Item ingredient, int count)
         {
             if (Ingredient == null)
             {
@@ -186,22 +186,21 @@ namespace Craft
                 Ingredient = ingredient.Clone();
                 Ingredient.BackpackId = ComponentFurnace.IngredientSlotIndex;
                 m_cookingTick = 0;
-                return;
+                return true;
             }
 
-            if (Ingredient.ItemId == ingredient.ItemId)
-                IncrementItem(Ingredient, count);
+            return Ingredient.ItemId == ingredient.ItemId && IncrementItem(Ingredient, count);
         }
 
         public void AddFuel(ComponentInventory componentInventory, XCraft.Craft.Items.Item fuel, int count)
         {
             if (componentInventory.ItemAvailableStack(fuel) < count)
                 return;
-            componentInventory.RemoveItem(fuel, count, true, true, true);
-            AddFuelInternal(fuel, count);
+            if (AddFuelInternal(fuel, count))
+                componentInventory.RemoveItem(fuel, count, true, true, true);
         }
 
-        public void AddFuelInternal(XCraft.Craft.Items.Item fuel, int count)
+        public bool AddFuelInternal(XCraft.Craft.Items.Item fuel, int count)
         {
             if (Fuel == null)
             {
@@ -236,7 +235,7 @@ namespace Craft
             {
                 if (Fuel.ItemId == fuel.ItemId && Fuel.DecorId == fuel.DecorId)
                 {
-                    IncrementItem(Fuel, count);
+                    return IncrementItem(Fuel, count);
                 }
                 else
                 {
@@ -245,7 +244,7 @@ namespace Craft
                     if (AdditionalFuel != null && AdditionalFuel.ItemId == fuel.ItemId &&
                         AdditionalFuel.DecorId == fuel.DecorId)
                     {
-                        IncrementItem(AdditionalFuel, count);
+                        return IncrementItem(AdditionalFuel, count);
                     }
                     else
                     {
@@ -254,6 +253,7 @@ namespace Craft
                     }
                 }
             }
+            return true;
         }
 
         public void TakeProduct(ComponentPlayer componentPlayer)
@@ -464,13 +464,14 @@ namespace Craft
             AdditionalFuel.BackpackId = AdditionalFuelSlotIndex;
         }
 
-        private void IncrementItem(XCraft.Craft.Items.Item item, int count)
+        private bool IncrementItem(XCraft.Craft.Items.Item item, int count)
         {
             // The add is all or nothing. For example, 60 plus 5 with a maximum of 64 leaves 60.
             if (item.StackCount + count > item.MaxStackCount)
-                return;
+                return false;
 
             item.StackCount += count;
+            return true;
         }
 
         private void DecrementItem(XCraft.Craft.Items.Item item, int count)

@@ -87,7 +87,8 @@ namespace Craft
                 return;
             }
             Matrix rotation = Matrix.CreateFromQuaternion(m_componentBody.Rotation);
-            Vector3 walk = (rotation.Right * WalkOrder.X + rotation.Forward * WalkOrder.Y) * m_walkSpeed;
+            // Right is +x, the left of a body looking along +z (Forward).
+            Vector3 walk = (-rotation.Right * WalkOrder.X + rotation.Forward * WalkOrder.Y) * m_walkSpeed;
             float velocityY = m_componentBody.Velocity.Y;
             if (IsCreativeFlyEnabled)
             {

@@ -71,7 +71,8 @@ namespace Craft
 
         /// <summary>
         /// Puts the block of the item in hand into the empty (or fluid) cell before the hit face,
-        /// unless the creature's own body stands there. True when it was placed.
+        /// unless the block refuses that face (placement value 0) or the creature's own body
+        /// stands there. True when it was placed.
         /// </summary>
         public bool Place(TerrainRaycastResult raycastResult)
         {
@@ -82,7 +83,7 @@ namespace Craft
                 return false;
             }
             BlockPlacementData placement = block.GetPlacementValue(m_subsystemTerrain, this, block.ConvertItemToBlockValue(item), raycastResult);
-            return Place(placement.CellFace, placement.Value);
+            return placement.Value != 0 && Place(placement.CellFace, placement.Value);
         }
 
         /// <summary>

@@ -90,7 +90,7 @@ namespace Craft
             IsStuck = m_noProgressTime >= StuckTime;
             Matrix rotation = Matrix.CreateFromQuaternion(m_componentBody.Rotation);
             Vector3 walk = Vector3.Normalize(direction) * m_speed;
-            m_componentLocomotion.WalkOrder = new Vector2(Vector3.Dot(walk, rotation.Right), Vector3.Dot(walk, rotation.Forward));
+            m_componentLocomotion.WalkOrder = new Vector2(-Vector3.Dot(walk, rotation.Right), Vector3.Dot(walk, rotation.Forward));
         }
     }
 }

@@ -12,6 +12,8 @@ namespace Craft
     {
         private readonly Dictionary<Widget, Vector2i> _cells = new Dictionary<Widget, Vector2i>();
 
+        private Vector2 _childSize;
+
         public int ColumnsCount { get; set; } = 1;
 
         public int RowsCount { get; set; } = 1;
@@ -33,12 +35,17 @@ namespace Craft
         public override void MeasureOverride(Vector2 parentAvailableSize)
         {
             base.MeasureOverride(parentAvailableSize);
+            _childSize = DesiredSize;
             DesiredSize = new Vector2(DesiredSize.X * ColumnsCount, DesiredSize.Y * RowsCount);
         }
 
+        /// <summary>
+        /// The grid's size shared out, but never less than the biggest child (a grid made shorter
+        /// than its rows, as a scroll's content is, keeps its cells).
+        /// </summary>
         public override void ArrangeOverride()
         {
-            Vector2 cellSize = new Vector2(ActualSize.X / ColumnsCount, ActualSize.Y / RowsCount);
+            Vector2 cellSize = new Vector2(MathUtils.Max(ActualSize.X / ColumnsCount, _childSize.X), MathUtils.Max(ActualSize.Y / RowsCount, _childSize.Y));
             foreach (Widget child in Children)
             {
                 if (!child.IsVisible)

@@ -57,7 +57,7 @@ namespace Craft
 
         private void Explode(Vector3i center)
         {
-            _subsystemTerrain.DestroyCell(center);
+            _subsystemTerrain.DestroyCell(center, 0, true);
             _subsystemExplosions.AddExplosion(center.X, center.Y, center.Z, SubsystemExplosions.TntPressure, false, false);
         }
     }
