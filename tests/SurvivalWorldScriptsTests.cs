@@ -17,29 +17,29 @@ namespace Tests
         /// <summary>
         /// The sample world, the only survival world the play screen lists.
         /// </summary>
-        static WorldInfo CopySampleWorld()
+        internal static WorldInfo CopySampleWorld(string sample = "survival-world")
         {
             // The screens registered, whatever screen an earlier test left shown.
             ScreensManager.Initialize();
             PlayTests.Prepare();
             foreach (WorldInfo survival in WorldsManager.WorldInfos.Where(w => w.WorldSettings.WorldData.GameType == GameType.Survival).ToList())
                 WorldsManager.DeleteWorld(survival.DirectoryName);
-            string directory = Core.Storage.GetSystemPath("data:/worlds/survival-world");
+            string directory = Core.Storage.GetSystemPath("data:/worlds/" + sample);
             Directory.CreateDirectory(directory);
-            foreach (string file in Directory.GetFiles(Path.Combine(PlayTests.ScriptsDirectory(), "survival-world")))
+            foreach (string file in Directory.GetFiles(Path.Combine(PlayTests.ScriptsDirectory(), sample)))
                 File.Copy(file, Path.Combine(directory, Path.GetFileName(file)), true);
             WorldsManager.Initialize();
             // As on a first start: the taps aim from the player's eyes.
             SettingsManager.CameraGameMode = CameraGameMode.FirstPerson;
-            return WorldsManager.GetWorldInfo("data:/worlds/survival-world");
+            return WorldsManager.GetWorldInfo("data:/worlds/" + sample);
         }
 
-        static ItemId At(int x, int y, int z) => (ItemId)Terrain.ExtractContents(GameManager.Project.SSTerrain.LoadChunk(0, 0).GetCellValueFast(x, y, z));
+        internal static ItemId At(int x, int y, int z) => (ItemId)Terrain.ExtractContents(GameManager.Project.SSTerrain.LoadChunk(0, 0).GetCellValueFast(x, y, z));
 
         /// <summary>
         /// Each frame of the world played, until it is left.
         /// </summary>
-        static System.Action InGame(System.Action<int> onFrame)
+        internal static System.Action InGame(System.Action<int> onFrame)
         {
             int frame = 0;
             return () =>
