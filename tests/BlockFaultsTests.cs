@@ -67,10 +67,11 @@ namespace Tests
             {
                 GameManager.LoadProject(world);
                 ComponentFurnace furnace = Furnace();
-                furnace.AddFuelInternal(ItemSet.GetItemClone(ItemId.Coal, 0, 64), 64);
+                furnace.Fuel = ItemSet.GetItemClone(ItemId.Coal, 0, 64);
                 Backpack.AddItem(ItemSet.GetItemClone(ItemId.Coal, 0, 1));
 
-                furnace.AddFuel(Backpack, ItemSet.GetItemClone(ItemId.Coal, 0, 1), 1);
+                // As a tap on the backpack's slot in the furnace window gives it: a copy of the slot's item.
+                furnace.AddFuel(Backpack, Backpack.Single(i => i.ItemId == ItemId.Coal).Clone(), 1);
                 Assert.Equal((1, 64), (Count(ItemId.Coal), furnace.Fuel.StackCount));
             }
             finally
@@ -154,11 +155,12 @@ namespace Tests
         }
 
         [Fact]
-        public void ScriptTapsThePlanksInACraftingListOfOneRowAndCraftsThem()
+        public void ScriptTapsTheSticksInACraftingListOfOneRowAndCraftsThem()
         {
             Play("furnace-world", "craft-one-row.txt", 420, frame => { }, () =>
             {
-                Assert.Equal((4, 0), (Count(ItemId.Wooden_Planks), Count(ItemId.Wood)));
+                // Two planks made into four sticks; the log is left.
+                Assert.Equal((4, 0, 1), (Count(ItemId.Stick), Count(ItemId.Wooden_Planks), Count(ItemId.Wood)));
             });
         }
     }
