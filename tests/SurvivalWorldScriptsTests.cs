@@ -34,7 +34,7 @@ namespace Tests
             return WorldsManager.GetWorldInfo("data:/worlds/" + name);
         }
 
-        static ItemId At(int x, int y, int z) => (ItemId)Terrain.ExtractContents(GameManager.Project.SSTerrain.LoadChunk(0, 0).GetCellValueFast(x, y, z));
+        internal static ItemId At(int x, int y, int z) => (ItemId)Terrain.ExtractContents(GameManager.Project.SSTerrain.LoadChunk(0, 0).GetCellValueFast(x, y, z));
 
         /// <summary>
         /// Each frame of the world played, until it is left.
