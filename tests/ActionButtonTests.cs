@@ -99,13 +99,22 @@ namespace Tests
         [Fact]
         public void ScriptFeedsTwoSheepWithWheatAndTheyBreedALamb()
         {
-            Play("sheep-world", "feed-sheep.txt", 1100, frame => { }, project =>
+            // As the README runs it, with no sheep spawning beside the two.
+            XSettings.CreatureSpawnEnable = false;
+            try
             {
-                List<ComponentBreedBehavior> sheep = project.Entities.Select(e => e.FindComponent<ComponentBreedBehavior>()).Where(b => b != null).ToList();
-                Assert.Equal(3, sheep.Count);
-                Assert.Single(sheep, b => !b.Adult);
-                Assert.Equal(0, project.MainPlayer.ComponentMiner.Inventory.GetItemCount(ItemId.Wheat, 0, false));
-            });
+                Play("sheep-world", "feed-sheep.txt", 1100, frame => { }, project =>
+                {
+                    List<ComponentBreedBehavior> sheep = project.Entities.Select(e => e.FindComponent<ComponentBreedBehavior>()).Where(b => b != null).ToList();
+                    Assert.Equal(3, sheep.Count);
+                    Assert.Single(sheep, b => !b.Adult);
+                    Assert.Equal(0, project.MainPlayer.ComponentMiner.Inventory.GetItemCount(ItemId.Wheat, 0, false));
+                });
+            }
+            finally
+            {
+                XSettings.CreatureSpawnEnable = true;
+            }
         }
     }
 }
