@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -116,6 +117,8 @@ namespace Tests
 		{
 			var asked = new List<int>();
 			JavaVM.Register("com/galvono/ads/Galvono", "isLoaded.(I)Z", (self, args) => { asked.Add(args[0].I); return null; });
+			// A new controller, as at a start (one made by an earlier test may be past its interval).
+			typeof(AdvertisingController).GetField("m_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 			var ads = AdvertisingController.Instance;
 
 			ads.ShowInterstitialTimeCheck();
