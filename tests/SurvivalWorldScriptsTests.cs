@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Core;
 using Craft;
 using WELDAZO.CraftLib;
+using XCraft.Craft.Items;
 using Xunit;
 
 namespace Tests
@@ -100,6 +102,30 @@ namespace Tests
             Assert.All(lamp.Where(l => l.Key <= 200), l => Assert.Equal(ItemId.Inactive_Redstone_Lamp, l.Value));
             Assert.All(lamp.Where(l => l.Key > 240), l => Assert.Equal(ItemId.Active_Redstone_Lamp, l.Value));
             Assert.Contains(lamp, l => l.Key > 300);
+        }
+
+        [Fact]
+        public void ItemsLyingInASavedWorldEnterItWhenPlayedAreDrawnAndSavedAgain()
+        {
+            WorldInfo world = CopySampleWorld();
+            try
+            {
+                GameManager.LoadProject(world);
+                // An ink sac (a dye), drawn from its own atlas.
+                GameManager.Project.SSPickables.AddPickable(ItemSet.GetItemClone(ItemId.Dye, 0, 1), 1, new Vector3(-5.5f, 65.2f, 0.5f), Vector3.Zero);
+                GameManager.SaveProject().Wait();
+                GameManager.DisposeProject();
+                int lying = 0;
+                PlayTests.Run("lever-lamp.txt", 400, InGame(frame => lying = GameManager.Project.SSPickables.Pickables.Count));
+
+                Assert.Equal(1, lying);
+                Assert.DoesNotContain("<Values Name=\"Pickables\" />", File.ReadAllText(Core.Storage.GetSystemPath(world.DirectoryName + "/world")));
+            }
+            finally
+            {
+                GameManager.DisposeProject();
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
         }
     }
 }

@@ -44,6 +44,8 @@ namespace Craft
             {
                 updateable.Update(dt);
             }
+            // The chunks around the players are loaded: the world's saved pickables may enter it.
+            project.SSPickables.ReadyToAddLoadedPickables = true;
         }
 
         public override void Draw()
