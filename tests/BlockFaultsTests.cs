@@ -26,7 +26,7 @@ namespace Tests
         /// The script played in the sample world (onFrame each frame of the game screen), then the
         /// saved world loaded for saved.
         /// </summary>
-        static void Play(string sample, string script, int frames, Action<int> onFrame, Action saved)
+        internal static void Play(string sample, string script, int frames, Action<int> onFrame, Action saved)
         {
             WorldInfo world = CopySampleWorld(sample);
             try

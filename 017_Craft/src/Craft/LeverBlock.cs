@@ -174,22 +174,9 @@ namespace Craft
             }
 
             bdata3.FaceDirection = direction;
+            // The overlay points at the block the lever is fixed on (Down on the ground), as the lever's
+            // power and its support check read it.
             Direction direction2 = (Direction)CellFace.OppositeFace(raycastResult.CellFace.Face);
-            // Overlay remap: North becomes South, East becomes North, and anything past South
-            // becomes South.
-            if (direction2 == Direction.North)
-            {
-                direction2 = Direction.South;
-            }
-            else if (direction2 == Direction.East)
-            {
-                direction2 = Direction.North;
-            }
-            else if (direction2 > Direction.South)
-            {
-                direction2 = Direction.South;
-            }
-
             bdata3.OverlayDirection = direction2;
 
             // The block must be a collidable cube that accepts decorations. It must not be a fence

@@ -102,6 +102,7 @@ namespace Craft
 		{
 			TerrainSerializer?.SaveChunkBlocks(chunk);
 			Project?.FindSubsystem<SubsystemRedstone>()?.RedstoneManager?.RemoveChunk(chunk);
+			Project?.FindSubsystem<SubsystemRedstone>()?.HopperManager?.RemoveChunk(chunk);
 			Terrain.FreeChunk(chunk);
 		}
 

@@ -353,8 +353,8 @@ namespace WELDAZO.TCraft.Redstone
                     // strongly powered opaque block.
                     if (neighbour != null && (removed == null || neighbour != removed)
                         && (IsWireNeighbour(neighbour, relPos)
-                            || (h == 0 && (neighbour is PowerComponent || neighbour is RedstoneBlock || IsRedstoneRepeaterIO(neighbour, WorldPos + relPos, ConnectorType.AllIO) ||
-                                IsRedstoneComparatorIO(neighbour, WorldPos + relPos, ConnectorType.AllIO) || neighbour is RedstoneOpaqueBlock && (neighbour as RedstoneOpaqueBlock).IsStronglyPowered)))
+                            || (h == 0 && (neighbour is PowerComponent || neighbour is RedstoneBlock || IsRedstoneRepeaterIO(neighbour, WorldPos, ConnectorType.AllIO) ||
+                                IsRedstoneComparatorIO(neighbour, WorldPos, ConnectorType.AllIO) || neighbour is RedstoneOpaqueBlock && (neighbour as RedstoneOpaqueBlock).IsStronglyPowered)))
                         )
                     {
                         added_ = true;
