@@ -2,7 +2,6 @@ using System.Linq;
 using Craft;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft.Blocks;
-using XCraft.Craft.Items;
 using Xunit;
 
 namespace Tests
@@ -30,13 +29,8 @@ namespace Tests
         [Fact]
         public void FreedChunkTakesItsHoppersOutAndTheyMoveNothing()
         {
-            ItemSet.Init();
             var subsystemTerrain = LoadWorld();
-            var blockEntities = _project.FindSubsystem<SubsystemBlockEntities>(true);
-            foreach (var (y, id) in new[] { (12, ItemId.Chest), (11, ItemId.Hopper), (10, ItemId.Chest) })
-                subsystemTerrain.ChangeCell(5, y, 5, Terrain.MakeBlockValue((int)id));
-            var upper = blockEntities.GetBlockEntity(5, 12, 5).Entity.FindComponent<ComponentChest>(true);
-            upper.AddItem(ItemSet.GetItemClone(ItemId.Cobblestone, 0, 3));
+            var (upper, _) = HopperBetweenChests(subsystemTerrain);
 
             // Every chunk let go, as when the player leaves for another dimension.
             subsystemTerrain.ChangeDimension(subsystemTerrain.DimensionType);

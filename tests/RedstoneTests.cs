@@ -420,8 +420,22 @@ namespace Tests
         [Fact]
         public void HopperMovesTheItemsOfTheChestAboveIntoTheChestBelow()
         {
+            var (upper, lower) = HopperBetweenChests(LoadWorld());
+            var blockEntities = _project.FindSubsystem<SubsystemBlockEntities>(true);
+
+            GameTicks(100);
+
+            Assert.Empty(upper);
+            Assert.Equal(3, lower.GetItemCount(ItemId.Cobblestone, 0, false));
+            Assert.Empty(blockEntities.GetBlockEntity(5, 11, 5).Entity.FindComponent<ComponentHopperInventory>(true));
+        }
+
+        /// <summary>
+        /// A chest over a hopper over a chest at 5,10..12,5, the upper one holding 3 cobblestones.
+        /// </summary>
+        private (ComponentChest Upper, ComponentChest Lower) HopperBetweenChests(SubsystemTerrain subsystemTerrain)
+        {
             ItemSet.Init();
-            var subsystemTerrain = LoadWorld();
             var blockEntities = _project.FindSubsystem<SubsystemBlockEntities>(true);
             // The chest behaviour gives a chest or hopper put in the world its block entity and
             // makes the hopper known to the hopper manager.
@@ -430,14 +444,8 @@ namespace Tests
                 subsystemTerrain.ChangeCell(5, y, 5, Terrain.MakeBlockValue((int)id));
             }
             var upper = blockEntities.GetBlockEntity(5, 12, 5).Entity.FindComponent<ComponentChest>(true);
-            var lower = blockEntities.GetBlockEntity(5, 10, 5).Entity.FindComponent<ComponentChest>(true);
             upper.AddItem(ItemSet.GetItemClone(ItemId.Cobblestone, 0, 3));
-
-            GameTicks(100);
-
-            Assert.Empty(upper);
-            Assert.Equal(3, lower.GetItemCount(ItemId.Cobblestone, 0, false));
-            Assert.Empty(blockEntities.GetBlockEntity(5, 11, 5).Entity.FindComponent<ComponentHopperInventory>(true));
+            return (upper, blockEntities.GetBlockEntity(5, 10, 5).Entity.FindComponent<ComponentChest>(true));
         }
 
         [Fact]
