@@ -6,8 +6,10 @@ using Android.App;
 using Core;
 using Craft;
 using GameServer;
+using Newtonsoft.Json.Linq;
 using TM.BalancerApi.Domain.Models.EditModels;
 using XCraft.Craft.Controllers;
+using XCraft.Craft.Controllers.Coins;
 using XCraft.Craft.Helpers;
 using Xunit;
 
@@ -50,16 +52,7 @@ namespace Tests
                 Assert.Equal("35", ScreensManager.CurrentScreen.TopBar.CoinsCountButton.Text);
 
                 shown = false;
-                NewStart();
-                Window.Frame += onFrame;
-                try
-                {
-                    Assert.Equal(0, AndroidHost.Run(typeof(XCraft_App.MainActivity).Assembly, new[] { "--frames", "150" }));
-                }
-                finally
-                {
-                    Window.Frame -= onFrame;
-                }
+                Start(150, onFrame);
                 // The next start logs in and asks for the reward, which is not ready.
                 int login = server.Received.FindIndex(r => r.Path == "api/account/login");
                 Assert.Contains(server.Received.Skip(login), r => r.Method == "GET" && r.Path == "api/coins/daily-reward");
@@ -69,6 +62,84 @@ namespace Tests
             }
             finally
             {
+                XSettings.ServerUrl = url;
+            }
+        }
+
+        static void Start(int frames, Action onFrame)
+        {
+            NewStart();
+            Window.Frame += onFrame;
+            try
+            {
+                Assert.Equal(0, AndroidHost.Run(typeof(XCraft_App.MainActivity).Assembly, new[] { "--frames", frames.ToString() }));
+            }
+            finally
+            {
+                Window.Frame -= onFrame;
+            }
+        }
+
+        /// <summary>
+        /// First starts (no settings stored), each as the loading screen makes it: the register's answer and the
+        /// coins' answer come on worker threads while the frame's thread writes settings, and the player's keys the
+        /// register brings are kept.
+        /// </summary>
+        [Fact]
+        public void FirstStartsKeepThePlayersKeysWhileTheCoinsAnswerComes()
+        {
+            const string settings = "data:/Settings.xml";
+            string url = XSettings.ServerUrl, stored = Storage.FileExists(settings) ? Storage.ReadAllText(settings) : "<Settings />";
+            using var server = new LoopbackGameServer();
+            XSettings.ServerUrl = server.Url;
+            try
+            {
+                for (int i = 0; i < 500; i++)
+                {
+                    Storage.DeleteFile(settings);
+                    SettingsManager.Initialize();
+                    SubsystemRemoteServer.Initialize();
+                    CoinsController.SendCoinsAmountRequest();
+                    // The frame's thread writes a setting meanwhile, as a slider moved on the settings screen does.
+                    PlayTests.RunDispatched(() =>
+                    {
+                        SettingsManager.Brightness = 1f - SettingsManager.Brightness;
+                        return SettingsManager.PlayerRegistered && SettingsManager.PlayerPrivateKey != string.Empty;
+                    });
+                }
+            }
+            finally
+            {
+                XSettings.ServerUrl = url;
+                Storage.WriteAllText(settings, stored);
+                SettingsManager.Initialize();
+            }
+        }
+
+        /// <summary>
+        /// The player registered with a server since restarted (it forgot its players): the start logs in with
+        /// the player's key, and the server takes them as a new player, with a reward ready.
+        /// </summary>
+        [Fact]
+        public void AStartAgainstAServerThatForgotThePlayerLogsInAsThatPlayer()
+        {
+            string url = XSettings.ServerUrl;
+            using var server = new LoopbackGameServer();
+            XSettings.ServerUrl = server.Url;
+            SettingsManager.PlayerRegistered = true;
+            SettingsManager.PlayerPublicKey = Guid.NewGuid().ToString("N");
+            bool shown = false;
+            try
+            {
+                Start(150, () => shown |= DialogsManager.Dialogs.Any(d => d is DailyRewardDialog));
+
+                Assert.Equal(SettingsManager.PlayerPublicKey, (string)JObject.Parse(server.Received.Single(r => r.Path == "api/account/login").Body)["Login"]);
+                Assert.DoesNotContain(server.Received, r => r.Status == 401);
+                Assert.True(shown);
+            }
+            finally
+            {
+                DialogsManager.HideAllDialogs();
                 XSettings.ServerUrl = url;
             }
         }

@@ -214,7 +214,7 @@ namespace Tests
 	public class ManagersServerTests
 	{
 		[Fact]
-		public async Task CoinsAddedWhileTheServerIsDownArriveOnRestore()
+		public void CoinsAddedWhileTheServerIsDownArriveOnRestore()
 		{
 			const string transactions = "data:/Transactions/transactions.json";
 			if (Storage.FileExists(transactions))
@@ -235,7 +235,9 @@ namespace Tests
 			try
 			{
 				CoinsController.RestoreCoinsTransactions();
-				Assert.Equal(25, await coins.Task.WaitAsync(TimeSpan.FromSeconds(10)));
+				// The coins are handed to the frame's thread.
+				PlayTests.RunDispatched(() => coins.Task.IsCompleted);
+				Assert.Equal(25, coins.Task.Result);
 			}
 			finally
 			{

@@ -111,7 +111,8 @@ namespace Tests
             server.Config["EggWars"] = true;
             SettingsManager.PlayerRegistered = false;
             SubsystemRemoteServer.Initialize();
-            SpinWait.SpinUntil(() => SubsystemRemoteServer.Authorized && SettingsManager.PlayerRegistered && SubsystemRemoteServer.ServerAppConfig.EggWars, TimeSpan.FromSeconds(10));
+            // The register's answer is handed to the frame's thread.
+            PlayTests.RunDispatched(() => SubsystemRemoteServer.Authorized && SettingsManager.PlayerRegistered && SubsystemRemoteServer.ServerAppConfig.EggWars);
             var register = JObject.Parse(server.Received.Single(r => r.Path == "api/account/register").Body);
             Assert.True(SubsystemRemoteServer.Authorized);
             Assert.Equal((string)register["Login"], SettingsManager.PlayerPublicKey);

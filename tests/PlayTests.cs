@@ -412,7 +412,7 @@ namespace Tests
             Assert.Equal((PlayerClass.Male, 1), (SettingsManager.PlayerClass, SettingsManager.SkinIndex));
         }
 
-        static void RunDispatched(Func<bool> until)
+        internal static void RunDispatched(Func<bool> until)
         {
             MethodInfo execute = typeof(Dispatcher).GetMethod("ExecuteActionsOnCurrentThread", BindingFlags.NonPublic | BindingFlags.Static);
             Assert.True(SpinWait.SpinUntil(() =>

@@ -192,6 +192,13 @@ namespace GameServer
             return new JObject { ["Infos"] = new JArray(found.Take(end).Skip(start - 1)) };
         }
 
+        private Player Add(JObject body)
+        {
+            var player = new Player { Login = (string)body["Login"], Password = (string)body["Password"], UserName = (string)body["UserName"], Token = Guid.NewGuid().ToString("N") };
+            _players.Add(player);
+            return player;
+        }
+
         private (int, JToken) Answer(ReceivedRequest request, JObject body)
         {
             var route = request.Method + " " + request.Path;
@@ -201,13 +208,12 @@ namespace GameServer
                 case "POST api/account/register":
                     if (_players.Any(p => p.Login == (string)body["Login"]))
                         return (409, null);
-                    var created = new Player { Login = (string)body["Login"], Password = (string)body["Password"], UserName = (string)body["UserName"], Token = Guid.NewGuid().ToString("N") };
-                    _players.Add(created);
-                    return (200, LoginOf(created));
+                    return (200, LoginOf(Add(body)));
                 case "POST api/account/login":
                 case "POST api/account/authorization":
-                    var known = _players.FirstOrDefault(p => p.Login == (string)body["Login"] && p.Password == (string)body["Password"]);
-                    if (known == null)
+                    // A player it does not know (it forgets its players when stopped) is taken as a new one.
+                    var known = _players.FirstOrDefault(p => p.Login == (string)body["Login"]) ?? Add(body);
+                    if (known.Password != (string)body["Password"])
                         return (401, null);
                     known.ProviderKey = (string)body["ProviderKey"] ?? known.ProviderKey;
                     return (200, LoginOf(known));

@@ -50,13 +50,14 @@ namespace Craft
                     Password = Convert.ToBase64String(RandomNumberGenerator.GetBytes(32)),
                     UserName = SettingsManager.NickName
                 };
-                RestApiClient.Instance.Register(editModel, (statusCode, response) =>
+                // The answer comes on a worker thread: the settings are written on the frame's.
+                RestApiClient.Instance.Register(editModel, (statusCode, response) => Dispatcher.Dispatch(() =>
                 {
                     SettingsManager.PlayerPublicKey = editModel.Login;
                     SettingsManager.PlayerPrivateKey = editModel.Password;
                     SettingsManager.PlayerRegistered = true;
                     Authorized = true;
-                }, statusCode => { });
+                }), statusCode => { });
             }
             GetRemoteConfig();
         }

@@ -17,9 +17,12 @@ namespace XCraft.Craft.Controllers.Coins
 
 		private static TransactionRepository TransactionRepository => m_transactionRepository ?? (m_transactionRepository = new TransactionRepository());
 
+		/// <summary>
+		/// The server's answers come on worker threads: the coins are written on the frame's.
+		/// </summary>
 		public static void OnCoinsAmountRequest(int coins)
 		{
-			SettingsManager.CoinsCount = coins;
+			Core.Dispatcher.Dispatch(() => SettingsManager.CoinsCount = coins);
 		}
 
 		public static void SyncCoinsAmount(CoinsViewModel response)
