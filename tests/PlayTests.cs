@@ -394,8 +394,9 @@ namespace Tests
             using var server = new LoopbackGameServer();
             XSettings.ServerUrl = server.Url;
             NoSkinsBought();
-            // A player the server doesn't know: no daily reward, no switches on.
+            // No daily reward (the server takes a player it doesn't know as a new one, with a reward ready), no switches on.
             SettingsManager.PlayerRegistered = true;
+            SettingsManager.IsDailyRewardEnable = false;
             SettingsManager.PlayerClass = PlayerClass.Female;
             SettingsManager.SkinIndex = 0;
             var screens = new List<string>();
@@ -406,6 +407,7 @@ namespace Tests
             finally
             {
                 XSettings.ServerUrl = url;
+                SettingsManager.IsDailyRewardEnable = true;
             }
 
             Assert.Equal(new[] { "MainMenu", "GameOptions", "SkinsSinglePlayer", "GameOptions", "MainMenu" }, screens.SkipWhile(s => s != "MainMenu"));
