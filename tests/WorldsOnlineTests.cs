@@ -125,5 +125,36 @@ namespace Tests
                 WorldsManager.DeleteWorld(world.DirectoryName);
             }
         }
+
+        /// <summary>
+        /// A spectator world whose relay refuses: the dialog that offers to connect again tells it in the game's
+        /// language, its message and its Reconnect button localized.
+        /// </summary>
+        [Fact]
+        public void ASpectatorWorldWhoseRelayRefusesOffersToReconnectInTheGamesLanguage()
+        {
+            MainMenuTests.ShowMainMenu();
+            var refused = new MultiplayerRelay();
+            refused.Dispose();
+            Project project = ConverterTests.SpectatorWorld(refused);
+            try
+            {
+                DialogsManager.HideAllDialogs();
+                PlayTests.RunDispatched(() =>
+                {
+                    project.SSRemoteServer.Update(0.05f);
+                    return DialogsManager.Dialogs.Any(d => d is MessageDialog);
+                });
+                var dialog = DialogsManager.Dialogs.OfType<MessageDialog>().Single();
+
+                Assert.Equal(new[] { "Connection to the server lost. Reconnect?", "Reconnect" },
+                    dialog.AllChildren.Where(w => w.IsVisible).Select(w => (w as LabelWidget)?.Text ?? (w as ButtonWidget)?.Text).Where(t => !string.IsNullOrEmpty(t)).Take(2));
+            }
+            finally
+            {
+                project.Dispose();
+                DialogsManager.HideAllDialogs();
+            }
+        }
     }
 }
