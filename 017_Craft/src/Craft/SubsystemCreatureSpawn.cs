@@ -48,12 +48,16 @@ namespace Craft
                 return;
             }
             m_nextSpawnTime = Project.SSTime.GameTime + SpawnInterval;
+            ComponentPlayer[] players = Project.SSPlayers.ComponentPlayers.ToArray();
+            if (players.Length == 0 || m_creatures.Count(c => !(c is ComponentPlayer)) >= MaxCreatures)
+            {
+                return;
+            }
             // The creature templates: those named for a kind of entity, other than the player's,
             // that have a creature.
             EntityId[] kinds = Enum.GetValues<EntityId>().Where(id => id != EntityId.Player && !(SettingsManager.LevelDifficulty == LevelDifficulty.Peaceful && IsHostileMob(id))
                 && DatabaseManager.GameDatabase.Database.FindDatabaseObject(id.ToString(), DatabaseManager.GameDatabase.EntityTemplateType, false)?.NestingChildren.Any(c => c.Name == "Creature") == true).ToArray();
-            ComponentPlayer[] players = Project.SSPlayers.ComponentPlayers.ToArray();
-            if (kinds.Length == 0 || players.Length == 0 || m_creatures.Count(c => !(c is ComponentPlayer)) >= MaxCreatures)
+            if (kinds.Length == 0)
             {
                 return;
             }

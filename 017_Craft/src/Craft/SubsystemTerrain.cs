@@ -101,8 +101,9 @@ namespace Craft
 		private void FreeChunk(TerrainChunk chunk)
 		{
 			TerrainSerializer?.SaveChunkBlocks(chunk);
-			Project?.FindSubsystem<SubsystemRedstone>()?.RedstoneManager?.RemoveChunk(chunk);
-			Project?.FindSubsystem<SubsystemRedstone>()?.HopperManager?.RemoveChunk(chunk);
+			SubsystemRedstone subsystemRedstone = Project?.FindSubsystem<SubsystemRedstone>();
+			subsystemRedstone?.RedstoneManager?.RemoveChunk(chunk);
+			subsystemRedstone?.HopperManager?.RemoveChunk(chunk);
 			Terrain.FreeChunk(chunk);
 		}
 

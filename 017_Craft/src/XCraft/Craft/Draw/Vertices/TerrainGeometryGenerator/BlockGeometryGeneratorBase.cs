@@ -25,6 +25,15 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 		}
 
 		/// <summary>
+		/// The cell at index in the chunk; a cell above the world (y past its height) reads as 0, as its
+		/// index would be the next column's.
+		/// </summary>
+		private static int CellValueBelowTop(TerrainChunk chunk, int index, int y)
+		{
+			return y < TerrainChunk.Height ? chunk.GetCellValueFast(index) : 0;
+		}
+
+		/// <summary>
 		/// Averages the light of two cells on each side of the x-1/x boundary: each cell and its
 		/// neighbour one index lower. At index 0 that neighbour reads as value 0. Adding 3 before
 		/// dividing rounds up, e.g. 15+15+15+14 gives (59+3)/4 = 15, not 14.
@@ -35,11 +44,11 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 			// "x - 1 & 15" parses as (x - 1) & 15. At x = 0 this gives local column 15 of the
 			// chunk returned for cell x = -1.
 			int cellIndex1 = TerrainChunk.CalculateCellIndex(x - 1 & 15, y, z & 15);
-			int cellValueFast1 = y < TerrainChunk.Height ? chunkAtCellX.GetCellValueFast(cellIndex1) : 0;
+			int cellValueFast1 = CellValueBelowTop(chunkAtCellX, cellIndex1, y);
 			int cellValueFast2 = cellIndex1 > 0 ? chunkAtCellX.GetCellValueFast(cellIndex1 - 1) : 0;
 			TerrainChunk chunkAtCellXZ = Terrain.GetChunkAtCell(x, z);
 			int cellIndex2 = TerrainChunk.CalculateCellIndex(x & 15, y, z & 15);
-			int cellValueFast3 = y < TerrainChunk.Height ? chunkAtCellXZ.GetCellValueFast(cellIndex2) : 0;
+			int cellValueFast3 = CellValueBelowTop(chunkAtCellXZ, cellIndex2, y);
 			int cellValueFast4 = cellIndex2 > 0 ? chunkAtCellXZ.GetCellValueFast(cellIndex2 - 1) : 0;
 			return (Terrain.ExtractLight(cellValueFast2) + Terrain.ExtractLight(cellValueFast1) + Terrain.ExtractLight(cellValueFast4) + Terrain.ExtractLight(cellValueFast3) + 3) / 4;
 		}
@@ -48,11 +57,11 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 		{
 			TerrainChunk chunkAtCellZ = Terrain.GetChunkAtCell(x, z - 1);
 			int cellIndex1 = TerrainChunk.CalculateCellIndex(x & 15, y, z - 1 & 15);
-			int cellValueFast1 = y < TerrainChunk.Height ? chunkAtCellZ.GetCellValueFast(cellIndex1) : 0;
+			int cellValueFast1 = CellValueBelowTop(chunkAtCellZ, cellIndex1, y);
 			int cellValueFast2 = cellIndex1 > 0 ? chunkAtCellZ.GetCellValueFast(cellIndex1 - 1) : 0;
 			TerrainChunk chunkAtCellXZ = Terrain.GetChunkAtCell(x, z);
 			int cellIndex2 = TerrainChunk.CalculateCellIndex(x & 15, y, z & 15);
-			int cellValueFast3 = y < TerrainChunk.Height ? chunkAtCellXZ.GetCellValueFast(cellIndex2) : 0;
+			int cellValueFast3 = CellValueBelowTop(chunkAtCellXZ, cellIndex2, y);
 			int cellValueFast4 = cellIndex2 > 0 ? chunkAtCellXZ.GetCellValueFast(cellIndex2 - 1) : 0;
 			return (Terrain.ExtractLight(cellValueFast2) + Terrain.ExtractLight(cellValueFast1) + Terrain.ExtractLight(cellValueFast4) + Terrain.ExtractLight(cellValueFast3) + 3) / 4;
 		}
@@ -61,11 +70,11 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 		{
 			TerrainChunk chunkAtCellXZ = Terrain.GetChunkAtCell(x - 1, z - 1);
 			int cellIndex1 = TerrainChunk.CalculateCellIndex(x - 1 & 15, y, z - 1 & 15);
-			int cellValueFast1 = y < TerrainChunk.Height ? chunkAtCellXZ.GetCellValueFast(cellIndex1) : 0;
+			int cellValueFast1 = CellValueBelowTop(chunkAtCellXZ, cellIndex1, y);
 			int cellValueFast2 = cellIndex1 > 0 ? chunkAtCellXZ.GetCellValueFast(cellIndex1 - 1) : 0;
 			TerrainChunk chunkAtCellX = Terrain.GetChunkAtCell(x, z - 1);
 			int cellIndex2 = TerrainChunk.CalculateCellIndex(x & 15, y, z - 1 & 15);
-			int cellValueFast3 = y < TerrainChunk.Height ? chunkAtCellX.GetCellValueFast(cellIndex2) : 0;
+			int cellValueFast3 = CellValueBelowTop(chunkAtCellX, cellIndex2, y);
 			int cellValueFast4 = cellIndex2 > 0 ? chunkAtCellX.GetCellValueFast(cellIndex2 - 1) : 0;
 			return (Terrain.ExtractLight(cellValueFast2) + Terrain.ExtractLight(cellValueFast1) + Terrain.ExtractLight(cellValueFast4) + Terrain.ExtractLight(cellValueFast3) + 3) / 4;
 		}
@@ -74,11 +83,11 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 		{
 			TerrainChunk chunkAtCellXZ = Terrain.GetChunkAtCell(x - 1, z - 1);
 			int cellIndex1 = TerrainChunk.CalculateCellIndex(x - 1 & 15, y, z - 1 & 15);
-			int cellValueFast1 = y < TerrainChunk.Height ? chunkAtCellXZ.GetCellValueFast(cellIndex1) : 0;
+			int cellValueFast1 = CellValueBelowTop(chunkAtCellXZ, cellIndex1, y);
 			int cellValueFast2 = cellIndex1 > 0 ? chunkAtCellXZ.GetCellValueFast(cellIndex1 - 1) : 0;
 			TerrainChunk chunkAtCellX = Terrain.GetChunkAtCell(x - 1, z);
 			int cellIndex2 = TerrainChunk.CalculateCellIndex(x - 1 & 15, y, z & 15);
-			int cellValueFast3 = y < TerrainChunk.Height ? chunkAtCellX.GetCellValueFast(cellIndex2) : 0;
+			int cellValueFast3 = CellValueBelowTop(chunkAtCellX, cellIndex2, y);
 			int cellValueFast4 = cellIndex2 > 0 ? chunkAtCellX.GetCellValueFast(cellIndex2 - 1) : 0;
 			return (Terrain.ExtractLight(cellValueFast2) + Terrain.ExtractLight(cellValueFast1) + Terrain.ExtractLight(cellValueFast4) + Terrain.ExtractLight(cellValueFast3) + 3) / 4;
 		}
