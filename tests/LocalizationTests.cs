@@ -6,6 +6,9 @@ using System.Xml.Linq;
 using Android.App;
 using Core;
 using Craft;
+using WELDAZO.TCraft;
+using XCraft.Craft.Localization.UI;
+using XCraft_App.Craft.Helpers;
 using Xunit;
 
 namespace Tests
@@ -83,6 +86,21 @@ namespace Tests
                 CultureInfo.CurrentCulture = culture;
                 BackToEnglish();
             }
+        }
+
+        [Fact]
+        public void EveryLanguageCarriesTheWindowsHeadersAndTheChestWindowShowsItsOwn()
+        {
+            var asked = new[] { UIElement.FurnaceHeader, UIElement.ChestHeader, UIElement.Sign, UIElement.MinigameEnded, UIElement.CreateFurnitureBundleButton };
+            foreach (LocalizationType language in LocalizationController.Instance().SupportedLocalization.Values)
+            {
+                List<UILocalizedItem> texts = JsonHelper.GetDataFromJsonFile<UILocalizedCollection>($"Localization/UI/{language}").Elements;
+                Assert.All(asked, element => Assert.NotEmpty(texts.Single(t => t.Value == element).TextsByCloneId[CloneId.RealmCraft]));
+            }
+
+            string header = null;
+            BlockFaultsTests.Play("hopper-world", "chest.txt", 420, frame => header ??= (GameManager.Project.MainPlayer.ComponentGui.ModalPanel as ChestWidget)?.Children.Find<LabelWidget>("ScreenTopBar.TitleLabel", true).Text, () => { });
+            Assert.Equal("Chest", header);
         }
     }
 }
