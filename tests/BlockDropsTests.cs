@@ -57,5 +57,25 @@ namespace Tests
                 typeof(GameManager).GetProperty(nameof(GameManager.Project)).SetValue(null, null);
             }
         }
+
+        [Fact]
+        public void ScriptDigsACraftingTableAndPlanksWithAPickaxeAndPicksUpTheirDrops()
+        {
+            WorldInfo world = SurvivalWorldScriptsTests.CopySampleWorld("harvest-world");
+            try
+            {
+                PlayTests.Run("harvest.txt", 600, () => { });
+                // Blocks the bare hand harvests drop to the stone pickaxe too.
+                GameManager.LoadProject(world);
+                var inventory = GameManager.Project.MainPlayer.ComponentMiner.Inventory;
+                Assert.Equal((1, 1, 1), (inventory.GetItemCount(ItemId.Stone_Pickaxe, 0, false), inventory.GetItemCount(ItemId.Crafting_Table, 0, false), inventory.GetItemCount(ItemId.Wooden_Planks, 0, false)));
+                Assert.Equal((ItemId.Air, ItemId.Air), (SurvivalWorldScriptsTests.At(0, 65, 2), SurvivalWorldScriptsTests.At(0, 65, 3)));
+            }
+            finally
+            {
+                GameManager.DisposeProject();
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+        }
     }
 }

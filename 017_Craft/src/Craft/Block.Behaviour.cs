@@ -72,12 +72,12 @@ namespace Craft
 
         /// <summary>
         /// Whether digging the block with the tool (null for the bare hand) yields its drops: any
-        /// tool when the block names none, else one of HarvestTools, made of one of
-        /// HarvestMaterials when it is a tool at all.
+        /// tool when the block names none or the bare hand (None) among them, else one of
+        /// HarvestTools, made of one of HarvestMaterials when it is a tool at all.
         /// </summary>
         public bool IsHarvestedBy(Item tool)
         {
-            if (HarvestTools == null)
+            if (HarvestTools == null || Array.IndexOf(HarvestTools, ToolType.None) >= 0)
                 return true;
             ToolType toolType = tool?.ItemProperties.Tool.ToolType ?? ToolType.None;
             return Array.IndexOf(HarvestTools, toolType) >= 0
