@@ -81,7 +81,7 @@ namespace Craft
                 return true;
             ToolType toolType = tool?.ItemProperties.Tool.ToolType ?? ToolType.None;
             return Array.IndexOf(HarvestTools, toolType) >= 0
-                && (toolType == ToolType.None || HarvestMaterials == null || Array.IndexOf(HarvestMaterials, tool.ItemProperties.Tool.ItemMaterial) >= 0);
+                && (HarvestMaterials == null || Array.IndexOf(HarvestMaterials, tool.ItemProperties.Tool.ItemMaterial) >= 0);
         }
 
         /// <summary>
