@@ -12,8 +12,8 @@ namespace Tests
 {
     /// <summary>
     /// The blocks and controls as a user meets them: scripts played in the sample worlds of
-    /// XCraft_App/scripts (furnace-world, button-world, redstone-world, tnt-world), each copied
-    /// afresh into the data folder, and the world they save read back.
+    /// XCraft_App/scripts (furnace-world, smelt-world, button-world, redstone-world, tnt-world), each
+    /// copied afresh into the data folder, and the world they save read back.
     /// </summary>
     [Collection("AndroidHost")]
     public class BlockFaultsTests
@@ -53,6 +53,17 @@ namespace Tests
                 Assert.True(opened);
                 Assert.Equal((4, 2), (Count(ItemId.Sand), Count(ItemId.Apple)));
                 Assert.Equal((ItemId.Iron_Ore, 3), (Furnace().Ingredient.ItemId, Furnace().Ingredient.StackCount));
+            });
+        }
+
+        [Fact]
+        public void ScriptTapsApplesAtAnEmptyFurnacesSlotsWhereTheyStayThenSmeltsSandWithCoal()
+        {
+            Play("smelt-world", "smelt.txt", 2420, frame => { }, () =>
+            {
+                // The apples refused at both slots; the coal and sand taken, three glass made in 30 s.
+                Assert.Equal((2, 0, 0), (Count(ItemId.Apple), Count(ItemId.Sand), Count(ItemId.Coal)));
+                Assert.Equal((ItemId.Sand, ItemId.Coal, ItemId.Glass, 3), (Furnace().Ingredient.ItemId, Furnace().Fuel.ItemId, Furnace().Product.ItemId, Furnace().Product.StackCount));
             });
         }
 

@@ -1,4 +1,5 @@
 using WELDAZO.TCraft;
+using XCraft.Craft.Game.GameLogic.Crafting;
 using XCraft.Craft.Items;
 using XCraft.Craft.Widgets;
 using FurnaceNames = XCraft.Craft.Widgets.Enums.UI.GameWindow.FurnaceWidget;
@@ -9,7 +10,8 @@ namespace Craft
     /// A furnace's window: its ingredient, fuel and result slots, the player's backpack and the
     /// burning and cooking progress. A tap on the ingredient or fuel slot makes it the active one
     /// (tapped again, its items go back to the backpack); a tap on a backpack slot puts its stack
-    /// in the active slot, a hold a share of it; a tap on the result takes the product.
+    /// in the active slot, a hold a share of it (only an ingredient that cooks, or a fuel that
+    /// burns: anything else stays in the backpack); a tap on the result takes the product.
     /// </summary>
     public class FurnaceWidget : GameWindowWidget
     {
@@ -87,7 +89,7 @@ namespace Craft
 
         protected override void UpdateInventorySlotWidget(InventorySlotWidget inventorySlotWidget, Item slotItem, int count)
         {
-            if (slotItem == null)
+            if (slotItem == null || (_activeSlot == _ingredientSlot ? CraftManager.Instance.GetCookedItem(slotItem) == null : slotItem.BurningTime == 0))
                 return;
             slotItem.StackCount = count;
             if (_activeSlot == _ingredientSlot)
