@@ -1,5 +1,6 @@
 using System.Linq;
 using Craft;
+using TemplatesDatabase;
 using WELDAZO.CraftLib;
 using XCraft.Craft.Items;
 using Xunit;
@@ -113,6 +114,25 @@ namespace Tests
             Assert.Equal(1, dispenser.GetItemCount(ItemId.Cobblestone, 0, false));
             var pickables = _project.FindSubsystem<SubsystemPickables>(true).Pickables;
             Assert.Equal(2, pickables.Count(p => p.Item.ItemId == ItemId.Cobblestone && p.Count == 1 && p.Position.Z > 6f));
+        }
+
+        [Fact]
+        public void ItemsADropperGivesOutAreSavedOneEach()
+        {
+            ItemSet.Init();
+            var subsystemTerrain = LoadWorldWithLever();
+            subsystemTerrain.ChangeCell(5, 10, 5, Terrain.MakeBlockValue((int)ItemId.Dropper));
+            _project.FindSubsystem<SubsystemBlockEntities>(true).GetBlockEntity(5, 10, 5).Entity.FindComponent<ComponentDropperInventory>(true)
+                .AddItem(ItemSet.GetItemClone(ItemId.Apple, 0, 3));
+            GameTicks(4);
+
+            Lever(true);
+            Lever(false);
+            Lever(true);
+            var saved = new ValuesDictionary();
+            _project.FindSubsystem<SubsystemPickables>(true).Save(saved);
+            var lying = saved.GetValue<ValuesDictionary>("Pickables").Values.Cast<ValuesDictionary>();
+            Assert.Equal(new[] { 1, 1 }, lying.Select((p, i) => p.GetValue<ValuesDictionary>("Item" + i).GetValue<int>("Count")));
         }
     }
 }

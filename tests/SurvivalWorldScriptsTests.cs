@@ -127,5 +127,26 @@ namespace Tests
                 WorldsManager.DeleteWorld(world.DirectoryName);
             }
         }
+
+        [Fact]
+        public void ScriptsPulseADropperTwiceThenWalkOverTheTwoApplesItDroppedWhenTheWorldIsOpenedAgain()
+        {
+            WorldInfo world = CopySampleWorld("dropper-world");
+            try
+            {
+                PlayTests.Run("dropper.txt", 560, () => { });
+                PlayTests.Run("dropper-pickup.txt", 500, () => { });
+
+                GameManager.LoadProject(world);
+                GameManager.Project.SSTerrain.LoadChunk(0, 0);
+                var dropper = GameManager.Project.FindSubsystem<SubsystemBlockEntities>(true).GetBlockEntity(4, 65, 3).Entity.FindComponent<ComponentDropperInventory>(true);
+                Assert.Equal((2, 1), (GameManager.Project.MainPlayer.ComponentMiner.Inventory.GetItemCount(ItemId.Apple, 0, false), dropper.GetItemCount(ItemId.Apple, 0, false)));
+            }
+            finally
+            {
+                GameManager.DisposeProject();
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+        }
     }
 }

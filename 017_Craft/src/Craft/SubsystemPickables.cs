@@ -670,6 +670,7 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 			// Entries whose item does not load are dropped.
 			if (pickable.Item != null)
 			{
+				pickable.Count = pickable.Item.StackCount;
 				pickables.Add(pickable);
 			}
 		}

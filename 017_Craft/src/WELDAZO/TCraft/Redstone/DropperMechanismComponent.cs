@@ -22,6 +22,7 @@ namespace WELDAZO.TCraft.Redstone
             if (activationData.Data == 0 || item == null)
                 return;
             var one = item.Clone();
+            one.StackCount = 1;
             inventory.RemoveItem(item, 1, false);
             var front = WorldPos + Vector3i.Directions6[(int)Block.FaceDirection];
             SubsystemRedstone.SubsystemPickables.AddPickable(one, 1, new Core.Vector3(front.X + 0.5f, front.Y + 0.5f, front.Z + 0.5f));
