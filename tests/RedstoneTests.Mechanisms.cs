@@ -130,9 +130,12 @@ namespace Tests
             Lever(false);
             Lever(true);
             var saved = new ValuesDictionary();
-            _project.FindSubsystem<SubsystemPickables>(true).Save(saved);
+            var subsystemPickables = _project.FindSubsystem<SubsystemPickables>(true);
+            subsystemPickables.Save(saved);
             var lying = saved.GetValue<ValuesDictionary>("Pickables").Values.Cast<ValuesDictionary>();
-            Assert.Equal(new[] { 1, 1 }, lying.Select((p, i) => p.GetValue<ValuesDictionary>("Item" + i).GetValue<int>("Count")));
+            // The item too is one: it is what an online world hands on (ItemDropped).
+            Assert.Equal(new[] { 1, 1, 1, 1 }, lying.Select((p, i) => p.GetValue<ValuesDictionary>("Item" + i).GetValue<int>("Count"))
+                .Concat(subsystemPickables.Pickables.Select(p => p.Item.StackCount)));
         }
     }
 }

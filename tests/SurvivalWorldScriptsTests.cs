@@ -129,6 +129,33 @@ namespace Tests
         }
 
         [Fact]
+        public void APickableTakenInPartIsSavedWithWhatIsLeft()
+        {
+            WorldInfo world = CopySampleWorld();
+            try
+            {
+                GameManager.LoadProject(world);
+                var inventory = GameManager.Project.MainPlayer.ComponentMiner.Inventory;
+                inventory.AddItem(ItemSet.GetItemClone(ItemId.Apple, 0, 63));
+                while (inventory.Count < inventory.StoreSlotsCount)
+                    inventory.AddItem(ItemSet.GetItemClone(ItemId.Stone, 0, 64));
+                Pickable pickable = GameManager.Project.SSPickables.AddPickable(ItemSet.GetItemClone(ItemId.Apple, 0, 3), 3, new Vector3(0.5f, 65.2f, 0.5f), Vector3.Zero);
+                GameManager.Project.SSPickables.PickUp(pickable, GameManager.Project.MainPlayer, null, forced: true);
+
+                var saved = new TemplatesDatabase.ValuesDictionary();
+                GameManager.Project.SSPickables.Save(saved);
+                var lying = saved.GetValue<TemplatesDatabase.ValuesDictionary>("Pickables").GetValue<TemplatesDatabase.ValuesDictionary>("0");
+                Assert.Equal((64, 2), (inventory.GetItemCount(ItemId.Apple, 0, false), lying.GetValue<TemplatesDatabase.ValuesDictionary>("Item0").GetValue<int>("Count")));
+            }
+            finally
+            {
+                GameManager.DisposeProject();
+                // Loaded, not played: the worlds list (filled by the loading screen) may not hold it.
+                Directory.Delete(Core.Storage.GetSystemPath(world.DirectoryName), true);
+            }
+        }
+
+        [Fact]
         public void ScriptsPulseADropperTwiceThenWalkOverTheTwoApplesItDroppedWhenTheWorldIsOpenedAgain()
         {
             WorldInfo world = CopySampleWorld("dropper-world");

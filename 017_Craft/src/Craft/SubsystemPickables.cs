@@ -639,6 +639,8 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 				// "Item"+index key.
 				valuesDictionary3.SetValue("Item" + num.ToString(CultureInfo.InvariantCulture), valuesDictionary4);
 				item.SaveItem(valuesDictionary4);
+				// A pickable taken in part holds fewer than its item's StackCount.
+				valuesDictionary4.SetValue("Count", pickable.Count);
 			}
 			num++;
 		}
