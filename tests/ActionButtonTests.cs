@@ -11,7 +11,7 @@ namespace Tests
 {
     /// <summary>
     /// The action button in the sample worlds (XCraft_App/scripts/): eating the bread in hand, boarding
-    /// and leaving a cart, feeding two sheep that then breed.
+    /// and leaving a cart (and driving it), feeding two sheep that then breed.
     /// </summary>
     [Collection("AndroidHost")]
     public class ActionButtonTests
@@ -95,6 +95,28 @@ namespace Tests
             Assert.All(mounted.Where(m => m.Key > 240 && m.Key < 280), m => Assert.True(m.Value));
             Assert.All(mounted.Where(m => m.Key > 290), m => Assert.False(m.Value));
         }
+
+        [Fact]
+        public void ScriptDrivesTheBoardedCartWithTheMovePadFurtherOnPoweredRails()
+        {
+            var saved = new Dictionary<string, float>();
+            foreach (string world in new[] { "cart-world", "powered-cart-world" })
+            {
+                var rolled = new List<float>();
+                Play(world, "cart-drive.txt", 820, frame => rolled.Add(Cart(GameManager.Project).Position.Z), project =>
+                {
+                    // Driven from 2.5 along +z, the way the player faced; the player left it on the way.
+                    saved[world] = Cart(project).Position.Z;
+                    Assert.InRange(project.MainPlayer.Body.Position.Z, 8f, saved[world]);
+                    Assert.Null(project.MainPlayer.ComponentRider.Mount);
+                });
+                // Left, the cart stands: still for the last second played.
+                Assert.InRange(rolled[^1] - rolled[^60], 0f, 0.05f);
+            }
+            Assert.True(saved["powered-cart-world"] > saved["cart-world"] + 2f);
+        }
+
+        static ComponentBody Cart(Project project) => project.Entities.Select(e => e.FindComponent<ComponentCart>()).Single(c => c != null).Body;
 
         [Fact]
         public void ScriptFeedsTwoSheepWithWheatAndTheyBreedALamb()

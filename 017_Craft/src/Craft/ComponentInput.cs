@@ -10,6 +10,7 @@ namespace Craft
     /// and looking to the locomotion, digging and interacting (the item in hand's own use, else
     /// the block's, else placing the item in hand) to the miner. A drag on the game view turns the
     /// view by up to half a turn across the screen's width, more or less with the look sensitivity.
+    /// While the player rides a cart, the walking goes to the cart.
     /// </summary>
     public class ComponentInput : Component, IUpdateable
     {
@@ -97,7 +98,10 @@ namespace Craft
             {
                 locomotion.IsCreativeFlyEnabled = false;
             }
-            locomotion.WalkOrder = new Vector2(input.Move.X, input.Move.Z);
+            // The cart reads a Z below zero as the way its driver faces.
+            ComponentCart cart = m_componentPlayer.ComponentRider.Mount?.Entity.FindComponent<ComponentCart>();
+            cart?.Move(new Vector3(input.Move.X, 0f, -input.Move.Z));
+            locomotion.WalkOrder = cart != null ? Vector2.Zero : new Vector2(input.Move.X, input.Move.Z);
             locomotion.FlyOrder = input.Move.Y;
             float turn = locomotion.TurnSpeed * MathUtils.Max(dt, 0.001f);
             locomotion.TurnOrder = new Vector2(input.Look.X / turn, 0f);
