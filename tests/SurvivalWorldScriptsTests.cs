@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using Core;
 using Craft;
+using TemplatesDatabase;
 using WELDAZO.CraftLib;
 using XCraft.Craft.Items;
 using Xunit;
@@ -142,10 +143,10 @@ namespace Tests
                 Pickable pickable = GameManager.Project.SSPickables.AddPickable(ItemSet.GetItemClone(ItemId.Apple, 0, 3), 3, new Vector3(0.5f, 65.2f, 0.5f), Vector3.Zero);
                 GameManager.Project.SSPickables.PickUp(pickable, GameManager.Project.MainPlayer, null, forced: true);
 
-                var saved = new TemplatesDatabase.ValuesDictionary();
+                var saved = new ValuesDictionary();
                 GameManager.Project.SSPickables.Save(saved);
-                var lying = saved.GetValue<TemplatesDatabase.ValuesDictionary>("Pickables").GetValue<TemplatesDatabase.ValuesDictionary>("0");
-                Assert.Equal((64, 2), (inventory.GetItemCount(ItemId.Apple, 0, false), lying.GetValue<TemplatesDatabase.ValuesDictionary>("Item0").GetValue<int>("Count")));
+                var lying = saved.GetValue<ValuesDictionary>("Pickables").GetValue<ValuesDictionary>("0");
+                Assert.Equal((64, 2), (inventory.GetItemCount(ItemId.Apple, 0, false), lying.GetValue<ValuesDictionary>("Item0").GetValue<int>("Count")));
             }
             finally
             {
