@@ -8,7 +8,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The mechanisms a lever switches in a world: door, fence gate, hopper, rail, dispenser.
+    /// The mechanisms a lever switches in a world: door, fence gate, hopper, rail, dispenser; and
+    /// the hoppers about a furnace.
     /// </summary>
     public partial class RedstoneTests
     {
@@ -96,6 +97,66 @@ namespace Tests
             _project.FindSubsystem<SubsystemRedstone>(true).RedstoneManager.Activate(P(5, 10, 5), 0);
             GameTicks(6);
             Assert.Equal(curve, RailBlock.GetDir(Data(subsystemTerrain, 5, 10, 6)));
+        }
+        private T At<T>(int x, int y, int z) where T : class =>
+            _project.FindSubsystem<SubsystemBlockEntities>(true).GetBlockEntity(x, y, z).Entity.FindComponent<T>(true);
+
+        private static Item Stack(ItemId itemId, int count) => ItemSet.GetItemClone(itemId, 0, count);
+
+        /// <summary>
+        /// A furnace at 5,11,5 placed after the hoppers around it: one above (5,12,5), one beside it
+        /// at 4,11,5 with its spout in the furnace's side, one under it (5,10,5).
+        /// </summary>
+        private ComponentFurnace FurnaceAmongHoppers()
+        {
+            ItemSet.Init();
+            var subsystemTerrain = LoadWorld();
+            subsystemTerrain.ChangeCell(5, 12, 5, Terrain.MakeBlockValue((int)ItemId.Hopper));
+            subsystemTerrain.ChangeCell(4, 11, 5, Terrain.MakeBlockValue((int)ItemId.Hopper, 0, 2));
+            subsystemTerrain.ChangeCell(5, 10, 5, Terrain.MakeBlockValue((int)ItemId.Hopper));
+            subsystemTerrain.ChangeCell(5, 11, 5, Terrain.MakeBlockValue((int)ItemId.Furnace));
+            return At<ComponentFurnace>(5, 11, 5);
+        }
+
+        [Fact]
+        public void HoppersHandAFurnaceOnlyAnIngredientThatCooksAndAFuelThatBurnsInItsFuelSlot()
+        {
+            var furnace = FurnaceAmongHoppers();
+            var above = At<ComponentHopperInventory>(5, 12, 5);
+            var beside = At<ComponentHopperInventory>(4, 11, 5);
+            // The apple doesn't cook; sand doesn't burn; the planks do, but by then the fuel slot holds coal.
+            above.AddItem(Stack(ItemId.Apple, 1));
+            above.AddItem(Stack(ItemId.Sand, 2));
+            beside.AddItem(Stack(ItemId.Sand, 1));
+            beside.AddItem(Stack(ItemId.Coal, 2));
+            beside.AddItem(Stack(ItemId.Wooden_Planks, 1));
+
+            GameTicks(60);
+            Assert.Equal((1, 0), (above.GetItemCount(ItemId.Apple, 0, false), above.GetItemCount(ItemId.Sand, 0, false)));
+            Assert.Equal((1, 0, 1), (beside.GetItemCount(ItemId.Sand, 0, false), beside.GetItemCount(ItemId.Coal, 0, false), beside.GetItemCount(ItemId.Wooden_Planks, 0, false)));
+            // The sand cooks with the coal, one of the two burning.
+            Assert.Equal((ItemId.Sand, 2, ItemId.Coal, 1), (furnace.Ingredient.ItemId, furnace.Ingredient.StackCount, furnace.Fuel.ItemId, furnace.Fuel.StackCount));
+        }
+
+        [Fact]
+        public void HopperUnderAFurnaceTakesItsWholeProductWhenItHasRoomAndTheEmptyBucket()
+        {
+            var furnace = FurnaceAmongHoppers();
+            var below = At<ComponentHopperInventory>(5, 10, 5);
+            for (var i = 0; i < 4; i++)
+                below.AddItem(Stack(ItemId.Cobblestone, 64));
+            below.AddItem(Stack(ItemId.Glass, 62));
+            furnace.Product = Stack(ItemId.Glass, 3);
+
+            GameTicks(20);
+            Assert.Equal((3, 62), (furnace.Product.StackCount, below.GetItemCount(ItemId.Glass, 0, false)));
+
+            // Room for the three (which fill the glass's stack and start another) and the bucket.
+            below.RemoveItem(Stack(ItemId.Cobblestone, 128), 128, false);
+            furnace.Fuel = Stack(ItemId.Bucket, 1);
+            GameTicks(40);
+            Assert.Equal((null, null), (furnace.Product, furnace.Fuel));
+            Assert.Equal((65, 1), (below.GetItemCount(ItemId.Glass, 0, false), below.GetItemCount(ItemId.Bucket, 0, false)));
         }
 
         [Fact]

@@ -9,7 +9,8 @@ namespace Tests
 {
     /// <summary>
     /// The sample worlds of the redstone mechanisms: a chest on a hopper over a chest
-    /// (scripts/hopper-world), a lever wired to a door (scripts/lever-door-world).
+    /// (scripts/hopper-world), a furnace among hoppers (scripts/hopper-furnace-world), a lever wired
+    /// to a door (scripts/lever-door-world).
     /// </summary>
     public partial class SurvivalWorldScriptsTests
     {
@@ -38,8 +39,50 @@ namespace Tests
             }
         }
 
+        static int ItemsIn(int x, int y, int z, ItemId itemId) => HopperAt(x, y, z).GetItemCount(itemId, 0, false);
+
         [Fact]
-        public void HopperAtTheEdgeOfAChunkFindsTheChestInTheNextChunkWhenTheWorldIsLoaded()
+        public void ScriptsPlayTheHopperFurnaceWorldTwiceAndTheHoppersFeedTheFurnaceSandAndCoalAndTakeItsGlass()
+        {
+            WorldInfo world = CopySampleWorld("hopper-furnace-world");
+            // The saved world's glass under the furnace, sand and apple above it, coal beside it.
+            (int Glass, int Sand, int Apple, int Coal) Saved()
+            {
+                GameManager.LoadProject(world);
+                GameManager.Project.SSTerrain.LoadChunk(0, 0);
+                var saved = (ItemsIn(2, 65, 4, ItemId.Glass), ItemsIn(2, 67, 4, ItemId.Sand), ItemsIn(2, 67, 4, ItemId.Apple), ItemsIn(1, 66, 4, ItemId.Coal));
+                GameManager.DisposeProject();
+                return saved;
+            }
+            try
+            {
+                // Each run ends with its exit code 0: no exception in the frames played.
+                PlayTests.Run("hopper-furnace.txt", 2600, () => { });
+                var first = Saved();
+                PlayTests.Run("hopper-furnace-again.txt", 3800, () => { });
+                var second = Saved();
+
+                // 40 s: the furnace's slots filled (64 of the 96 sand, 64 of the 80 coal, one more burning),
+                // about 3 glass made and taken (their sand made up); the apple stays.
+                Assert.InRange(first.Glass, 2, 4);
+                Assert.InRange(first.Sand, 1, 96 - 64 - 1);
+                Assert.InRange(first.Coal, 1, 80 - 64 - 1);
+                Assert.Equal(1, first.Apple);
+                // 60 s more: more glass, its sand made up; the first coal burnt out (80 s), the next taken in.
+                Assert.True(second.Glass > first.Glass && second.Sand < first.Sand && second.Coal < first.Coal, $"{first} then {second}");
+                Assert.Equal(1, second.Apple);
+            }
+            finally
+            {
+                GameManager.DisposeProject();
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+        }
+
+        [Theory]
+        [InlineData(ItemId.Chest)]
+        [InlineData(ItemId.Furnace)]
+        public void HopperAtTheEdgeOfAChunkFindsTheContainerInTheNextChunkWhenTheWorldIsLoaded(ItemId container)
         {
             ItemSet.Init();
             WorldInfo world = CopySampleWorld("hopper-world");
@@ -52,17 +95,20 @@ namespace Tests
                 SubsystemTerrain terrain = GameManager.Project.SSTerrain;
                 terrain.LoadChunk(0, 0);
                 terrain.LoadChunk(1, 0);
-                // The hopper's spout points along +x, into the chest over the chunks' border.
+                // The hopper's spout points along +x, into the container over the chunks' border.
                 terrain.ChangeCell(15, 65, 4, Terrain.MakeBlockValue((int)ItemId.Hopper, 0, 2));
-                terrain.ChangeCell(16, 65, 4, Terrain.MakeBlockValue((int)ItemId.Chest));
-                HopperAt(15, 65, 4).AddItem(ItemSet.GetItemClone(ItemId.Cobblestone, 0, 1));
+                terrain.ChangeCell(16, 65, 4, Terrain.MakeBlockValue((int)container));
+                HopperAt(15, 65, 4).AddItem(ItemSet.GetItemClone(ItemId.Coal, 0, 1));
                 GameManager.SaveProject().Wait();
 
                 // Loaded again, the chunks come in one after another around the player.
                 GameManager.LoadProject(world);
                 GameManager.Project.SSTerrain.Update(0f);
                 HopperAt(15, 65, 4).Push(100);
-                Assert.Equal(1, Cobblestones(16, 65, 4));
+                CoreEntity.Entity entity = GameManager.Project.FindSubsystem<SubsystemBlockEntities>(true).GetBlockEntity(16, 65, 4).Entity;
+                // A furnace beside the hopper takes the coal as its fuel.
+                Assert.Equal(1, container == ItemId.Furnace ? entity.FindComponent<ComponentFurnace>(true).Fuel?.StackCount ?? 0
+                    : entity.FindComponent<ComponentChest>(true).GetItemCount(ItemId.Coal, 0, false));
             }
             finally
             {

@@ -155,17 +155,39 @@ namespace Craft
             OnSlotChanged(null, FurnaceSlot.Product);
         }
 
-        public void AddIngredientFromHopper(XCraft.Craft.Items.Item fuel, int count)
+        /// <summary>
+        /// Whether the furnace took the ingredient from a hopper: only one that cooks, as at the window.
+        /// </summary>
+        public bool AddIngredientFromHopper(XCraft.Craft.Items.Item fuel, int count)
         {
-            AddIngredientInternal(fuel, count);
+            if (!Cooks(fuel) || !AddIngredientInternal(fuel, count))
+                return false;
             OnSlotChanged(Ingredient, FurnaceSlot.Ingredient);
+            return true;
         }
 
-        public void AddFuelFromHopper(XCraft.Craft.Items.Item fuel, int count)
+        /// <summary>
+        /// Whether the furnace took the fuel from a hopper: only one that burns, as at the window, and
+        /// only into the fuel slot, empty or holding the same fuel (in the second slot it would take the
+        /// place of another fuel; beside the empty bucket of a burnt lava bucket it would be lost with it).
+        /// </summary>
+        public bool AddFuelFromHopper(XCraft.Craft.Items.Item fuel, int count)
         {
-            AddFuelInternal(fuel, count);
+            if (!Burns(fuel) || Fuel != null && (Fuel.ItemId != fuel.ItemId || Fuel.DecorId != fuel.DecorId) || !AddFuelInternal(fuel, count))
+                return false;
             OnSlotChanged(Fuel, FurnaceSlot.Fuel);
+            return true;
         }
+
+        /// <summary>
+        /// Whether the item cooks (it has a furnace recipe): the ingredient the furnace takes.
+        /// </summary>
+        public static bool Cooks(XCraft.Craft.Items.Item item) => CraftManager.Instance.GetCookedItem(item) != null;
+
+        /// <summary>
+        /// Whether the item burns (it has a burning time): the fuel the furnace takes.
+        /// </summary>
+        public static bool Burns(XCraft.Craft.Items.Item item) => item.BurningTime != 0;
 
         public void AddIngredient(ComponentInventory componentInventory, XCraft.Craft.Items.Item ingredient, int count)
         {

@@ -10,7 +10,8 @@ namespace Craft
     /// <summary>
     /// The items of a hopper: every HopperDelay ticks it takes one item from the container above
     /// it and gives one to the container its spout points at; items lying on it are sucked in.
-    /// The two containers are looked up again when a cell next to it changes.
+    /// The two containers are looked up again when a cell next to it changes. A furnace is fed its
+    /// ingredient by a hopper above it, its fuel by one beside it; one under it takes its product.
     /// </summary>
     public class ComponentHopperInventory : ComponentDropperInventory
     {
@@ -55,12 +56,16 @@ namespace Craft
         /// </summary>
         protected IHopperPipe GetPipe(ItemId itemId, Vector3i pos)
         {
-            if (itemId != ItemId.Chest && itemId != ItemId.Hopper && itemId != ItemId.Dropper && itemId != ItemId.Dispenser)
+            if (itemId != ItemId.Chest && itemId != ItemId.Hopper && itemId != ItemId.Dropper && itemId != ItemId.Dispenser
+                && itemId != ItemId.Furnace && itemId != ItemId.Burning_Furnace)
                 return null;
             CoreEntity.Entity entity = Project.FindSubsystem<SubsystemBlockEntities>(true).GetBlockEntity(pos.X, pos.Y, pos.Z)?.Entity;
             ComponentChest chest = entity?.FindComponent<ComponentChest>();
             if (chest != null)
                 return new ChestPipe(chest);
+            ComponentFurnace furnace = entity?.FindComponent<ComponentFurnace>();
+            if (furnace != null)
+                return new FurnacePipe(furnace);
             ComponentDropperInventory dropper = entity?.FindComponent<ComponentDropperInventory>();
             return dropper != null && dropper != this ? new ContainerPipe(dropper) : null;
         }
@@ -69,6 +74,12 @@ namespace Craft
         {
             if (!Enable || tick - _lastPullTick < HopperDelay || BackpackToPull == null)
                 return;
+            if (BackpackToPull is FurnacePipe furnacePipe)
+            {
+                if (PullFromFurnace(furnacePipe.Furnace))
+                    _lastPullTick = tick;
+                return;
+            }
             Item item = BackpackToPull.Backpack.FirstOrDefault(i => CanSwapCount(i) > 0);
             if (item != null)
             {
@@ -81,12 +92,57 @@ namespace Craft
         {
             if (!Enable || tick - _lastPushTick < HopperDelay || BackpackToPush == null)
                 return;
+            if (BackpackToPush is FurnacePipe furnacePipe)
+            {
+                if (PushToFurnace(furnacePipe.Furnace))
+                    _lastPushTick = tick;
+                return;
+            }
             Item item = this.FirstOrDefault(i => BackpackToPush.Backpack.CanSwapCount(i) > 0);
             if (item != null)
             {
                 MoveItems(item, BackpackToPush.Backpack);
                 _lastPushTick = tick;
             }
+        }
+
+        /// <summary>
+        /// Takes the furnace's whole product stack when there is room for all of it, else the empty
+        /// bucket a burnt lava bucket left in its fuel slot; whether it took anything.
+        /// </summary>
+        protected bool PullFromFurnace(ComponentFurnace furnace)
+        {
+            bool Take(Item stack, System.Action remove)
+            {
+                if (stack == null || stack.StackCount <= 0 || CanSwapCount(stack) < stack.StackCount)
+                    return false;
+                AcquireItems(stack, stack.StackCount);
+                remove();
+                return true;
+            }
+            return Take(furnace.Product, furnace.RemoveProductByHopper)
+                || furnace.Fuel?.ItemId == ItemId.Bucket && Take(furnace.Fuel, furnace.RemoveFuelByHopper);
+        }
+
+        /// <summary>
+        /// Hands the furnace one item, the first it takes: its ingredient when the spout points down
+        /// into it, its fuel when the spout points into its side. Whether it took one.
+        /// </summary>
+        protected bool PushToFurnace(ComponentFurnace furnace)
+        {
+            bool ingredient = PushPos == WorldPos + Vector3i.Down;
+            foreach (Item item in this)
+            {
+                Item one = item.Clone();
+                one.StackCount = 1;
+                if (ingredient ? furnace.AddIngredientFromHopper(one, 1) : furnace.AddFuelFromHopper(one, 1))
+                {
+                    // Out of the loop at once: the removal may change the items enumerated.
+                    RemoveItem(item, 1, true);
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using WELDAZO.TCraft;
-using XCraft.Craft.Game.GameLogic.Crafting;
 using XCraft.Craft.Items;
 using XCraft.Craft.Widgets;
 using FurnaceNames = XCraft.Craft.Widgets.Enums.UI.GameWindow.FurnaceWidget;
@@ -89,7 +88,7 @@ namespace Craft
 
         protected override void UpdateInventorySlotWidget(InventorySlotWidget inventorySlotWidget, Item slotItem, int count)
         {
-            if (slotItem == null || (_activeSlot == _ingredientSlot ? CraftManager.Instance.GetCookedItem(slotItem) == null : slotItem.BurningTime == 0))
+            if (slotItem == null || !(_activeSlot == _ingredientSlot ? ComponentFurnace.Cooks(slotItem) : ComponentFurnace.Burns(slotItem)))
                 return;
             slotItem.StackCount = count;
             if (_activeSlot == _ingredientSlot)
