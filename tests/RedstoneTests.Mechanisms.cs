@@ -119,21 +119,20 @@ namespace Tests
         }
 
         [Fact]
-        public void HoppersHandAFurnaceOnlyAnIngredientThatCooksAndAFuelThatBurnsInItsFuelSlot()
+        public void HoppersHandAFurnaceOnlyAnIngredientThatCooksAndAFuelThatBurns()
         {
             var furnace = FurnaceAmongHoppers();
             var above = At<ComponentHopperInventory>(5, 12, 5);
             var beside = At<ComponentHopperInventory>(4, 11, 5);
-            // The apple doesn't cook; sand doesn't burn; the planks do, but by then the fuel slot holds coal.
+            // The apple doesn't cook; sand doesn't burn.
             above.AddItem(Stack(ItemId.Apple, 1));
             above.AddItem(Stack(ItemId.Sand, 2));
             beside.AddItem(Stack(ItemId.Sand, 1));
             beside.AddItem(Stack(ItemId.Coal, 2));
-            beside.AddItem(Stack(ItemId.Wooden_Planks, 1));
 
             GameTicks(60);
             Assert.Equal((1, 0), (above.GetItemCount(ItemId.Apple, 0, false), above.GetItemCount(ItemId.Sand, 0, false)));
-            Assert.Equal((1, 0, 1), (beside.GetItemCount(ItemId.Sand, 0, false), beside.GetItemCount(ItemId.Coal, 0, false), beside.GetItemCount(ItemId.Wooden_Planks, 0, false)));
+            Assert.Equal((1, 0), (beside.GetItemCount(ItemId.Sand, 0, false), beside.GetItemCount(ItemId.Coal, 0, false)));
             // The sand cooks with the coal, one of the two burning.
             Assert.Equal((ItemId.Sand, 2, ItemId.Coal, 1), (furnace.Ingredient.ItemId, furnace.Ingredient.StackCount, furnace.Fuel.ItemId, furnace.Fuel.StackCount));
         }

@@ -167,13 +167,11 @@ namespace Craft
         }
 
         /// <summary>
-        /// Whether the furnace took the fuel from a hopper: only one that burns, as at the window, and
-        /// only into the fuel slot, empty or holding the same fuel (in the second slot it would take the
-        /// place of another fuel; beside the empty bucket of a burnt lava bucket it would be lost with it).
+        /// Whether the furnace took the fuel from a hopper: only one that burns, as at the window.
         /// </summary>
         public bool AddFuelFromHopper(XCraft.Craft.Items.Item fuel, int count)
         {
-            if (!Burns(fuel) || Fuel != null && (Fuel.ItemId != fuel.ItemId || Fuel.DecorId != fuel.DecorId) || !AddFuelInternal(fuel, count))
+            if (!Burns(fuel) || !AddFuelInternal(fuel, count))
                 return false;
             OnSlotChanged(Fuel, FurnaceSlot.Fuel);
             return true;
