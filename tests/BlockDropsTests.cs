@@ -64,12 +64,16 @@ namespace Tests
             WorldInfo world = SurvivalWorldScriptsTests.CopySampleWorld("harvest-world");
             try
             {
-                PlayTests.Run("harvest.txt", 600, () => { });
-                // Blocks the bare hand harvests drop to the stone pickaxe too.
+                PlayTests.Run("harvest.txt", 700, () => { });
+                // Blocks the bare hand harvests drop to the stone pickaxe too; it is worn by one use for each
+                // (131 new).
                 GameManager.LoadProject(world);
                 var inventory = GameManager.Project.MainPlayer.ComponentMiner.Inventory;
                 Assert.Equal((1, 1, 1), (inventory.GetItemCount(ItemId.Stone_Pickaxe, 0, false), inventory.GetItemCount(ItemId.Crafting_Table, 0, false), inventory.GetItemCount(ItemId.Wooden_Planks, 0, false)));
+                Assert.Equal(129f, GameManager.Project.MainPlayer.ComponentMiner.ActiveItemInHand.ItemProperties.Durability);
                 Assert.Equal((ItemId.Air, ItemId.Air), (SurvivalWorldScriptsTests.At(0, 65, 2), SurvivalWorldScriptsTests.At(0, 65, 3)));
+                // The holds dug nothing beyond the two.
+                Assert.Equal((ItemId.Grass_Block, ItemId.Grass_Block), (SurvivalWorldScriptsTests.At(0, 64, 2), SurvivalWorldScriptsTests.At(0, 64, 3)));
             }
             finally
             {

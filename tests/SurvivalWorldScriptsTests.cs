@@ -58,12 +58,14 @@ namespace Tests
         {
             WorldInfo world = CopySampleWorld();
             var placed = new HashSet<(ItemId, ItemId)>();
-            int handEmptied = 0;
+            int handEmptied = 0, stairDug = 0;
             try
             {
-                PlayTests.Run("place-dig.txt", 700, InGame(frame =>
+                PlayTests.Run("place-dig.txt", 1020, InGame(frame =>
                 {
                     placed.Add((At(0, 65, 2), At(0, 65, 3)));
+                    if (stairDug == 0 && frame > 320 && At(0, 65, 2) == ItemId.Air)
+                        stairDug = frame;
                     if (!GameManager.Project.MainPlayer.ComponentMiner.Inventory.Any())
                         handEmptied++;
                 }));
@@ -71,12 +73,17 @@ namespace Tests
                 // empty in between.
                 Assert.Contains((ItemId.Air, ItemId.SlopeWoodenPlanks), placed);
                 Assert.Contains((ItemId.Oak_Wood_Stairs, ItemId.SlopeWoodenPlanks), placed);
+                Assert.DoesNotContain((ItemId.Oak_Wood_Stairs, ItemId.Air), placed);
                 Assert.True(handEmptied > 0);
+                // By the bare hand the stair (hardness 2) breaks 2 s into the dig, half a second into the hold.
+                Assert.InRange(stairDug, 320 + 140, 320 + 220);
 
                 GameManager.LoadProject(world);
                 var inventory = GameManager.Project.MainPlayer.ComponentMiner.Inventory;
                 Assert.Equal((1, 1), (inventory.GetItemCount(ItemId.SlopeWoodenPlanks, 0, false), inventory.GetItemCount(ItemId.Oak_Wood_Stairs, 0, false)));
                 Assert.Equal((ItemId.Air, ItemId.Air), (At(0, 65, 2), At(0, 65, 3)));
+                // The holds dug nothing beyond the two.
+                Assert.Equal((ItemId.Grass_Block, ItemId.Grass_Block, ItemId.Grass_Block), (At(0, 64, 2), At(0, 64, 3), At(0, 64, 4)));
             }
             finally
             {

@@ -75,10 +75,11 @@ namespace Craft
                 {
                     input.Interact = ScreenToRay(view, view.Tap.Value);
                 }
-                if (view.Hold.HasValue && Time.RealTime - m_lastDigTime >= SettingsManager.MinimumHoldDuration)
+                // On the frame's time, which the miner times the dig with.
+                if (view.Hold.HasValue && Time.RealTimeFrame - m_lastDigTime >= SettingsManager.MinimumHoldDuration)
                 {
                     input.Dig = ScreenToRay(view, view.Hold.Value);
-                    m_lastDigTime = Time.RealTime;
+                    m_lastDigTime = Time.RealTimeFrame;
                 }
             }
             if (m_flyTestHeight.HasValue)
@@ -108,6 +109,10 @@ namespace Craft
             locomotion.LookOrder = new Vector2(0f, input.Look.Y / turn);
 
             ComponentMiner miner = m_componentPlayer.ComponentMiner;
+            if (!view.Hold.HasValue)
+            {
+                miner.StopDigging();
+            }
             if (input.Dig.HasValue)
             {
                 TerrainRaycastResult? result = miner.PickTerrainForInteraction(input.Dig.Value.Position, input.Dig.Value.Direction, false, 0f);

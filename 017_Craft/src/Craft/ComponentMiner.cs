@@ -2,6 +2,8 @@ using Core;
 using CoreEntity;
 using TemplatesDatabase;
 using WELDAZO.CraftLib;
+using WELDAZO.TCraft;
+using XCraft.Craft.Helpers;
 using XCraft.Craft.Items;
 
 namespace Craft
@@ -60,13 +62,59 @@ namespace Craft
         }
 
         /// <summary>
+        /// The cell a survival hold digs (null when none), the block in it, the frame time the dig
+        /// on it began and that of the last call.
+        /// </summary>
+        private Vector3i? m_digCell;
+
+        private int m_digContents;
+
+        private double m_digStartTime;
+
+        private double m_lastDigTime;
+
+        /// <summary>
         /// Takes the hit cell out of the world (what a survival world drops with it is the
-        /// terrain's to drop).
+        /// terrain's to drop). In creative at once. In survival once the calls (a hold's, one each
+        /// MinimumHoldDuration) have gone on the same cell and block for the block's Hardness over
+        /// the item in hand's multiplier (Helper.GetMultiplier), in seconds: a call on another
+        /// cell or block, or after a gap of more than two of the hold's paces, starts again
+        /// (bedrock's hardness is never reached). A block broken in survival takes one use of the
+        /// item in hand when it wears.
         /// </summary>
         public void Dig(TerrainRaycastResult raycastResult)
         {
             CellFace cellFace = raycastResult.CellFace;
-            m_subsystemTerrain.DestroyCell(cellFace.X, cellFace.Y, cellFace.Z, 0, m_subsystemGameInfo.WorldSettings.IsCreative, false, this);
+            bool creative = m_subsystemGameInfo.WorldSettings.IsCreative;
+            if (!creative)
+            {
+                double now = Time.RealTimeFrame;
+                int contents = Terrain.ExtractContents(raycastResult.Value);
+                if (m_digCell != cellFace.Point || m_digContents != contents || now - m_lastDigTime > 2f * SettingsManager.MinimumHoldDuration)
+                {
+                    (m_digCell, m_digContents, m_digStartTime) = (cellFace.Point, contents, now);
+                }
+                m_lastDigTime = now;
+                float multiplier = Helper.GetMultiplier(Helper.GetToolType(ComponentPlayer), Helper.GetWeaponType(ComponentPlayer), Helper.GetMaterialType(ComponentPlayer));
+                if (now - m_digStartTime < (BlocksManager.Blocks[contents]?.Hardness ?? 0f) / multiplier)
+                {
+                    return;
+                }
+                m_digCell = null;
+            }
+            m_subsystemTerrain.DestroyCell(cellFace.X, cellFace.Y, cellFace.Z, 0, creative, false, this);
+            if (!creative && ActiveItemInHand?.ItemProperties.MaxDurability > 0f)
+            {
+                Inventory?.UseActiveItem(ItemAction.Breaking);
+            }
+        }
+
+        /// <summary>
+        /// The hold is over (the finger lifted): the next dig starts again.
+        /// </summary>
+        public void StopDigging()
+        {
+            m_digCell = null;
         }
 
         /// <summary>

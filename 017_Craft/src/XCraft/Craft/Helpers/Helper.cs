@@ -43,6 +43,9 @@ namespace XCraft.Craft.Helpers
 		/// </summary>
 		public static float GetMultiplier( ToolType toolType, WeaponType weaponType, ItemMaterial itemMaterial )
 		{
+			// A sword's tool type is None: it is told by its weapon type first.
+			if( weaponType == WeaponType.Sword )
+				return 1.5f;
 			switch( toolType )
 			{
 				case ToolType.None:
@@ -52,8 +55,6 @@ namespace XCraft.Craft.Helpers
 					return 15f;
 
 				default:
-					if( weaponType == WeaponType.Sword )
-						return 1.5f;
 					switch( itemMaterial )
 					{
 						case ItemMaterial.Wooden:
