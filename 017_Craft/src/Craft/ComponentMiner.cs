@@ -62,8 +62,8 @@ namespace Craft
         }
 
         /// <summary>
-        /// The cell a survival hold digs (null when none), the block in it, the frame time the dig
-        /// on it began and that of the last call.
+        /// The cell a survival hold digs (null when none), the block in it and the frame time the
+        /// dig on it began.
         /// </summary>
         private Vector3i? m_digCell;
 
@@ -71,16 +71,13 @@ namespace Craft
 
         private double m_digStartTime;
 
-        private double m_lastDigTime;
-
         /// <summary>
         /// Takes the hit cell out of the world (what a survival world drops with it is the
         /// terrain's to drop). In creative at once. In survival once the calls (a hold's, one each
         /// MinimumHoldDuration) have gone on the same cell and block for the block's Hardness over
         /// the item in hand's multiplier (Helper.GetMultiplier), in seconds: a call on another
-        /// cell or block, or after a gap of more than two of the hold's paces, starts again
-        /// (bedrock's hardness is never reached). A block broken in survival takes one use of the
-        /// item in hand when it wears.
+        /// cell or block, or after StopDigging, starts again (bedrock's hardness is never reached).
+        /// A block broken in survival takes one use of the item in hand when it wears.
         /// </summary>
         public void Dig(TerrainRaycastResult raycastResult)
         {
@@ -90,11 +87,10 @@ namespace Craft
             {
                 double now = Time.RealTimeFrame;
                 int contents = Terrain.ExtractContents(raycastResult.Value);
-                if (m_digCell != cellFace.Point || m_digContents != contents || now - m_lastDigTime > 2f * SettingsManager.MinimumHoldDuration)
+                if (m_digCell != cellFace.Point || m_digContents != contents)
                 {
                     (m_digCell, m_digContents, m_digStartTime) = (cellFace.Point, contents, now);
                 }
-                m_lastDigTime = now;
                 float multiplier = Helper.GetMultiplier(Helper.GetToolType(ComponentPlayer), Helper.GetWeaponType(ComponentPlayer), Helper.GetMaterialType(ComponentPlayer));
                 if (now - m_digStartTime < (BlocksManager.Blocks[contents]?.Hardness ?? 0f) / multiplier)
                 {
