@@ -21,14 +21,12 @@ namespace Craft
         }
 
         /// <summary>
-        /// A furnace loaded with its chunk, or generated, without an entity gets one as if placed.
+        /// A furnace loaded with its chunk, or generated, is taken as if placed: it gets an entity
+        /// if it has none, and the hoppers next to it are told of it.
         /// </summary>
         public override void OnBlockGenerated(int value, int x, int y, int z, bool isLoaded)
         {
-            if (SubsystemBlockEntities.GetBlockEntity(x, y, z) == null)
-                OnBlockAdded(value, 0, x, y, z, null, true);
-            else
-                _ssRedstone?.HopperManager?.Add(new Vector3i(x, y, z), null);
+            OnBlockAdded(value, 0, x, y, z, null, true);
         }
 
         public override void OnBlockAdded(int value, int oldValue, int x, int y, int z, ComponentMiner componentMiner, bool updateCell)
