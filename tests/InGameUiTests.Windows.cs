@@ -333,7 +333,7 @@ namespace Tests
             int placed = 0;
             try
             {
-                PlayTests.Run("inventory-and-settings.txt", 640, () =>
+                PlayTests.Run("inventory-and-settings.txt", 820, () =>
                 {
                     if (!(ScreensManager.CurrentScreen is GameScreen) || GameManager.Project == null)
                         return;
