@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Craft;
 using WELDAZO.CraftLib;
@@ -71,6 +72,84 @@ namespace Tests
                 // 60 s more: more glass, its sand made up; the first coal burnt out (80 s), the next taken in.
                 Assert.True(second.Glass > first.Glass && second.Sand < first.Sand && second.Coal < first.Coal, $"{first} then {second}");
                 Assert.Equal(1, second.Apple);
+            }
+            finally
+            {
+                GameManager.DisposeProject();
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+        }
+
+        static ComponentFurnace FurnaceAt(int x, int y, int z) =>
+            GameManager.Project.FindSubsystem<SubsystemBlockEntities>(true).GetBlockEntity(x, y, z).Entity.FindComponent<ComponentFurnace>(true);
+
+        [Fact]
+        public void ScriptPlaysTheFuelsWorldAndTheHopperKeepsTheFuelThatWouldTakeAnotherStacksPlace()
+        {
+            WorldInfo world = CopySampleWorld("hopper-furnace-fuels-world");
+            try
+            {
+                PlayTests.Run("hopper-furnace-items.txt", 2600, () => { });
+
+                GameManager.LoadProject(world);
+                GameManager.Project.SSTerrain.LoadChunk(0, 0);
+                ComponentFurnace furnace = FurnaceAt(2, 66, 4);
+                // Planks 3 in the fuel slot, sticks 4 in the second one; the coal stays in the hopper.
+                Assert.Equal((ItemId.Wooden_Planks, 3, ItemId.Stick, 4, 2), (furnace.Fuel.ItemId, furnace.Fuel.StackCount,
+                    furnace.AdditionalFuel.ItemId, furnace.AdditionalFuel.StackCount, ItemsIn(1, 66, 4, ItemId.Coal)));
+            }
+            finally
+            {
+                GameManager.DisposeProject();
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+        }
+
+        [Fact]
+        public void ScriptsPlayTheOreWorldTwiceTheBeefCooksOnceTheIngotsAreTakenAndTheLastCoalBurnsOnFromItsSavedTick()
+        {
+            WorldInfo world = CopySampleWorld("hopper-furnace-ore-world");
+            try
+            {
+                PlayTests.Run("hopper-furnace-ore.txt", 3800, () => { });
+                GameManager.LoadProject(world);
+                GameManager.Project.SSTerrain.LoadChunk(0, 0);
+                // The lower hopper took the ingots, then the steak; the coal was saved burning, at count 0.
+                Assert.Equal((2, 2, 0), (ItemsIn(2, 65, 4, ItemId.Iron_Ingot), ItemsIn(2, 65, 4, ItemId.Steak), FurnaceAt(2, 66, 4).Fuel.StackCount));
+                GameManager.DisposeProject();
+                int tick = int.Parse(System.Text.RegularExpressions.Regex.Match(File.ReadAllText(Core.Storage.GetSystemPath(world.DirectoryName + "/world")),
+                    "\"BurningTick\" Type=\"int\" Value=\"(\\d+)\"").Groups[1].Value);
+
+                int loaded = 0, burntOut = 0;
+                PlayTests.Run("hopper-furnace-items.txt", 2600, InGame(frame =>
+                {
+                    GameManager.Project.SSTerrain.LoadChunk(0, 0);
+                    loaded = loaded == 0 ? frame : loaded;
+                    if (burntOut == 0 && FurnaceAt(2, 66, 4).Fuel == null)
+                        burntOut = frame;
+                }));
+                // The coal burns out once its saved ticks (20 a second, 3 frames each) have gone.
+                Assert.True(burntOut - loaded > tick, $"tick {tick}, loaded {loaded}, burnt out {burntOut}");
+            }
+            finally
+            {
+                GameManager.DisposeProject();
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+        }
+
+        [Fact]
+        public void ScriptPlaysTheFurnaceOreWorldAndTheBeefWaitsWhileTheIngotsStayInTheProductSlot()
+        {
+            WorldInfo world = CopySampleWorld("furnace-ore-world");
+            try
+            {
+                PlayTests.Run("hopper-furnace-items.txt", 2600, () => { });
+
+                GameManager.LoadProject(world);
+                GameManager.Project.SSTerrain.LoadChunk(0, 0);
+                ComponentFurnace furnace = FurnaceAt(2, 66, 4);
+                Assert.Equal((ItemId.Iron_Ingot, 2, ItemId.Raw_Beef, 2), (furnace.Product.ItemId, furnace.Product.StackCount, furnace.Ingredient.ItemId, furnace.Ingredient.StackCount));
             }
             finally
             {

@@ -167,11 +167,13 @@ namespace Craft
         }
 
         /// <summary>
-        /// Whether the furnace took the fuel from a hopper: only one that burns, as at the window.
+        /// Whether the furnace took the fuel from a hopper: only one that burns, as at the window, and
+        /// only into an empty fuel slot or onto the same fuel (a hopper replaces no other fuel).
         /// </summary>
         public bool AddFuelFromHopper(XCraft.Craft.Items.Item fuel, int count)
         {
-            if (!Burns(fuel) || !AddFuelInternal(fuel, count))
+            if (!Burns(fuel) || Fuel != null && !Fuel.IsSameItemDecorOnly(fuel) && AdditionalFuel?.IsSameItemDecorOnly(fuel) == false
+                || !AddFuelInternal(fuel, count))
                 return false;
             OnSlotChanged(Fuel, FurnaceSlot.Fuel);
             return true;
@@ -437,8 +439,10 @@ namespace Craft
 
             if (Ingredient != null && Fuel != null)
             {
-                // A full product stack pauses cooking, so the tick count does not advance.
-                if (Product == null || Product.StackCount < Product.MaxStackCount)
+                // A full product stack, or one of another item than the ingredient cooks into, pauses
+                // cooking, so the tick count does not advance.
+                if (Product == null || Product.StackCount < Product.MaxStackCount
+                    && Product.IsSameItemDecorOnly(CraftManager.Instance.GetCookedItem(Ingredient)))
                 {
                     m_cookingTick++;
                     OnCooking(m_cookingTick / (float) CookedTime);

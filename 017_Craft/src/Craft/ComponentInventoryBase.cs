@@ -65,21 +65,10 @@ namespace Craft
             {
                 int slot = int.Parse(pair.Key, System.Globalization.CultureInfo.InvariantCulture);
                 var data = (ValuesDictionary)pair.Value;
-                Item item = ItemSet.GetItemClone((ItemId)data.GetValue<int>("ItemId"), (byte)data.GetValue<int>("DecorId"),
-                    data.GetValue<int>("Count"), data.GetValue("PotionLvl", 0));
+                // Loaded with the count it was saved with, 0 too (a furnace's burning last fuel).
+                Item item = Item.LoadItem(data);
                 if (item == null)
                     continue;
-
-                item.ItemProperties.Durability = data.GetValue("Durability", item.ItemProperties.Durability);
-                item.ItemName = data.GetValue("ItemName", item.ItemName);
-                var enchantments = data.GetValue<ValuesDictionary>("Enchantments", null);
-                if (enchantments != null)
-                {
-                    item.ItemProperties.Enchantment.Enchantments.Clear();
-                    foreach (var e in enchantments)
-                        item.ItemProperties.Enchantment.Enchantments.Add(new EnchantElement((int)e.Value,
-                            (EnchantmentType)System.Enum.Parse(typeof(EnchantmentType), e.Key)));
-                }
 
                 item.BackpackId = slot;
                 if (CanHaveNullItem)
