@@ -83,20 +83,19 @@ namespace Tests
         static ComponentFurnace FurnaceAt(int x, int y, int z) =>
             GameManager.Project.FindSubsystem<SubsystemBlockEntities>(true).GetBlockEntity(x, y, z).Entity.FindComponent<ComponentFurnace>(true);
 
-        [Fact]
-        public void ScriptPlaysTheFuelsWorldAndTheHopperKeepsTheFuelThatWouldTakeAnotherStacksPlace()
+        /// <summary>
+        /// Plays the sample world with hopper-furnace-items.txt (about 40 s), then checks its furnace as saved.
+        /// </summary>
+        static void PlayItemsWorld(string name, System.Action<ComponentFurnace> check)
         {
-            WorldInfo world = CopySampleWorld("hopper-furnace-fuels-world");
+            WorldInfo world = CopySampleWorld(name);
             try
             {
                 PlayTests.Run("hopper-furnace-items.txt", 2600, () => { });
 
                 GameManager.LoadProject(world);
                 GameManager.Project.SSTerrain.LoadChunk(0, 0);
-                ComponentFurnace furnace = FurnaceAt(2, 66, 4);
-                // Planks 3 in the fuel slot, sticks 4 in the second one; the coal stays in the hopper.
-                Assert.Equal((ItemId.Wooden_Planks, 3, ItemId.Stick, 4, 2), (furnace.Fuel.ItemId, furnace.Fuel.StackCount,
-                    furnace.AdditionalFuel.ItemId, furnace.AdditionalFuel.StackCount, ItemsIn(1, 66, 4, ItemId.Coal)));
+                check(FurnaceAt(2, 66, 4));
             }
             finally
             {
@@ -104,6 +103,18 @@ namespace Tests
                 WorldsManager.DeleteWorld(world.DirectoryName);
             }
         }
+
+        // Planks 3 in the fuel slot, sticks 4 in the second one; the coal stays in the hopper.
+        [Fact]
+        public void ScriptPlaysTheFuelsWorldAndTheHopperKeepsTheFuelThatWouldTakeAnotherStacksPlace() =>
+            PlayItemsWorld("hopper-furnace-fuels-world", furnace => Assert.Equal((ItemId.Wooden_Planks, 3, ItemId.Stick, 4, 2),
+                (furnace.Fuel.ItemId, furnace.Fuel.StackCount, furnace.AdditionalFuel.ItemId, furnace.AdditionalFuel.StackCount, ItemsIn(1, 66, 4, ItemId.Coal))));
+
+        // The ore smelted into 2 ingots, which stay; the 2 beef wait in the ingredient slot.
+        [Fact]
+        public void ScriptPlaysTheFurnaceOreWorldAndTheBeefWaitsWhileTheIngotsStayInTheProductSlot() =>
+            PlayItemsWorld("furnace-ore-world", furnace => Assert.Equal((ItemId.Iron_Ingot, 2, ItemId.Raw_Beef, 2),
+                (furnace.Product.ItemId, furnace.Product.StackCount, furnace.Ingredient.ItemId, furnace.Ingredient.StackCount)));
 
         [Fact]
         public void ScriptsPlayTheOreWorldTwiceTheBeefCooksOnceTheIngotsAreTakenAndTheLastCoalBurnsOnFromItsSavedTick()
@@ -130,26 +141,6 @@ namespace Tests
                 }));
                 // The coal burns out once its saved ticks (20 a second, 3 frames each) have gone.
                 Assert.True(burntOut - loaded > tick, $"tick {tick}, loaded {loaded}, burnt out {burntOut}");
-            }
-            finally
-            {
-                GameManager.DisposeProject();
-                WorldsManager.DeleteWorld(world.DirectoryName);
-            }
-        }
-
-        [Fact]
-        public void ScriptPlaysTheFurnaceOreWorldAndTheBeefWaitsWhileTheIngotsStayInTheProductSlot()
-        {
-            WorldInfo world = CopySampleWorld("furnace-ore-world");
-            try
-            {
-                PlayTests.Run("hopper-furnace-items.txt", 2600, () => { });
-
-                GameManager.LoadProject(world);
-                GameManager.Project.SSTerrain.LoadChunk(0, 0);
-                ComponentFurnace furnace = FurnaceAt(2, 66, 4);
-                Assert.Equal((ItemId.Iron_Ingot, 2, ItemId.Raw_Beef, 2), (furnace.Product.ItemId, furnace.Product.StackCount, furnace.Ingredient.ItemId, furnace.Ingredient.StackCount));
             }
             finally
             {
