@@ -89,19 +89,7 @@ namespace Craft
                     continue;
 
                 var data = new ValuesDictionary();
-                data.SetValue("ItemId", (int)item.ItemId);
-                data.SetValue("DecorId", (int)item.DecorId);
-                data.SetValue("Count", item.StackCount);
-                data.SetValue("PotionLvl", item.ItemProperties.Potion.Lvl);
-                data.SetValue("Durability", item.ItemProperties.Durability);
-                data.SetValue("ItemName", item.ItemName ?? "");
-                if (item.ItemProperties.Enchantment.Enchantments.Count > 0)
-                {
-                    var enchantments = new ValuesDictionary();
-                    foreach (var e in item.ItemProperties.Enchantment.Enchantments)
-                        enchantments.SetValue(e.EnchantmentType.ToString(), e.Level);
-                    data.SetValue("Enchantments", enchantments);
-                }
+                item.SaveItem(data);
 
                 int slot = CanHaveNullItem ? i : item.BackpackId;
                 slots.SetValue(slot.ToString(System.Globalization.CultureInfo.InvariantCulture), data);
