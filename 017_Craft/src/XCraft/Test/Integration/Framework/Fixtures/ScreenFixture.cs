@@ -77,10 +77,14 @@ namespace XCraft.Test.Integration.Framework.Fixtures
 			SleepUntill(() => ScreensManager.CurrentScreen?.GetType() == type, DefaultScreenTimeout, $"The `{type.Name}` screen was not shown.");
 		}
 
+		/// <summary>
+		/// Comes after the click: a frame may have switched the screen before this call, so it
+		/// waits for a screen of another type than the transfer's, not for a change from the one shown.
+		/// </summary>
 		public void SleepAnyScreen()
 		{
-			var screen = ScreensManager.CurrentScreen;
-			SleepUntill(() => ScreensManager.CurrentScreen != screen, DefaultScreenTimeout, "No other screen was shown.");
+			var screenType = _transferManager.CurrentScreen.ScreenType;
+			SleepUntill(() => ScreensManager.CurrentScreen?.GetType() != screenType, DefaultScreenTimeout, "No other screen was shown.");
 		}
 
 		public void Sleep(int milliseconds)
