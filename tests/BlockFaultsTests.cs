@@ -68,6 +68,26 @@ namespace Tests
         }
 
         [Fact]
+        public void ScriptTapsFuelsAtAFurnaceWindowAndOnlyTheFuelItsSlotShowsTakesMore()
+        {
+            var shown = new HashSet<(ItemId, int)>();
+            Play("furnace-fuels-world", "furnace-fuels.txt", 720, frame =>
+            {
+                // The window's fuel slot (an internal button) and the item it shows.
+                ButtonWidget slot = (GameManager.Project.MainPlayer.ComponentGui.ModalPanel as FurnaceWidget)?.Children.Find<ButtonWidget>("FurnaceWidget.FuelSlot", true);
+                if (slot?.GetType().GetProperty("Item").GetValue(slot) is Item fuel)
+                    shown.Add((fuel.ItemId, fuel.DecorId));
+            }, () =>
+            {
+                // The charcoal refused behind the planks, shown once the last plank burnt alone and handed back;
+                // the sticks refused while it showed. The furnace holds the burning plank, nothing behind it.
+                Assert.Contains((ItemId.Coal, 1), shown);
+                Assert.Equal((2, 4, 2), (Backpack.GetItemCount(ItemId.Coal, 1, true), Count(ItemId.Stick), Count(ItemId.Wooden_Planks)));
+                Assert.Equal((0, null), (Furnace().Fuel.StackCount, Furnace().AdditionalFuel));
+            });
+        }
+
+        [Fact]
         public void FurnaceLeavesAFuelItsFullSlotCannotTakeInTheBackpack()
         {
             WorldInfo world = CopySampleWorld("furnace-world");

@@ -84,14 +84,19 @@ namespace Tests
             GameManager.Project.FindSubsystem<SubsystemBlockEntities>(true).GetBlockEntity(x, y, z).Entity.FindComponent<ComponentFurnace>(true);
 
         /// <summary>
-        /// Plays the sample world with hopper-furnace-items.txt (about 40 s), then checks its furnace as saved.
+        /// Plays the sample world with hopper-furnace-items.txt (about 40 s; onFrame each frame of the game
+        /// screen, with the furnace), then checks its furnace as saved.
         /// </summary>
-        static void PlayItemsWorld(string name, System.Action<ComponentFurnace> check)
+        static void PlayItemsWorld(string name, System.Action<ComponentFurnace> check, System.Action<ComponentFurnace> onFrame = null)
         {
             WorldInfo world = CopySampleWorld(name);
             try
             {
-                PlayTests.Run("hopper-furnace-items.txt", 2600, () => { });
+                PlayTests.Run("hopper-furnace-items.txt", 2600, onFrame == null ? () => { } : InGame(frame =>
+                {
+                    GameManager.Project.SSTerrain.LoadChunk(0, 0);
+                    onFrame(FurnaceAt(2, 66, 4));
+                }));
 
                 GameManager.LoadProject(world);
                 GameManager.Project.SSTerrain.LoadChunk(0, 0);
@@ -104,11 +109,29 @@ namespace Tests
             }
         }
 
-        // Planks 3 in the fuel slot, sticks 4 in the second one; the coal stays in the hopper.
+        // Planks 3 in the fuel slot, nothing behind them; the sticks and the coal stay in the hopper.
         [Fact]
         public void ScriptPlaysTheFuelsWorldAndTheHopperKeepsTheFuelThatWouldTakeAnotherStacksPlace() =>
-            PlayItemsWorld("hopper-furnace-fuels-world", furnace => Assert.Equal((ItemId.Wooden_Planks, 3, ItemId.Stick, 4, 2),
-                (furnace.Fuel.ItemId, furnace.Fuel.StackCount, furnace.AdditionalFuel.ItemId, furnace.AdditionalFuel.StackCount, ItemsIn(1, 66, 4, ItemId.Coal))));
+            PlayItemsWorld("hopper-furnace-fuels-world", furnace => Assert.Equal((ItemId.Wooden_Planks, 3, null, 4, 2),
+                (furnace.Fuel.ItemId, furnace.Fuel.StackCount, furnace.AdditionalFuel, ItemsIn(1, 66, 4, ItemId.Stick), ItemsIn(1, 66, 4, ItemId.Coal))));
+
+        // The sticks go into the second fuel slot once the second plank burns (count 0), never behind a plank
+        // with items; when it has burnt out they take the fuel slot. The 2 sand made 2 glass.
+        [Fact]
+        public void ScriptPlaysTheNextFuelWorldAndTheHopperHandsTheSecondFuelOnlyOnceTheFirstIsAllBurning()
+        {
+            int behind = 0, next = 0;
+            PlayItemsWorld("hopper-furnace-next-fuel-world",
+                furnace => Assert.Equal((ItemId.Stick, 4, null, 2, 0), (furnace.Fuel.ItemId, furnace.Fuel.StackCount, furnace.AdditionalFuel,
+                    ItemsIn(2, 65, 4, ItemId.Glass), ItemsIn(1, 66, 4, ItemId.Stick))),
+                furnace =>
+                {
+                    next += furnace.AdditionalFuel == null ? 0 : 1;
+                    behind += furnace.AdditionalFuel != null && furnace.Fuel?.StackCount > 0 ? 1 : 0;
+                });
+            Assert.Equal(0, behind);
+            Assert.True(next > 0);
+        }
 
         // The ore smelted into 2 ingots, which stay; the 2 beef wait in the ingredient slot.
         [Fact]

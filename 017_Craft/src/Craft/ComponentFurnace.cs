@@ -168,12 +168,11 @@ namespace Craft
 
         /// <summary>
         /// Whether the furnace took the fuel from a hopper: only one that burns, as at the window, and
-        /// only into an empty fuel slot or onto the same fuel (a hopper replaces no other fuel).
+        /// only where the window would take it (AddFuelInternal).
         /// </summary>
         public bool AddFuelFromHopper(XCraft.Craft.Items.Item fuel, int count)
         {
-            if (!Burns(fuel) || Fuel != null && !Fuel.IsSameItemDecorOnly(fuel) && AdditionalFuel?.IsSameItemDecorOnly(fuel) == false
-                || !AddFuelInternal(fuel, count))
+            if (!Burns(fuel) || !AddFuelInternal(fuel, count))
                 return false;
             OnSlotChanged(Fuel, FurnaceSlot.Fuel);
             return true;
@@ -222,8 +221,18 @@ namespace Craft
                 componentInventory.RemoveItem(fuel, count, true, true, true);
         }
 
+        /// <summary>
+        /// The fuel the window's fuel slot shows and TakeFuel hands: the fuel slot's stack while it
+        /// holds items, else the second slot's (the fuel that comes next), else the burning one.
+        /// </summary>
+        public XCraft.Craft.Items.Item ShownFuel => Fuel?.StackCount > 0 ? Fuel : AdditionalFuel ?? Fuel;
+
         public bool AddFuelInternal(XCraft.Craft.Items.Item fuel, int count)
         {
+            // A fuel goes only onto the stack the slot shows, or where it shows none with items, so
+            // no stack waits hidden behind another.
+            if (ShownFuel?.StackCount > 0 && !ShownFuel.IsSameItemDecorOnly(fuel))
+                return false;
             if (Fuel == null)
             {
                 // A lava bucket becomes an empty bucket in the fuel slot plus a Lava item in the
@@ -261,8 +270,8 @@ namespace Craft
                 }
                 else
                 {
-                    // A fuel that does not match the main slot goes to the second slot, and it
-                    // replaces any non-matching item already there.
+                    // A fuel that does not match the main slot, which then holds only the burning
+                    // one, goes to the second slot, onto its stack or in place of one with no items.
                     if (AdditionalFuel != null && AdditionalFuel.ItemId == fuel.ItemId &&
                         AdditionalFuel.DecorId == fuel.DecorId)
                     {

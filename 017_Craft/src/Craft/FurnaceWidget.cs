@@ -10,7 +10,8 @@ namespace Craft
     /// burning and cooking progress. A tap on the ingredient or fuel slot makes it the active one
     /// (tapped again, its items go back to the backpack); a tap on a backpack slot puts its stack
     /// in the active slot, a hold a share of it (only an ingredient that cooks, or a fuel that
-    /// burns: anything else stays in the backpack); a tap on the result takes the product.
+    /// burns, onto what the slot shows: anything else stays in the backpack); a tap on the result
+    /// takes the product. The fuel slot shows the fuel a tap on it hands (ComponentFurnace.ShownFuel).
     /// </summary>
     public class FurnaceWidget : GameWindowWidget
     {
@@ -75,7 +76,7 @@ namespace Craft
                 _furnace.TakeProduct(ComponentPlayer);
             }
             _ingredientSlot.Item = _furnace.Ingredient;
-            _fuelSlot.Item = _furnace.Fuel;
+            _fuelSlot.Item = _furnace.ShownFuel;
             _resultSlot.Item = _furnace.Product;
         }
 
