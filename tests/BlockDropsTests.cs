@@ -73,7 +73,7 @@ namespace Tests
                 Assert.Equal(129f, GameManager.Project.MainPlayer.ComponentMiner.ActiveItemInHand.ItemProperties.Durability);
                 Assert.Equal((ItemId.Air, ItemId.Air), (SurvivalWorldScriptsTests.At(0, 65, 2), SurvivalWorldScriptsTests.At(0, 65, 3)));
                 // The holds dug nothing beyond the two.
-                Assert.Equal((ItemId.Grass_Block, ItemId.Grass_Block), (SurvivalWorldScriptsTests.At(0, 64, 2), SurvivalWorldScriptsTests.At(0, 64, 3)));
+                Assert.All(new[] { SurvivalWorldScriptsTests.At(0, 64, 2), SurvivalWorldScriptsTests.At(0, 64, 3) }, cell => Assert.Contains(cell, SurvivalWorldScriptsTests.Ground));
             }
             finally
             {

@@ -40,6 +40,12 @@ namespace Tests
         internal static ItemId At(int x, int y, int z) => (ItemId)Terrain.ExtractContents(GameManager.Project.SSTerrain.LoadChunk(0, 0).GetCellValueFast(x, y, z));
 
         /// <summary>
+        /// What an undug cell of the ground may be: grass, or the dirt that the world's random growth (grass under
+        /// a block) or a grazing sheep makes of it, which may green again. A cell dug is air.
+        /// </summary>
+        internal static readonly ItemId[] Ground = { ItemId.Grass_Block, ItemId.Dirt };
+
+        /// <summary>
         /// Each frame of the world played, until it is left.
         /// </summary>
         internal static System.Action InGame(System.Action<int> onFrame)
@@ -83,7 +89,7 @@ namespace Tests
                 Assert.Equal((1, 1), (inventory.GetItemCount(ItemId.SlopeWoodenPlanks, 0, false), inventory.GetItemCount(ItemId.Oak_Wood_Stairs, 0, false)));
                 Assert.Equal((ItemId.Air, ItemId.Air), (At(0, 65, 2), At(0, 65, 3)));
                 // The holds dug nothing beyond the two.
-                Assert.Equal((ItemId.Grass_Block, ItemId.Grass_Block, ItemId.Grass_Block), (At(0, 64, 2), At(0, 64, 3), At(0, 64, 4)));
+                Assert.All(new[] { At(0, 64, 2), At(0, 64, 3), At(0, 64, 4) }, cell => Assert.Contains(cell, Ground));
             }
             finally
             {
