@@ -47,6 +47,11 @@ namespace TorvaLin.Test.Integration.Core
                         try
                         {
                             var caseResult = testCaseMethodInfo.Invoke(this, attributeCase.TestCaseParameters);
+                            if (caseResult is Task caseTask)
+                            {
+                                caseTask.GetAwaiter().GetResult();
+                                caseResult = null;
+                            }
                             if (caseResult != null)
                             {
                                 caseResultData.WriteActionResult((caseResult as ITestCaseResult)?.GenerateResult() ?? caseResult.ToString());
