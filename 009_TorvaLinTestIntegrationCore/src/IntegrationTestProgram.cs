@@ -117,7 +117,16 @@ namespace TorvaLin.Test.Integration.Core
                 fixture.SetUp();
                 fixture.Running();
             });
-            task.Wait();
+            try
+            {
+                task.Wait();
+            }
+            catch (AggregateException ex)
+            {
+                var caseStatistics = new CaseStatistics(fixture.GetType(), new object[0], false, fixture.GetType().Name);
+                caseStatistics.MarkFailedForException(ex.InnerException);
+                fixture.GetStatistic().PushResult(caseStatistics, caseStatistics.Name);
+            }
             return fixture.GetStatistic();
         }
     }
