@@ -268,7 +268,7 @@ namespace Craft
 
             var oppositeValue = subsystemTerrain.Terrain.GetCellValue(raycastResult.CellFace.GetOppositeCell());
             var blockValue = BlockData.ToTCraft(oppositeValue);
-            var downCell = result.CellFace.GetOppositeCell() - new Vector3i(0, 1, 0);
+            var downCell = raycastResult.CellFace.GetOppositeCell() - new Vector3i(0, 1, 0);
             var downValue = subsystemTerrain.Terrain.GetCellValue(downCell);
             var downData = BlockData.ToTCraft(downValue);
 
