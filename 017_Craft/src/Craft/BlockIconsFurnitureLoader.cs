@@ -63,7 +63,7 @@ namespace Craft
                     // Icons without an item stay disabled and are passed over.
                     if(current.Item!=null) 
                         current.RectangleUpdateDisabled = false;// разрешаем обновлять фурнитуру для данной иконки
-                    _lastBlockIcon = current;
+                    _lastBlockIcon = current.Item != null ? current : null;
                 }
                 else
                 {
