@@ -127,7 +127,7 @@ namespace Craft
 
         public override bool ShouldAvoid(int value)
         {
-            return Terrain.ExtractData(value) > 0;
+            return GetLit(Terrain.ExtractData(value)) == 0;
         }
 
         public override int GetEmittedLightAmount(int value)
