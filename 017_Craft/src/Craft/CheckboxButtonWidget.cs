@@ -67,7 +67,11 @@ namespace Craft
         public override bool IsChecked
         {
             get => _clickable.IsChecked;
-            set => _clickable.IsChecked = value;
+            set
+            {
+                _clickable.IsChecked = value;
+                _flagRectangle.IsVisible = value;
+            }
         }
 
         public override bool IsAutoCheckingEnabled { get; set; }
