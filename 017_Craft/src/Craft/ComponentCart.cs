@@ -603,7 +603,7 @@ namespace Craft
                     // Math.Sign gives 1, 0 or -1, so the driver's yaw gets 0, 90 or 180 degrees
                     // added for forward, zero or backward Z input.
                     if ( Driver != null) {
-                        dang =  ConvToDeg360(Driver.Rotation.ToYawPitchRoll().X + (1 - Math.Sign(Input.Z)) * 90); 
+                        dang =  Conv360(ConvToDeg360(Driver.Rotation.ToYawPitchRoll().X) + (1 - Math.Sign(Input.Z)) * 90); 
                     }
                     else {
                         Vector3 pInp = new Vector3(Input.X, 0, Input.Z);
