@@ -89,7 +89,7 @@ namespace Craft
                         var dvec = new Vector3(0, (float)dd, 0);
                         
                         Vector3 lookAtPosition = m_componentCreatureModel.EyePosition + m_componentBody.Matrix.Forward * 2f;
-                        lookAtPosition -= Vector3.Down * 4 + dvec;
+                        lookAtPosition += Vector3.Down * 4 + dvec;
                         m_componentCreatureModel.LookAtOrder = lookAtPosition;
                         // The body is held still while eating.
                         m_componentLocomotion.WalkOrder = Vector2.Zero;
