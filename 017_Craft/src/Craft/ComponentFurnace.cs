@@ -533,7 +533,7 @@ namespace Craft
                 if (leftCount > 0)
                 {
                     item.StackCount = leftCount;
-                    componentPlayer.ThrowItems?.ThrowItemToWorldLikePickable(itemCopy, 12f, 1.5f,
+                    componentPlayer.ThrowItems?.ThrowItemToWorldLikePickable(item.Clone(), 12f, 1.5f,
                         ThrowItemType.DropNearPlayer);
                     DecrementItem(item, item.StackCount);
                 }
