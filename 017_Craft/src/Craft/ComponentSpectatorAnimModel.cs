@@ -57,6 +57,7 @@ namespace Craft
         private ModelBone _rightHand;
         private bool _poke;
         private bool _isOneTimePoke;
+        private bool _deathGhostAdded;
         private string _nickName = string.Empty;
         public Item ActiveRightItem;
         public bool Drink;
@@ -135,13 +136,15 @@ namespace Craft
                 StartAnimation("Death", true);
                 // On the last death frame a ghost particle system is added. Its callback finishes
                 // the death and rewinds "Death" to frame 0 so it can play again.
-                if (IsLastFrame("Death"))
+                if (IsLastFrame("Death") && !_deathGhostAdded)
                 {
+                    _deathGhostAdded = true;
                     _subsystemParticles.AddParticleSystem(
                         new DeathGhostParticleSystem(_componentSpectator.Body.BoundingBox.Center(), () =>
                         {
                             _componentSpectator.FinishDeathAnimation();
                             SetCurrentFrame("Death", 0);
+                            _deathGhostAdded = false;
                         }));
                 }
             }
@@ -477,11 +480,12 @@ namespace Craft
             Vector2 vInvertedTexCoord2 = new Vector2(1, 1);
             Vector2 vInvertedTexCoord3 = new Vector2(1, 0);
             Vector2 vInvertedTexCoord4 = new Vector2(0, 0);
-            _texturedBatch3D.QueueQuad(vPosition1, vPosition2, vPosition3, vPosition4, vInvertedTexCoord1,
+            // The quad is built in world space and its corners are moved into view space, matching
+            // the text queued in view coordinates.
+            _texturedBatch3D.QueueQuad(Vector3.Transform(vPosition1, camera.ViewMatrix),
+                Vector3.Transform(vPosition2, camera.ViewMatrix), Vector3.Transform(vPosition3, camera.ViewMatrix),
+                Vector3.Transform(vPosition4, camera.ViewMatrix), vInvertedTexCoord1,
                 vInvertedTexCoord2, vInvertedTexCoord3, vInvertedTexCoord4, color);
-            // The quad is built in world space and then moved into view space, matching the text
-            // queued in view coordinates.
-            _texturedBatch3D.TransformTriangles(camera.ViewMatrix);
         }
 
         private Color GetTeamColor(Team team)
