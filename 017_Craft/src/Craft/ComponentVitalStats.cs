@@ -81,9 +81,9 @@ namespace Craft
             set
             {
                 var oldValue = m_food;
-                // Saturate clamps to 0..1. FoodChanged fires only when the clamped value actually
-                // changes, so adding to food already at 1 raises no event.
-                m_food = MathUtils.Saturate(value);
+                // Clamps to 0..MaxFoodValue. FoodChanged fires only when the clamped value actually
+                // changes, so adding to food already at the maximum raises no event.
+                m_food = MathUtils.Clamp(value, 0f, MaxFoodValue);
 
                 if (oldValue != m_food)
                     FoodChanged?.Invoke(Food);
