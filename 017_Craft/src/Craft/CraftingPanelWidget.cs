@@ -396,6 +396,10 @@ namespace Craft
                         if(recipeResultCount.ResultCount == 0)
                         {
                             MarkNotAvailableSlots(recipeResultCount.Recipe as ShapedRecipes);
+
+                            SendCraftEventToAnalytics(recipeToCraft);
+
+                            ComponentPlayer.ComponentAchieves.CheckAchievesCraft(itemId);
                         }
                         else
                         {
@@ -411,9 +415,17 @@ namespace Craft
                 }
                 else
                 {
+                    StartCraftAnimation();
+
+                    ClearRecipeGrid();
+
                     _craftButton.IsVisible = false;
 
                     DisplayOneCraftedItem(null);
+
+                    SendCraftEventToAnalytics(recipeToCraft);
+
+                    ComponentPlayer.ComponentAchieves.CheckAchievesCraft(recipeToCraft.GetOutputItem().ItemId);
                 }
             }
             else
@@ -538,6 +550,8 @@ namespace Craft
                     if (_selectedItemToCraftButton.BlockIcon.Size.X > SelectedItemToCraftButtonSize * 1.05f)
                     {
                         _selectedItemToCraftButton.Size = new Vector2(SelectedItemToCraftButtonSize);
+
+                        _selectedItemToCraftButton.BlockIcon.Size = new Vector2(SelectedItemToCraftButtonSize);
 
                         _startCraftAnimationTime = null;
                     }
