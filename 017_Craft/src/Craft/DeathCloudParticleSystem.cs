@@ -90,7 +90,7 @@ namespace Craft
             }
 
             bool ended = (_duration += dt) > Duration;
-            bool active = (_duration += dt) > _timeShowDeathGhost;
+            bool active = _duration > _timeShowDeathGhost;
             // The null check plus clearing makes the callback run at most once.
             if (active &&  ActionAfterDeath != null)
             {
