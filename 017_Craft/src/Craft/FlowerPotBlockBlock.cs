@@ -8,7 +8,6 @@ namespace Craft
     using WELDAZO.TCraft.Helpers;
     using WELDAZO.TCraft.Mesh;
     using XCraft.Craft.Extensions;
-    using XCraft.Craft.Helpers;
     using XCraft.Craft.Items.Blocks;
 
     /// <summary>
@@ -189,8 +188,8 @@ namespace Craft
                 return false;
             var blockPos = ssTerrain.World.GetBlockDataPosition(blockWorldPos, false);
             var data = blockPos.Chunk.GetBlock(blockPos.InChunkPos);
-            // Only the variant bits are tested. A pot with a nonzero high nibble is left as it is.
-            if ((data.AdditionalData & 240) != 0)
+            // Both the kind and variant bits are tested. A pot that already holds a plant is left as it is.
+            if ((data.AdditionalData & 255) != 0)
                 return false;
 
             int id;
@@ -251,9 +250,8 @@ namespace Craft
 
         public override int GetFaceTextureSlot(int face, int value)
         {
-            // Picks one of six entries at random on each call, so slot 214 comes up one time in
-            // six.
-            return _textCoords[RandomManager.Next(0, 6)];
+            // Each face takes the entry at its index, so slot 214 is the top's.
+            return _textCoords[face];
         }
     }
 }
