@@ -122,7 +122,7 @@ namespace Craft {
                 else{
                     Vector2 texCoord = FlyWidget.GetSubtextureCoords(subTextureNormal, m_vectorTexture3);
                     Vector2 texCoord2 = FlyWidget.GetSubtextureCoords(subTextureNormal, m_vectorTexture4);
-                    TexturePressed.QueueQuad(m_vector3, m_vector4, 0f, texCoord, texCoord2, GlobalColorTransform);
+                    TextureNormalized.QueueQuad(m_vector3, m_vector4, 0f, texCoord, texCoord2, GlobalColorTransform);
                 }
             }
 
@@ -134,7 +134,7 @@ namespace Craft {
             else {
                 Vector2 texCoord = FlyWidget.GetSubtextureCoords(subTextureNormal, m_vectorTexture1);
                 Vector2 texCoord2 = FlyWidget.GetSubtextureCoords(subTextureNormal, m_vectorTexture2);
-                TexturePressed.QueueQuad(m_vector1, m_vector2, 0f, texCoord, texCoord2, GlobalColorTransform);
+                TextureNormalized.QueueQuad(m_vector1, m_vector2, 0f, texCoord, texCoord2, GlobalColorTransform);
             }
 
             if (m_direction.Y < 0f) {
@@ -145,7 +145,7 @@ namespace Craft {
             else {
                 Vector2 texCoord = FlyWidget.GetSubtextureCoords(subTextureNormal, m_vectorTexture5);
                 Vector2 texCoord2 = FlyWidget.GetSubtextureCoords(subTextureNormal, m_vectorTexture6);
-                TexturePressed.QueueQuad(m_vector5, m_vector6, 0f, texCoord, texCoord2, GlobalColorTransform);
+                TextureNormalized.QueueQuad(m_vector5, m_vector6, 0f, texCoord, texCoord2, GlobalColorTransform);
             }
 
             // If both subtextures live in one atlas texture, the batches are the same object and
