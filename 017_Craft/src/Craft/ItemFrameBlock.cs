@@ -6,7 +6,6 @@ using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Mesh;
 using XCraft.Craft.Controllers;
 using XCraft.Craft.Items;
-using XCraft.Craft.Helpers;
 using XCraft.Craft.Items.Blocks;
 using static XCraft.Craft.Widgets.Enums.UI;
 using Extensions = XCraft.Craft.Extensions.Extensions;
@@ -191,9 +190,8 @@ namespace Craft
 
         public override int GetFaceTextureSlot(int face, int value)
         {
-            // Slot 43 is one of six entries, so it comes up about once in six calls; otherwise
-            // slot 42 is used.
-            return _textCoords[RandomManager.Next(0, _textCoords.Length)];
+            // Slot 43 is the entry for face 0; every other face uses slot 42.
+            return _textCoords[face];
         }
     }
 }
