@@ -76,10 +76,11 @@ namespace Craft
         {
             base.Update();
             TextLabel.IsVisible = !String.IsNullOrEmpty(TextLabel.Text);
-            // At zero or below the fills keep their last state. They start hidden from
+            // At zero or below every fill is hidden. They start hidden from
             // construction.
             if (Value <= 0)
             {
+                HideFullRectangles();
                 return;
             }
 
