@@ -30,14 +30,11 @@ namespace Craft
             {
                 for (var f = 0; f < 6; f++)
                 {
-                    bdata.FaceDirection = (Direction) (byte) f;
+                    // Each rotation index is read back through ToTCraft so every slot gets the
+                    // mesh for the facing that terrain value will show.
+                    var r = f;
+                    ToTCraft(Terrain.MakeBlockValue(BlockIndex, 0, SetRotation(0, r)), &bdata);
                     bdata.DecorId = (byte) i;
-                    // Each facing is round-tripped through FromTCraft so the mesh sits under the
-                    // rotation index the terrain value will carry. Several directions map to the
-                    // same rotation, so later faces overwrite that slot.
-                    var rotation =
-                        Terrain.ExtractData(FromTCraft(&bdata));
-                    var r = GetRotation(rotation);
                     _blockMesh[i, r] = MeshBuilder.CreateMesh(
                         new[] {bdata}, Vector3i.One,
                         Matrix.CreateTranslation(0.5f, 0.5f, 0.5f),
