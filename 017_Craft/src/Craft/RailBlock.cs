@@ -62,7 +62,7 @@ namespace Craft
 		/// </summary>
 		public override int Height(int value)
 		{
-			RailDir dir = (RailDir)Terrain.ExtractData(value);
+			RailDir dir = (RailDir)GetDir(Terrain.ExtractData(value));
 			if (dir == RailDir.ASCENDING_EAST || dir == RailDir.ASCENDING_WEST || dir == RailDir.ASCENDING_SOUTH || dir == RailDir.ASCENDING_NORTH)
 			{
 				return 15;
@@ -617,6 +617,10 @@ namespace Craft
 				// An unchanged result is not written, so no update is recorded for it.
 				if (bdata.Equals(block))
 				{
+					if (check)
+					{
+						CheckAndBuildNeighbors(pos, ref updated);
+					}
 					return;
 				}
 				// Shape 0 means no shape was found, and that result is not written.
