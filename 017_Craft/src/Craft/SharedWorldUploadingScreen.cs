@@ -61,8 +61,11 @@ namespace Craft
                 // switched screen. Any other error is logged, reported as Fail, and returns to the
                 // start screen.
                 _logger.LogError(exception, "Uploading world error.");
-                SwithScreenAndSendAnalytics(OperationResultEnum.Fail);
-                TopMessageWidget.Show(null, null, 2, 0);
+                Dispatcher.Dispatch(() =>
+                {
+                    SwithScreenAndSendAnalytics(OperationResultEnum.Fail);
+                    TopMessageWidget.Show(null, null, 2, 0);
+                });
             }
 
         }
