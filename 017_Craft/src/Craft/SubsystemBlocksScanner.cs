@@ -196,7 +196,8 @@ namespace Craft
 				for (int i = 0; i < _toReplace.Count; i++)
 				{
 					Replacement replacement = _toReplace[i];
-					if (!((BlueprintState)Terrain.ExtractBlueprint(replacement.OldValue)).IsTransparent())
+					TerrainChunk chunkAtCell = _ssTerrain.Terrain.GetChunkAtCell(replacement.Position.X, replacement.Position.Z);
+					if (chunkAtCell != null && chunkAtCell.GetCellValueFast(replacement.Position.X - chunkAtCell.Origin.X, replacement.Position.Y, replacement.Position.Z - chunkAtCell.Origin.Y) == replacement.OldValue && !((BlueprintState)Terrain.ExtractBlueprint(replacement.OldValue)).IsTransparent())
 					{
 						Vector3i position = replacement.Position;
 						_ssTerrain.ChangeCell(position.X, position.Y, position.Z, replacement.NewValue, true, null, true, false, true);
