@@ -177,7 +177,8 @@ public class SubsystemChestBlockBehavior : SubsystemBlockBehavior
                 var isDupleMoved = false;
                 if (chest.IsDuple && chest.DupleNeighbor != null)
                 {
-                    isDupleMoved = (chest.WorldPos.X != chest.DupleNeighbor.WorldPos.X) && !(chest.WorldPos.Z == chest.DupleNeighbor.WorldPos.Z);
+                    isDupleMoved = ((chest.WorldPos.X != chest.DupleNeighbor.WorldPos.X) && !(chest.WorldPos.Z == chest.DupleNeighbor.WorldPos.Z))
+                        || chest.WorldPos.Y != chest.DupleNeighbor.WorldPos.Y;
                 }
 
                 if (isMovedBack || isDupleMoved)
