@@ -326,8 +326,8 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 						if (bodyRaycastResult.HasValue)
 						{
 							pickable.RemovePickable();
-							_componentFishing.СaughtCreature = bodyRaycastResult.Value.ComponentBody.ComponentCreature;
-							_componentFishing.BobberLocation = BobberLocation.Entity;
+							ComponentFishing.СaughtCreature = bodyRaycastResult.Value.ComponentBody.ComponentCreature;
+							ComponentFishing.BobberLocation = BobberLocation.Entity;
 							// This return leaves Update entirely. The remaining pickables and the
 							// removal pass wait until the next frame.
 							return;
