@@ -721,13 +721,12 @@ namespace Craft
 		}
 
         /// <summary>
-        /// Neighbours are rebuilt only when the cell still holds a rail. The return value tells
+        /// Neighbours are rebuilt only when buildNeighbors is set. The return value tells
         /// whether that happened.
         /// </summary>
         public bool CheckAndRemoveRailAt(Vector3i pos, bool drop, bool buildNeighbors = true)
 		{
-            int group = SubsystemTerrain.Terrain.GetCellValue(pos);
-            if (IsRail((ItemId)((short)Terrain.ExtractContents(group))))
+            if (buildNeighbors)
             {
 				CheckAndBuildNeighbors(pos);
 				return true;
