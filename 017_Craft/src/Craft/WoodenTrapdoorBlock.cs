@@ -1,6 +1,5 @@
 using Core;
 using WELDAZO.CraftLib;
-using XCraft.Craft.Helpers;
 using XCraft.Craft.Items;
 
 namespace Craft
@@ -39,9 +38,9 @@ namespace Craft
 
         public override int GetFaceTextureSlot(int face, int value)
         {
-            // face and value are not used. Each call picks an entry of _textCoords at random, so
-            // the same face can get slot 210 or 211 on different calls.
-            return _textCoords[RandomManager.Next(0,6)];
+            // value is not used. Each face takes the entry of _textCoords at its index, so
+            // the same face always gets the same slot.
+            return _textCoords[face];
         }
       
         /// <summary>
