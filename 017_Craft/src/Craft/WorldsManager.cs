@@ -153,6 +153,10 @@ namespace Craft
 							{
 								Storage.ExtractArchiveToDirectory(backupFile, directoryName);
 							}
+							else
+							{
+								throw new InvalidOperationException($"Backup file at \"{backupFile}\" does not hold a valid project.");
+							}
 						}
 					}
 				}
