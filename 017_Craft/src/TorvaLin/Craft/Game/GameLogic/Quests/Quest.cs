@@ -158,9 +158,10 @@ namespace XCraft.Craft.Game.GameLogic.Quests
 
         public void SaveActiveQuest(ValuesDictionary valuesDictionary)
         {
-            // Writes the real time elapsed since LoadActiveQuest set _startTime, under the same
-            // key that load reads.
-            TimeSpend = Core.Time.RealTime - _startTime;
+            // Adds the real time elapsed since _startTime to TimeSpend, restarts timing, and writes
+            // the total under the same key that load reads.
+            TimeSpend += Core.Time.RealTime - _startTime;
+            _startTime = Core.Time.RealTime;
             valuesDictionary.SetValue(_stringId + "_TimeSpend", TimeSpend);
             Conditions.ForEach(c => c.Save(valuesDictionary));
         }
