@@ -47,7 +47,7 @@ namespace WELDAZO.CraftLibCore.Messages
             RoomSize = (byte)byteAsBool;
             offset += ByteConverter.FromByteArray(data, offset, out byteAsBool);
             TeamsCount = (byte)byteAsBool;
-            if (Version >= 5)
+            if (Version >= 4)
             {
                 offset += ByteConverter.FromByteArray(data, offset, out CraftLib.Vector3i vector3i);
                 SpawnPos = vector3i;
