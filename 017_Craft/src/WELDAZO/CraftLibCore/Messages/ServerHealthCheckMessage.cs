@@ -142,7 +142,7 @@ namespace WELDAZO.CraftLibCore.Messages
 
         public int GetHashCode(RoomInfo obj)
         {
-            return obj.RoomId.GetHashCode();
+            return obj.WorldId.GetHashCode();
         }
     }
 }
