@@ -98,6 +98,8 @@ namespace WELDAZO.TCraft.Redstone {
 
         public void Clear() {
             foreach (var input in _inputs) {
+                RemoveIOFromAccumulators(input.Value);
+                _wireSource?.RemoveInput();
                 input.Value.Dispose();
             }
 
@@ -152,6 +154,7 @@ namespace WELDAZO.TCraft.Redstone {
         private void UpdateAllInputsState() {
             foreach (var input in _inputs) {
                 input.Value.State.UpdateState();
+                UpdateAccumulators(input.Value);
             }
         }
     }
