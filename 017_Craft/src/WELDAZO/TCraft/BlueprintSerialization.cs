@@ -196,6 +196,7 @@ namespace WELDAZO.TCraft
             }
             catch (Exception)
             {
+                throw;
             }
 
             return dOffset - offset;
