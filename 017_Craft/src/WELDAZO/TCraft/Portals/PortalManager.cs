@@ -69,7 +69,10 @@ namespace WELDAZO.TCraft.Portals
 
 		public void EnablePortal(PortalData portal)
 		{
-			(portal.PortalPattern ?? DetectPortalPatern(portal.Position))?.PlaceInnerBlocks(ItemId.Portal);
+			if (CheckPortalData(ref portal, false))
+			{
+				portal.PortalPattern.PlaceInnerBlocks(ItemId.Portal);
+			}
 		}
 
 		private PortalPatternSettings DetectPortalPatern(Vector3i blockWorldPos)
@@ -280,7 +283,7 @@ namespace WELDAZO.TCraft.Portals
 				portalData = GetMinimalPositionPortal(portalsBlockInOneBlockPosition, portalData.Position);
 			}
 
-			PortalCreated.Invoke(new PortalResult() { PortalData = portalData });
+			PortalCreated.Invoke(new PortalResult() { PortalIsFound = true, PortalData = portalData });
 		}
 
 		private void CheckPortals(ref List<PortalData> portals)
