@@ -68,8 +68,8 @@ namespace WELDAZO.TCraft.Redstone
             // Level is updated on every call, even when Data has not changed.
             Level = activationData.AditionalDataForChestCarts;
 
-            // A repeat of the current Data is ignored entirely.
-            if (activationData.Data == ActivationData.Data)
+            // A repeat of the current Data is ignored entirely, unless a switch-off is pending or already applied.
+            if (activationData.Data == ActivationData.Data && activationData.Data > 0 == ActivationData.IsActive && ScheduledAction == null)
                 return;
             #region Calc Delay
 
