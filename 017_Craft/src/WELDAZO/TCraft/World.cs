@@ -340,7 +340,7 @@ namespace WELDAZO.TCraft {
         public BlockDataPosition[] GetBlocksAroundCurrent(Vector3i worldPos) {
             // The order is +X, -X, -Z, +Z. Entries in unloaded chunks are default values.
             var result = new BlockDataPosition[4];
-            var cur = GetBlockDataPosition(worldPos);
+            var cur = GetBlockDataPosition(worldPos, true);
             result[0] = GetBlockDataPosition(new Vector3i(cur.WorldPos.X + 1, cur.WorldPos.Y, cur.WorldPos.Z));
             result[1] = GetBlockDataPosition(new Vector3i(cur.WorldPos.X - 1, cur.WorldPos.Y, cur.WorldPos.Z));
             result[2] = GetBlockDataPosition(new Vector3i(cur.WorldPos.X, cur.WorldPos.Y, cur.WorldPos.Z - 1));
