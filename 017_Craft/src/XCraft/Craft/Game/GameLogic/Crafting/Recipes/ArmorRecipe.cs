@@ -89,14 +89,14 @@ namespace XCraft.Craft.Game.GameLogic.Crafting.Recipes
         /// <summary>
         /// Indexed [MaterialIndex][ToolIndex], with one row per material in ItemMaterials order and
         /// one column per piece. For example, the iron chestplate reads Durability[2][1], which is
-        /// 106.
+        /// 241.
         /// </summary>
         protected int[][] Durability => new []
         {
-            new [] {56, 78, 166, 364},
-            new [] {81, 113, 241, 529},
-            new [] {76, 106, 226, 496},
-            new [] {66, 92, 196, 430},
+            new [] {56, 81, 76, 66},
+            new [] {78, 113, 106, 92},
+            new [] {166, 241, 226, 196},
+            new [] {364, 529, 496, 430},
         };
 
         /// <summary>
