@@ -69,11 +69,11 @@ namespace XCraft.Craft.Game.GameLogic.Growing.Generators.Tree
                         }
 
                         var id = GetBlockData(chunk, xMiddle, yMiddle, zMiddle, checkNeighbour).ItemId;
-                        // The base cell must still hold the sapling; every other cell must be
+                        // The base cell must still hold the sapling or water; every other cell must be
                         // empty or water.
                         if (xMiddle == position.X && yMiddle == position.Y && zMiddle == position.Z)
                         {
-                            if (id != ItemId.Sapling)
+                            if (id != ItemId.Sapling && !Helper.IsWaterId(id))
                             {
                                 return false;
                             }
