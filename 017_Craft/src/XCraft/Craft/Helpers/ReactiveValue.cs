@@ -23,7 +23,7 @@ namespace XCraft.Craft.Helpers
 				// equality.
 				if( !EqualityComparer<T>.Default.Equals( lastValue, _value ) )
 				{
-					foreach( var listener in _listeners )
+					foreach( var listener in _listeners.ToArray() )
 					{
 						listener( _value );
 					}
