@@ -2242,7 +2242,7 @@ namespace XCraft.Craft.Items
                                             // Both leaf rolls for oak and dark oak are set per
                                             // fortune level, and this value is what GetLoot uses
                                             // at level 0.
-                                            _oakLeaves.LootItems[0].Probability = 0.05f;
+                                            _oakLeaves.LootItems[0].Probability = 0.005f;
                                             _oakLeaves.LootItems[1].Probability = 0.05f;
                                             break;
                                         case 1:
@@ -2350,7 +2350,7 @@ namespace XCraft.Craft.Items
                                     switch (componentPlayer.ComponentEffects.FortuneLvl)
                                     {
                                         case 0:
-                                            _darkOakLeaves.LootItems[0].Probability = 0.05f;
+                                            _darkOakLeaves.LootItems[0].Probability = 0.005f;
                                             _darkOakLeaves.LootItems[1].Probability = 0.05f;
                                             break;
                                         case 1:
@@ -3045,14 +3045,14 @@ namespace XCraft.Craft.Items
                     {
                         // For a Common entry, MaxCount + 1 is passed as the upper bound so that
                         // MaxCount itself can be rolled. A CommonDrop bonus adds a second roll
-                        // from MinCount up to CommonDrop. For example, cow leather rolls 0 to 2,
+                        // from MinCount, or CommonDrop if lower, up to CommonDrop. For example, cow leather rolls 0 to 2,
                         // and with CommonDrop 2 another 0 to 2 is added, for 0 to 4 in total.
                         if (RandomManager.NextFloat() <= probability)
                         {
                             count = RandomManager.Next(lootItem.MinCount, lootItem.MaxCount + 1);
                             if (playerController != null && playerController.ComponentEffects.CommonDrop != 0)
                             {
-                                count += RandomManager.Next(lootItem.MinCount,
+                                count += RandomManager.Next(Math.Min(lootItem.MinCount, playerController.ComponentEffects.CommonDrop),
                                     playerController.ComponentEffects.CommonDrop + 1);
                             }
                         }
