@@ -27,17 +27,17 @@ namespace XCraft.Craft.Items
                 if (item == null)
                     return null;
 
-                // Applied before cloning, so the copy carries this limit and the clamp below uses
+                Item newItem = item.Clone();
+
+                // Applied to the copy, so the copy carries this limit and the clamp below uses
                 // it. Zero or less keeps the item's own limit.
                 if (maxStackCount > 0)
-                    item.MaxStackCount = maxStackCount;
-
-                Item newItem = item.Clone();
+                    newItem.MaxStackCount = maxStackCount;
 
                 // Only -1 keeps the item's own stack count. Any other value is clamped to
                 // 1..MaxStackCount, e.g. 0 becomes 1 and 100 with a limit of 64 becomes 64.
                 if (count != -1)
-                    newItem.StackCount = Core.MathUtils.Clamp(count, 1, item.MaxStackCount);
+                    newItem.StackCount = Core.MathUtils.Clamp(count, 1, newItem.MaxStackCount);
 
                 return newItem;
             }
