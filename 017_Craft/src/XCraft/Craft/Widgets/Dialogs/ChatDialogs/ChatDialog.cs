@@ -143,6 +143,11 @@ namespace XCraft.Craft.Widgets.Dialogs.ChatDialogs
 					}
 					else
 					{
+						if (_selectedPlayerButton != null)
+						{
+							_selectedPlayerButton.Tag = false;
+						}
+
 						button.Tag = true;
 						_selectedPlayerButton = button;
 						button.IsChecked = true;
