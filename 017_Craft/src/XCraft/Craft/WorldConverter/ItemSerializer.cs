@@ -146,7 +146,7 @@ namespace XCraft.Craft.WorldConverter
 				ser_size += 4;
 				v_buf += 4;
 
-				for (; arg_flags != 0; arg_flags >>= 1)
+				for (; arg_flags != 0; arg_flags = (int)((uint)arg_flags >> 1))
 				{
 					if ((arg_flags & 0x1) != 0)
 					{
