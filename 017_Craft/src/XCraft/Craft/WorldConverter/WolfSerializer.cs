@@ -72,7 +72,7 @@ namespace XCraft.Craft.WorldConverter
 			bytePtr[4] = 0; bytePtr[5] = 0;
 			if (entity.StrData != null)
 			{
-				foreach (var ch in entity.StrData) { *(bytePtr++) = (byte)ch; }
+				for (int i = 0; i < entity.StrData.Length && i < 6; i++) { bytePtr[i] = (byte)entity.StrData[i]; }
 			}
 
 			return sizeof(WolfCfg);
