@@ -61,6 +61,10 @@ internal class SpawnMobByEggToggle : PlayerInGameToggle
         {
             _playerActionToggle.AutomaticToggleInteractForward(offset);
             var mob = SpawnMob();
+            if (mob == null)
+            {
+                continue;
+            }
             if (func(mob))
             {
                 return mob;
