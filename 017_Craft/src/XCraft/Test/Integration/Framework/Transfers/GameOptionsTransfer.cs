@@ -45,9 +45,9 @@ namespace XCraft.Test.Integration.Framework.Transfers
 
         public override bool Click(string buttonName, params object[] parameters)
         {
-            // The flag is recomputed on every click, so a click whose first parameter is not a
-            // bool switches back to the game-mode maps.
-            _isSharedWorldOption = parameters.Length > 0 && parameters[0] is bool;
+            // The flag is recomputed on every click, so a click whose first parameter is not the
+            // bool true switches back to the game-mode maps.
+            _isSharedWorldOption = parameters.Length > 0 && parameters[0] is bool && (bool)parameters[0];
 
             // Raised after the flag is set and before base.Click, because ButtonScreens and
             // RegisteredScreens now return different maps.
