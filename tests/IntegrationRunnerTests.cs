@@ -46,6 +46,15 @@ namespace Tests
             }
         }
 
+        [TestFixture]
+        public class BrokenHookFixture : FixtureTestBase
+        {
+            protected override void OnTestCaseBefore() { throw new InvalidOperationException("no screen"); }
+
+            [TestCase]
+            public void Runs() { Assert.Pass(); }
+        }
+
         [TestFixture(AfterCompletionFixture = new[] { typeof(PassingFixture) })]
         public class DependentFixture : FixtureTestBase
         {
@@ -91,6 +100,17 @@ namespace Tests
             Assert.Equal(1u, stats.Skipped);
             Assert.Equal(TestFixtureState.Passed, stats.Result);
             Assert.Contains("not ready", Assert.Single(stats.SkippedFixtures[nameof(HookedFixture)]));
+        }
+
+        [Fact]
+        public void FixtureWhoseHookThrowsFailsAndTheOthersResultsStay()
+        {
+            var stats = IntegrationTestProgram.Main(new[] { typeof(PassingFixture), typeof(BrokenHookFixture) });
+
+            Assert.Equal(1u, stats.Passed);
+            Assert.Equal(1u, stats.Failed);
+            Assert.Equal(TestFixtureState.Failed, stats.Fixtures[nameof(BrokenHookFixture)].Result);
+            Assert.Contains("no screen", Assert.Single(stats.FailedFixtures[nameof(BrokenHookFixture)]));
         }
 
         [Fact]
