@@ -88,6 +88,37 @@ namespace Tests
         }
 
         /// <summary>
+        /// The chat dialog's players: Ann picked, then Bob, then Ann again: Ann is the private message's target.
+        /// </summary>
+        [Fact]
+        public void ChatDialogPlayerPickedAgainAfterAnotherIsTheTarget()
+        {
+            using var relay = new MultiplayerRelay();
+            Project project = ConverterTests.SpectatorWorld(relay);
+            try
+            {
+                project.SSRemoteServer.ChatManager.AddPlayer(1, new SpectatorData { NickName = "Ann" });
+                project.SSRemoteServer.ChatManager.AddPlayer(2, new SpectatorData { NickName = "Bob" });
+                MainMenuTests.ShowMainMenu();
+                var dialog = new XCraft.Craft.Widgets.Dialogs.ChatDialogs.ChatDialog(project.MainPlayer);
+                DialogsManager.ShowDialog(null, dialog);
+                var players = dialog.Children.Find<GridPanelWidget>("PlayersOnlineGrid").Children.OfType<ButtonWidget>().ToList();
+                foreach (var name in new[] { "Ann", "Bob", "Ann" })
+                {
+                    players.Single(p => p.Text == name).Click();
+                    ScreensManager.Update();
+                }
+
+                Assert.EndsWith("Ann", dialog.Children.Find<SmilesTextBox>("MessageTextBoxButton").Prefix);
+            }
+            finally
+            {
+                DialogsManager.HideAllDialogs();
+                project.Dispose();
+            }
+        }
+
+        /// <summary>
         /// A spectator world where another player's spectator has joined through the relay, saved and left, then
         /// opened again: the spectator left with its player, and only the world's own player comes back.
         /// </summary>
