@@ -208,6 +208,20 @@ namespace Tests
             }, ItemSet.GetItemClone(ItemId.Iron_Ingot, 0, 17));
         }
 
+        [Fact]
+        public void CraftingTableMadeWithAPlankLeftOverWinsItsAchievement()
+        {
+            PlayWorld((player, backpack) =>
+            {
+                // The plank left keeps the recipe listed, with nothing more to make from it.
+                FullInventoryWidget inventory = OpenInventory(player, "Crafting");
+                Tap(ItemButton(inventory, "PossibleCraftedItems", ItemId.Crafting_Table));
+                Tap(inventory.Children.Find<ButtonWidget>("CraftButton", true));
+                Assert.Equal((1, 1), (backpack.GetItemCount(ItemId.Crafting_Table, 0, false), backpack.GetItemCount(ItemId.Wooden_Planks, 0, false)));
+                Assert.Contains(WELDAZO.TCraft.AchievementName.CreateCraftTable, player.ComponentAchieves.Achieved);
+            }, ItemSet.GetItemClone(ItemId.Wooden_Planks, 0, 5));
+        }
+
         /// <summary>
         /// A window of two input slots, the first active: a tap on the backpack's first item puts
         /// it in the first, a tap on the second slot makes that active, a tap on the next item
