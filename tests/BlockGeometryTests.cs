@@ -103,5 +103,18 @@ namespace Tests
             });
             Assert.Equal("", string.Join(",", withoutGeometry.Select(b => b.GetType().Name)));
         }
+
+        [Fact]
+        public void PistonFacingEachOfTheSixWaysMakesItsGeometry()
+        {
+            var st = NewTerrain();
+            var piston = (PistonBlock)BlocksManager.Blocks[(int)ItemId.Piston];
+            for (int rotation = 0; rotation < 6; rotation++)
+            {
+                var geometry = new TerrainGeometrySubsets();
+                piston.GenerateTerrainVertices(new BlockGeometryGenerator(st.Terrain, st), geometry, Terrain.MakeBlockValue(piston.BlockIndex, 0, piston.SetRotation(0, rotation)), 7, 20, 7);
+                Assert.True(geometry.SubsetAlphaTest.Vertices.Count > 0);
+            }
+        }
     }
 }

@@ -248,5 +248,35 @@ namespace Tests
             signs.Save(saved);
             Assert.Null(saved.GetValue<ValuesDictionary>("SignData0", null));
         }
+
+        [Fact]
+        public void FlowerPotThatHoldsAPlantTakesNoOtherAndTheHeldPlantStays()
+        {
+            Project project = PlayerOnAFloor(out ComponentPlayer player);
+            SubsystemTerrain terrain = project.SSTerrain;
+            // A pot with a dandelion in it (kind 2).
+            terrain.ChangeCell(5, 11, 5, Terrain.MakeBlockValue(FlowerPotBlockBlock.Index, 0, 2));
+            player.ComponentMiner.Inventory.AddItem(ItemSet.GetItemClone(ItemId.Flower, 0, 2));
+            var behavior = project.FindSubsystem<SubsystemCommonBlockBehavior>(true);
+
+            Assert.False(behavior.OnInteract(new TerrainRaycastResult { CellFace = new CellFace(5, 11, 5, 4) }, player.ComponentMiner));
+            Assert.Equal(2, Terrain.ExtractData(terrain.Terrain.GetCellValue(5, 11, 5)));
+            Assert.Equal(2, player.ComponentMiner.Inventory.GetItemCount(ItemId.Flower, 0, true));
+        }
+
+        [Fact]
+        public void RailBesideABrokenRailTurnsBackToTheRailsLeft()
+        {
+            Project project = PlayerOnAFloor(out _);
+            SubsystemTerrain terrain = project.SSTerrain;
+            // A corner at 5,11,5 joining the rail to its east and the one to its north.
+            foreach (var (x, z) in new[] { (5, 5), (6, 5), (5, 6) })
+                terrain.ChangeCell(x, 11, z, Terrain.MakeBlockValue((int)ItemId.Rail));
+            Assert.Equal((int)RailDir.NORTH_EAST, RailBlock.GetDir(Terrain.ExtractData(terrain.Terrain.GetCellValue(5, 11, 5))));
+
+            // The east rail broken, the corner straightens along the rail left to it.
+            terrain.ChangeCell(6, 11, 5, 0);
+            Assert.Equal((int)RailDir.NORTH_SOUTH, RailBlock.GetDir(Terrain.ExtractData(terrain.Terrain.GetCellValue(5, 11, 5))));
+        }
     }
 }
