@@ -1,5 +1,4 @@
 using Core;
-using XCraft.Craft.Helpers;
 using WELDAZO.CraftLib;
 
 namespace Craft
@@ -52,12 +51,11 @@ namespace Craft
         }
 
         /// <summary>
-        /// The face argument is ignored. A random entry is picked on every call, so repeated calls
-        /// can return different slots.
+        /// Each face takes the entry at its index, so the same face always gets the same slot.
         /// </summary>
         public override int GetFaceTextureSlot(int face, int value)
         {
-            return m_textCoords[RandomManager.Next(0, 6)];
+            return m_textCoords[face];
         }
     }
 }
