@@ -267,6 +267,27 @@ namespace Tests
         }
 
         [Fact]
+        public void FurnaceProductTakenIntoABackpackWithRoomForPartOfItThrowsTheRestNearThePlayer()
+        {
+            PlayWorld((player, backpack) =>
+            {
+                // The backpack is full but for room for 4 cooked porkchops.
+                while (backpack.Count < backpack.StoreSlotsCount)
+                    backpack.AddItem(ItemSet.GetItemClone(ItemId.Stone, 0, 64));
+                Vector3i cell = CellOverGround(player, 4, 2);
+                var window = UseBlock<FurnaceWidget>(player, ItemId.Furnace, cell.X, cell.Y, cell.Z);
+                var furnace = player.Project.FindSubsystem<SubsystemBlockEntities>(true).GetBlockEntity(cell.X, cell.Y, cell.Z).Entity.FindComponent<ComponentFurnace>(true);
+                furnace.Product = ItemSet.GetItemClone(ItemId.Cooked_Porkchop, 0, 10);
+
+                // 4 go to the backpack, the other 6 are thrown near the player.
+                Tap(window.Children.Find<ButtonWidget>("FurnaceWidget.ResultSlot", true));
+                Assert.Null(furnace.Product);
+                Assert.Equal(64, backpack.GetItemCount(ItemId.Cooked_Porkchop, 0, false));
+                Assert.Equal(6, player.Project.SSPickables.Pickables.Where(p => p.ItemId == ItemId.Cooked_Porkchop).Sum(p => p.Count));
+            }, ItemSet.GetItemClone(ItemId.Cooked_Porkchop, 0, 60));
+        }
+
+        [Fact]
         public void EnchantmentTableRefusesAnOfferWhoseCostIsNotMet()
         {
             PlayWorld((player, backpack) =>
