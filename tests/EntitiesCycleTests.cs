@@ -216,6 +216,27 @@ namespace Tests
         }
 
         [Fact]
+        public void BobberCastAtASheepJustAheadHooksIt()
+        {
+            InPlayedWorld("EntitiesBobberSheep", project =>
+            {
+                ComponentPlayer player = project.MainPlayer;
+                player.ComponentMiner.Inventory.AddItem(ItemSet.GetItemClone(ItemId.Fishing_Rod, 0, 1));
+                var fishing = player.Entity.FindComponent<ComponentFishing>(true);
+                GameFrame(project, 0.05f);
+
+                // The sheep stands in the bobber's way, half a block from where it is thrown.
+                Entity sheep = DatabaseManager.CreateEntity(project, "Sheep", true);
+                sheep.FindComponent<ComponentBody>(true).Position = player.Body.Position + new Vector3(0f, 1f, 0f) + player.View.ActiveCamera.ViewDirection * 0.5f;
+                project.AddEntity(sheep);
+                fishing.UseFishingRod();
+                GameFrame(project, 0.05f);
+                Assert.Equal(BobberLocation.Entity, fishing.BobberLocation);
+                Assert.Same(sheep.FindComponent<ComponentCreature>(), fishing.СaughtCreature);
+            });
+        }
+
+        [Fact]
         public void AFishedUpEnchantedBookCarriesThreeDifferentEnchantments()
         {
             InPlayedWorld("EntitiesFishingTreasure", project =>
