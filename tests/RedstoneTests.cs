@@ -291,6 +291,22 @@ namespace Tests
             Assert.Equal(0, Power(P(1)));
         }
 
+        [Fact]
+        public void DetectorRailPowersAgainForTheNextCartAfterTheFirstHasLeft()
+        {
+            Place((P(0), new BlockData(ItemId.Detector_Rail)), (P(1), new BlockData(ItemId.Redstone)));
+            Ticks(1);
+            _manager.Activate(P(0), 15);
+            Ticks(1);
+            _manager.Activate(P(0), 0);
+            Ticks(5);
+            Assert.Equal(0, Power(P(1)));
+
+            _manager.Activate(P(0), 15);
+            Ticks(1);
+            Assert.Equal(15, Power(P(1)));
+        }
+
         /// <summary>
         /// The project's own world, as the game plays it: the chunks around the origin loaded, a
         /// stone floor at y 9 and a player on it (the terrain keeps the chunks around players, the
