@@ -73,6 +73,43 @@ namespace Tests
             Assert.Equal(0, terrain.Terrain.GetCellContents(5, 12, 8));
             Assert.False(portals.Find(portal.Position, DimensionType.Upper).PortalIsFound);
         }
+
+        [Fact]
+        public void PortalComeBackToOpensInItsOwnFrameNotWhereItsPartnerWasBuilt()
+        {
+            Project project = NewWorld((int)ItemId.Dirt, out _, "Player");
+            SubsystemTerrain terrain = project.SSTerrain;
+            PortalManager portals = project.FindSubsystem<SubsystemObsidianBlockBehavior>(true).PortalManager;
+            void Frame()
+            {
+                for (int i = 0; i < 4; i++)
+                {
+                    for (int j = 0; j < 5; j++)
+                    {
+                        if (i == 0 || i == 3 || j == 0 || j == 4)
+                        {
+                            terrain.ChangeCell(4 + i, 10 + j, 8, Terrain.MakeBlockValue((int)ItemId.Obsidian));
+                        }
+                    }
+                }
+            }
+            Frame();
+            terrain.ChangeCell(5, 11, 8, Terrain.MakeBlockValue((int)ItemId.Fire));
+            PortalData portal = Assert.Single(portals.WorldSettings.WorldData.Portals);
+
+            // Its partner is built in the Nether; back in the upper world (its frame standing there
+            // again, the test world being unsaved) the portal is opened in its own frame.
+            terrain.ChangeDimension(DimensionType.Nether);
+            terrain.LoadChunk(0, 0);
+            PortalData fromData = portal;
+            portals.CreatePortal(PortalManager.TranslateCoordinates(portal.Position, DimensionType.Upper).Position, ref fromData);
+            Assert.Equal((int)ItemId.Portal, terrain.Terrain.GetCellContents(2, 14, 1));
+            terrain.ChangeDimension(DimensionType.Upper);
+            terrain.LoadChunk(0, 0);
+            Frame();
+            portals.EnablePortal(portal);
+            Assert.Equal(((int)ItemId.Portal, 0), (terrain.Terrain.GetCellContents(5, 11, 8), terrain.Terrain.GetCellContents(2, 14, 1)));
+        }
         /// <summary>
         /// The game's player (from the Player template) in a world with a floor of dirt at height 10.
         /// </summary>
