@@ -179,6 +179,55 @@ namespace Tests
         }
 
         [Fact]
+        public void BlocksPutWhereLeavesWereWaitingToFallAreKept()
+        {
+            InPlayedWorld("EntitiesEvolutionKept", project =>
+            {
+                Vector3 position = project.MainPlayer.Body.Position;
+                TerrainChunk chunk = project.SSTerrain.Terrain.GetChunkAtCell(Terrain.ToCell(position.X), Terrain.ToCell(position.Z));
+                int leaves = Terrain.MakeBlockValue((int)ItemId.Leaves);
+                int stone = Terrain.MakeBlockValue((int)ItemId.Stone);
+                int Count(int value)
+                {
+                    int count = 0;
+                    for (int i = 0; i < 16 * 16 * 120; i++)
+                    {
+                        count += chunk.GetCellValueFast(i & 15, i >> 8, (i >> 4) & 15) == value ? 1 : 0;
+                    }
+                    return count;
+                }
+                for (int i = 0; i < 16 * 16 * 120; i++)
+                {
+                    chunk.SetCellValueFast(i & 15, i >> 8, (i >> 4) & 15, leaves);
+                }
+                // The first leaves fall at once; those sampled in the next 2 s wait for the next batch.
+                for (int i = 0; i < 100 && Count(leaves) == 16 * 16 * 120; i++)
+                {
+                    GameFrame(project, 0.05f);
+                }
+                for (int i = 0; i < 30; i++)
+                {
+                    GameFrame(project, 0.05f);
+                }
+
+                // Stone put over the leaves left stays when the batch comes.
+                for (int i = 0; i < 16 * 16 * 120; i++)
+                {
+                    if (chunk.GetCellValueFast(i & 15, i >> 8, (i >> 4) & 15) == leaves)
+                    {
+                        chunk.SetCellValueFast(i & 15, i >> 8, (i >> 4) & 15, stone);
+                    }
+                }
+                int stones = Count(stone);
+                for (int i = 0; i < 20; i++)
+                {
+                    GameFrame(project, 0.05f);
+                }
+                Assert.Equal(stones, Count(stone));
+            });
+        }
+
+        [Fact]
         public void SandWhoseSupportIsDugAwayFallsAndLandsOnTheGround()
         {
             Project project = PlayerOnAFloor(out _);
