@@ -78,7 +78,7 @@ namespace WELDAZO.TCraft
 		/// </summary>
 		public static void CodeBlockDataX(ref byte* store_ptr, ref int store_size, int* b_data, long bd_type)
 		{
-			const int cellsCount = 16 * 128 * 16;
+			const int cellsCount = TerrainChunk.Size * TerrainChunk.Height * TerrainChunk.Size;
 			var runs = new int[cellsCount * 2];
 			int n = 0;
 			for (int i = 0; i < cellsCount;)
