@@ -857,33 +857,33 @@ namespace XCraft.Craft.Items
             _decoration.Add(FlowerPot);
             Dandelion = new Item(1, ItemId.Dandelion, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Plants);
             _decoration.Add(Dandelion);
-            for (byte i = 0; i < 9; i++)
+            for (byte i = 0; i < FlowerCount; i++)
             {
                 // The bound of 9 matches the length of Flower.
                 Flower[i] = new Item(1, ItemId.Flower, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Plants);
                 _decoration.Add(Flower[i]);
             }
-            for (byte i = 0; i < 6; i++)
+            for (byte i = 0; i < SunflowerCount; i++)
             {
                 Sunflower[i] = new Item(1, ItemId.Sunflower, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Plants);
                 _decoration.Add(Sunflower[i]);
             }
             // The loop starts at 1, so Shrub[0] is never assigned and stays null. Only variants 1
             // and 2 exist. Anything iterating Shrub has to skip index 0.
-            for (byte i = 1; i < 3; i++)
+            for (byte i = 1; i < ShrubCount; i++)
             {
                 Shrub[i] = new Item(1, ItemId.Shrub, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Plants);
                 _decoration.Add(Shrub[i]);
             }
             DeadBush = new Item(1, ItemId.Dead_Bush, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Plants);
             _decoration.Add(DeadBush);
-            for (byte i = 0; i < 6; i++)
+            for (byte i = 0; i < SaplingCount; i++)
             {
                 // Saplings burn for 100, a third of the 300 used for wood.
                 Sapling[i] = new Item(1, ItemId.Sapling, i, true, null, 100, 64, 0, 15, 15, "", ItemContainerType.Saplings);
                 _decoration.Add(Sapling[i]);
             }
-            for (byte i = 0; i < 6; i++)
+            for (byte i = 0; i < LeavesCount; i++)
             {
                 Leaves[i] = new Item(1, ItemId.Leaves, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Leaves);
                 _decoration.Add(Leaves[i]);
@@ -892,7 +892,7 @@ namespace XCraft.Craft.Items
             _decoration.Add(Cactus);
             MelonBlock = new Item(1, ItemId.Melon_block, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _decoration.Add(MelonBlock);
-            for (byte i = 0; i < 2; i++)
+            for (byte i = 0; i < PumpkinCount; i++)
             {
                 Pumpkin[i] = new Item(1, ItemId.Pumpkin, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
                 _decoration.Add(Pumpkin[i]);
@@ -911,12 +911,12 @@ namespace XCraft.Craft.Items
             _decoration.Add(Acaciafencegate);
             DarkOakfencegate = new Item(1, ItemId.Dark_Oak_fence_gate, 0, true, null, 300, 64, 0, 15, 1, "", ItemContainerType.FenceGates);
             _decoration.Add(DarkOakfencegate);
-            for (byte i = 0; i < 2; i++)
+            for (byte i = 0; i < Cobblestone_WallCount; i++)
             {
                 CobblestoneWall[i] = new Item(1, ItemId.Cobblestone_Wall, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Fences);
                 _decoration.Add(CobblestoneWall[i]);
             }
-            for (byte i = 0; i < 6; i++)
+            for (byte i = 0; i < Oak_FenceCount; i++)
             {
                 // All six ItemId.Fence variants are stored in OakFence, indexed by variant.
                 OakFence[i] = new Item(1, ItemId.Oak_Fence, i, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.Fences);
@@ -924,13 +924,13 @@ namespace XCraft.Craft.Items
             }
             NetherBrickFence = new Item(1, ItemId.Nether_Brick_Fence, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Fences);
             _decoration.Add(NetherBrickFence);
-            for (byte i = 0; i < 6; i++)
+            for (byte i = 0; i < Wood_SlabCount; i++)
             {
                 // Wooden slabs keep the 300 burn time of full wood blocks.
                 WoodSlab[i] = new Item(1, ItemId.Wood_Slab, i, true, null, 300, 64, 0, 9, 15, "", ItemContainerType.Slabs);
                 _decoration.Add(WoodSlab[i]);
             }
-            for (byte i = 0; i < 16; i++)
+            for (byte i = 0; i < Stone_SlabCount; i++)
             {
                 // All 16 stone slab variants are created, so every index of StoneSlab holds an
                 // item.
@@ -989,7 +989,7 @@ namespace XCraft.Craft.Items
                 GlassPane[i] = new Item(1, ItemId.Glass_Pane, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.GlassPanes);
                 _decoration.Add(GlassPane[i]);
             }
-            for (byte i = 0; i < 16; i++)
+            for (byte i = 0; i < CarpetCount; i++)
             {
                 // Each carpet is given a burn time of 67. That is two thirds of the 100 given to
                 // each wool block, rounded: 200 / 3 = 66.7, so 67.
@@ -1000,7 +1000,7 @@ namespace XCraft.Craft.Items
             _decoration.Add(Snow);
 
             // Blocks
-            for (byte i = 0; i < 3; i++)
+            for (byte i = 0; i < DirtCount; i++)
             {
                 Dirt[i] = new Item(1, ItemId.Dirt, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
                 _blocks.Add(Dirt[i]);
@@ -1011,21 +1011,21 @@ namespace XCraft.Craft.Items
             _blocks.Add(GrassBlock);
             Mycelium = new Item(1, ItemId.Mycelium, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(Mycelium);
-            for (byte i = 0; i < 6; i++)
+            for (byte i = 0; i < WoodCount; i++)
             {
                 // Logs and planks both burn for 300, and each has six variants matching their
                 // arrays.
                 Wood[i] = new Item(1, ItemId.Wood, i, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.Wood);
                 _blocks.Add(Wood[i]);
             }
-            for (byte i = 0; i < 6; i++)
+            for (byte i = 0; i < Wooden_PlanksCount; i++)
             {
                 WoodenPlanks[i] = new Item(1, ItemId.Wooden_Planks, i, true, null, 300, 64, 0, 15, 15, "", ItemContainerType.WoodPlanks);
                 _blocks.Add(WoodenPlanks[i]);
             }
             Gravel = new Item(1, ItemId.Gravel, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(Gravel);
-            for (byte i = 0; i < 7; i++)
+            for (byte i = 0; i < StoneCount; i++)
             {
                 // The bound of 7 matches the length of Stone and of SlopeStone.
                 Stone[i] = new Item(1, ItemId.Stone, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Stones);
@@ -1043,12 +1043,12 @@ namespace XCraft.Craft.Items
             _blocks.Add(ChiseledQuartzBlock);
             PillarQuartzBlock = new Item(1, ItemId.Block_of_Quartz, 2, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.None);
             _blocks.Add(PillarQuartzBlock);
-            for (byte i = 0; i < 2; i++)
+            for (byte i = 0; i < SandCount; i++)
             {
                 Sand[i] = new Item(1, ItemId.Sand, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Sand);
                 _blocks.Add(Sand[i]);
             }
-            for (byte i = 0; i < 3; i++)
+            for (byte i = 0; i < SandstoneCount; i++)
             {
                 Sandstone[i] = new Item(1, ItemId.Sandstone, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Sand);
                 _blocks.Add(Sandstone[i]);
@@ -1060,7 +1060,7 @@ namespace XCraft.Craft.Items
             }
             Bricks = new Item(1, ItemId.Bricks, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Bricks);
             _blocks.Add(Bricks);
-            for (byte i = 0; i < 4; i++)
+            for (byte i = 0; i < Stone_BricksCount; i++)
             {
                 StoneBricks[i] = new Item(1, ItemId.Stone_Bricks, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Bricks);
                 _blocks.Add(StoneBricks[i]);
@@ -1073,7 +1073,7 @@ namespace XCraft.Craft.Items
             _blocks.Add(ClayBlock);
             HardenedClay = new Item(1, ItemId.Hardened_Clay, 0, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Clay);
             _blocks.Add(HardenedClay);
-            for (byte i = 0; i < 16; i++)
+            for (byte i = 0; i < Stained_ClayCount; i++)
             {
                 StainedClay[i] = new Item(1, ItemId.Stained_Clay, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Clay);
                 _blocks.Add(StainedClay[i]);
@@ -1144,7 +1144,7 @@ namespace XCraft.Craft.Items
                 Concrete[i] = new Item(1, ItemId.Concrete, i, true, null, 0, 64, 0, 15, 15, "", ItemContainerType.Concrete);
                 _blocks.Add(Concrete[i]);
             }
-            for (byte i = 0; i < 16; i++)
+            for (byte i = 0; i < WoolCount; i++)
             {
                 // Wool burns for 100.
                 Wool[i] = new Item(1, ItemId.Wool, i, true, null, 100, 64, 0, 15, 15, "", ItemContainerType.Wool);
@@ -1309,7 +1309,7 @@ namespace XCraft.Craft.Items
             // The egg stacks to 16.
             Egg = new Item(1, ItemId.Egg, 0, false, null, 0, 16, 0, 15, 15, "", ItemContainerType.None);
             _other.Add(Egg);
-            for (byte i = 0; i < 16; i++)
+            for (byte i = 0; i < DyeCount; i++)
             {
                 // The sixteen dye variants fill the Dye array by index.
                 Dye[i] = new Item(1, ItemId.Dye, i, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.Dyes);
@@ -1336,7 +1336,7 @@ namespace XCraft.Craft.Items
             _other.Add(IronNugget);
             GoldNugget = new Item(1, ItemId.Gold_Nugget, 0, false, null, 0, 64, 0, 15, 15, "", ItemContainerType.OreItems);
             _other.Add(GoldNugget);
-            for (byte i = 0; i < 2; i++)
+            for (byte i = 0; i < CoalCount; i++)
             {
                 // Both coal variants share the same burn time, 1600.
                 Coal[i] = new Item(1, ItemId.Coal, i, false, null, 1600, 64, 0, 15, 15, "", ItemContainerType.None);
@@ -1530,37 +1530,38 @@ namespace XCraft.Craft.Items
         private static Core.IXCraftLogger Logger = Core.LoggerFactory.GetLogger("ItemSet");
 
         /// <summary>
-        /// Most array lengths here are matched by literal bounds in the static constructor loops,
-        /// for example Stone has 7 slots and a loop bound of 7. A change to one must be matched in
+        /// Most array lengths here are the named counts in ItemSet.cs, which also bound the static
+        /// constructor loops that fill them, for example Stone has StoneCount (7) slots. Where a
+        /// length is a literal, its loop bound is one too, and a change to one must be matched in
         /// the other.
         /// </summary>
-        public static readonly Item[] Wood = new Item[6];
-        public static readonly Item[] Stone = new Item[7];
-        public static readonly Item[] Dirt = new Item[3];
-        public static readonly Item[] WoodenPlanks = new Item[6];
-        public static readonly Item[] Sapling = new Item[6];
-        public static readonly Item[] Sand = new Item[2];
-        public static readonly Item[] Leaves = new Item[6];
-        public static readonly Item[] Sandstone = new Item[3];
+        public static readonly Item[] Wood = new Item[WoodCount];
+        public static readonly Item[] Stone = new Item[StoneCount];
+        public static readonly Item[] Dirt = new Item[DirtCount];
+        public static readonly Item[] WoodenPlanks = new Item[Wooden_PlanksCount];
+        public static readonly Item[] Sapling = new Item[SaplingCount];
+        public static readonly Item[] Sand = new Item[SandCount];
+        public static readonly Item[] Leaves = new Item[LeavesCount];
+        public static readonly Item[] Sandstone = new Item[SandstoneCount];
         public static readonly Item[] RedSandstone = new Item[3];
-        public static readonly Item[] Shrub = new Item[3];
-        public static readonly Item[] Wool = new Item[16];
-        public static readonly Item[] Flower = new Item[9];
+        public static readonly Item[] Shrub = new Item[ShrubCount];
+        public static readonly Item[] Wool = new Item[WoolCount];
+        public static readonly Item[] Flower = new Item[FlowerCount];
         /// <summary>
         /// StoneSlab has 16 slots and all of them are filled, but only some are added to the
         /// decoration list.
         /// </summary>
-        public static readonly Item[] StoneSlab = new Item[16];
-        public static readonly Item[] OakFence = new Item[6];
-        public static readonly Item[] Pumpkin = new Item[2];
-        public static readonly Item[] StoneBricks = new Item[4];
-        public static readonly Item[] CobblestoneWall = new Item[2];
-        public static readonly Item[] WoodSlab = new Item[6];
-        public static readonly Item[] StainedClay = new Item[16];
-        public static readonly Item[] Carpet = new Item[16];
-        public static readonly Item[] Sunflower = new Item[6];
-        public static readonly Item[] Coal = new Item[2];
-        public static readonly Item[] Dye = new Item[16];
+        public static readonly Item[] StoneSlab = new Item[Stone_SlabCount];
+        public static readonly Item[] OakFence = new Item[Oak_FenceCount];
+        public static readonly Item[] Pumpkin = new Item[PumpkinCount];
+        public static readonly Item[] StoneBricks = new Item[Stone_BricksCount];
+        public static readonly Item[] CobblestoneWall = new Item[Cobblestone_WallCount];
+        public static readonly Item[] WoodSlab = new Item[Wood_SlabCount];
+        public static readonly Item[] StainedClay = new Item[Stained_ClayCount];
+        public static readonly Item[] Carpet = new Item[CarpetCount];
+        public static readonly Item[] Sunflower = new Item[SunflowerCount];
+        public static readonly Item[] Coal = new Item[CoalCount];
+        public static readonly Item[] Dye = new Item[DyeCount];
         /// <summary>
         /// Bed has no initializer because BedCount is declared after it. The static constructor
         /// allocates the array once BedCount holds 1.

@@ -42,10 +42,10 @@ namespace XCraft.Craft.Items
         internal static List<Item> GetMechanismsItems() => _mechanisms;
 
         /// <summary>
-        /// The const counts are fixed when the code is compiled, and nothing in the declarations
-        /// links them to the arrays next to them. Changing a count does not resize its array. Code
-        /// that loops up to a count over an array should check the array's actual Length if the two
-        /// may differ.
+        /// The const counts are fixed when the code is compiled. Each one sizes its array in
+        /// ItemSet.Catalogue.cs and bounds the loop that fills it, so changing a count changes both.
+        /// Code that loops up to a count over another array should check that array's actual Length
+        /// if the two may differ.
         /// </summary>
         private const int WoodCount = 6;
         private const int StoneCount = 7;
