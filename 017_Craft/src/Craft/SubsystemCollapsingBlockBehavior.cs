@@ -176,7 +176,7 @@ public class SubsystemCollapsingBlockBehavior : SubsystemBlockBehavior
             return false;
         }
 
-        return !FBI.AllowFallThrough(fallingBlock, blockUnder) && !FBI.DestroysFallingThroughBlock(fallingBlock, blockUnder);
+        return !FallingBlockRules.AllowFallThrough(fallingBlock, blockUnder) && !FallingBlockRules.DestroysFallingThroughBlock(fallingBlock, blockUnder);
     }
     private void Moving(IMovingBlockSet movingBlockSet, Vector3i worldPos, BlockData block, BlockData currentBlock)
     {
@@ -293,7 +293,7 @@ public class SubsystemCollapsingBlockBehavior : SubsystemBlockBehavior
                 {
                     movingBlockSet.Stop();
                 }
-                else if (FBI.DropsFallingBlock(block, currentBlock))
+                else if (FallingBlockRules.DropsFallingBlock(block, currentBlock))
                 {
                     RemoveBlockAndDrop(movingBlockSet, worldPos, block);
                 }

@@ -10,7 +10,7 @@ namespace Craft
     /// Falling-block rules. Anvil and snow have their own lists. Every other falling block,
     /// whatever its id, is checked against the sand and gravel lists.
     /// </summary>
-    public static class FBI
+    public static class FallingBlockRules
     {
         /// <summary>
         /// True when the block comes to rest. Either nothing lets it pass the block under it, or
