@@ -60,9 +60,9 @@ public class SubsystemCollapsingBlockBehavior : SubsystemBlockBehavior
             // 5.3 checks cell 5.
             var currentPosition = new Vector3i((int)MathUtils.Ceiling(movingBlockSet.Position.X), (int)MathUtils.Ceiling(movingBlockSet.Position.Y - 1f), (int)MathUtils.Ceiling(movingBlockSet.Position.Z));
             int value = SubsystemTerrain.Terrain.GetCellValue(currentPosition.X, currentPosition.Y, currentPosition.Z);
-            BlockData aofBlock = BlockData.ToTCraft(movingBlockSet.Blocks[0].Value);
+            BlockData fallingBlock = BlockData.ToTCraft(movingBlockSet.Blocks[0].Value);
             BlockData currentBlock = BlockData.ToTCraft(value);
-            Moving(movingBlockSet, currentPosition, aofBlock, currentBlock);
+            Moving(movingBlockSet, currentPosition, fallingBlock, currentBlock);
         }
     }
     private void MovingBlocksStopped(IMovingBlockSet movingBlockSet)
@@ -92,12 +92,12 @@ public class SubsystemCollapsingBlockBehavior : SubsystemBlockBehavior
             return;
         }
 
-        // Despite its name, `cellUnder` is the block at p itself, i.e. the one that would fall.
+        // `fallingCellValue` is the block at p itself, i.e. the one that would fall.
         // `underCellValue` is the cell below it.
-        int cellUnder = SubsystemTerrain.Terrain.GetCellValue(p.X, p.Y, p.Z);
+        int fallingCellValue = SubsystemTerrain.Terrain.GetCellValue(p.X, p.Y, p.Z);
         int underCellValue = SubsystemTerrain.Terrain.GetCellValue(p.X, p.Y - 1, p.Z);
 
-        if (IsCollapseSupportBlock(BlockData.ToTCraft(cellUnder), BlockData.ToTCraft(underCellValue)))
+        if (IsCollapseSupportBlock(BlockData.ToTCraft(fallingCellValue), BlockData.ToTCraft(underCellValue)))
         {
             return;
         }
@@ -107,15 +107,15 @@ public class SubsystemCollapsingBlockBehavior : SubsystemBlockBehavior
         // block or at Y 127.
         for (int j = p.Y; j < 128; j++)
         {
-            int num5 = SubsystemTerrain.Terrain.GetCellValue(p.X, j, p.Z);
-            if (!IsCollapsibleBlock(num5))
+            int columnCellValue = SubsystemTerrain.Terrain.GetCellValue(p.X, j, p.Z);
+            if (!IsCollapsibleBlock(columnCellValue))
             {
                 break;
             }
 
             list.Add(new MovingBlock
             {
-                Value = num5,
+                Value = columnCellValue,
                 Offset = new Vector3i(0, j - p.Y, 0)
             });
         }
@@ -239,10 +239,10 @@ public class SubsystemCollapsingBlockBehavior : SubsystemBlockBehavior
                     // Damage chance grows with the square of speed. A Y velocity of -10 gives
                     // 100/20 = 5, times 5 = 25, so rolls 0 to 25 damage the anvil; the clamp caps
                     // it at 100.
-                    float num4 = (movingBlockSet.CurrentVelocity.Y * (movingBlockSet.CurrentVelocity.Y)) / 20.0f;
-                    float num5 = MathUtils.Clamp(num4 * 5f, 0f, 100f);
+                    float impactStrength = (movingBlockSet.CurrentVelocity.Y * (movingBlockSet.CurrentVelocity.Y)) / 20.0f;
+                    float damageChance = MathUtils.Clamp(impactStrength * 5f, 0f, 100f);
                     int chance = RandomManager.Next(0, 100);
-                    if (chance <= num5)
+                    if (chance <= damageChance)
                     {
                         // DecorId counts damage stages. After stage 2 the next hit drops the anvil
                         // as an item.
@@ -272,10 +272,10 @@ public class SubsystemCollapsingBlockBehavior : SubsystemBlockBehavior
                     else
                     {
                         BlockData comSnowBlock = new BlockData(ItemId.Snow_Block, 0);
-                        byte num7 = (byte)(dataFormat - 8);
-                        if (num7 > 0)
+                        byte remainderLayers = (byte)(dataFormat - 8);
+                        if (remainderLayers > 0)
                         {
-                            BlockData firstSnowBlock = new BlockData(ItemId.Snow, 0, num7 * 2, num7);
+                            BlockData firstSnowBlock = new BlockData(ItemId.Snow, 0, remainderLayers * 2, remainderLayers);
                             movingBlockSet.SetFirstBlock(firstSnowBlock.FromTCraft());
                             movingBlockSet.InsertFirstBlock(comSnowBlock.FromTCraft());
                         }
