@@ -35,18 +35,18 @@ namespace WELDAZO.CraftLibCore.Messages
         public InitSpectatorMessage Deserialize(byte[] data)
         {
             var offset = 0;
-            offset += ByteConverter.FromByteArray(data, offset, out byte byteAsBool);
-            Version = (byte)byteAsBool;
-            offset += ByteConverter.FromByteArray(data, offset, out byteAsBool);
-            MsgType = (MessageType)byteAsBool;
+            offset += ByteConverter.FromByteArray(data, offset, out byte byteValue);
+            Version = byteValue;
+            offset += ByteConverter.FromByteArray(data, offset, out byteValue);
+            MsgType = (MessageType)byteValue;
             offset += ByteConverter.FromByteArray(data, offset, out long longAsLong);
             Timestamp = longAsLong;
-            offset += ByteConverter.FromByteArray(data, offset, out byteAsBool);
-            ReconnectTimeoutInSec = (byte)byteAsBool;
-            offset += ByteConverter.FromByteArray(data, offset, out byteAsBool);
-            RoomSize = (byte)byteAsBool;
-            offset += ByteConverter.FromByteArray(data, offset, out byteAsBool);
-            TeamsCount = (byte)byteAsBool;
+            offset += ByteConverter.FromByteArray(data, offset, out byteValue);
+            ReconnectTimeoutInSec = byteValue;
+            offset += ByteConverter.FromByteArray(data, offset, out byteValue);
+            RoomSize = byteValue;
+            offset += ByteConverter.FromByteArray(data, offset, out byteValue);
+            TeamsCount = byteValue;
             if (Version >= 4)
             {
                 offset += ByteConverter.FromByteArray(data, offset, out CraftLib.Vector3i vector3i);

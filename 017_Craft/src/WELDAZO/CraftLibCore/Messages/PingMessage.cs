@@ -33,8 +33,8 @@ namespace WELDAZO.CraftLibCore.Messages
 
             offset += ByteConverter.FromByteArray(data, offset, out byte versionAsByte);
             Version = versionAsByte;
-            offset += ByteConverter.FromByteArray(data, offset, out byte byteAsBool);
-            MsgType = (MessageType)byteAsBool;
+            offset += ByteConverter.FromByteArray(data, offset, out byte byteValue);
+            MsgType = (MessageType)byteValue;
             offset += ByteConverter.FromByteArray(data, offset, out long longAsLong);
             Timestamp = longAsLong;
             offset += ByteConverter.FromByteArray(data, offset, out longAsLong);

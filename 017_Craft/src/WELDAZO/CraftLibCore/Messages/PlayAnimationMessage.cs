@@ -33,19 +33,19 @@ namespace WELDAZO.CraftLibCore.Messages
         {
             var offset = 0;
 
-            offset += ByteConverter.FromByteArray(data, offset, out byte byteAsBool);
-            Version = (byte)byteAsBool;
-            offset += ByteConverter.FromByteArray(data, offset, out byteAsBool);
-            MsgType = (MessageType)byteAsBool;
+            offset += ByteConverter.FromByteArray(data, offset, out byte byteValue);
+            Version = byteValue;
+            offset += ByteConverter.FromByteArray(data, offset, out byteValue);
+            MsgType = (MessageType)byteValue;
             offset += ByteConverter.FromByteArray(data, offset, out long longAsLong);
             Timestamp = longAsLong;
             
             offset += ByteConverter.FromByteArray(data, offset, out longAsLong);
             UserId = longAsLong;
             
-            offset += ByteConverter.FromByteArray(data, offset, out byteAsBool);
+            offset += ByteConverter.FromByteArray(data, offset, out byteValue);
             
-            AnimationType = (CraftLib.AnimantionType)byteAsBool;
+            AnimationType = (CraftLib.AnimantionType)byteValue;
             offset += ByteConverter.FromByteArray(data, offset, out bool boolAsByte);
             Active = boolAsByte;
 
