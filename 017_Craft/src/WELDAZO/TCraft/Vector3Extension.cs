@@ -31,68 +31,68 @@ namespace WELDAZO.TCraft {
         /// (0,0,0), vec (4,2,0) and x = 1 give t = 0.25 and the point (1, 0.5, 0).
         /// </summary>
         public static Vector3? GetIntermediateWithXValue(this Vector3 obj, Vector3 vec, float x) {
-            var num = vec.X - obj.X;
-            var num2 = vec.Y - obj.Y;
-            var num3 = vec.Z - obj.Z;
+            var dx = vec.X - obj.X;
+            var dy = vec.Y - obj.Y;
+            var dz = vec.Z - obj.Z;
             // A segment almost parallel to the X plane (dx² below about 1e-7) has no usable
             // crossing, and dividing by dx would blow up.
-            if (num * num < 1.0000000116860974E-07) {
+            if (dx * dx < 1.0000000116860974E-07) {
                 return null;
             }
 
-            var num4 = (x - obj.X) / num;
+            var t = (x - obj.X) / dx;
             // The negated tests also reject a NaN t. A plane outside the segment (t outside 0..1)
             // gives null.
-            if (!(num4 >= 0f) || !(num4 <= 1f)) {
+            if (!(t >= 0f) || !(t <= 1f)) {
                 return null;
             }
 
-            return new Vector3(obj.X + (num * num4), obj.Y + (num2 * num4), obj.Z + (num3 * num4));
+            return new Vector3(obj.X + (dx * t), obj.Y + (dy * t), obj.Z + (dz * t));
         }
 
         /// <summary>
         /// Same as the X version, but crosses the plane where Y equals y.
         /// </summary>
         public static Vector3? GetIntermediateWithYValue(this Vector3 obj, Vector3 vec, float y) {
-            var num = vec.X - obj.X;
-            var num2 = vec.Y - obj.Y;
-            var num3 = vec.Z - obj.Z;
-            if (num2 * num2 < 1.0000000116860974E-07) {
+            var dx = vec.X - obj.X;
+            var dy = vec.Y - obj.Y;
+            var dz = vec.Z - obj.Z;
+            if (dy * dy < 1.0000000116860974E-07) {
                 return null;
             }
 
-            var num4 = (y - obj.Y) / num2;
-            if (!(num4 >= 0f) || !(num4 <= 1f)) {
+            var t = (y - obj.Y) / dy;
+            if (!(t >= 0f) || !(t <= 1f)) {
                 return null;
             }
 
-            return new Vector3(obj.X + (num * num4), obj.Y + (num2 * num4), obj.Z + (num3 * num4));
+            return new Vector3(obj.X + (dx * t), obj.Y + (dy * t), obj.Z + (dz * t));
         }
 
         /// <summary>
         /// Same as the X version, but crosses the plane where Z equals z.
         /// </summary>
         public static Vector3? GetIntermediateWithZValue(this Vector3 obj, Vector3 vec, float z) {
-            var num = vec.X - obj.X;
-            var num2 = vec.Y - obj.Y;
-            var num3 = vec.Z - obj.Z;
-            if (num3 * num3 < 1.0000000116860974E-07) {
+            var dx = vec.X - obj.X;
+            var dy = vec.Y - obj.Y;
+            var dz = vec.Z - obj.Z;
+            if (dz * dz < 1.0000000116860974E-07) {
                 return null;
             }
 
-            var num4 = (z - obj.Z) / num3;
-            if (!(num4 >= 0f) || !(num4 <= 1f)) {
+            var t = (z - obj.Z) / dz;
+            if (!(t >= 0f) || !(t <= 1f)) {
                 return null;
             }
 
-            return new Vector3(obj.X + (num * num4), obj.Y + (num2 * num4), obj.Z + (num3 * num4));
+            return new Vector3(obj.X + (dx * t), obj.Y + (dy * t), obj.Z + (dz * t));
         }
 
         public static float SquareDistanceTo(this Vector3 obj, Vector3 vec) {
-            var num = vec.X - obj.X;
-            var num2 = vec.Y - obj.Y;
-            var num3 = vec.Z - obj.Z;
-            return (num * num) + (num2 * num2) + (num3 * num3);
+            var dx = vec.X - obj.X;
+            var dy = vec.Y - obj.Y;
+            var dz = vec.Z - obj.Z;
+            return (dx * dx) + (dy * dy) + (dz * dz);
         }
 
         /// <summary>
