@@ -128,7 +128,7 @@ namespace XCraft.Craft.Extensions
                 {
                     foreach (Direction d2 in dirs)
                     {
-                        Cache[(int)Index(d1, d2)] = CrossCalculation(d1, d2);
+                        Cache[Index(d1, d2)] = CrossCalculation(d1, d2);
                     }
                 }
             }
