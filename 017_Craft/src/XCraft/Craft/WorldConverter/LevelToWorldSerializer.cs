@@ -214,8 +214,8 @@ namespace XCraft.Craft.WorldConverter
                 position += ByteConverter.ToByteArray(1, _buffer, position);
 
                 //CraftUuid
-                var cu = string.Empty;
-                length = ByteConverter.ToByteArray(cu, _buffer, position + 4);
+                var craftUuid = string.Empty;
+                length = ByteConverter.ToByteArray(craftUuid, _buffer, position + 4);
                 position += ByteConverter.ToByteArray(length, _buffer, position) + length;
 
                 _buffer[position++] = 0;
@@ -304,9 +304,9 @@ namespace XCraft.Craft.WorldConverter
                 position++;
                 position += ByteConverter.FromByteArray(source, position, out worldData.WorldSpawnPosition);
                 position += ByteConverter.FromByteArray(source, position, out worldData.Time);
-                int num;
-                position += ByteConverter.FromByteArray(source, position, out num);
-                for (var i = 0; i < num; ++i)
+                int playerCount;
+                position += ByteConverter.FromByteArray(source, position, out playerCount);
+                for (var i = 0; i < playerCount; ++i)
                 {
                     PlayerData player;
                     position += DeserializePlayer(source, position, out player);
@@ -315,9 +315,9 @@ namespace XCraft.Craft.WorldConverter
 
                 position += ByteConverter.FromByteArray(source, position, out worldData.RandomSeed);
                 worldData.AlwaysDay = source[position++] == 1;
-                int num2;
-                position += ByteConverter.FromByteArray(source, position, out num2);
-                worldData.GameType = (GameType) num2;
+                int gameType;
+                position += ByteConverter.FromByteArray(source, position, out gameType);
+                worldData.GameType = (GameType) gameType;
                 position += ByteConverter.FromByteArray(source, position, out length);
                 string uniqueId;
                 position += ByteConverter.FromByteArray(source, position, length, out uniqueId);
@@ -326,67 +326,67 @@ namespace XCraft.Craft.WorldConverter
                     gameData.WorldData.SharedInfo.IsDownloaded = true;
                 gameData.WorldData.SharedInfo.IsBenchmark = source[position++] == 1;
                 gameData.WorldData.SharedInfo.IsReviewed = source[position++] == 1;
-                int num3;
-                position += ByteConverter.FromByteArray(source, position, out num3);
+                int sharingType;
+                position += ByteConverter.FromByteArray(source, position, out sharingType);
                 if (worldData.DataVersion < 8)
-                    switch (num3)
+                    switch (sharingType)
                     {
                         case 0:
-                            num3 = -1;
+                            sharingType = -1;
                             break;
                         case 1:
-                            num3 = 0;
+                            sharingType = 0;
                             break;
                         case 2:
-                            num3 = 4;
+                            sharingType = 4;
                             break;
                     }
 
-                gameData.WorldData.SharedInfo.SharingType = (SharedWorldSortType)num3;
-                int num4;
-                position += ByteConverter.FromByteArray(source, position, out num4);
-                gameData.WorldData.SharedInfo.Likes = num4;
-                int num5;
-                position += ByteConverter.FromByteArray(source, position, out num5);
-                gameData.WorldData.SharedInfo.Downloads = num5;
-                int num6;
-                position += ByteConverter.FromByteArray(source, position, out num6);
-                worldData.WorldType = (WorldType) num6;
+                gameData.WorldData.SharedInfo.SharingType = (SharedWorldSortType)sharingType;
+                int likes;
+                position += ByteConverter.FromByteArray(source, position, out likes);
+                gameData.WorldData.SharedInfo.Likes = likes;
+                int downloads;
+                position += ByteConverter.FromByteArray(source, position, out downloads);
+                gameData.WorldData.SharedInfo.Downloads = downloads;
+                int worldType;
+                position += ByteConverter.FromByteArray(source, position, out worldType);
+                worldData.WorldType = (WorldType) worldType;
                 worldData.IsNew = source[position++] == 1;
                 position += ByteConverter.FromByteArray(source, position, out worldData.Size);
                 position += ByteConverter.FromByteArray(source, position, out worldData.LastTimePlayed);
-                int num7;
-                position += ByteConverter.FromByteArray(source, position, out num7);
-                worldData.WeatherData.WeatherType = (WeatherType) num7;
+                int weatherType;
+                position += ByteConverter.FromByteArray(source, position, out weatherType);
+                worldData.WeatherData.WeatherType = (WeatherType) weatherType;
                 position += ByteConverter.FromByteArray(source, position,
                     out worldData.WeatherData.TimeWhenStartWeatherEvent);
                 position += ByteConverter.FromByteArray(source, position,
                     out worldData.WeatherData.TimeWhenEndWeatherEvent);
-                int num8;
-                position += ByteConverter.FromByteArray(source, position, out num8);
-                worldData.WeatherData.CreativeWeatherType = (WeatherType) num8;
-                int num9;
-                position += ByteConverter.FromByteArray(source, position, out num9);
-                for (var j = 0; j < num9; ++j)
+                int creativeWeatherType;
+                position += ByteConverter.FromByteArray(source, position, out creativeWeatherType);
+                worldData.WeatherData.CreativeWeatherType = (WeatherType) creativeWeatherType;
+                int portalCount;
+                position += ByteConverter.FromByteArray(source, position, out portalCount);
+                for (var j = 0; j < portalCount; ++j)
                 {
                     var portalData = new PortalData();
                     position += ByteConverter.FromByteArray(source, position, out portalData.Position);
                     portalData.IsDirectionX = source[position++] == 1;
-                    int num10;
-                    position += ByteConverter.FromByteArray(source, position, out num10);
-                    portalData.DimensionType = (DimensionType) (short) num10;
+                    int dimensionType;
+                    position += ByteConverter.FromByteArray(source, position, out dimensionType);
+                    portalData.DimensionType = (DimensionType) (short) dimensionType;
                     position += ByteConverter.FromByteArray(source, position, out portalData.PlayerPosition);
-                    int num11;
-                    position += ByteConverter.FromByteArray(source, position, out num11);
-                    CheckCount(source, position, num11);
-                    portalData.Corners = new Vector3i[num11];
-                    for (var n = 0; n < num11; ++n)
+                    int cornerCount;
+                    position += ByteConverter.FromByteArray(source, position, out cornerCount);
+                    CheckCount(source, position, cornerCount);
+                    portalData.Corners = new Vector3i[cornerCount];
+                    for (var n = 0; n < cornerCount; ++n)
                         position += ByteConverter.FromByteArray(source, position, out portalData.Corners[n]);
                 }
 
-                int num12;
-                position += ByteConverter.FromByteArray(source, position, out num12);
-                worldData.LevelDifficulty = (LevelDifficulty) num12;
+                int levelDifficulty;
+                position += ByteConverter.FromByteArray(source, position, out levelDifficulty);
+                worldData.LevelDifficulty = (LevelDifficulty) levelDifficulty;
                 position += ByteConverter.FromByteArray(source, position, out length);
                 position += ByteConverter.FromByteArray(source, position, length, out worldData.IconDigest);
                 worldData.WasCreative = source[position++] == 1;
@@ -398,92 +398,92 @@ namespace XCraft.Craft.WorldConverter
                 string peer2PeerId;
                 position += ByteConverter.FromByteArray(source, position, length, out peer2PeerId);
                 gameData.Peer2PeerId = peer2PeerId;
-                int num13;
-                position += ByteConverter.FromByteArray(source, position, out num13);
-                gameData.IsPeer2PeerClient = num13 == 1;
-                int num14;
-                position += ByteConverter.FromByteArray(source, position, out num14);
-                gameData.IsPeer2PeerEnabled = num14 == 1;
+                int peer2PeerClient;
+                position += ByteConverter.FromByteArray(source, position, out peer2PeerClient);
+                gameData.IsPeer2PeerClient = peer2PeerClient == 1;
+                int peer2PeerEnabled;
+                position += ByteConverter.FromByteArray(source, position, out peer2PeerEnabled);
+                gameData.IsPeer2PeerEnabled = peer2PeerEnabled == 1;
                 position += gameData.Diffs.Deserialize(source, position);
                 if (worldData.DataVersion < 5)
                     return;
-                byte num15;
-                position += ByteConverter.FromByteArray(source, position, out num15);
-                worldData.MultiplayerType = (MultiplayerType) num15;
+                byte multiplayerType;
+                position += ByteConverter.FromByteArray(source, position, out multiplayerType);
+                worldData.MultiplayerType = (MultiplayerType) multiplayerType;
                 position += ByteConverter.FromByteArray(source, position, out worldData.LoadWholeWorld);
-                byte num16;
-                position += ByteConverter.FromByteArray(source, position, out num16);
-                for (var k = 0; k < num16; ++k)
+                byte teamSpawnPointCount;
+                position += ByteConverter.FromByteArray(source, position, out teamSpawnPointCount);
+                for (var k = 0; k < teamSpawnPointCount; ++k)
                 {
-                    byte num17;
-                    position += ByteConverter.FromByteArray(source, position, out num17);
-                    Vector3i key;
-                    position += ByteConverter.FromByteArray(source, position, out key);
-                    worldData.TeamSpawnPoints.Add((Team) num17, key);
+                    byte team;
+                    position += ByteConverter.FromByteArray(source, position, out team);
+                    Vector3i spawnPoint;
+                    position += ByteConverter.FromByteArray(source, position, out spawnPoint);
+                    worldData.TeamSpawnPoints.Add((Team) team, spawnPoint);
                 }
 
-                byte num18;
-                position += ByteConverter.FromByteArray(source, position, out num18);
-                for (var l = 0; l < num18; ++l)
+                byte dropPointCount;
+                position += ByteConverter.FromByteArray(source, position, out dropPointCount);
+                for (var l = 0; l < dropPointCount; ++l)
                 {
-                    byte id;
-                    position += ByteConverter.FromByteArray(source, position, out id);
+                    byte team;
+                    position += ByteConverter.FromByteArray(source, position, out team);
                     Vector3i dropPosition;
                     position += ByteConverter.FromByteArray(source, position, out dropPosition);
                     worldData.DropPoints.Add(new DropPointData
                     {
-                        Team = (Team) id,
+                        Team = (Team) team,
                         DropPosition = dropPosition
                     });
                 }
 
-                byte num19;
-                position += ByteConverter.FromByteArray(source, position, out num19);
-                for (var m = 0; m < num19; ++m)
+                byte sacredObjectPointCount;
+                position += ByteConverter.FromByteArray(source, position, out sacredObjectPointCount);
+                for (var m = 0; m < sacredObjectPointCount; ++m)
                 {
-                    byte num20;
-                    position += ByteConverter.FromByteArray(source, position, out num20);
-                    Vector3i vector3i;
-                    position += ByteConverter.FromByteArray(source, position, out vector3i);
-                    worldData.TeamSacredObjectPoints.Add((Team) num20, vector3i);
+                    byte team;
+                    position += ByteConverter.FromByteArray(source, position, out team);
+                    Vector3i sacredObjectPoint;
+                    position += ByteConverter.FromByteArray(source, position, out sacredObjectPoint);
+                    worldData.TeamSacredObjectPoints.Add((Team) team, sacredObjectPoint);
                 }
 
-                byte num21;
-                position += ByteConverter.FromByteArray(source, position, out num21);
-                for (var n = 0; n < num21; ++n)
+                byte distributorCount;
+                position += ByteConverter.FromByteArray(source, position, out distributorCount);
+                for (var n = 0; n < distributorCount; ++n)
                 {
                     byte id;
                     position += ByteConverter.FromByteArray(source, position, out id);
                     byte tier;
                     position += ByteConverter.FromByteArray(source, position, out tier);
-                    Vector3i position1;
-                    position += ByteConverter.FromByteArray(source, position, out position1);
+                    Vector3i distributorPosition;
+                    position += ByteConverter.FromByteArray(source, position, out distributorPosition);
                     Vector3i dropPosition;
                     position += ByteConverter.FromByteArray(source, position, out dropPosition);
                     worldData.Distributors.Add(new DistributorData
                     {
                         Id = (EntityId) id,
                         Tier = tier,
-                        Position = position1,
+                        Position = distributorPosition,
                         DropPosition = dropPosition
                     });
                 }
 
-                byte num22;
-                position += ByteConverter.FromByteArray(source, position, out num22);
-                for (var i = 0; i < num22; ++i)
+                byte traderCount;
+                position += ByteConverter.FromByteArray(source, position, out traderCount);
+                for (var i = 0; i < traderCount; ++i)
                 {
                     byte id;
                     position += ByteConverter.FromByteArray(source, position, out id);
                     byte team;
                     position += ByteConverter.FromByteArray(source, position, out team);
-                    Vector3i vector3i1;
-                    position += ByteConverter.FromByteArray(source, position, out vector3i1);
+                    Vector3i traderPosition;
+                    position += ByteConverter.FromByteArray(source, position, out traderPosition);
                     worldData.Traders.Add(new TraderData
                     {
                         Id = (EntityId) id,
                         Team = (Team) team,
-                        Position = vector3i1
+                        Position = traderPosition
                     });
                 }
 
@@ -498,11 +498,11 @@ namespace XCraft.Craft.WorldConverter
 
         private static bool DeserializeNbt(WELDAZO.TCraft.GameData gameData, string levelPath)
         {
-            NbtCompound nbtCompound;
+            NbtCompound rootTag;
             try
             {
                 var nbtFile = new NbtFile(Storage.GetSystemPath(levelPath));
-                nbtCompound = nbtFile.RootTag;
+                rootTag = nbtFile.RootTag;
             }
             catch (Exception e)
             {
@@ -510,34 +510,34 @@ namespace XCraft.Craft.WorldConverter
             }
 
             gameData.WorldData.WorldSpawnPosition = Vector3i.Zero;
-            var nbtInt1 = nbtCompound.Get<NbtInt>(SPAWN_POS_X);
-            if (nbtInt1 == null) return false;
-            gameData.WorldData.WorldSpawnPosition.X = nbtInt1.Value;
-            var nbtInt2 = nbtCompound.Get<NbtInt>(SPAWN_POS_Y);
-            if (nbtInt2 == null) return false;
-            gameData.WorldData.WorldSpawnPosition.Y = nbtInt2.Value;
-            var nbtInt3 = nbtCompound.Get<NbtInt>(SPAWN_POS_Z);
-            if (nbtInt3 == null) return false;
-            gameData.WorldData.WorldSpawnPosition.Z = nbtInt3.Value;
-            var nbtLong1 = nbtCompound.Get<NbtLong>(SEED);
-            if (nbtLong1 == null) return false;
-            gameData.WorldData.RandomSeed = nbtLong1.Value;
-            var nbtCompound1 = nbtCompound.Get<NbtCompound>(PLAYER);
-            if (nbtCompound1 != null)
+            var spawnPosXTag = rootTag.Get<NbtInt>(SPAWN_POS_X);
+            if (spawnPosXTag == null) return false;
+            gameData.WorldData.WorldSpawnPosition.X = spawnPosXTag.Value;
+            var spawnPosYTag = rootTag.Get<NbtInt>(SPAWN_POS_Y);
+            if (spawnPosYTag == null) return false;
+            gameData.WorldData.WorldSpawnPosition.Y = spawnPosYTag.Value;
+            var spawnPosZTag = rootTag.Get<NbtInt>(SPAWN_POS_Z);
+            if (spawnPosZTag == null) return false;
+            gameData.WorldData.WorldSpawnPosition.Z = spawnPosZTag.Value;
+            var seedTag = rootTag.Get<NbtLong>(SEED);
+            if (seedTag == null) return false;
+            gameData.WorldData.RandomSeed = seedTag.Value;
+            var playerTag = rootTag.Get<NbtCompound>(PLAYER);
+            if (playerTag != null)
             {
-                gameData.WorldData.WorldSpawnPosition.X = nbtCompound1[SPAWN_X].IntValue;
-                gameData.WorldData.WorldSpawnPosition.Y = nbtCompound1[SPAWN_Y].IntValue;
-                gameData.WorldData.WorldSpawnPosition.Z = nbtCompound1[SPAWN_Z].IntValue;
+                gameData.WorldData.WorldSpawnPosition.X = playerTag[SPAWN_X].IntValue;
+                gameData.WorldData.WorldSpawnPosition.Y = playerTag[SPAWN_Y].IntValue;
+                gameData.WorldData.WorldSpawnPosition.Z = playerTag[SPAWN_Z].IntValue;
             }
 
-            var nbtList = nbtCompound.Get<NbtList>(PLAYERS);
-            if (nbtList != null)
-                foreach (var nbtCompound2 in nbtList.OfType<NbtCompound>())
+            var playersTag = rootTag.Get<NbtList>(PLAYERS);
+            if (playersTag != null)
+                foreach (var playersEntry in playersTag.OfType<NbtCompound>())
                 {
-                    if (nbtCompound2 == null) continue;
-                    gameData.WorldData.WorldSpawnPosition.X = nbtCompound2[SPAWN_X].IntValue;
-                    gameData.WorldData.WorldSpawnPosition.Y = nbtCompound2[SPAWN_Y].IntValue;
-                    gameData.WorldData.WorldSpawnPosition.Z = nbtCompound2[SPAWN_Z].IntValue;
+                    if (playersEntry == null) continue;
+                    gameData.WorldData.WorldSpawnPosition.X = playersEntry[SPAWN_X].IntValue;
+                    gameData.WorldData.WorldSpawnPosition.Y = playersEntry[SPAWN_Y].IntValue;
+                    gameData.WorldData.WorldSpawnPosition.Z = playersEntry[SPAWN_Z].IntValue;
                     break;
                 }
 
@@ -548,8 +548,8 @@ namespace XCraft.Craft.WorldConverter
         {
             player = new PlayerData();
             var position = offset;
-            short num1;
-            position += ByteConverter.FromByteArray(source, position, out num1);
+            short version;
+            position += ByteConverter.FromByteArray(source, position, out version);
             int length;
             position += ByteConverter.FromByteArray(source, position, out length);
             position += ByteConverter.FromByteArray(source, position, length, out player.PlayerId);
@@ -570,90 +570,90 @@ namespace XCraft.Craft.WorldConverter
             position += ByteConverter.FromByteArray(source, position, out player.ArmorLevel);
             position += ByteConverter.FromByteArray(source, position, out player.OxygenLevel);
             position += ByteConverter.FromByteArray(source, position, out player.IsFlying);
-            int num2;
-            position += ByteConverter.FromByteArray(source, position, out num2);
-            player.DimensionType = (DimensionType) (short) num2;
+            int dimensionType;
+            position += ByteConverter.FromByteArray(source, position, out dimensionType);
+            player.DimensionType = (DimensionType) (short) dimensionType;
             position += ByteConverter.FromByteArray(source, position, out player.TeleportationIsInProgress);
             Vector3i position1;
             position += ByteConverter.FromByteArray(source, position, out position1);
             Vector3i dropPosition;
             position += ByteConverter.FromByteArray(source, position, out dropPosition);
-            position += ByteConverter.FromByteArray(source, position, out num2);
+            position += ByteConverter.FromByteArray(source, position, out int _);
             int num3;
             position += ByteConverter.FromByteArray(source, position, out num3);
             int num4;
             position += ByteConverter.FromByteArray(source, position, out num4);
-            int num5;
-            position += ByteConverter.FromByteArray(source, position, out num5);
-            for (var index = 0; index < num5; ++index)
-                if (num1 < 3)
+            int firstItemCount;
+            position += ByteConverter.FromByteArray(source, position, out firstItemCount);
+            for (var index = 0; index < firstItemCount; ++index)
+                if (version < 3)
                     position += LegacyDeserializeItem(source, position);
-                else if (num1 < 4)
+                else if (version < 4)
                     position += DeserializeItem(source, position, 1);
                 else
                     position += DeserializeItem(source, position, 2);
-            int num6;
-            position += ByteConverter.FromByteArray(source, position, out num6);
-            for (var index = 0; index < num6; ++index)
+            int enchantmentTableCount;
+            position += ByteConverter.FromByteArray(source, position, out enchantmentTableCount);
+            for (var index = 0; index < enchantmentTableCount; ++index)
                 position += DeserializeEnchantmentTableRecords(source, position);
-            int num7;
-            position += ByteConverter.FromByteArray(source, position, out num7);
-            for (var index = 0; index < num7; ++index)
+            int firstIntListCount;
+            position += ByteConverter.FromByteArray(source, position, out firstIntListCount);
+            for (var index = 0; index < firstIntListCount; ++index)
             {
                 int num8;
                 position += ByteConverter.FromByteArray(source, position, out num8);
             }
 
-            int num9;
-            position += ByteConverter.FromByteArray(source, position, out num9);
-            for (var index = 0; index < num9; ++index)
-                if (num1 < 3)
+            int secondItemCount;
+            position += ByteConverter.FromByteArray(source, position, out secondItemCount);
+            for (var index = 0; index < secondItemCount; ++index)
+                if (version < 3)
                     position += LegacyDeserializeItem(source, position);
-                else if (num1 < 4)
+                else if (version < 4)
                     position += DeserializeItem(source, position, 1);
                 else
                     position += DeserializeItem(source, position, 2);
-            int num10;
-            position += ByteConverter.FromByteArray(source, position, out num10);
-            for (var index = 0; index < num10; ++index)
+            int questCount;
+            position += ByteConverter.FromByteArray(source, position, out questCount);
+            for (var index = 0; index < questCount; ++index)
                 position += DeserializeQuest(source, position);
-            int num11;
-            position += ByteConverter.FromByteArray(source, position, out num11);
-            for (var index = 0; index < num11; ++index)
+            int secondIntListCount;
+            position += ByteConverter.FromByteArray(source, position, out secondIntListCount);
+            for (var index = 0; index < secondIntListCount; ++index)
             {
                 int num8;
                 position += ByteConverter.FromByteArray(source, position, out num8);
             }
 
-            int num12;
-            position += ByteConverter.FromByteArray(source, position, out num12);
-            for (var index = 0; index < num12; ++index)
+            int thirdIntListCount;
+            position += ByteConverter.FromByteArray(source, position, out thirdIntListCount);
+            for (var index = 0; index < thirdIntListCount; ++index)
             {
                 int num8;
                 position += ByteConverter.FromByteArray(source, position, out num8);
             }
 
             position += ByteConverter.FromByteArray(source, position, out player.SelectedId);
-            int num13;
-            position += ByteConverter.FromByteArray(source, position, out num13);
+            int potionCount;
+            position += ByteConverter.FromByteArray(source, position, out potionCount);
             PotionData potionData = default;
-            for (var index = 0; index < num13; ++index)
+            for (var index = 0; index < potionCount; ++index)
             {
-                int num8;
-                position += ByteConverter.FromByteArray(source, position, out num8);
-                potionData.PotionType = (PotionType) num8;
+                int potionType;
+                position += ByteConverter.FromByteArray(source, position, out potionType);
+                potionData.PotionType = (PotionType) potionType;
                 position += ByteConverter.FromByteArray(source, position, out potionData.Lvl);
                 position += ByteConverter.FromByteArray(source, position, out potionData.Duration);
                 position += ByteConverter.FromByteArray(source, position, out potionData.FullDuration);
             }
 
             position += ByteConverter.FromByteArray(source, position, out player.FireDuration);
-            int num14;
-            position += ByteConverter.FromByteArray(source, position, out num14);
-            CheckCount(source, position, num14);
-            if (num1 == 1)
+            int entityCount;
+            position += ByteConverter.FromByteArray(source, position, out entityCount);
+            CheckCount(source, position, entityCount);
+            if (version == 1)
             {
-                for (var index = 0; index < num14; ++index)
+                for (var index = 0; index < entityCount; ++index)
                 {
                     EntityData entity;
                     position += DeserializeMobEntityData(source, position, out entity);
@@ -661,8 +661,8 @@ namespace XCraft.Craft.WorldConverter
             }
             else
             {
-                var entityDataList = new List<EntityData>(num14);
-                for (var index = 0; index < num14; ++index)
+                var entityDataList = new List<EntityData>(entityCount);
+                for (var index = 0; index < entityCount; ++index)
                     position += EntitySerializerExtensions.DeserializeEntity(source, position, entityDataList, int.MaxValue);
             }
 
@@ -711,15 +711,15 @@ namespace XCraft.Craft.WorldConverter
             position += ByteConverter.FromByteArray(source, position, out num5);
             int num6;
             position += ByteConverter.FromByteArray(source, position, out num6);
-            int num7;
-            position += ByteConverter.FromByteArray(source, position, out num7);
-            for (var index = 0; index < num7; ++index)
+            int entryCount;
+            position += ByteConverter.FromByteArray(source, position, out entryCount);
+            for (var index = 0; index < entryCount; ++index)
             {
                 int num8;
                 position += ByteConverter.FromByteArray(source, position, out num8);
-                int num9;
-                position += ByteConverter.FromByteArray(source, position, out num9);
-                for (var local = 0; local < num9; ++local)
+                int pairCount;
+                position += ByteConverter.FromByteArray(source, position, out pairCount);
+                for (var pairIndex = 0; pairIndex < pairCount; ++pairIndex)
                 {
                     int num10;
                     position += ByteConverter.FromByteArray(source, position, out num10);
@@ -737,11 +737,11 @@ namespace XCraft.Craft.WorldConverter
             short num1;
             position += ByteConverter.FromByteArray(source, position, out num1);
             position += 4;
-            int num2;
+            int entryCount;
             long num3;
             position += ByteConverter.FromByteArray(source, position, out num3);
-            position += ByteConverter.FromByteArray(source, position, out num2);
-            for (var index = 0; index < num2; ++index)
+            position += ByteConverter.FromByteArray(source, position, out entryCount);
+            for (var index = 0; index < entryCount; ++index)
             {
                 int num4;
                 position += ByteConverter.FromByteArray(source, position, out num4);
