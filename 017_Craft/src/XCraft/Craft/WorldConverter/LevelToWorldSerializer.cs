@@ -579,10 +579,8 @@ namespace XCraft.Craft.WorldConverter
             Vector3i dropPosition;
             position += ByteConverter.FromByteArray(source, position, out dropPosition);
             position += ByteConverter.FromByteArray(source, position, out int _);
-            int num3;
-            position += ByteConverter.FromByteArray(source, position, out num3);
-            int num4;
-            position += ByteConverter.FromByteArray(source, position, out num4);
+            position += ByteConverter.FromByteArray(source, position, out int _);
+            position += ByteConverter.FromByteArray(source, position, out int _);
             int firstItemCount;
             position += ByteConverter.FromByteArray(source, position, out firstItemCount);
             for (var index = 0; index < firstItemCount; ++index)
@@ -600,8 +598,7 @@ namespace XCraft.Craft.WorldConverter
             position += ByteConverter.FromByteArray(source, position, out firstIntListCount);
             for (var index = 0; index < firstIntListCount; ++index)
             {
-                int num8;
-                position += ByteConverter.FromByteArray(source, position, out num8);
+                position += ByteConverter.FromByteArray(source, position, out int _);
             }
 
             int secondItemCount;
@@ -621,16 +618,14 @@ namespace XCraft.Craft.WorldConverter
             position += ByteConverter.FromByteArray(source, position, out secondIntListCount);
             for (var index = 0; index < secondIntListCount; ++index)
             {
-                int num8;
-                position += ByteConverter.FromByteArray(source, position, out num8);
+                position += ByteConverter.FromByteArray(source, position, out int _);
             }
 
             int thirdIntListCount;
             position += ByteConverter.FromByteArray(source, position, out thirdIntListCount);
             for (var index = 0; index < thirdIntListCount; ++index)
             {
-                int num8;
-                position += ByteConverter.FromByteArray(source, position, out num8);
+                position += ByteConverter.FromByteArray(source, position, out int _);
             }
 
             position += ByteConverter.FromByteArray(source, position, out player.SelectedId);
@@ -697,34 +692,25 @@ namespace XCraft.Craft.WorldConverter
         private static int DeserializeEnchantmentTableRecords(byte[] source, int offset)
         {
             var position = offset;
-            short num1;
-            position += ByteConverter.FromByteArray(source, position, out num1);
+            position += ByteConverter.FromByteArray(source, position, out short _);
             position += 4;
             position += 4;
-            int num2;
-            position += ByteConverter.FromByteArray(source, position, out num2);
-            int num3;
-            position += ByteConverter.FromByteArray(source, position, out num3);
-            int num4;
-            position += ByteConverter.FromByteArray(source, position, out num4);
-            int num5;
-            position += ByteConverter.FromByteArray(source, position, out num5);
-            int num6;
-            position += ByteConverter.FromByteArray(source, position, out num6);
+            position += ByteConverter.FromByteArray(source, position, out int _);
+            position += ByteConverter.FromByteArray(source, position, out int _);
+            position += ByteConverter.FromByteArray(source, position, out int _);
+            position += ByteConverter.FromByteArray(source, position, out int _);
+            position += ByteConverter.FromByteArray(source, position, out int _);
             int entryCount;
             position += ByteConverter.FromByteArray(source, position, out entryCount);
             for (var index = 0; index < entryCount; ++index)
             {
-                int num8;
-                position += ByteConverter.FromByteArray(source, position, out num8);
+                position += ByteConverter.FromByteArray(source, position, out int _);
                 int pairCount;
                 position += ByteConverter.FromByteArray(source, position, out pairCount);
                 for (var pairIndex = 0; pairIndex < pairCount; ++pairIndex)
                 {
-                    int num10;
-                    position += ByteConverter.FromByteArray(source, position, out num10);
-                    int num11;
-                    position += ByteConverter.FromByteArray(source, position, out num11);
+                    position += ByteConverter.FromByteArray(source, position, out int _);
+                    position += ByteConverter.FromByteArray(source, position, out int _);
                 }
             }
 
@@ -734,17 +720,14 @@ namespace XCraft.Craft.WorldConverter
         private static int DeserializeQuest(byte[] source, int offset)
         {
             var position = offset;
-            short num1;
-            position += ByteConverter.FromByteArray(source, position, out num1);
+            position += ByteConverter.FromByteArray(source, position, out short _);
             position += 4;
             int entryCount;
-            long num3;
-            position += ByteConverter.FromByteArray(source, position, out num3);
+            position += ByteConverter.FromByteArray(source, position, out long _);
             position += ByteConverter.FromByteArray(source, position, out entryCount);
             for (var index = 0; index < entryCount; ++index)
             {
-                int num4;
-                position += ByteConverter.FromByteArray(source, position, out num4);
+                position += ByteConverter.FromByteArray(source, position, out int _);
                 position += 4;
                 position += 4;
                 position += 12;
