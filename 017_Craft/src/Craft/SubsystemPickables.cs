@@ -172,12 +172,12 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 			Matrix basePickableRotation = Matrix.CreateRotationY((float)MathUtils.Remainder(totalElapsedGameTimeInSeconds, 6.2831854820251465));
 			// Only pickables from 0.5 behind the camera to min(visibility range, 60) ahead along
 			// the view direction are drawn.
-			float num = MathUtils.Min((float)SettingsManager.VisibilityRange, 60f);
+			float maxDrawDistance = MathUtils.Min((float)SettingsManager.VisibilityRange, 60f);
 			foreach (Pickable pickable in _pickables)
 			{
 				Vector3 pickableR = pickable.Position;
-				float num2 = Vector3.Dot(camera.ViewDirection, pickableR - camera.ViewPosition);
-				if (num2 > -0.5f && num2 < num)
+				float viewDistance = Vector3.Dot(camera.ViewDirection, pickableR - camera.ViewPosition);
+				if (viewDistance > -0.5f && viewDistance < maxDrawDistance)
 				{
 					Block block = pickable.Block;
 					float pickableLifeTime = (float)(totalElapsedGameTimeInSeconds - pickable.CreationTime);
@@ -186,18 +186,18 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 						// A new pickable rises 0.25 over its first third of a second.
 						pickableR.Y += 0.25f * MathUtils.Saturate(3f * pickableLifeTime);
 					}
-					int num3 = Terrain.ToCell(pickableR.X);
-					int num7 = Terrain.ToCell(pickableR.Y);
-					int num8 = Terrain.ToCell(pickableR.Z);
-					TerrainChunk chunkAtCell = _subsystemTerrain.Terrain.GetChunkAtCell(num3, num8);
+					int cellX = Terrain.ToCell(pickableR.X);
+					int cellY = Terrain.ToCell(pickableR.Y);
+					int cellZ = Terrain.ToCell(pickableR.Z);
+					TerrainChunk chunkAtCell = _subsystemTerrain.Terrain.GetChunkAtCell(cellX, cellZ);
 					// Light is blended between this cell and the one above by the fractional
 					// height. A fraction of 0.25 between lights 8 and 12 gives 9. Outside a valid
 					// chunk or the height range, the last computed light is kept.
-					if (chunkAtCell != null && chunkAtCell.State >= TerrainChunkState.Valid && num7 >= 0 && num7 < 127)
+					if (chunkAtCell != null && chunkAtCell.State >= TerrainChunkState.Valid && cellY >= 0 && cellY < 127)
 					{
-						float num9 = pickableR.Y - (float)num7;
-						float num10 = (1f - num9) * _subsystemTerrain.Terrain.GetCellLightFast(num3, num7, num8) + num9 * _subsystemTerrain.Terrain.GetCellLightFast(num3, num7 + 1, num8);
-						pickable.Light = (int)num10;
+						float fractionY = pickableR.Y - (float)cellY;
+						float light = (1f - fractionY) * _subsystemTerrain.Terrain.GetCellLightFast(cellX, cellY, cellZ) + fractionY * _subsystemTerrain.Terrain.GetCellLightFast(cellX, cellY + 1, cellZ);
+						pickable.Light = (int)light;
 					}
 					m_drawBlockEnvironmentData.Light = pickable.Light;
 					m_drawBlockEnvironmentData.BillboardDirection = camera.ViewDirection;
@@ -212,20 +212,20 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 					}
 					else if (pickable.IsBobber)
 					{
-						Vector3 vector = Vector3.Up * 0.18f;
+						Vector3 bobberOffset = Vector3.Up * 0.18f;
 						basePickableRotation = Matrix.Identity;
 						if (ComponentFishing.BobberLocation == BobberLocation.WaterEmpty)
 						{
 							// A bobber in open water bobs by 0.04 on top of the offset from
 							// ComponentFishing.
-							vector += new Vector3(0f, 0.04f * MathUtils.Sin(3f * pickableLifeTime) + ComponentFishing.BobberPosition, 0f);
+							bobberOffset += new Vector3(0f, 0.04f * MathUtils.Sin(3f * pickableLifeTime) + ComponentFishing.BobberPosition, 0f);
 						}
 						else
 						{
-							vector *= 1.5f;
+							bobberOffset *= 1.5f;
 						}
-						basePickableRotation.Translation = pickable.Position + vector;
-						ComponentFishing.FreeMovingCoef = vector;
+						basePickableRotation.Translation = pickable.Position + bobberOffset;
+						ComponentFishing.FreeMovingCoef = bobberOffset;
 					}
 					else
 					{
@@ -245,11 +245,11 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 		{
 			AddLoadedPickables();
 			double totalElapsedGameTimeInSeconds = _subsystemGameInfo.TotalElapsedGameTimeInSeconds;
-			// These damping factors are per second, so they hold across frame rates. num halves
-			// the speed each second in air. num2 leaves 0.1% of vertical speed after a second in
-			// fluid.
-			float num = MathUtils.Pow(0.5f, dt);
-			float num2 = MathUtils.Pow(0.001f, dt);
+			// These damping factors are per second, so they hold across frame rates. airDamping
+			// halves the speed each second in air. fluidDamping leaves 0.1% of vertical speed after
+			// a second in fluid.
+			float airDamping = MathUtils.Pow(0.5f, dt);
+			float fluidDamping = MathUtils.Pow(0.001f, dt);
 			_tmpPlayers.Clear();
 			foreach (ComponentPlayer componentPlayer2 in _subsystemPlayers.ComponentPlayers)
 			{
@@ -269,13 +269,13 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 					continue;
 				}
 				Block block = pickable.Block;
-				int num3 = _pickables.Count - _pickablesToRemove.Count;
+				int liveCount = _pickables.Count - _pickablesToRemove.Count;
 				// Despawn age shrinks as the world fills: it lerps from 240 s with no pickables to
 				// 90 s at 40 or more still-live ones. For example, 20 live pickables give
 				// Saturate(0.5) and an age of 165 s. It only applies when MortalDrop is set.
-				float num4 = MathUtils.Lerp(240f, 90f, MathUtils.Saturate((float)num3 / 40f));
-				double num5 = totalElapsedGameTimeInSeconds - pickable.CreationTime;
-				if (pickable.Position.Y < 0f || (_subsystemGameInfo.WorldSettings.MortalDrop && num5 > (double)num4))
+				float maxAge = MathUtils.Lerp(240f, 90f, MathUtils.Saturate((float)liveCount / 40f));
+				double age = totalElapsedGameTimeInSeconds - pickable.CreationTime;
+				if (pickable.Position.Y < 0f || (_subsystemGameInfo.WorldSettings.MortalDrop && age > (double)maxAge))
 				{
 					pickable.ToRemove = true;
 					continue;
@@ -287,12 +287,12 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 				{
 					continue;
 				}
-				Vector3 vector = pickable.Position;
+				Vector3 position = pickable.Position;
 				Vector3 velocity = pickable.Velocity;
-				Vector3 p = vector + pickable.Velocity * dt;
+				Vector3 p = position + pickable.Velocity * dt;
 				// The half-second delay stops a freshly dropped item from being collected straight
 				// back.
-				if (!pickable.FlyToPosition.HasValue && num5 > 0.5)
+				if (!pickable.FlyToPosition.HasValue && age > 0.5)
 				{
 					foreach (ComponentPlayer tmpPlayer in _tmpPlayers)
 					{
@@ -301,13 +301,13 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 				}
 				if (pickable.FlyToPosition.HasValue)
 				{
-					Vector3 vector2 = pickable.FlyToPosition.Value - pickable.Position;
-					float num6 = vector2.LengthSquared();
+					Vector3 toTarget = pickable.FlyToPosition.Value - pickable.Position;
+					float targetDistanceSquared = toTarget.LengthSquared();
 					// The pickable flies straight at 6 units per second until it is within 0.5 of
 					// the target. Then the target is cleared and normal physics resumes.
-					if (num6 >= 0.5f * 0.5f)
+					if (targetDistanceSquared >= 0.5f * 0.5f)
 					{
-						pickable.Velocity = 6f * vector2 / MathUtils.Sqrt(num6);
+						pickable.Velocity = 6f * toTarget / MathUtils.Sqrt(targetDistanceSquared);
 					}
 					else
 					{
@@ -319,7 +319,7 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 					if (pickable.IsBobber)
 					{
 						SubsystemBodies subsystemBodies = _subsystemBodies;
-						Vector3 start = vector;
+						Vector3 start = position;
 						Vector3 end = p;
 						Func<ComponentBody, float, bool> bodyPredicate = (ComponentBody body, float distance) => body.ComponentCreature != null && body.EntityId != EntityId.Player && body.EntityId != EntityId.PeacefulFish && body.EntityId != EntityId.AggressiveFish;
 						BodyRaycastResult? bodyRaycastResult = subsystemBodies.Raycast(start, end, 0.2f, bodyPredicate);
@@ -338,13 +338,13 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 					Vector2? clampToHeight = _subsystemFluidBlockBehavior.CalculateFlowSpeed(Terrain.ToCell(pickable.Position.X), Terrain.ToCell(pickable.Position.Y + 0.1f), Terrain.ToCell(pickable.Position.Z), out var blockBehavior, out var maxFlowSpeed);
 					if (!pickable.StuckMatrix.HasValue)
 					{
-						TerrainRaycastResult? terrainRaycastResult = _subsystemTerrain.Raycast(vector, p, useInteractionBoxes: false, skipAirBlocks: true, CheckBlock);
+						TerrainRaycastResult? terrainRaycastResult = _subsystemTerrain.Raycast(position, p, useInteractionBoxes: false, skipAirBlocks: true, CheckBlock);
 						if (terrainRaycastResult.HasValue)
 						{
 							if (!pickable.IsBobber)
 							{
-								int value = Terrain.ExtractContents(_subsystemTerrain.Terrain.GetCellValue(terrainRaycastResult.Value.CellFace.X, terrainRaycastResult.Value.CellFace.Y, terrainRaycastResult.Value.CellFace.Z));
-								foreach (SubsystemBlockBehavior blockBehavior2 in _subsystemBlockBehaviors.GetBlockBehaviors(value))
+								int hitContents = Terrain.ExtractContents(_subsystemTerrain.Terrain.GetCellValue(terrainRaycastResult.Value.CellFace.X, terrainRaycastResult.Value.CellFace.Y, terrainRaycastResult.Value.CellFace.Z));
+								foreach (SubsystemBlockBehavior blockBehavior2 in _subsystemBlockBehaviors.GetBlockBehaviors(hitContents))
 								{
 									blockBehavior2.OnHitByProjectile(terrainRaycastResult.Value.CellFace, pickable);
 								}
@@ -354,42 +354,42 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 							// free cell in the 7x7x7 cube around it becomes a fly-to target at
 							// that cell's centre. With no free cell the pickable is removed. The
 							// continue skips the position update.
-							if (_subsystemTerrain.Raycast(vector, vector, useInteractionBoxes: false, skipAirBlocks: true, CheckBlock).HasValue)
+							if (_subsystemTerrain.Raycast(position, position, useInteractionBoxes: false, skipAirBlocks: true, CheckBlock).HasValue)
 							{
-								int num7 = Terrain.ToCell(vector.X);
-								int num8 = Terrain.ToCell(vector.Y);
-								int num9 = Terrain.ToCell(vector.Z);
-								int num10 = 0;
-								int num11 = 0;
-								int num12 = 0;
-								int? num13 = null;
+								int cellX = Terrain.ToCell(position.X);
+								int cellY = Terrain.ToCell(position.Y);
+								int cellZ = Terrain.ToCell(position.Z);
+								int freeX = 0;
+								int freeY = 0;
+								int freeZ = 0;
+								int? nearestDistanceSquared = null;
 								for (int i = -3; i <= 3; i++)
 								{
 									for (int j = -3; j <= 3; j++)
 									{
 										for (int k = -3; k <= 3; k++)
 										{
-											int cellValue = _subsystemTerrain.Terrain.GetCellValue(i + num7, j + num8, k + num9);
+											int cellValue = _subsystemTerrain.Terrain.GetCellValue(i + cellX, j + cellY, k + cellZ);
 											if (!BlocksManager.Blocks[Terrain.ExtractContents(cellValue)].GetCollidable(cellValue))
 											{
-												int num14 = i * i + j * j + k * k;
+												int distanceSquared = i * i + j * j + k * k;
 												// The strict less-than keeps the first cell found at
 												// a tied distance, so the scan order i, j, k decides
 												// ties.
-												if (!num13.HasValue || num14 < num13)
+												if (!nearestDistanceSquared.HasValue || distanceSquared < nearestDistanceSquared)
 												{
-													num10 = i + num7;
-													num11 = j + num8;
-													num12 = k + num9;
-													num13 = num14;
+													freeX = i + cellX;
+													freeY = j + cellY;
+													freeZ = k + cellZ;
+													nearestDistanceSquared = distanceSquared;
 												}
 											}
 										}
 									}
 								}
-								if (num13.HasValue)
+								if (nearestDistanceSquared.HasValue)
 								{
-									pickable.FlyToPosition = new Vector3(num10, num11, num12) + new Vector3(0.5f);
+									pickable.FlyToPosition = new Vector3(freeX, freeY, freeZ) + new Vector3(0.5f);
 								}
 								else
 								{
@@ -397,17 +397,16 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 								}
 								continue;
 							}
-							TerrainRaycastResult value2 = terrainRaycastResult.Value;
-							Plane plane = value2.CellFace.CalculatePlane();
+							Plane plane = terrainRaycastResult.Value.CellFace.CalculatePlane();
 							// In flowing fluid every bounce keeps 95% of its speed. Otherwise it
 							// keeps 25%, unless the speed along the hit face is above 10.
-							bool num15 = clampToHeight.HasValue && clampToHeight.Value != Vector2.Zero;
+							bool inFlowingFluid = clampToHeight.HasValue && clampToHeight.Value != Vector2.Zero;
 							if (plane.Normal.X != 0f)
 							{
-								float num16 = ((num15 || MathUtils.Sqrt(MathUtils.Sqr(pickable.Velocity.Y) + MathUtils.Sqr(pickable.Velocity.Z)) > 10f) ? 0.95f : 0.25f);
+								float restitutionX = ((inFlowingFluid || MathUtils.Sqrt(MathUtils.Sqr(pickable.Velocity.Y) + MathUtils.Sqr(pickable.Velocity.Z)) > 10f) ? 0.95f : 0.25f);
 								// This flips the velocity component along the face normal and
 								// scales all three components by the same coefficient.
-								pickable.Velocity *= new Vector3(0f - num16, num16, num16);
+								pickable.Velocity *= new Vector3(0f - restitutionX, restitutionX, restitutionX);
 							}
 							if (plane.Normal.Y != 0f)
 							{
@@ -418,9 +417,9 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 								}
 								else
 								{
-									float num17 = ((num15 || MathUtils.Sqrt(MathUtils.Sqr(pickable.Velocity.X) + MathUtils.Sqr(pickable.Velocity.Z)) > 10f) ? 0.95f : 0.25f);
-									pickable.Velocity *= new Vector3(num17, 0f - num17, num17);
-									if (num15)
+									float restitutionY = ((inFlowingFluid || MathUtils.Sqrt(MathUtils.Sqr(pickable.Velocity.X) + MathUtils.Sqr(pickable.Velocity.Z)) > 10f) ? 0.95f : 0.25f);
+									pickable.Velocity *= new Vector3(restitutionY, 0f - restitutionY, restitutionY);
+									if (inFlowingFluid)
 									{
 										// In flowing fluid a small push along the floor normal
 										// keeps the item lifted off the floor.
@@ -430,12 +429,12 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 							}
 							if (plane.Normal.Z != 0f)
 							{
-								float num18 = ((num15 || MathUtils.Sqrt(MathUtils.Sqr(pickable.Velocity.X) + MathUtils.Sqr(pickable.Velocity.Y)) > 10f) ? 0.95f : 0.25f);
-								pickable.Velocity *= new Vector3(num18, num18, 0f - num18);
+								float restitutionZ = ((inFlowingFluid || MathUtils.Sqrt(MathUtils.Sqr(pickable.Velocity.X) + MathUtils.Sqr(pickable.Velocity.Y)) > 10f) ? 0.95f : 0.25f);
+								pickable.Velocity *= new Vector3(restitutionZ, restitutionZ, 0f - restitutionZ);
 							}
 							// On a hit the position is not advanced this frame. Only the reflected
 							// velocity carries over.
-							p = vector;
+							p = position;
 						}
 					}
 					else
@@ -496,47 +495,47 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 					{
 						if (clampToHeight.HasValue && maxFlowSpeed.HasValue)
 						{
-							float num19 = 4f;
+							float flowFollowRate = 4f;
 							if (pickable.IsBobber)
 							{
-								num19 = 1.25f;
+								flowFollowRate = 1.25f;
 								ComponentFishing.StartUpdatingBobberStage();
-								Vector3 vector3 = ComponentFishing.CheckWaterBlock(pickable);
-								pickable.Velocity += vector3;
+								Vector3 bobberPush = ComponentFishing.CheckWaterBlock(pickable);
+								pickable.Velocity += bobberPush;
 							}
 							// The gap to maxFlowSpeed.Value, times 3 and clamped to 0..1, scales a
 							// lift of up to 20*dt against gravity of 10*dt. A gap of 0.1 gives
 							// 0.3, so the net change is 6*dt - 10*dt = -4*dt and the item sinks.
 							// At a gap of 1/3 or more the item rises at +10*dt. Horizontal speed
-							// then eases toward the flow vector at rate num19 per second.
-							float num20 = maxFlowSpeed.Value - pickable.Position.Y;
-							float num21 = MathUtils.Saturate(3f * num20);
-							pickable.Velocity.X += num19 * dt * (clampToHeight.Value.X - pickable.Velocity.X);
+							// then eases toward the flow vector at rate flowFollowRate per second.
+							float depth = maxFlowSpeed.Value - pickable.Position.Y;
+							float lift = MathUtils.Saturate(3f * depth);
+							pickable.Velocity.X += flowFollowRate * dt * (clampToHeight.Value.X - pickable.Velocity.X);
 							pickable.Velocity.Y -= 10f * dt;
-							pickable.Velocity.Y += 10f * (2f * num21) * dt;
-							pickable.Velocity.Z += num19 * dt * (clampToHeight.Value.Y - pickable.Velocity.Z);
-							pickable.Velocity.Y *= num2;
+							pickable.Velocity.Y += 10f * (2f * lift) * dt;
+							pickable.Velocity.Z += flowFollowRate * dt * (clampToHeight.Value.Y - pickable.Velocity.Z);
+							pickable.Velocity.Y *= fluidDamping;
 						}
 						else
 						{
 							pickable.Velocity.Y -= 10f * dt;
-							pickable.Velocity *= num;
+							pickable.Velocity *= airDamping;
 						}
 					}
 				}
 				pickable.Position = p;
-				float num22 = pickable.Velocity.Y * pickable.Velocity.Y;
-				float num23 = pickable.Velocity.XZ.LengthSquared();
-				float num24 = velocity.Y * velocity.Y;
-				float num25 = velocity.XZ.LengthSquared();
+				float speedYSquared = pickable.Velocity.Y * pickable.Velocity.Y;
+				float speedXZSquared = pickable.Velocity.XZ.LengthSquared();
+				float lastSpeedYSquared = velocity.Y * velocity.Y;
+				float lastSpeedXZSquared = velocity.XZ.LengthSquared();
 				// PickableStop fires on the frame the pickable passes below both rest thresholds,
 				// and PickableMove fires on the frame it rises above one. The thresholds are
 				// compared against squared speeds: about 0.97 vertical and 0.2 horizontal.
-				if (num22 < StaticYCoef && num23 < StaticXZLengthSquaredCoef && ((num24 > StaticYCoef || num25 > StaticXZLengthSquaredCoef) && this.PickableStop != null))
+				if (speedYSquared < StaticYCoef && speedXZSquared < StaticXZLengthSquaredCoef && ((lastSpeedYSquared > StaticYCoef || lastSpeedXZSquared > StaticXZLengthSquaredCoef) && this.PickableStop != null))
 				{
 					this.PickableStop(pickable);
 				}
-				if (num24 < StaticYCoef && num25 < StaticXZLengthSquaredCoef && ((num22 > StaticYCoef || num23 > StaticXZLengthSquaredCoef) && this.PickableMove != null))
+				if (lastSpeedYSquared < StaticYCoef && lastSpeedXZSquared < StaticXZLengthSquaredCoef && ((speedYSquared > StaticYCoef || speedXZSquared > StaticXZLengthSquaredCoef) && this.PickableMove != null))
 				{
 					this.PickableMove(pickable);
 				}
@@ -613,11 +612,11 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 	{
 		ValuesDictionary valuesDictionary2 = new ValuesDictionary();
 		valuesDictionary.SetValue(name, valuesDictionary2);
-		int num = 0;
+		int index = 0;
 		foreach (Pickable pickable in pickables)
 		{
 			ValuesDictionary valuesDictionary3 = new ValuesDictionary();
-			valuesDictionary2.SetValue(num.ToString(), valuesDictionary3);
+			valuesDictionary2.SetValue(index.ToString(), valuesDictionary3);
 			valuesDictionary3.SetValue("Position", pickable.Position);
 			valuesDictionary3.SetValue("Velocity", pickable.Velocity);
 			valuesDictionary3.SetValue("CreationTime", pickable.CreationTime);
@@ -637,21 +636,21 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 				ValuesDictionary valuesDictionary4 = new ValuesDictionary();
 				// LoadPickables passes its running index to LoadItem, which pairs with this
 				// "Item"+index key.
-				valuesDictionary3.SetValue("Item" + num.ToString(CultureInfo.InvariantCulture), valuesDictionary4);
+				valuesDictionary3.SetValue("Item" + index.ToString(CultureInfo.InvariantCulture), valuesDictionary4);
 				item.SaveItem(valuesDictionary4);
 				// A pickable taken in part holds fewer than its item's StackCount.
 				valuesDictionary4.SetValue("Count", pickable.Count);
 			}
-			num++;
+			index++;
 		}
 	}
 
 	private void LoadPickables(ValuesDictionary valuesDictionary, string name, List<Pickable> pickables)
 	{
 		// A missing key loads as no pickables.
-		ValuesDictionary value = valuesDictionary.GetValue(name, new ValuesDictionary());
-		int num = 0;
-		foreach (ValuesDictionary item in value.Values.Where((object v) => v is ValuesDictionary))
+		ValuesDictionary pickablesValues = valuesDictionary.GetValue(name, new ValuesDictionary());
+		int index = 0;
+		foreach (ValuesDictionary item in pickablesValues.Values.Where((object v) => v is ValuesDictionary))
 		{
 			Pickable pickable = new Pickable();
 			pickable.Position = item.GetValue<Vector3>("Position");
@@ -667,8 +666,8 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 				pickable.HitedCellFace = new CellFace(hitedCell.X, hitedCell.Y, hitedCell.Z, item.GetValue<int>("HitedFace"));
 			}
 			pickable.IsBobber = item.GetValue("IsBobber", defaultValue: false);
-			pickable.LoadItem(item, num);
-			num++;
+			pickable.LoadItem(item, index);
+			index++;
 			// Entries whose item does not load are dropped.
 			if (pickable.Item != null)
 			{
@@ -712,37 +711,37 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 		}
 		ComponentBody body = player.Body;
 		Vector3 v = body.Position + new Vector3(0f, 0.75f, 0f);
-		float num = (v - pickable.Position).LengthSquared();
+		float distanceSquared = (v - pickable.Position).LengthSquared();
 		// 3.0625 is 1.75 squared. Within 1 unit of a point 0.75 above the body the item is
 		// collected. Between 1 and 1.75 units it is pulled toward that point instead. forced skips
 		// both distance checks.
-		if (!forced && num >= 3.0625f)
+		if (!forced && distanceSquared >= 3.0625f)
 		{
 			return;
 		}
-		bool flag = pickable.Item?.ItemId == ItemId.XpOrb;
+		bool isXpOrb = pickable.Item?.ItemId == ItemId.XpOrb;
 		ComponentInventory inventory = player.ComponentMiner.Inventory;
 		// Experience orbs skip the inventory-space check.
-		if ((!flag && (pickable.Item == null || inventory.CanSwapCount(pickable.Item) <= 0)) || block?.ItemId == ItemId.Bobber)
+		if ((!isXpOrb && (pickable.Item == null || inventory.CanSwapCount(pickable.Item) <= 0)) || block?.ItemId == ItemId.Bobber)
 		{
 			return;
 		}
-		if (!forced && num >= 1f)
+		if (!forced && distanceSquared >= 1f)
 		{
 			if (pickable.StuckMatrix.HasValue)
 			{
 				return;
 			}
 			Vector3 velocity = body.Velocity;
-			float num2 = MathUtils.Sqrt(num);
+			float distance = MathUtils.Sqrt(distanceSquared);
 			// The target leads the moving player by 0.1 * distance * body velocity. At a distance
 			// of 1.5 and a speed of 4, the lead is 0.6.
-			Vector3? flyToPosition = v + 0.1f * num2 * velocity;
+			Vector3? flyToPosition = v + 0.1f * distance * velocity;
 			pickable.FlyToPosition = flyToPosition;
 			return;
 		}
 		FirebaseAnalyticsManager.Instance.GetEvent<PickedItemsEvent>().UpdatePickItemCounter(pickable);
-		if (flag)
+		if (isXpOrb)
 		{
 			// Mending takes the experience first. The player's level only changes when mending
 			// does not apply.
