@@ -335,7 +335,7 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 					}
 					// Sampling 0.1 above the position keeps a pickable resting on a cell boundary
 					// inside its own cell.
-					Vector2? clampToHeight = _subsystemFluidBlockBehavior.CalculateFlowSpeed(Terrain.ToCell(pickable.Position.X), Terrain.ToCell(pickable.Position.Y + 0.1f), Terrain.ToCell(pickable.Position.Z), out var blockBehavior, out var maxFlowSpeed);
+					Vector2? flowSpeed = _subsystemFluidBlockBehavior.CalculateFlowSpeed(Terrain.ToCell(pickable.Position.X), Terrain.ToCell(pickable.Position.Y + 0.1f), Terrain.ToCell(pickable.Position.Z), out var fluidBlock, out var surfaceHeight);
 					if (!pickable.StuckMatrix.HasValue)
 					{
 						TerrainRaycastResult? terrainRaycastResult = _subsystemTerrain.Raycast(position, p, useInteractionBoxes: false, skipAirBlocks: true, CheckBlock);
@@ -344,9 +344,9 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 							if (!pickable.IsBobber)
 							{
 								int hitContents = Terrain.ExtractContents(_subsystemTerrain.Terrain.GetCellValue(terrainRaycastResult.Value.CellFace.X, terrainRaycastResult.Value.CellFace.Y, terrainRaycastResult.Value.CellFace.Z));
-								foreach (SubsystemBlockBehavior blockBehavior2 in _subsystemBlockBehaviors.GetBlockBehaviors(hitContents))
+								foreach (SubsystemBlockBehavior blockBehavior in _subsystemBlockBehaviors.GetBlockBehaviors(hitContents))
 								{
-									blockBehavior2.OnHitByProjectile(terrainRaycastResult.Value.CellFace, pickable);
+									blockBehavior.OnHitByProjectile(terrainRaycastResult.Value.CellFace, pickable);
 								}
 							}
 							// A zero-length raycast at the current position asks whether the
@@ -400,7 +400,7 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 							Plane plane = terrainRaycastResult.Value.CellFace.CalculatePlane();
 							// In flowing fluid every bounce keeps 95% of its speed. Otherwise it
 							// keeps 25%, unless the speed along the hit face is above 10.
-							bool inFlowingFluid = clampToHeight.HasValue && clampToHeight.Value != Vector2.Zero;
+							bool inFlowingFluid = flowSpeed.HasValue && flowSpeed.Value != Vector2.Zero;
 							if (plane.Normal.X != 0f)
 							{
 								float restitutionX = ((inFlowingFluid || MathUtils.Sqrt(MathUtils.Sqr(pickable.Velocity.Y) + MathUtils.Sqr(pickable.Velocity.Z)) > 10f) ? 0.95f : 0.25f);
@@ -452,7 +452,7 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 							pickable.HitedCellFace = null;
 						}
 					}
-					if (blockBehavior is WaterBlock && !pickable.SplashGenerated)
+					if (fluidBlock is WaterBlock && !pickable.SplashGenerated)
 					{
 						if (pickable.IsBobber)
 						{
@@ -463,7 +463,7 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 						_subsystemAudio.PlayRandomSound("Audio/Splashes", 1f, _random.UniformFloat(0.8f, 1.2f), pickable.Position, 6f, autoDelay: true);
 						pickable.SplashGenerated = true;
 					}
-					else if (blockBehavior is LavaBlock)
+					else if (fluidBlock is LavaBlock)
 					{
 						_subsystemParticles.AddParticleSystem(new LavaSplashParticleSystem(_subsystemTerrain, pickable.Position));
 						_subsystemAudio.PlayRandomSound("Audio/Extinguish", 1f, _random.UniformFloat(0.8f, 1.2f), pickable.Position, 3f, autoDelay: true);
@@ -475,7 +475,7 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 							ComponentFishing.IsLava = true;
 						}
 					}
-					else if (blockBehavior == null)
+					else if (fluidBlock == null)
 					{
 						pickable.SplashGenerated = false;
 					}
@@ -493,7 +493,7 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 					}
 					if (!pickable.StuckMatrix.HasValue)
 					{
-						if (clampToHeight.HasValue && maxFlowSpeed.HasValue)
+						if (flowSpeed.HasValue && surfaceHeight.HasValue)
 						{
 							float flowFollowRate = 4f;
 							if (pickable.IsBobber)
@@ -503,17 +503,17 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 								Vector3 bobberPush = ComponentFishing.CheckWaterBlock(pickable);
 								pickable.Velocity += bobberPush;
 							}
-							// The gap to maxFlowSpeed.Value, times 3 and clamped to 0..1, scales a
+							// The gap to surfaceHeight.Value, times 3 and clamped to 0..1, scales a
 							// lift of up to 20*dt against gravity of 10*dt. A gap of 0.1 gives
 							// 0.3, so the net change is 6*dt - 10*dt = -4*dt and the item sinks.
 							// At a gap of 1/3 or more the item rises at +10*dt. Horizontal speed
 							// then eases toward the flow vector at rate flowFollowRate per second.
-							float depth = maxFlowSpeed.Value - pickable.Position.Y;
+							float depth = surfaceHeight.Value - pickable.Position.Y;
 							float lift = MathUtils.Saturate(3f * depth);
-							pickable.Velocity.X += flowFollowRate * dt * (clampToHeight.Value.X - pickable.Velocity.X);
+							pickable.Velocity.X += flowFollowRate * dt * (flowSpeed.Value.X - pickable.Velocity.X);
 							pickable.Velocity.Y -= 10f * dt;
 							pickable.Velocity.Y += 10f * (2f * lift) * dt;
-							pickable.Velocity.Z += flowFollowRate * dt * (clampToHeight.Value.Y - pickable.Velocity.Z);
+							pickable.Velocity.Z += flowFollowRate * dt * (flowSpeed.Value.Y - pickable.Velocity.Z);
 							pickable.Velocity.Y *= fluidDamping;
 						}
 						else
