@@ -25,8 +25,8 @@ namespace Craft
 				return;
 			}
 
-			int num = Terrain.ExtractContents(group);
-            if (num == 0)
+			int belowContents = Terrain.ExtractContents(group);
+            if (belowContents == 0)
 			{
 				// This must run before the cell is destroyed. DestroyAscRail checks IsConnect from
 				// this cell, and that returns false once the cell no longer holds a rail.
@@ -43,39 +43,39 @@ namespace Craft
 			var group2 = SubsystemTerrain.Terrain.GetCellValue(x, y, z);
 			var railAscDir = (RailDir)(RailBlock.GetDir(Terrain.ExtractData(group2)));
 
-			var point3 = Vector3i.Zero;
-			point3.Y = y;
+			var sideCell = Vector3i.Zero;
+			sideCell.Y = y;
 			switch (railAscDir)
 			{
 				case RailDir.ASCENDING_NORTH:
-					point3.X = x;
-					point3.Z = z + 1;
+					sideCell.X = x;
+					sideCell.Z = z + 1;
 					break;
 				case RailDir.ASCENDING_SOUTH:
-					point3.X = x;
-					point3.Z = z - 1;
+					sideCell.X = x;
+					sideCell.Z = z - 1;
 					break;
 				case RailDir.ASCENDING_EAST:
-					point3.X = x + 1;
-					point3.Z = z;
+					sideCell.X = x + 1;
+					sideCell.Z = z;
 					break;
 				case RailDir.ASCENDING_WEST:
-					point3.X = x - 1;
-					point3.Z = z;
+					sideCell.X = x - 1;
+					sideCell.Z = z;
 					break;
                 default:
 					return;
 			}
 
-			int value2 = SubsystemTerrain.Terrain.GetCellValue(point3.X, point3.Y, point3.Z);
-			WELDAZO.TCraft.BlueprintState state2 = (WELDAZO.TCraft.BlueprintState)Terrain.ExtractBlueprint(value2);
-			if (state2.IsTransparent())
+			int sideValue = SubsystemTerrain.Terrain.GetCellValue(sideCell.X, sideCell.Y, sideCell.Z);
+			WELDAZO.TCraft.BlueprintState sideState = (WELDAZO.TCraft.BlueprintState)Terrain.ExtractBlueprint(sideValue);
+			if (sideState.IsTransparent())
             {
 				return;
             }
 
-			Block block = BlocksManager.Blocks[Terrain.ExtractContents(value2)];
-			if (!block.GetCollidable(value2))
+			Block block = BlocksManager.Blocks[Terrain.ExtractContents(sideValue)];
+			if (!block.GetCollidable(sideValue))
             {
 				this.SubsystemTerrain.DestroyCell(x, y, z, 0, false, false);
 			}
@@ -180,62 +180,62 @@ namespace Craft
 			// counts as a level end in only one direction: 24 toward Forward, 18 toward Back, 20
 			// toward Left and 17 toward Right. For example, a rail of 3 (Left and Forward) joins a
 			// Forward neighbour of 10 (Forward and Back).
-			int num = RailBlock.GetDir(Terrain.ExtractData(group));
-			int num2 = RailBlock.GetDir(Terrain.ExtractData(group2));
+			int railDir = RailBlock.GetDir(Terrain.ExtractData(group));
+			int neighborRailDir = RailBlock.GetDir(Terrain.ExtractData(group2));
 
-			bool flag = false;
+			bool connected = false;
 			if (dir == Vector3i.Forward)
             {
-				flag = (((num & 2) != 0 && (num & 16) == 0) || num == 24) && (((num2 & 8) != 0 && (num2 & 16) == 0) || num2 == 18);
+				connected = (((railDir & 2) != 0 && (railDir & 16) == 0) || railDir == 24) && (((neighborRailDir & 8) != 0 && (neighborRailDir & 16) == 0) || neighborRailDir == 18);
 			}
 			else if (dir == Vector3i.Back)
             {
-				flag = (((num & 8) != 0 && (num & 16) == 0) || num == 18) && (((num2 & 2) != 0 && (num2 & 16) == 0) || num2 == 24);
+				connected = (((railDir & 8) != 0 && (railDir & 16) == 0) || railDir == 18) && (((neighborRailDir & 2) != 0 && (neighborRailDir & 16) == 0) || neighborRailDir == 24);
 			}
 			else if (dir == Vector3i.Left)
             {
-				flag = (((num & 1) != 0 && (num & 16) == 0) || num == 20) && (((num2 & 4) != 0 && (num2 & 16) == 0) || num2 == 17);
+				connected = (((railDir & 1) != 0 && (railDir & 16) == 0) || railDir == 20) && (((neighborRailDir & 4) != 0 && (neighborRailDir & 16) == 0) || neighborRailDir == 17);
 			}
 			else if (dir == Vector3i.Right)
             {
-				flag = (((num & 4) != 0 && (num & 16) == 0) || num == 17) && (((num2 & 1) != 0 && (num2 & 16) == 0) || num2 == 20);
+				connected = (((railDir & 4) != 0 && (railDir & 16) == 0) || railDir == 17) && (((neighborRailDir & 1) != 0 && (neighborRailDir & 16) == 0) || neighborRailDir == 20);
 			}
 			else if (dir == Vector3i.Forward + Vector3i.Up)
             {
 				// Rising or falling links need the lower rail to have the end bit facing the
 				// higher one. The values 10 and 5, which are straights with both ends on one axis,
 				// are excluded, so a straight never links up or down.
-				flag = (num & 2) != 0 && num != 10 && (((num2 & 8) != 0 && (num2 & 16) == 0) || num2 == 18);
+				connected = (railDir & 2) != 0 && railDir != 10 && (((neighborRailDir & 8) != 0 && (neighborRailDir & 16) == 0) || neighborRailDir == 18);
 			}
 			else if (dir == Vector3i.Back + Vector3i.Up)
             {
-				flag = (num & 8) != 0 && num != 10 && (((num2 & 2) != 0 && (num2 & 16) == 0) || num2 == 24);
+				connected = (railDir & 8) != 0 && railDir != 10 && (((neighborRailDir & 2) != 0 && (neighborRailDir & 16) == 0) || neighborRailDir == 24);
 			}
 			else if (dir == Vector3i.Left + Vector3i.Up)
             {
-				flag = (num & 1) != 0 && num != 5 && (((num2 & 4) != 0 && (num2 & 16) == 0) || num2 == 17);
+				connected = (railDir & 1) != 0 && railDir != 5 && (((neighborRailDir & 4) != 0 && (neighborRailDir & 16) == 0) || neighborRailDir == 17);
 			}
 			else if (dir == Vector3i.Right + Vector3i.Up)
             {
-				flag = (num & 4) != 0 && num != 5 && (((num2 & 1) != 0 && (num2 & 16) == 0) || num2 == 20);
+				connected = (railDir & 4) != 0 && railDir != 5 && (((neighborRailDir & 1) != 0 && (neighborRailDir & 16) == 0) || neighborRailDir == 20);
 			}
 			else if (dir == Vector3i.Forward + Vector3i.Down)
             {
-				flag = (((num & 2) != 0 && (num & 16) == 0) || num == 24) && (((num2 & 8) != 0) && num2 != 10);
+				connected = (((railDir & 2) != 0 && (railDir & 16) == 0) || railDir == 24) && (((neighborRailDir & 8) != 0) && neighborRailDir != 10);
 			}
 			else if (dir == Vector3i.Back + Vector3i.Down)
             {
-				flag = (((num & 8) != 0 && (num & 16) == 0) || num == 18) && (((num2 & 2) != 0) && num2 != 10);
+				connected = (((railDir & 8) != 0 && (railDir & 16) == 0) || railDir == 18) && (((neighborRailDir & 2) != 0) && neighborRailDir != 10);
 			}
 			else if (dir == Vector3i.Left + Vector3i.Down)
             {
-				flag = (((num & 1) != 0 && (num & 16) == 0) || num == 20) && (((num2 & 4) != 0) && num2 != 5);
+				connected = (((railDir & 1) != 0 && (railDir & 16) == 0) || railDir == 20) && (((neighborRailDir & 4) != 0) && neighborRailDir != 5);
 			}
 			else if (dir == Vector3i.Right + Vector3i.Down)
             {
-				flag = (((num & 4) != 0 && (num & 16) == 0) || num == 17) && (((num2 & 1) != 0) && num2 != 5);
+				connected = (((railDir & 4) != 0 && (railDir & 16) == 0) || railDir == 17) && (((neighborRailDir & 1) != 0) && neighborRailDir != 5);
 			}
-			return flag;
+			return connected;
 		}
 
 		/// <summary>
@@ -250,59 +250,59 @@ namespace Craft
 				return 0;
 			}
 
-			int num = 0;
+			int connections = 0;
 			if (IsConnect(pos, Vector3i.Forward))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Back))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Left))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Right))
 			{
-				num++;
+				connections++;
 			}
 
 			if (IsConnect(pos, Vector3i.Forward + Vector3i.Up))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Back + Vector3i.Up))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Left + Vector3i.Up))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Right + Vector3i.Up))
 			{
-				num++;
+				connections++;
 			}
 
 			if (IsConnect(pos, Vector3i.Forward + Vector3i.Down))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Back + Vector3i.Down))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Left + Vector3i.Down))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Right + Vector3i.Down))
 			{
-				num++;
+				connections++;
 			}
 
-			return num;
+			return connections;
 		}
 
 		private bool CanConnect(Vector3i pos, Vector3i dir)
@@ -313,61 +313,61 @@ namespace Craft
 				return false;
 			}
 
-			bool flag = false;
-			var num = RailBlock.GetDir(Terrain.ExtractData(group));
+			bool hasMatchingEnd = false;
+			var neighborRailDir = RailBlock.GetDir(Terrain.ExtractData(group));
 			if (dir == Vector3i.Forward)
             {
-				flag = (((num & 8) != 0 && (num & 16) == 0) || num == 18);
+				hasMatchingEnd = (((neighborRailDir & 8) != 0 && (neighborRailDir & 16) == 0) || neighborRailDir == 18);
 			}
 			else if (dir == Vector3i.Back)
             {
-				flag = (((num & 2) != 0 && (num & 16) == 0) || num == 24);
+				hasMatchingEnd = (((neighborRailDir & 2) != 0 && (neighborRailDir & 16) == 0) || neighborRailDir == 24);
 			}
 			else if (dir == Vector3i.Left)
             {
-				flag = (((num & 4) != 0 && (num & 16) == 0) || num == 17);
+				hasMatchingEnd = (((neighborRailDir & 4) != 0 && (neighborRailDir & 16) == 0) || neighborRailDir == 17);
 			}
 			else if (dir == Vector3i.Right)
             {
-				flag = (((num & 1) != 0 && (num & 16) == 0) || num == 20);
+				hasMatchingEnd = (((neighborRailDir & 1) != 0 && (neighborRailDir & 16) == 0) || neighborRailDir == 20);
 			}
 			else if (dir == Vector3i.Forward + Vector3i.Up)
 			{
-				flag = (((num & 8) != 0 && (num & 16) == 0) || num == 18);
+				hasMatchingEnd = (((neighborRailDir & 8) != 0 && (neighborRailDir & 16) == 0) || neighborRailDir == 18);
 			}
 			else if (dir == Vector3i.Back + Vector3i.Up)
 			{
-				flag = (((num & 2) != 0 && (num & 16) == 0) || num == 24);
+				hasMatchingEnd = (((neighborRailDir & 2) != 0 && (neighborRailDir & 16) == 0) || neighborRailDir == 24);
 			}
 			else if (dir == Vector3i.Left + Vector3i.Up)
 			{
-				flag = (((num & 4) != 0 && (num & 16) == 0) || num == 17);
+				hasMatchingEnd = (((neighborRailDir & 4) != 0 && (neighborRailDir & 16) == 0) || neighborRailDir == 17);
 			}
 			else if (dir == Vector3i.Right + Vector3i.Up)
 			{
-				flag = (((num & 1) != 0 && (num & 16) == 0) || num == 20);
+				hasMatchingEnd = (((neighborRailDir & 1) != 0 && (neighborRailDir & 16) == 0) || neighborRailDir == 20);
 			}
 			else if (dir == Vector3i.Forward + Vector3i.Down)
 			{
-				flag = ((num & 8) != 0 && (num != 10));
+				hasMatchingEnd = ((neighborRailDir & 8) != 0 && (neighborRailDir != 10));
 			}
 			else if (dir == Vector3i.Back + Vector3i.Down)
 			{
-				flag = ((num & 2) != 0 && (num != 10));
+				hasMatchingEnd = ((neighborRailDir & 2) != 0 && (neighborRailDir != 10));
 			}
 			else if (dir == Vector3i.Left + Vector3i.Down)
 			{
-				flag = ((num & 4) != 0 && (num != 5));
+				hasMatchingEnd = ((neighborRailDir & 4) != 0 && (neighborRailDir != 5));
 			}
 			else if (dir == Vector3i.Right + Vector3i.Down)
 			{
-				flag = ((num & 1) != 0 && (num != 5));
+				hasMatchingEnd = ((neighborRailDir & 1) != 0 && (neighborRailDir != 5));
 			}
 
 			// A neighbour with fewer than two connections also counts as joinable, because
 			// BuildRails may still reshape it to point here. A rail that is already linked twice
 			// joins only through a matching end.
-			return flag || ConnectNums(pos + dir) < 2;
+			return hasMatchingEnd || ConnectNums(pos + dir) < 2;
 		}
 
 		/// <summary>
@@ -737,43 +737,43 @@ namespace Craft
 
 		/// <summary>
 		/// Removes the rail one level lower on the side opposite railAscDir, but only when it is a
-		/// handled block and links up into point3. For example, ASCENDING_NORTH checks (x, y-1,
+		/// handled block and links up into pos. For example, ASCENDING_NORTH checks (x, y-1,
 		/// z-1).
 		/// </summary>
-		private void DestroyAscRail(RailDir railAscDir, Vector3i point3)
+		private void DestroyAscRail(RailDir railAscDir, Vector3i pos)
 		{
 			int x;
-			int y = point3.Y - 1;
+			int y = pos.Y - 1;
 			int z;
 			Vector3i dir;
 			switch (railAscDir)
 			{
 				case RailDir.ASCENDING_NORTH:
-					x = point3.X;
-					z = point3.Z - 1;
+					x = pos.X;
+					z = pos.Z - 1;
 					dir = Vector3i.Back + Vector3i.Down;
 					break;
 				case RailDir.ASCENDING_SOUTH:
-					x = point3.X;
-					z = point3.Z + 1;
+					x = pos.X;
+					z = pos.Z + 1;
 					dir = Vector3i.Forward + Vector3i.Down;
 					break;
 				case RailDir.ASCENDING_EAST:
-					x = point3.X + 1;
-					z = point3.Z;
+					x = pos.X + 1;
+					z = pos.Z;
 					dir = Vector3i.Right + Vector3i.Down;
 					break;
 				case RailDir.ASCENDING_WEST:
-					x = point3.X - 1;
-					z = point3.Z;
+					x = pos.X - 1;
+					z = pos.Z;
 					dir = Vector3i.Left + Vector3i.Down;
 					break;
                 default:
 					return;
 			}
-			int value2 = SubsystemTerrain.Terrain.GetCellValue(x, y, z);
-			int contents = Terrain.ExtractContents(value2);
-            bool connect = this.IsConnect(point3, dir);
+			int lowerValue = SubsystemTerrain.Terrain.GetCellValue(x, y, z);
+			int contents = Terrain.ExtractContents(lowerValue);
+            bool connect = this.IsConnect(pos, dir);
             if (HandledBlocks.Contains(contents) & connect)
 			{
                 SubsystemTerrain.DestroyCell(x, y, z, 0, false, false);
