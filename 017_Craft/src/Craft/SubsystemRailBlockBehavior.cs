@@ -17,15 +17,15 @@ namespace Craft
 
 		public override void OnNeighborBlockChanged(int x, int y, int z, int neighborX, int neighborY, int neighborZ)
 		{
-			int group = SubsystemTerrain.Terrain.GetCellValue(x, y - 1, z);
+			int belowValue = SubsystemTerrain.Terrain.GetCellValue(x, y - 1, z);
 			// A transparent block below leaves the rail untouched. This test runs before the
 			// empty-cell test.
-			if (((BlueprintState)Terrain.ExtractBlueprint(group)).IsTransparent())
+			if (((BlueprintState)Terrain.ExtractBlueprint(belowValue)).IsTransparent())
 			{
 				return;
 			}
 
-			int belowContents = Terrain.ExtractContents(group);
+			int belowContents = Terrain.ExtractContents(belowValue);
             if (belowContents == 0)
 			{
 				// This must run before the cell is destroyed. DestroyAscRail checks IsConnect from
@@ -40,8 +40,8 @@ namespace Craft
 			// The cell is read again because the block above may have been destroyed. From here
 			// on, only a slope is checked: it also needs a collidable block beside it, at the same
 			// height, on the side its ascending direction names.
-			var group2 = SubsystemTerrain.Terrain.GetCellValue(x, y, z);
-			var railAscDir = (RailDir)(RailBlock.GetDir(Terrain.ExtractData(group2)));
+			var cellValue = SubsystemTerrain.Terrain.GetCellValue(x, y, z);
+			var railAscDir = (RailDir)(RailBlock.GetDir(Terrain.ExtractData(cellValue)));
 
 			var sideCell = Vector3i.Zero;
 			sideCell.Y = y;
@@ -100,14 +100,14 @@ namespace Craft
 		/// </summary>
 		public bool Switch(Vector3i pos)
 		{
-			int group = SubsystemTerrain.Terrain.GetCellValue(pos);
-			if (!SubsystemRailBlockBehavior.IsRail((ItemId)((short)Terrain.ExtractContents(group))))
+			int cellValue = SubsystemTerrain.Terrain.GetCellValue(pos);
+			if (!SubsystemRailBlockBehavior.IsRail((ItemId)((short)Terrain.ExtractContents(cellValue))))
 			{
 				return false;
 			}
 
 			int railDir = (int)RailDir.NONE;
-			switch ((RailDir)RailBlock.GetDir(Terrain.ExtractData(group)))
+			switch ((RailDir)RailBlock.GetDir(Terrain.ExtractData(cellValue)))
 			{
 				case RailDir.SOUTH_EAST:
 					if (CanConnect(pos, Vector3i.Left))
@@ -155,9 +155,9 @@ namespace Craft
 			{
 				return false;
 			}
-			group = Terrain.ReplaceData(group, RailBlock.SetDir(Terrain.ExtractData(group), railDir));
+			cellValue = Terrain.ReplaceData(cellValue, RailBlock.SetDir(Terrain.ExtractData(cellValue), railDir));
 
-			SubsystemTerrain.ChangeCell(pos.X, pos.Y, pos.Z, group);
+			SubsystemTerrain.ChangeCell(pos.X, pos.Y, pos.Z, cellValue);
 			// Neighbours are rebuilt so loose rail ends follow the new curve.
 			CheckAndBuildNeighbors(pos);
 			return true;
@@ -165,13 +165,13 @@ namespace Craft
 
 		public bool IsConnect(Vector3i pos1, Vector3i dir)
 		{
-			int group = SubsystemTerrain.Terrain.GetCellValue(pos1);
-			if (!SubsystemRailBlockBehavior.IsRail((ItemId)((short)Terrain.ExtractContents(group))))
+			int cellValue = SubsystemTerrain.Terrain.GetCellValue(pos1);
+			if (!SubsystemRailBlockBehavior.IsRail((ItemId)((short)Terrain.ExtractContents(cellValue))))
 			{
 				return false;
 			}
-			int group2 = SubsystemTerrain.Terrain.GetCellValue(pos1 + dir);
-			if (!SubsystemRailBlockBehavior.IsRail((ItemId)((short)Terrain.ExtractContents(group2))))
+			int neighborValue = SubsystemTerrain.Terrain.GetCellValue(pos1 + dir);
+			if (!SubsystemRailBlockBehavior.IsRail((ItemId)((short)Terrain.ExtractContents(neighborValue))))
 			{
 				return false;
 			}
@@ -180,8 +180,8 @@ namespace Craft
 			// counts as a level end in only one direction: 24 toward Forward, 18 toward Back, 20
 			// toward Left and 17 toward Right. For example, a rail of 3 (Left and Forward) joins a
 			// Forward neighbour of 10 (Forward and Back).
-			int railDir = RailBlock.GetDir(Terrain.ExtractData(group));
-			int neighborRailDir = RailBlock.GetDir(Terrain.ExtractData(group2));
+			int railDir = RailBlock.GetDir(Terrain.ExtractData(cellValue));
+			int neighborRailDir = RailBlock.GetDir(Terrain.ExtractData(neighborValue));
 
 			bool connected = false;
 			if (dir == Vector3i.Forward)
@@ -244,8 +244,8 @@ namespace Craft
 		/// </summary>
 		private int ConnectNums(Vector3i pos)
 		{
-			int group = this.SubsystemTerrain.Terrain.GetCellValue(pos);
-			if (!SubsystemRailBlockBehavior.IsRail((ItemId)((short)Terrain.ExtractContents(group))))
+			int cellValue = this.SubsystemTerrain.Terrain.GetCellValue(pos);
+			if (!SubsystemRailBlockBehavior.IsRail((ItemId)((short)Terrain.ExtractContents(cellValue))))
 			{
 				return 0;
 			}
@@ -307,14 +307,14 @@ namespace Craft
 
 		private bool CanConnect(Vector3i pos, Vector3i dir)
 		{
-			int group = SubsystemTerrain.Terrain.GetCellValue(pos + dir);
-			if (!SubsystemRailBlockBehavior.IsRail((ItemId)((short)Terrain.ExtractContents(group))))
+			int neighborValue = SubsystemTerrain.Terrain.GetCellValue(pos + dir);
+			if (!SubsystemRailBlockBehavior.IsRail((ItemId)((short)Terrain.ExtractContents(neighborValue))))
 			{
 				return false;
 			}
 
 			bool hasMatchingEnd = false;
-			var neighborRailDir = RailBlock.GetDir(Terrain.ExtractData(group));
+			var neighborRailDir = RailBlock.GetDir(Terrain.ExtractData(neighborValue));
 			if (dir == Vector3i.Forward)
             {
 				hasMatchingEnd = (((neighborRailDir & 8) != 0 && (neighborRailDir & 16) == 0) || neighborRailDir == 18);
@@ -652,14 +652,13 @@ namespace Craft
             }
 
 			// Only the dir field is set here. The caller carries over power.
-			int group = Terrain.MakeBlockValue((int)itemId, 0, RailBlock.SetDir(0, railDir));
-			return group;
+			return Terrain.MakeBlockValue((int)itemId, 0, RailBlock.SetDir(0, railDir));
 		}
 
 		public void BuildRails(Vector3i pos, ItemId itemId = (ItemId)(-1), bool check = false, bool force = false)
 		{
-			int group = SubsystemTerrain.Terrain.GetCellValue(pos);
-			ItemId id = (ItemId)((short)Terrain.ExtractContents(group));
+			int oldValue = SubsystemTerrain.Terrain.GetCellValue(pos);
+			ItemId id = (ItemId)((short)Terrain.ExtractContents(oldValue));
 
 			// -1 means the item type is taken from the block already in the cell.
 			if (itemId == (ItemId)(-1))
@@ -671,22 +670,22 @@ namespace Craft
 			// already joined at both ends keeps its shape.
 			if (force || (IsRail(id) && ConnectNums(pos) < 2))
 			{
-				int group2 = Construct(itemId, pos);
+				int newValue = Construct(itemId, pos);
 				// A forced placement with no joinable neighbour still gets a dir. The value 10
 				// uses the Forward and Back bits, so that gap never leaves the new block without a
 				// shape.
-				if (force && RailBlock.GetDir(Terrain.ExtractData(group2)) == 0)
+				if (force && RailBlock.GetDir(Terrain.ExtractData(newValue)) == 0)
 				{
-					group2 = Terrain.ReplaceData(group2, RailBlock.SetDir(Terrain.ExtractData(group2), 10));
+					newValue = Terrain.ReplaceData(newValue, RailBlock.SetDir(Terrain.ExtractData(newValue), 10));
 				}
 
 				// Power is kept only when the old cell was already a rail. A freshly placed block
 				// starts at 0.
-				group2 = Terrain.ReplaceData(group2, RailBlock.SetPower(Terrain.ExtractData(group2), IsRail(id) ? RailBlock.GetPower(Terrain.ExtractData(group)) : 0));
+				newValue = Terrain.ReplaceData(newValue, RailBlock.SetPower(Terrain.ExtractData(newValue), IsRail(id) ? RailBlock.GetPower(Terrain.ExtractData(oldValue)) : 0));
 				// A dir of 0 leaves the cell unchanged.
-				if (RailBlock.GetDir(Terrain.ExtractData(group2)) != 0)
+				if (RailBlock.GetDir(Terrain.ExtractData(newValue)) != 0)
 				{
-					SubsystemTerrain.ChangeCell(pos.X, pos.Y, pos.Z, group2);
+					SubsystemTerrain.ChangeCell(pos.X, pos.Y, pos.Z, newValue);
 				}
 			}
 
