@@ -78,12 +78,12 @@ namespace Craft
 
 		public override unsafe void ToTCraft(int v, TCraft.BlockData* bdata)
 		{
-			int num = Terrain.ExtractData(v);
+			int data = Terrain.ExtractData(v);
 			bdata->ItemId = (ItemId)(short)Terrain.ExtractContents(v);
-			bdata->AdditionalData = (byte)GetDir(num);
+			bdata->AdditionalData = (byte)GetDir(data);
 			// The height is written from the shape, so a slope change must go through Height.
 			bdata->CodeHeight((byte)Height(v));
-			bdata->ExtraData = (byte)GetPower(num);
+			bdata->ExtraData = (byte)GetPower(data);
 			bdata->StateData = (byte)Terrain.ExtractBlueprint(v);
 		}
 
@@ -138,8 +138,8 @@ namespace Craft
 		{
 			BlockPlacementData result = default(BlockPlacementData);
 			Vector3i oppositeCell = raycastResult.CellFace.GetOppositeCell();
-			Vector3i point = oppositeCell + Vector3i.Down;
-			int cellValue = subsystemTerrain.Terrain.GetCellValue(point);
+			Vector3i belowCell = oppositeCell + Vector3i.Down;
+			int cellValue = subsystemTerrain.Terrain.GetCellValue(belowCell);
 			TCraft.BlockData bdata = TCraft.BlockData.ToTCraft(cellValue);
 			// && binds tighter than ||, so the cactus and transparency tests apply only to the
 			// full-cube case. A hopper, a slab with nonzero AdditionalData or stairs with
@@ -355,56 +355,56 @@ namespace Craft
 			{
 				return 0;
 			}
-			int num = 0;
+			int connections = 0;
 			if (IsConnect(pos, Vector3i.Forward))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Back))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Left))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Right))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Forward + Vector3i.Up))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Back + Vector3i.Up))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Left + Vector3i.Up))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Right + Vector3i.Up))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Forward + Vector3i.Down))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Back + Vector3i.Down))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Left + Vector3i.Down))
 			{
-				num++;
+				connections++;
 			}
 			if (IsConnect(pos, Vector3i.Right + Vector3i.Down))
 			{
-				num++;
+				connections++;
 			}
-			return num;
+			return connections;
 		}
 
 		/// <summary>
@@ -479,30 +479,30 @@ namespace Craft
 
 		/// <summary>
 		/// Builds the shape from neighbours. Same-level and lower neighbours set the side bits in
-		/// num, and upper neighbours set them in num2, which is merged into num and also drives the
-		/// slope.
+		/// status, and upper neighbours set them in ascStatus, which is merged into status and also
+		/// drives the slope.
 		/// </summary>
 		private static TCraft.BlockData Construct(ItemId itemId, byte decorId, Vector3i pos)
 		{
-			int num = 0;
-			int num2 = 0;
-			num |= (CanConnect(pos, Vector3i.Left) ? 1 : 0);
-			num |= (CanConnect(pos, Vector3i.Forward) ? 2 : 0);
-			num |= (CanConnect(pos, Vector3i.Right) ? 4 : 0);
-			num |= (CanConnect(pos, Vector3i.Back) ? 8 : 0);
-			num |= (CanConnect(pos, Vector3i.Left + Vector3i.Down) ? 1 : 0);
-			num |= (CanConnect(pos, Vector3i.Forward + Vector3i.Down) ? 2 : 0);
-			num |= (CanConnect(pos, Vector3i.Right + Vector3i.Down) ? 4 : 0);
-			num |= (CanConnect(pos, Vector3i.Back + Vector3i.Down) ? 8 : 0);
-			num2 |= (CanConnect(pos, Vector3i.Left + Vector3i.Up) ? 1 : 0);
-			num2 |= (CanConnect(pos, Vector3i.Forward + Vector3i.Up) ? 2 : 0);
-			num2 |= (CanConnect(pos, Vector3i.Right + Vector3i.Up) ? 4 : 0);
-			num2 |= (CanConnect(pos, Vector3i.Back + Vector3i.Up) ? 8 : 0);
-			num |= num2;
+			int status = 0;
+			int ascStatus = 0;
+			status |= (CanConnect(pos, Vector3i.Left) ? 1 : 0);
+			status |= (CanConnect(pos, Vector3i.Forward) ? 2 : 0);
+			status |= (CanConnect(pos, Vector3i.Right) ? 4 : 0);
+			status |= (CanConnect(pos, Vector3i.Back) ? 8 : 0);
+			status |= (CanConnect(pos, Vector3i.Left + Vector3i.Down) ? 1 : 0);
+			status |= (CanConnect(pos, Vector3i.Forward + Vector3i.Down) ? 2 : 0);
+			status |= (CanConnect(pos, Vector3i.Right + Vector3i.Down) ? 4 : 0);
+			status |= (CanConnect(pos, Vector3i.Back + Vector3i.Down) ? 8 : 0);
+			ascStatus |= (CanConnect(pos, Vector3i.Left + Vector3i.Up) ? 1 : 0);
+			ascStatus |= (CanConnect(pos, Vector3i.Forward + Vector3i.Up) ? 2 : 0);
+			ascStatus |= (CanConnect(pos, Vector3i.Right + Vector3i.Up) ? 4 : 0);
+			ascStatus |= (CanConnect(pos, Vector3i.Back + Vector3i.Up) ? 8 : 0);
+			status |= ascStatus;
 			RailDir railDir = RailDir.NONE;
 			// Three-way values choose a curve and 15 becomes SOUTH_EAST. 0, with no neighbours,
 			// stays NONE. Example: Right plus Back gives 12, which is SOUTH_EAST.
-			switch (num)
+			switch (status)
 			{
 				case 1:
 				case 4:
@@ -565,22 +565,22 @@ namespace Craft
 			}
 			// Only straight shapes can slope. Later tests override earlier ones, so with several
 			// upper neighbours north beats south, south beats west and west beats east. Example:
-			// num2 = 5 gives ASCENDING_WEST.
+			// ascStatus = 5 gives ASCENDING_WEST.
 			if (railDir == RailDir.EAST_WEST || railDir == RailDir.NORTH_SOUTH)
 			{
-				if ((num2 & 4) != 0)
+				if ((ascStatus & 4) != 0)
 				{
 					railDir = RailDir.ASCENDING_EAST;
 				}
-				if ((num2 & 1) != 0)
+				if ((ascStatus & 1) != 0)
 				{
 					railDir = RailDir.ASCENDING_WEST;
 				}
-				if ((num2 & 8) != 0)
+				if ((ascStatus & 8) != 0)
 				{
 					railDir = RailDir.ASCENDING_SOUTH;
 				}
-				if ((num2 & 2) != 0)
+				if ((ascStatus & 2) != 0)
 				{
 					railDir = RailDir.ASCENDING_NORTH;
 				}
