@@ -111,14 +111,14 @@ namespace Craft
         }
 
 
-        private bool CheckPosToPlaceCart(Core.Vector3 vector3)
+        private bool CheckPosToPlaceCart(Core.Vector3 position)
         {
             // Placement is refused when any cart body is under about 0.71 blocks away (0.5
             // squared). Example: a cart 0.6 off gives 0.36 and blocks placement.
             foreach (ComponentBody componentBody in this._subsystemBodies.Bodies.Where(
                          b => b.Entity.FindComponent<ComponentCart>() != null).ToList())
             {
-                if (Core.Vector3.DistanceSquared(componentBody.Position, vector3) < 0.5f)
+                if (Core.Vector3.DistanceSquared(componentBody.Position, position) < 0.5f)
                     return false;
             }
 
@@ -132,9 +132,9 @@ namespace Craft
             if (cartToMoveByPiston == null)
                 return;
             // Only the whole-cell delta is added, so the cart keeps its offset within the cell.
-            Vector3i vector3i = newPos - oldPos;
-            Core.Vector3 vector3 = cartToMoveByPiston._pos + vector3i.ToV3();
-            cartToMoveByPiston.SetPosition(vector3);
+            Vector3i cellDelta = newPos - oldPos;
+            Core.Vector3 newPosition = cartToMoveByPiston._pos + cellDelta.ToV3();
+            cartToMoveByPiston.SetPosition(newPosition);
             // The sound always uses item 328, whatever the cart type.
             this.SubsystemSoundMaterials.PlaySoundByType((ItemId) 328, newPos.ToV3(), 1f,
                 Block.MaterialSoundType.Place, "");
