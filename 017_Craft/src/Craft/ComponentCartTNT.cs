@@ -39,12 +39,12 @@ namespace Craft
             {
                 return;
             }
-            var num = MathUtils.Min((float)SettingsManager.VisibilityRange, 30f);
+            var maxDrawDistance = MathUtils.Min((float)SettingsManager.VisibilityRange, 30f);
             var position = _pos;
-            var num2 = Vector3.Dot(camera.ViewDirection, position - camera.ViewPosition);
+            var viewDistance = Vector3.Dot(camera.ViewDirection, position - camera.ViewPosition);
             // Drawn only from slightly behind the camera out to the visibility range, capped at
             // 30.
-            if (num2 > -0.5f && num2 < num)
+            if (viewDistance > -0.5f && viewDistance < maxDrawDistance)
             {
                 int px = Terrain.ToCell(position.X);
                 int py = Terrain.ToCell(position.Y);
