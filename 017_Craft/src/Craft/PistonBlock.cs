@@ -163,21 +163,21 @@ namespace Craft
             var forward = Matrix.CreateFromQuaternion(componentMiner.ComponentCreature.ComponentCreatureModel
                 .EyeRotation).Forward;
 
-            float num = float.PositiveInfinity;
-            int num2 = 0;
+            float minDot = float.PositiveInfinity;
+            int face = 0;
             for (int j = 0; j < 6; j++)
             {
-                float num3 = Vector3.Dot(CellFace.FaceToVector3(j), forward);
-                if (num3 < num)
+                float dot = Vector3.Dot(CellFace.FaceToVector3(j), forward);
+                if (dot < minDot)
                 {
-                    num = num3;
-                    num2 = j;
+                    minDot = dot;
+                    face = j;
                 }
             }
 
             return new BlockPlacementData
             {
-                Value = Terrain.MakeBlockValue(BlockIndex, 0, SetRotation(0, num2)),
+                Value = Terrain.MakeBlockValue(BlockIndex, 0, SetRotation(0, face)),
                 CellFace = raycastResult.CellFace
             };
         }
