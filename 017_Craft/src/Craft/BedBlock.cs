@@ -272,7 +272,7 @@ namespace Craft
             var downValue = subsystemTerrain.Terrain.GetCellValue(downCell);
             var downData = BlockData.ToTCraft(downValue);
 
-            var value1 = downData.ItemId != ItemId.Flower_Pot_Block &&
+            var canPlace = downData.ItemId != ItemId.Flower_Pot_Block &&
                          blockValue.ItemId != ItemId.Snow &&
                          downData.ItemId != ItemId.Ice &&
                          !Is.FenceOrWallUnder(downData.ItemId) &&
@@ -282,7 +282,7 @@ namespace Craft
                          BuildBed(raycastResult.CellFace.GetOppositeCell(), faceData, subsystemTerrain);
 
             // If any check fails, the default result is returned and nothing is placed.
-            if (value1)
+            if (canPlace)
             {
                 result.Value = faceData.FromTCraft();
                 result.CellFace = raycastResult.CellFace;
