@@ -99,8 +99,7 @@ namespace Craft
             int x1 = x + face.X;
             int y1 = y;
             int z1 = z + face.Z;
-            int num = value;
-            subsystemTerrain.ChangeCell(x1, y1, z1, num, true);
+            subsystemTerrain.ChangeCell(x1, y1, z1, value, true);
         }
 
         public override void OnBlockRemoved(int value, int newValue, int x, int y, int z,
@@ -188,9 +187,9 @@ namespace Craft
                 if (componentCreature.EntityId != EntityId.Wolf
                     && Core.MathUtils.Abs(bedPosition.Y - componentCreature.Body.Position.Y) < 5f)
                 {
-                    float num1 = (float) bedPosition.X - componentCreature.Body.Position.X;
-                    float num2 = (float) bedPosition.Z - componentCreature.Body.Position.Z;
-                    if (num1 * num1 + num2 * num2 <= 64f)
+                    float dx = (float) bedPosition.X - componentCreature.Body.Position.X;
+                    float dz = (float) bedPosition.Z - componentCreature.Body.Position.Z;
+                    if (dx * dx + dz * dz <= 64f)
                         return true;
                 }
             }
@@ -241,26 +240,26 @@ namespace Craft
             // across the bed, and 1 or 0 picks the edge given by the rotation. Example: foot (10,
             // 64, 20) with rotation 0 gives (10.5, 65, 21). Rotations outside 0 to 3 return the
             // bare corner.
-            Core.Vector3 vector3 = footPos.ToV3();
+            Core.Vector3 footCorner = footPos.ToV3();
             int data = Terrain.ExtractData(footValue);
             int rotation = this._bedBlock.GetRotation(data);
             Core.Vector3 position;
             switch (rotation)
             {
                 case 0:
-                    position = vector3 + new Core.Vector3(0.5f, 1f, 1f);
+                    position = footCorner + new Core.Vector3(0.5f, 1f, 1f);
                     break;
                 case 1:
-                    position = vector3 + new Core.Vector3(1f, 1f, 0.5f);
+                    position = footCorner + new Core.Vector3(1f, 1f, 0.5f);
                     break;
                 case 2:
-                    position = vector3 + new Core.Vector3(0.5f, 1f, 0.0f);
+                    position = footCorner + new Core.Vector3(0.5f, 1f, 0.0f);
                     break;
                 case 3:
-                    position = vector3 + new Core.Vector3(0.0f, 1f, 0.5f);
+                    position = footCorner + new Core.Vector3(0.0f, 1f, 0.5f);
                     break;
                 default:
-                    position = vector3;
+                    position = footCorner;
                     break;
             }
 
