@@ -36,20 +36,20 @@ namespace Craft
             // every other kind gets only variant 0.
             for (var a = 0; a <= 11; a++)
             {
-                var num = a == 3 ? 6 : a == 1 ? 9 : 1;
-                for (var i = 0; i < num; i++)
+                var variantCount = a == 3 ? 6 : a == 1 ? 9 : 1;
+                for (var i = 0; i < variantCount; i++)
                 {
                     var bData = bDataBase;
                     // For example, kind 3 with variant 5 gives 3 | 80 = 83.
                     bData.AdditionalData = (byte)(a | (i << 4));
-                    var value = Terrain.ExtractData(FromTCraft(&bData));
+                    var data = Terrain.ExtractData(FromTCraft(&bData));
                     // The cache key is the packed byte, the same value the terrain later hands to
                     // the collision and geometry lookups.
-                    var num2 = value & 0xff;
-                    _blockMesh[num2] = MeshBuilder.CreateMesh(new[] { bData }, Vector3i.One, Matrix.CreateTranslation(0.5f, 0.5f, 0.5f), false, true, false, false, Color.White, null, false);
+                    var meshIndex = data & 0xff;
+                    _blockMesh[meshIndex] = MeshBuilder.CreateMesh(new[] { bData }, Vector3i.One, Matrix.CreateTranslation(0.5f, 0.5f, 0.5f), false, true, false, false, Color.White, null, false);
                     // The collision box is the mesh's bounds, so a potted plant widens or raises
                     // it.
-                    _collisionBoxes[num2] = new[] { _blockMesh[num2].CalculateBoundingBox() };
+                    _collisionBoxes[meshIndex] = new[] { _blockMesh[meshIndex].CalculateBoundingBox() };
                 }
             }
             Hardness = 0;
