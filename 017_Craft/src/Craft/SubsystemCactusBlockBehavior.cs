@@ -42,9 +42,9 @@ public class SubsystemCactusBlockBehavior : SubsystemBlockBehavior
             case 12:
             case 81:
             {
-                foreach (int value2 in SubsystemTerrain.GetValuesNeighborsFour(new Vector3i(x, y, z)))
+                foreach (int neighborValue in SubsystemTerrain.GetValuesNeighborsFour(new Vector3i(x, y, z)))
                 {
-                    if (CactusBlock.CanDestroyCactus(value2))
+                    if (CactusBlock.CanDestroyCactus(neighborValue))
                     {
                         SubsystemTerrain.DestroyCell(x, y, z, 0, GameManager.IsCreativeMode, false);
                         // One destroying neighbor is enough; the cell is already gone, so the scan
