@@ -62,8 +62,8 @@ namespace Craft
             if (!(m_subsystemTime.GameTime - m_nextUpdateTimeCactusDamage < 0.5) && IsCactusUnderPlayer())
             {
                 m_nextUpdateTimeCactusDamage = m_subsystemTime.GameTime;
-                float num = DamageController.CalculateDamage(DamageType.Cactus, m_componentPlayer.EntityId);
-                m_componentPlayer.ComponentHealth.Injure(num, null, DamageType.Cactus, null, false, default(Vector3));
+                float damage = DamageController.CalculateDamage(DamageType.Cactus, m_componentPlayer.EntityId);
+                m_componentPlayer.ComponentHealth.Injure(damage, null, DamageType.Cactus, null, false, default(Vector3));
             }
             else if (m_cactusPosition.HasValue && !(m_subsystemTime.GameTime - m_nextUpdateTimeCactusDamage < 0.5))
             {
@@ -72,8 +72,8 @@ namespace Craft
                 m_nextUpdateTimeCactusDamage = m_subsystemTime.GameTime;
                 if (IsCactusInDamageDistance())
                 {
-                    float num2 = DamageController.CalculateDamage(DamageType.Cactus, m_componentPlayer.EntityId);
-                    m_componentPlayer.ComponentHealth.Injure(num2, null, DamageType.Cactus, null, false, default(Vector3));
+                    float damage = DamageController.CalculateDamage(DamageType.Cactus, m_componentPlayer.EntityId);
+                    m_componentPlayer.ComponentHealth.Injure(damage, null, DamageType.Cactus, null, false, default(Vector3));
                 }
                 else
                 {
