@@ -548,7 +548,7 @@ namespace Craft
         {
             _inp += dinp;
             if (Vector3.Dot(_inp, _dir) < 0) {
-                _lookfw = _lookfw ? false : true;
+                _lookfw = !_lookfw;
                 TrySetInputRot();
             }
         }
@@ -613,7 +613,7 @@ namespace Craft
                     }  
                     // Faces forward when the wanted angle is within 90 degrees of the current one,
                     // including across the 360 wrap.
-                    _lookfw = ((Math.Abs(dang-cang) < 90) || (Math.Abs(dang-cang) > 270)) ?  true : false; 
+                    _lookfw = ((Math.Abs(dang-cang) < 90) || (Math.Abs(dang-cang) > 270)); 
                 }
                 
             }
