@@ -171,7 +171,7 @@ public class SubsystemWeather : Subsystem, IDrawable, IUpdateable
         Vector3? highestVector3 = null;
         
         // The loop always runs, so highestVector3 is always set after it.
-        for (var num = 0; num < 300; num++)
+        for (var i = 0; i < 300; i++)
         {
             var offsetX = _random.UniformInt(-radius, radius);
             var offsetZ = _random.UniformInt(-radius, radius);
@@ -212,16 +212,16 @@ public class SubsystemWeather : Subsystem, IDrawable, IUpdateable
         // A null type is ignored; it does not clear the weather.
         if (!type.HasValue) return;
 
-        var value = type.Value;
+        var requestedType = type.Value;
         // Choosing the type already forced toggles it off. In the nether every request clears the
         // weather.
-        if (Project.IsNether || CurrentCustomWeather == value)
+        if (Project.IsNether || CurrentCustomWeather == requestedType)
         {
             ClearWeather();
             return;
         }
 
-        CurrentCustomWeather = value;
+        CurrentCustomWeather = requestedType;
 
         // Existing shafts are retyped at once, so the change shows without waiting for the shafts
         // to be reallocated.
@@ -235,7 +235,7 @@ public class SubsystemWeather : Subsystem, IDrawable, IUpdateable
                 if (kv2.Value != null)
                 {
                     var shaft = kv2.Value;
-                    shaft.ParticleSystem.ResetType(value);
+                    shaft.ParticleSystem.ResetType(requestedType);
                     shaft.ParticleSystem.Intensity = _globalPrecipitationIntensityOffset;
                 }
             }
@@ -249,29 +249,29 @@ public class SubsystemWeather : Subsystem, IDrawable, IUpdateable
 
         // Shaft radius in cells from visibility range: 512 or more gives 9, 256 or more gives 8,
         // under 128 gives 6, otherwise 7.
-        var num = SettingsManager.VisibilityRange >= 512 ? 9 : SettingsManager.VisibilityRange >= 256 ? 8 : SettingsManager.VisibilityRange < 128 ? 6 : 7;
-        var num2 = num * num;
+        var shaftRadius = SettingsManager.VisibilityRange >= 512 ? 9 : SettingsManager.VisibilityRange >= 256 ? 8 : SettingsManager.VisibilityRange < 128 ? 6 : 7;
+        var shaftRadiusSquared = shaftRadius * shaftRadius;
         var activeShafts = GetActiveShafts(camera.View);
-        var b = (byte)(255f * MathUtils.Lerp(0.35f, 1f, _subsystemSky.SkyLightIntensity));
-        _snowColor = new Color(b, b, b);
-        var b2 = (byte)(255f * MathUtils.Lerp(0.35f, 1f, _subsystemSky.SkyLightIntensity));
-        _rainColor = new Color(b2, b2, b2);
-        var value = new Vector2(camera.ViewPosition.X, camera.ViewPosition.Z);
-        var cell = Terrain.ToCell(value);
-        _lastShaftsUpdatePositions.TryGetValue(camera.View, out var value2);
+        var snowBrightness = (byte)(255f * MathUtils.Lerp(0.35f, 1f, _subsystemSky.SkyLightIntensity));
+        _snowColor = new Color(snowBrightness, snowBrightness, snowBrightness);
+        var rainBrightness = (byte)(255f * MathUtils.Lerp(0.35f, 1f, _subsystemSky.SkyLightIntensity));
+        _rainColor = new Color(rainBrightness, rainBrightness, rainBrightness);
+        var cameraPositionXZ = new Vector2(camera.ViewPosition.X, camera.ViewPosition.Z);
+        var cell = Terrain.ToCell(cameraPositionXZ);
+        _lastShaftsUpdatePositions.TryGetValue(camera.View, out var lastUpdatePosition);
         // The shaft set is rebuilt only after the camera moves more than one block horizontally.
-        if (!value2.HasValue || Vector2.DistanceSquared(value2.Value, value) > 1f)
+        if (!lastUpdatePosition.HasValue || Vector2.DistanceSquared(lastUpdatePosition.Value, cameraPositionXZ) > 1f)
         {
-            _lastShaftsUpdatePositions[camera.View] = value;
+            _lastShaftsUpdatePositions[camera.View] = cameraPositionXZ;
             _toRemove.Clear();
-            foreach (var value3 in activeShafts.Values)
+            foreach (var shaft in activeShafts.Values)
             {
-                // The removal threshold (num2 + 1) is wider than the add threshold (num2), so
+                // The removal threshold (shaftRadiusSquared + 1) is wider than the add threshold (shaftRadiusSquared), so
                 // boundary shafts are not freed and reallocated every move. For example, radius 7
                 // adds at 49 or less and removes above 50.
-                if (MathUtils.Sqr(value3.Point.X + 0.5f - value.X) + MathUtils.Sqr(value3.Point.Y + 0.5f - value.Y) > num2 + 1f)
+                if (MathUtils.Sqr(shaft.Point.X + 0.5f - cameraPositionXZ.X) + MathUtils.Sqr(shaft.Point.Y + 0.5f - cameraPositionXZ.Y) > shaftRadiusSquared + 1f)
                 {
-                    _toRemove.Add(value3);
+                    _toRemove.Add(shaft);
                 }
             }
 
@@ -282,17 +282,17 @@ public class SubsystemWeather : Subsystem, IDrawable, IUpdateable
                 activeShafts.Remove(item.Point);
             }
 
-            for (var i = cell.X - num; i <= cell.X + num; i++)
+            for (var i = cell.X - shaftRadius; i <= cell.X + shaftRadius; i++)
             {
-                for (var j = cell.Y - num; j <= cell.Y + num; j++)
+                for (var j = cell.Y - shaftRadius; j <= cell.Y + shaftRadius; j++)
                 {
-                    if (MathUtils.Sqr(i + 0.5f - value.X) + MathUtils.Sqr(j + 0.5f - value.Y) <= num2)
+                    if (MathUtils.Sqr(i + 0.5f - cameraPositionXZ.X) + MathUtils.Sqr(j + 0.5f - cameraPositionXZ.Y) <= shaftRadiusSquared)
                     {
-                        var vector2i = new Vector2i(i, j);
-                        if (!activeShafts.ContainsKey(vector2i))
+                        var point = new Vector2i(i, j);
+                        if (!activeShafts.ContainsKey(point))
                         {
-                            var value4 = AllocateShaft(camera.View, vector2i);
-                            activeShafts.Add(vector2i, value4);
+                            var shaft = AllocateShaft(camera.View, point);
+                            activeShafts.Add(point, shaft);
                         }
                     }
                 }
@@ -336,8 +336,8 @@ public class SubsystemWeather : Subsystem, IDrawable, IUpdateable
         // Intensity ramps with the nearer period edge. For example, 10 s after start gives 10 ×
         // 0.04 = 0.4. It is full from 25 s in until 25 s before the end, and before start the
         // negative value clamps to 0.
-        var value = (float)MathUtils.Max(0.0, MathUtils.Min(_subsystemGameInfo.TotalElapsedGameTimeInSeconds - _precipitationStartTime, _precipitationEndTime - _subsystemGameInfo.TotalElapsedGameTimeInSeconds));
-        _globalPrecipitationIntensity = MathUtils.Saturate(value * 0.04f);
+        var secondsFromPeriodEdge = (float)MathUtils.Max(0.0, MathUtils.Min(_subsystemGameInfo.TotalElapsedGameTimeInSeconds - _precipitationStartTime, _precipitationEndTime - _subsystemGameInfo.TotalElapsedGameTimeInSeconds));
+        _globalPrecipitationIntensity = MathUtils.Saturate(secondsFromPeriodEdge * 0.04f);
         // Lightning is checked once a second, only at full intensity. Forced weather also reaches
         // full intensity through the offset.
         if (GlobalPrecipitationIntensity == 1f && _subsystemTime.PeriodicGameTimeEvent(1.0, 0.0))
@@ -350,14 +350,14 @@ public class SubsystemWeather : Subsystem, IDrawable, IUpdateable
                 var terrainChunk = chunks[_random.UniformInt(0, chunks.Length - 1)];
                 if (terrainChunk.State >= TerrainChunkState.Valid && _random.Bool(_lightningIntensity * 0.0002f))
                 {
-                    var num = terrainChunk.Origin.X + _random.UniformInt(0, 15);
-                    var num2 = terrainChunk.Origin.Y + _random.UniformInt(0, 15);
+                    var centerX = terrainChunk.Origin.X + _random.UniformInt(0, 15);
+                    var centerZ = terrainChunk.Origin.Y + _random.UniformInt(0, 15);
                     Vector3? highestVector3 = null;
                     // Strikes the highest top in a 16x16 area around a random point in the chunk.
                     // The return below skips this frame's rain sound update.
-                    for (var j = num - 8; j < num + 8; j++)
+                    for (var j = centerX - 8; j < centerX + 8; j++)
                     {
-                        for (var k = num2 - 8; k < num2 + 8; k++)
+                        for (var k = centerZ - 8; k < centerZ + 8; k++)
                         {
                             var topHeight = _subsystemTerrain.Terrain.GetTopHeight(j, k);
                             if (highestVector3 == null || topHeight > highestVector3.Value.Y)
@@ -379,10 +379,10 @@ public class SubsystemWeather : Subsystem, IDrawable, IUpdateable
         // Rain volume is recalculated every 2 s of real time, not game time.
         if (Time.PeriodicEvent(2, 0))
         {
-            var num3 = 0f;
+            var rainVolume = 0f;
             if (GlobalPrecipitationIntensity > 0f)
             {
-                var num4 = 0f;
+                var volumeSum = 0f;
                 foreach (var item in _subsystemAudio.ListenerPositions)
                 {
                     var startX = Terrain.ToCell(item.X) - RainSoundRadius;
@@ -396,28 +396,28 @@ public class SubsystemWeather : Subsystem, IDrawable, IUpdateable
                             var precipitationShaftInfo = GetPrecipitationShaftInfo(i, j);
                             if (precipitationShaftInfo.Type == PrecipitationType.Rain && precipitationShaftInfo.Intensity > 0f)
                             {
-                                Vector3 vector;
-                                vector.X = i + 0.5f;
-                                vector.Y = MathUtils.Max(precipitationShaftInfo.YLimit, item.Y);
-                                vector.Z = j + 0.5f;
-                                var num5 = vector.X - item.X;
+                                Vector3 rainPosition;
+                                rainPosition.X = i + 0.5f;
+                                rainPosition.Y = MathUtils.Max(precipitationShaftInfo.YLimit, item.Y);
+                                rainPosition.Z = j + 0.5f;
+                                var dx = rainPosition.X - item.X;
                                 // Height difference counts eight times, so rain far above or below
                                 // the listener fades quickly.
-                                var num6 = 8f * (vector.Y - item.Y);
-                                var num7 = vector.Z - item.Z;
-                                var distance = MathUtils.Sqrt(num5 * num5 + num6 * num6 + num7 * num7);
-                                num4 += _subsystemAudio.CalculateVolume(distance, 1.5f, 2f) * precipitationShaftInfo.Intensity;
+                                var dy = 8f * (rainPosition.Y - item.Y);
+                                var dz = rainPosition.Z - item.Z;
+                                var distance = MathUtils.Sqrt(dx * dx + dy * dy + dz * dz);
+                                volumeSum += _subsystemAudio.CalculateVolume(distance, 1.5f, 2f) * precipitationShaftInfo.Intensity;
                             }
                         }
                     }
                 }
 
-                num3 = MathUtils.Max(num3, num4);
+                rainVolume = MathUtils.Max(rainVolume, volumeSum);
             }
 
             // Normalized by the full-rain sum over the 11x11 area computed in Load. The 1.5 factor
             // reaches full volume at about two thirds of that sum.
-            _targetRainSoundVolume = MathUtils.Saturate(1.5f * num3 / _rainVolumeFactor);
+            _targetRainSoundVolume = MathUtils.Saturate(1.5f * rainVolume / _rainVolumeFactor);
         }
 
         // Eases toward the target volume each frame at rate 5 × dt, scaled by the sound setting.
@@ -448,7 +448,7 @@ public class SubsystemWeather : Subsystem, IDrawable, IUpdateable
         _rainSound = _subsystemAudio.CreateSound("Audio/Ambient/Rain");
         // The forced type is read now but applied last. CurrentCustomWeather is set to null first,
         // because SetWeather would toggle off a type that is already set.
-        var value = valuesDictionary.GetValue<PrecipitationType?>("CurrentType", null);
+        var savedType = valuesDictionary.GetValue<PrecipitationType?>("CurrentType", null);
         CurrentCustomWeather = null;
 
         _rainSound.IsLooped = true;
@@ -465,9 +465,9 @@ public class SubsystemWeather : Subsystem, IDrawable, IUpdateable
             }
         }
 
-        if (value.HasValue)
+        if (savedType.HasValue)
         {
-            SetWeather(value);
+            SetWeather(savedType);
         }
     }
 
@@ -486,37 +486,37 @@ public class SubsystemWeather : Subsystem, IDrawable, IUpdateable
 
     private Dictionary<Vector2i, Shaft> GetActiveShafts(View view)
     {
-        if (!m_activeShafts.TryGetValue(view, out var value))
+        if (!m_activeShafts.TryGetValue(view, out var shafts))
         {
-            value = new Dictionary<Vector2i, Shaft>();
-            m_activeShafts.Add(view, value);
+            shafts = new Dictionary<Vector2i, Shaft>();
+            m_activeShafts.Add(view, shafts);
         }
 
-        return value;
+        return shafts;
     }
 
     private Shaft AllocateShaft(View view, Vector2i point)
     {
         // Freed shafts are reused from the cache, so their particle systems are not created again.
-        Shaft value;
+        Shaft shaft;
         if (_shaftsCache.Count == 0)
         {
-            value = new Shaft();
-            value.ParticleSystem = new PrecipitationShaftParticleSystem(_random, _subsystemTerrain);
+            shaft = new Shaft();
+            shaft.ParticleSystem = new PrecipitationShaftParticleSystem(_random, _subsystemTerrain);
         }
         else
         {
-            value = _shaftsCache[_shaftsCache.Count - 1];
+            shaft = _shaftsCache[_shaftsCache.Count - 1];
             _shaftsCache.RemoveAt(_shaftsCache.Count - 1);
         }
 
-        value.Point = point;
+        shaft.Point = point;
         // The type is fixed when the shaft is allocated. UpdateShaft refreshes only color,
         // intensity and YLimit.
-        value.PrecipitationType = GetPrecipitationShaftInfo(point.X, point.Y).Type;
-        value.ParticleSystem.Reset(view, value.PrecipitationType, new Vector2(point.X, point.Y));
-        UpdateShaft(value);
-        return value;
+        shaft.PrecipitationType = GetPrecipitationShaftInfo(point.X, point.Y).Type;
+        shaft.ParticleSystem.Reset(view, shaft.PrecipitationType, new Vector2(point.X, point.Y));
+        UpdateShaft(shaft);
+        return shaft;
     }
 
     private void FreeShaft(Shaft shaft)
