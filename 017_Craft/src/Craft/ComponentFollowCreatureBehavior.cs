@@ -99,8 +99,7 @@ namespace Craft
 		/// </summary>
 		public override void Save(ValuesDictionary valuesDictionary, CoreEntity.EntityToIdMap entityToIdMap)
 		{
-			bool flag = this.Owner != null;
-			if (flag)
+			if (this.Owner != null)
 			{
 				valuesDictionary.SetValue<string>("Owner", "player");
 			}
@@ -131,8 +130,7 @@ namespace Craft
 				{
 					this._importanceLevel = 245f;
 				}
-				bool flag3 = this.IsActive;
-				if (flag3)
+				if (this.IsActive)
 				{
 					this._stateMachine.TransitionTo("Follow");
 				}
@@ -142,8 +140,7 @@ namespace Craft
 			this._stateMachine.AddState("Stuck", delegate
 			{
 				this._stateMachine.TransitionTo("Follow");
-				bool flag = this._random.Bool(0.5f);
-				if (flag)
+				if (this._random.Bool(0.5f))
 				{
 					this._creature.ComponentCreatureSounds.PlayIdleSound(false);
 					this._importanceLevel = 0f;
@@ -154,15 +151,13 @@ namespace Craft
 				this.FollowTarget(true);
 			}, delegate
 			{
-				bool flag4 = this.Target == null;
-				if (flag4)
+				if (this.Target == null)
 				{
 					this._stateMachine.TransitionTo("Inactive");
 				}
 				else
 				{
-					bool flag5 = this.Target.Health <= 0f;
-					if (flag5)
+					if (this.Target.Health <= 0f)
 					{
 						this._importanceLevel = 0f;
 						this.IsActive = false;
@@ -171,8 +166,7 @@ namespace Craft
 					{
 						// Following stops when the target dies, or when an owned creature's chase
 						// target is an enemy.
-						bool flag6 = this.Owner != null && this._creature.ComponentChaseBehavior != null && this._creature.ComponentChaseBehavior.IsEnemy(this._creature.ComponentChaseBehavior.Target);
-						if (flag6)
+						if (this.Owner != null && this._creature.ComponentChaseBehavior != null && this._creature.ComponentChaseBehavior.IsEnemy(this._creature.ComponentChaseBehavior.Target))
 						{
 							this._importanceLevel = 0f;
 							this.IsActive = false;
@@ -180,14 +174,12 @@ namespace Craft
 						else
 						{
 							this._creature.ComponentCreatureModel.LookAtOrder = new Core.Vector3?(this.Target.ComponentCreatureModel.EyePosition);
-							bool isStuck = this._componentPathfinding.IsStuck;
-							if (isStuck)
+							if (this._componentPathfinding.IsStuck)
 							{
 								this._stateMachine.TransitionTo("Stuck");
 							}
 							// This gives about one idle sound per 20 seconds on average.
-							bool flag7 = this._random.UniformFloat(0f, 1f) < 0.05f * this._deltaTime;
-							if (flag7)
+							if (this._random.UniformFloat(0f, 1f) < 0.05f * this._deltaTime)
 							{
 								this._creature.ComponentCreatureSounds.PlayIdleSound(false);
 							}
@@ -201,8 +193,7 @@ namespace Craft
 		public override void OnEntityAdded()
 		{
 			base.OnEntityAdded();
-			bool isOwnerActive = this._isOwnerActive;
-			if (isOwnerActive)
+			if (this._isOwnerActive)
 			{
 				this.Owner = this._subsystemPlayers.ComponentPlayers[0];
 			}
@@ -210,27 +201,24 @@ namespace Craft
 
 		private void FollowTarget(bool noDelay)
 		{
-			bool flag = this.Target != null;
-			if (flag)
+			if (this.Target != null)
 			{
 				// On entering Follow it moves at once; after that, about 5 times per second.
-				bool flag2 = noDelay || this._random.UniformFloat(0f, 1f) < 5f * this._subsystemTime.GameTimeDelta;
-				if (flag2)
+				if (noDelay || this._random.UniformFloat(0f, 1f) < 5f * this._subsystemTime.GameTimeDelta)
 				{
-					float num = Core.Vector3.Distance(this._creature.Body.Position, this.Target.Body.Position);
+					float distance = Core.Vector3.Distance(this._creature.Body.Position, this.Target.Body.Position);
 					// A new destination is set only when the target is farther away than 4.3.
-					bool flag3 = num > 4.3f;
-					if (flag3)
+					if (distance > 4.3f)
 					{
 						this.TryTeleportToOwner();
-						Core.Vector3 vector = Core.Vector3.Normalize(Core.Vector3.Cross(Core.Vector3.UnitY, this.Target.Body.Position - this._creature.Body.Position));
+						Core.Vector3 sideOffset = Core.Vector3.Normalize(Core.Vector3.Cross(Core.Vector3.UnitY, this.Target.Body.Position - this._creature.Body.Position));
 						// Side offset perpendicular to the line to the target. For non-negative
 						// hash codes it is 0.75, 1.5 or 2.25 to one side, fixed per instance.
-						vector *= 0.75f * (float)((this.GetHashCode() % 2 != 0) ? 1 : -1) * (float)(1 + this.GetHashCode() % 3);
+						sideOffset *= 0.75f * (float)((this.GetHashCode() % 2 != 0) ? 1 : -1) * (float)(1 + this.GetHashCode() % 3);
 						// The speed factor is 0.4 up to 5 blocks and 1 from 9 blocks on; at 7
 						// blocks it is 0.7.
-						float num2 = Core.MathUtils.Lerp(0.4f, 1f, Core.MathUtils.Saturate(0.25f * (num - 5f)));
-						this._componentPathfinding.SetDestination(new Core.Vector3?(this.Target.Body.Position + vector), num2, 4f, 2000, true, false, true, null);
+						float speed = Core.MathUtils.Lerp(0.4f, 1f, Core.MathUtils.Saturate(0.25f * (distance - 5f)));
+						this._componentPathfinding.SetDestination(new Core.Vector3?(this.Target.Body.Position + sideOffset), speed, 4f, 2000, true, false, true, null);
 					}
 				}
 			}
@@ -240,20 +228,17 @@ namespace Craft
 		{
 			// Only for a free creature whose owner stands on something more than 24 blocks away
 			// (576 is 24 squared).
-			bool flag = this.Owner == null || this._creature.IsSitting || this._creature.Body.ParentBody != null || this._creature.LeadKnot != null;
-			if (!flag)
+			bool cannotTeleport = this.Owner == null || this._creature.IsSitting || this._creature.Body.ParentBody != null || this._creature.LeadKnot != null;
+			if (!cannotTeleport)
 			{
-				bool hasValue = this.Owner.Body.StandingOnValue.HasValue;
-				if (hasValue)
+				if (this.Owner.Body.StandingOnValue.HasValue)
 				{
-					bool flag2 = (this.Owner.Body.Position - this._creature.Body.Position).LengthSquared() > 576f;
-					if (flag2)
+					if ((this.Owner.Body.Position - this._creature.Body.Position).LengthSquared() > 576f)
 					{
-						WELDAZO.CraftLib.Vector3i? vector3i = this.FindCollideBlockAround(this.Owner.Body.StandingOnPos);
-						bool hasValue2 = vector3i != null;
-						if (hasValue2)
+						WELDAZO.CraftLib.Vector3i? freeCell = this.FindCollideBlockAround(this.Owner.Body.StandingOnPos);
+						if (freeCell != null)
 						{
-							this._creature.Body.Position = WELDAZO.TCraft.Helpers.Utils.ToV3(vector3i.Value) + Core.Vector3.Up;
+							this._creature.Body.Position = WELDAZO.TCraft.Helpers.Utils.ToV3(freeCell.Value) + Core.Vector3.Up;
 						}
 					}
 				}
@@ -270,18 +255,17 @@ namespace Craft
 			{
 				for (int j = -1; j < 2; j++)
 				{
-					WELDAZO.CraftLib.Vector3i vector3i = pos + new WELDAZO.CraftLib.Vector3i(i, 0, j);
-					bool flag = vector3i == pos;
-					if (!flag)
+					WELDAZO.CraftLib.Vector3i neighbour = pos + new WELDAZO.CraftLib.Vector3i(i, 0, j);
+					bool isCenter = neighbour == pos;
+					if (!isCenter)
 					{
-						int cell = this._subsystemTerrain.Terrain.GetCellValueFast(vector3i);
-						int num = Terrain.ExtractContents(cell);
-						int cell2 = this._subsystemTerrain.Terrain.GetCellValueFast(vector3i + WELDAZO.CraftLib.Vector3i.Up);
-						int num2 = Terrain.ExtractContents(cell2);
-						bool flag2 = BlocksManager.Blocks[num].GetCollidable(cell) && !BlocksManager.Blocks[num2].GetCollidable(cell2);
-						if (flag2)
+						int cell = this._subsystemTerrain.Terrain.GetCellValueFast(neighbour);
+						int contents = Terrain.ExtractContents(cell);
+						int cellAbove = this._subsystemTerrain.Terrain.GetCellValueFast(neighbour + WELDAZO.CraftLib.Vector3i.Up);
+						int contentsAbove = Terrain.ExtractContents(cellAbove);
+						if (BlocksManager.Blocks[contents].GetCollidable(cell) && !BlocksManager.Blocks[contentsAbove].GetCollidable(cellAbove))
 						{
-							return new WELDAZO.CraftLib.Vector3i?(vector3i);
+							return new WELDAZO.CraftLib.Vector3i?(neighbour);
 						}
 					}
 				}
@@ -296,25 +280,22 @@ namespace Craft
 		/// </summary>
 		private bool FindTarget()
 		{
-			bool flag = !this._creature.CanFollowCreature();
 			bool result;
-			if (flag)
+			if (!this._creature.CanFollowCreature())
 			{
 				this.Target = null;
 				result = false;
 			}
 			else
 			{
-				bool flag2 = this.Owner != null;
-				if (flag2)
+				if (this.Owner != null)
 				{
 					this.Target = this.Owner;
 					result = true;
 				}
 				else
 				{
-					bool flag3 = string.IsNullOrEmpty(this._entityName);
-					if (flag3)
+					if (string.IsNullOrEmpty(this._entityName))
 					{
 						result = false;
 					}
@@ -323,18 +304,16 @@ namespace Craft
 						this.Target = null;
 						Core.Vector3 position = this._creature.Body.Position;
 					    foreach(var creature in this._subsystemCreatureSpawn.Creatures) {                  
-							bool flag4 = creature.Entity != this.Entity && creature.Health > 0f;
-							if (flag4)
+							if (creature.Entity != this.Entity && creature.Health > 0f)
 							{
 								ComponentBreedBehavior breed = creature.Entity.FindComponent<ComponentBreedBehavior>();
-								bool flag5 = 
+								bool isSameKindAdult = 
                                     breed != null && breed.Adult 
                                     && creature.Entity.ValuesDictionary.DatabaseObject.Name == this._entityName;
-								if (flag5)
+								if (isSameKindAdult)
 								{
-									Core.Vector3 position2 = creature.Body.Position;
-									bool flag6 = Core.Vector3.DistanceSquared(position, position2) < 64f;
-									if (flag6)
+									Core.Vector3 creaturePosition = creature.Body.Position;
+									if (Core.Vector3.DistanceSquared(position, creaturePosition) < 64f)
 									{
 										this.Target = creature;
 										return true;
