@@ -97,38 +97,38 @@ namespace Craft
 			}
 			foreach (View view in _ssViews.Views)
 			{
-				Core.Vector2 vector = new Core.Vector2(view.ActiveCamera.ViewPosition.X, view.ActiveCamera.ViewPosition.Z);
+				Core.Vector2 cameraPositionXZ = new Core.Vector2(view.ActiveCamera.ViewPosition.X, view.ActiveCamera.ViewPosition.Z);
 				// The corners of the square around the camera, in the XZ plane, are turned into an
 				// inclusive range of 16-cell chunks.
-				Core.Vector2 v = vector - new Core.Vector2((float)EvolveRadius);
-				Core.Vector2 v2 = vector + new Core.Vector2((float)EvolveRadius);
-				Vector2i chunk = Terrain.ToChunk(v);
-				Vector2i chunk2 = Terrain.ToChunk(v2);
-				for (int i = chunk.X; i <= chunk2.X; i++)
+				Core.Vector2 minCorner = cameraPositionXZ - new Core.Vector2((float)EvolveRadius);
+				Core.Vector2 maxCorner = cameraPositionXZ + new Core.Vector2((float)EvolveRadius);
+				Vector2i minChunk = Terrain.ToChunk(minCorner);
+				Vector2i maxChunk = Terrain.ToChunk(maxCorner);
+				for (int i = minChunk.X; i <= maxChunk.X; i++)
 				{
-					for (int j = chunk.Y; j <= chunk2.Y; j++)
+					for (int j = minChunk.Y; j <= maxChunk.Y; j++)
 					{
-						Core.Vector2 vector2 = new Core.Vector2(((float)i + 0.5f) * 16f, ((float)j + 0.5f) * 16f);
+						Core.Vector2 chunkCenter = new Core.Vector2(((float)i + 0.5f) * 16f, ((float)j + 0.5f) * 16f);
 						// The distance from the camera to the chunk centre is squared and
 						// truncated to int. Chunks whose centre is at or beyond EvolveRadius are
 						// skipped.
-						int num2 = (int)Core.Vector2.DistanceSquared(vector, vector2);
-						if (num2 >= EvolveRadius * EvolveRadius)
+						int distanceSquared = (int)Core.Vector2.DistanceSquared(cameraPositionXZ, chunkCenter);
+						if (distanceSquared >= EvolveRadius * EvolveRadius)
 						{
 							continue;
 						}
 						// The chance of processing is 1 within 32 blocks (1024 = 32²). Beyond that
 						// it falls by 5e-5 per squared unit. At 80 blocks: 6400 - 1024 = 5376, and
 						// 1 - 0.2688 gives about 0.73.
-						float num3 = 1f;
-						num2 -= 1024;
-						if (num2 > 0)
+						float chance = 1f;
+						distanceSquared -= 1024;
+						if (distanceSquared > 0)
 						{
-							num3 -= (float)num2 * 5E-05f;
+							chance -= (float)distanceSquared * 5E-05f;
 						}
-						if (!(_rand.UniformFloat() > num3))
+						if (!(_rand.UniformFloat() > chance))
 						{
-							TerrainChunk chunkAtCell = _ssTerrain.Terrain.GetChunkAtCell(Terrain.ToCell(vector2.X), Terrain.ToCell(vector2.Y));
+							TerrainChunk chunkAtCell = _ssTerrain.Terrain.GetChunkAtCell(Terrain.ToCell(chunkCenter.X), Terrain.ToCell(chunkCenter.Y));
 							if (chunkAtCell == null || chunkAtCell.State != TerrainChunkState.Valid)
 							{
 								continue;
@@ -140,21 +140,21 @@ namespace Craft
 								for (int l = 0; l < 3; l++)
 								{
 									int x = _rand.UniformInt(0, 15);
-									int num4 = _rand.UniformInt(0, 15) + k * 16;
+									int y = _rand.UniformInt(0, 15) + k * 16;
 									int z = _rand.UniformInt(0, 15);
-									int cellValueFast = chunkAtCell.GetCellValueFast(x, num4, z);
-									Evolve(cellValueFast, chunkAtCell.Origin.X + x, num4, chunkAtCell.Origin.Y + z);
+									int cellValueFast = chunkAtCell.GetCellValueFast(x, y, z);
+									Evolve(cellValueFast, chunkAtCell.Origin.X + x, y, chunkAtCell.Origin.Y + z);
 								}
 							}
 							// There is a 1-in-16 chance to also evolve the topmost cell of one
 							// random column.
 							if (_rand.UniformFloat() < 1f / 16f)
 							{
-								int num5 = _rand.UniformInt(0, 15);
-								int num6 = _rand.UniformInt(0, 15);
-								int num7 = chunkAtCell.GetTopHeightFast(num5, num6);
-								int cellValueFast2 = chunkAtCell.GetCellValueFast(num5, num7, num6);
-								Evolve(cellValueFast2, chunkAtCell.Origin.X + num5, num7, chunkAtCell.Origin.Y + num6);
+								int columnX = _rand.UniformInt(0, 15);
+								int columnZ = _rand.UniformInt(0, 15);
+								int topHeight = chunkAtCell.GetTopHeightFast(columnX, columnZ);
+								int topCellValue = chunkAtCell.GetCellValueFast(columnX, topHeight, columnZ);
+								Evolve(topCellValue, chunkAtCell.Origin.X + columnX, topHeight, chunkAtCell.Origin.Y + columnZ);
 							}
 						}
 					}
