@@ -79,8 +79,8 @@ namespace Craft
             {
                 // Saved vectors cannot be null, so Vector3i(-1) is stored to mean no portal. Save
                 // writes the same value.
-                Vector3i vector3I = vdComponentGUI.GetValue("PortalToDisplay", new Vector3i(-1));
-                PortalToDisplay = vector3I == new Vector3i(-1) ? (Vector3i?)null : vector3I;
+                Vector3i savedPortal = vdComponentGUI.GetValue("PortalToDisplay", new Vector3i(-1));
+                PortalToDisplay = savedPortal == new Vector3i(-1) ? (Vector3i?)null : savedPortal;
             }
             if (vdComponentGUI.TryGetValue<Vector2i>("VillageToDisplay", out var objVillageToDisplay)) VillageToDisplay = (Vector2i)objVillageToDisplay;
         }
@@ -139,14 +139,14 @@ namespace Craft
             // Once the strip has slid fully off to the left, nothing is positioned.
             if (Margin.X <= -_widthCompass) return;
             // The facing is projected onto the horizontal XZ plane, so height is ignored.
-            Vector2 vector2 = new Vector2(Player.Body.Matrix.Forward.X, Player.Body.Matrix.Forward.Z);
-            UpdateWorldDirectionLabel(_northLabel, vector2, Direction.North.ToV2());
-            UpdateWorldDirectionLabel(_southLabel, vector2, Direction.South.ToV2());
-            UpdateWorldDirectionLabel(_westLabel, vector2, Direction.East.ToV2());
-            UpdateWorldDirectionLabel(_eastLabel, vector2, Direction.West.ToV2());
-            UpdateHomeAndPortalNetherIcon(vector2);
-            UpdateDeathIcon(vector2);
-            UpdateVillage(vector2);
+            Vector2 forward = new Vector2(Player.Body.Matrix.Forward.X, Player.Body.Matrix.Forward.Z);
+            UpdateWorldDirectionLabel(_northLabel, forward, Direction.North.ToV2());
+            UpdateWorldDirectionLabel(_southLabel, forward, Direction.South.ToV2());
+            UpdateWorldDirectionLabel(_westLabel, forward, Direction.East.ToV2());
+            UpdateWorldDirectionLabel(_eastLabel, forward, Direction.West.ToV2());
+            UpdateHomeAndPortalNetherIcon(forward);
+            UpdateDeathIcon(forward);
+            UpdateVillage(forward);
         }
 
         public void ShowCompassDisplay()
@@ -170,9 +170,9 @@ namespace Craft
         {
             // A direction label shows only while its axis lies within 90 degrees of where the
             // player faces.
-            var flag = (double)Vector2.Dot(forwardPlayer, axis) >= 0.0;
-            widget.IsVisible = flag;
-            if (!flag)
+            var isAhead = (double)Vector2.Dot(forwardPlayer, axis) >= 0.0;
+            widget.IsVisible = isAhead;
+            if (!isAhead)
                 return;
             var positionIcon = CalculateIconPosition(forwardPlayer, axis);
             // Direction labels sit at y -4 and destination icons at y 2.
@@ -199,9 +199,9 @@ namespace Craft
                 _netherPortaIcon.IsVisible = PortalToDisplay != null;
                 if (_netherPortaIcon.IsVisible)
                 {
-                    var point3 = PortalToDisplay ?? new Vector3i();
-                    var portalDirection = Vector2.Normalize(new Vector2(point3.X - Player.Body.Position.X,
-                                                                        point3.Z - Player.Body.Position.Z));
+                    var portalPosition = PortalToDisplay ?? new Vector3i();
+                    var portalDirection = Vector2.Normalize(new Vector2(portalPosition.X - Player.Body.Position.X,
+                                                                        portalPosition.Z - Player.Body.Position.Z));
                     UpdateDestinationIcon(_netherPortaIcon, forwardPlayer, portalDirection);
                 }
             }
@@ -228,7 +228,7 @@ namespace Craft
                 _villageIcone.IsVisible = false;
         }
 
-        private bool IsportalExist(Vector3i point3) => _subsystemObsidianBlockBehavior.PortalManager.WorldSettings.WorldData.Portals.Any(p => p.DimensionType == DimensionType.Nether && p.Position == point3);
+        private bool IsportalExist(Vector3i portalPosition) => _subsystemObsidianBlockBehavior.PortalManager.WorldSettings.WorldData.Portals.Any(p => p.DimensionType == DimensionType.Nether && p.Position == portalPosition);
 
         private void UpdateDeathIcon(Vector2 forwardPlayer)
         {
@@ -237,7 +237,7 @@ namespace Craft
             // In the dimension of the last death the marker points at the death spot. In the other
             // dimension it points the way back: the recorded Nether entry point when in the
             // overworld, PortalToDisplay when in the Nether. -1 means nothing to show.
-            var point3 = dimType == DimensionType.Upper
+            var markerPosition = dimType == DimensionType.Upper
             ? (_playerData.DimensionTypeLastDeath == DimensionType.Upper
                 ? _playerData.DeathPosition
                 : (_entryPortalToNether.HasValue ? _entryPortalToNether.Value.ToV3() : new Vector3(-1f)))
@@ -246,12 +246,12 @@ namespace Craft
                 : (PortalToDisplay.HasValue ? PortalToDisplay.Value.ToV3() : new Vector3(-1f)));
             // Both the -1 marker and an exact zero vector count as no death position, so the icon
             // hides for either.
-            bool flag = point3 != new Vector3(-1f) && point3 != Vector3.Zero;
-            _deathIcon.IsVisible = flag;
-            if (!flag)
+            bool hasMarker = markerPosition != new Vector3(-1f) && markerPosition != Vector3.Zero;
+            _deathIcon.IsVisible = hasMarker;
+            if (!hasMarker)
                 return;
-            var x = point3.X;
-            var z = point3.Z;
+            var x = markerPosition.X;
+            var z = markerPosition.Z;
             var deathDirection = Vector2.Normalize(new Vector2(x - Player.Body.Position.X,
                                                                z - Player.Body.Position.Z));
             UpdateDestinationIcon(_deathIcon, forwardPlayer, deathDirection);
