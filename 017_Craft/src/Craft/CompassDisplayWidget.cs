@@ -23,7 +23,7 @@ namespace Craft
         private readonly LabelWidget _southLabel;
         private readonly LabelWidget _westLabel;
         private readonly LabelWidget _eastLabel;
-        private readonly RectangleWidget _homeIconle;
+        private readonly RectangleWidget _homeIcon;
         private readonly RectangleWidget _deathIcon;
         private readonly RectangleWidget _netherPortaIcon;
         private readonly RectangleWidget _villageIcone;
@@ -48,7 +48,7 @@ namespace Craft
             _southLabel = Children.Find<LabelWidget>(CompassDisplay.SouthLabel, true);
             _westLabel = Children.Find<LabelWidget>(CompassDisplay.WestLabel, true);
             _eastLabel = Children.Find<LabelWidget>(CompassDisplay.EastLabel, true);
-            _homeIconle = Children.Find<RectangleWidget>(CompassDisplay.HomeImage, true);
+            _homeIcon = Children.Find<RectangleWidget>(CompassDisplay.HomeImage, true);
             _deathIcon = Children.Find<RectangleWidget>(CompassDisplay.DeathImage, true);
             _netherPortaIcon = Children.Find<RectangleWidget>(CompassDisplay.NetherPortalImage, true);
             _villageIcone = Children.Find<RectangleWidget>(CompassDisplay.VillageImage, true);
@@ -184,7 +184,7 @@ namespace Craft
         {
             bool isNether = Player.Project.IsNether;
             // Home shows only outside the Nether; in the Nether the portal marker is used instead.
-            _homeIconle.IsVisible = !isNether;
+            _homeIcon.IsVisible = !isNether;
             if (isNether)
             {
                 Vector3i? portalToDisplay = PortalToDisplay;
@@ -208,7 +208,7 @@ namespace Craft
             else
             {
                 var spawnDirection = Vector2.Normalize(_playerData.SpawnPosition.XZ - Player.Body.Position.XZ);
-                UpdateDestinationIcon(_homeIconle, forwardPlayer, spawnDirection);
+                UpdateDestinationIcon(_homeIcon, forwardPlayer, spawnDirection);
             }
         }
 
