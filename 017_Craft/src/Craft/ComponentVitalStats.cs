@@ -250,7 +250,7 @@ namespace Craft
             UpdateFood(true);
         }
 
-        private void UpdateFood(bool igmorFoodLoseTickPassed = false)
+        private void UpdateFood(bool ignoreFoodLoseTickPassed = false)
         {
             // Peaceful only refills, by 0.05 per timed tick. Elsewhere the non-short-circuit |
             // reads CanLoseFood even on a forced loss, so that loss restarts the timer too. At 0
@@ -262,7 +262,7 @@ namespace Craft
                     Food += 0.05f;
                 }
             }
-            else if (Food > 0 && (CanLoseFood | igmorFoodLoseTickPassed))
+            else if (Food > 0 && (CanLoseFood | ignoreFoodLoseTickPassed))
             {
                 Food -= 0.05f;
                 IncreaseExhaustion(ExhaustionType.HungerStatusEffect);
