@@ -105,7 +105,7 @@ namespace Craft
 
         private void Player_PositionChanged(ComponentFrame obj)
         {
-            int MaxSixe(Vector3i v) => Core.MathUtils.Max(v.X, v.Z);
+            int MaxSize(Vector3i v) => Core.MathUtils.Max(v.X, v.Z);
 
             if (_ssBlueprints.BlueprintStorage.Blueprints.Any())
             {
@@ -127,7 +127,7 @@ namespace Craft
                 var minDistance =  _blueprintDistances.Values.Min();
                 // On equal distances the first entry in dictionary order is taken.
                 var nearBlueprint =  _blueprintDistances.First(i => i.Value == minDistance).Key;
-                var limitDistance = MaxSixe(nearBlueprint.Size); 
+                var limitDistance = MaxSize(nearBlueprint.Size); 
 
                 // This compares squared values: the larger of the X and Z sizes, squared, with a
                 // floor of 25. A 12-wide blueprint gives 144; a 3-wide one gives 9, raised to 25.
