@@ -74,24 +74,24 @@ namespace Craft
             // whatever the plant is.
             if (blueprintState.IsTransparent())
                 return;
-            int cellValue1 = SubsystemTerrain.Terrain.GetCellValue(x, y, z);
-            int num1 = Terrain.ExtractContents(cellValue1);
-            int num2 = Terrain.ExtractContents(cellValue);
+            int plantCellValue = SubsystemTerrain.Terrain.GetCellValue(x, y, z);
+            int plantContents = Terrain.ExtractContents(plantCellValue);
+            int groundContents = Terrain.ExtractContents(cellValue);
             // Each case names the ground contents a plant needs below it. Any other ground
             // destroys the plant.
-            switch (num1)
+            switch (plantContents)
             {
                 case 6:
                 case 31:
                 case 37:
                 case 38:
                 case 175:
-                    if (num2 == 2 || num2 == 3)
+                    if (groundContents == 2 || groundContents == 3)
                         return;
                     SubsystemTerrain.DestroyCell(x, y, z, 0, true);
                     return;
                 case 32:
-                    if (num2 == 12 || num2 == 172 || num2 == 159 || num2 == 3)
+                    if (groundContents == 12 || groundContents == 172 || groundContents == 159 || groundContents == 3)
                         return;
                     SubsystemTerrain.DestroyCell(x, y, z, 0, true);
                     return;
@@ -102,7 +102,7 @@ namespace Craft
                     SubsystemTerrain.DestroyCell(x, y, z, 0, true);
                     return;
                 case 83:
-                    if (num2 == 2 || num2 == 3 || num2 == 12 || num2 == 83)
+                    if (groundContents == 2 || groundContents == 3 || groundContents == 12 || groundContents == 83)
                         return;
                     SubsystemTerrain.DestroyCell(x, y, z);
                     return;
@@ -112,7 +112,7 @@ namespace Craft
                 case 103:
                     return;
                 case 115:
-                    if (num2 == 88)
+                    if (groundContents == 88)
                         return;
                     SubsystemTerrain.DestroyCell(x, y, z);
                     return;
@@ -121,8 +121,8 @@ namespace Craft
                 // attached block sits at (x, y, z) minus that vector. Only a change at that exact
                 // cell removes the cocoa.
                 case 127:
-                    Block block = BlocksManager.Blocks[num1];
-                    int rotation = block.GetRotation(Terrain.ExtractData(cellValue1));
+                    Block block = BlocksManager.Blocks[plantContents];
+                    int rotation = block.GetRotation(Terrain.ExtractData(plantCellValue));
                     WELDAZO.CraftLib.Vector3i vectorFromDirection = GetVectorFromDirection(rotation);
                     if (neighborX != x - vectorFromDirection.X || neighborY != y - vectorFromDirection.Y || neighborZ != z - vectorFromDirection.Z)
                         return;
@@ -131,7 +131,7 @@ namespace Craft
                 default:
                     // Contents 60 below is the only ground that keeps a plant with no case of its
                     // own.
-                    if (num2 != 60)
+                    if (groundContents != 60)
                     {
                         SubsystemTerrain.DestroyCell(x, y, z);
                         return;
@@ -249,8 +249,8 @@ namespace Craft
                             // reverse of the direction from the removed block to the stem.
                             if (direction == directionToBlock.Anti())
                             {
-                                int newData1 = Terrain.MakeBlockValue((int)itemId, 0, block.SetType(6));
-                                SubsystemTerrain.ChangeCell(cellValueAround[i].Item1.X, cellValueAround[i].Item1.Y, cellValueAround[i].Item1.Z, newData1);
+                                int stemValue = Terrain.MakeBlockValue((int)itemId, 0, block.SetType(6));
+                                SubsystemTerrain.ChangeCell(cellValueAround[i].Item1.X, cellValueAround[i].Item1.Y, cellValueAround[i].Item1.Z, stemValue);
                                 // Only the first matching stem is reset, even if several point at
                                 // the same block.
                                 break;
@@ -296,61 +296,61 @@ namespace Craft
             if (SubsystemGameInfo.WorldSettings.IsSpectator)
                 return false;
             int cellValueFast = SubsystemTerrain.Terrain.GetCellValueFast(cellFace.X, cellFace.Y, cellFace.Z);
-            int num = Terrain.ExtractContents(cellValueFast);
-            bool flag = false;
-            var itemASC = (ItemId)(short)num;
-            switch (itemASC)
+            int contents = Terrain.ExtractContents(cellValueFast);
+            bool applied = false;
+            var itemId = (ItemId)(short)contents;
+            switch (itemId)
             {
                 case ItemId.Pumpkin_Stem:
                 case ItemId.Melon_Stem:
-                    flag = _boneMealHelper.ApplyToPumpkinLikeBlock(cellFace);
+                    applied = _boneMealHelper.ApplyToPumpkinLikeBlock(cellFace);
                     break;
                 case ItemId.Crops:
                 case ItemId.Carrot_Block:
                 case ItemId.Potato_Block:
                 case ItemId.Beetroot_Block:
-                    flag = _boneMealHelper.ApplyToCarrotLikeBlock(cellFace);
+                    applied = _boneMealHelper.ApplyToCarrotLikeBlock(cellFace);
                     break;
                 case ItemId.Shrub:
                 case ItemId.Sunflower:
-                    flag = _boneMealHelper.ApplyToTallGrassLikeBlock(cellFace);
+                    applied = _boneMealHelper.ApplyToTallGrassLikeBlock(cellFace);
                     break;
                 case ItemId.Cocoa:
-                    flag = _boneMealHelper.ApplyToCocoaBlock(cellFace);
+                    applied = _boneMealHelper.ApplyToCocoaBlock(cellFace);
                     break;
                 case ItemId.Sapling:
-                    flag = _boneMealHelper.ApplyToSaplingBlock(cellFace);
+                    applied = _boneMealHelper.ApplyToSaplingBlock(cellFace);
                     break;
                 case ItemId.Sugar_Canes:
-                    flag = _boneMealHelper.ApplyToSugarCaneBlock(cellFace);
+                    applied = _boneMealHelper.ApplyToSugarCaneBlock(cellFace);
                     break;
                 case ItemId.Dandelion:
                 case ItemId.Flower:
-                    flag = _boneMealHelper.ApplyToFlowerBlock(cellFace);
+                    applied = _boneMealHelper.ApplyToFlowerBlock(cellFace);
                     break;
                 case ItemId.Grass_Block:
                 case ItemId.Dirt:
-                    flag = _boneMealHelper.ApplyToGroundBlock(cellFace);
+                    applied = _boneMealHelper.ApplyToGroundBlock(cellFace);
                     break;
             }
-            return flag;
+            return applied;
         }
 
         private bool PlaceSugarCanes(Core.Vector3 start, Core.Vector3 direction, ComponentMiner componentMiner)
         {
-            TerrainRaycastResult? nullable = componentMiner.PickTerrainForInteraction(start, direction);
-            if (nullable.HasValue)
+            TerrainRaycastResult? raycastResult = componentMiner.PickTerrainForInteraction(start, direction);
+            if (raycastResult.HasValue)
             {
-                CellFace cellFace = nullable.Value.CellFace;
-                Vector3i point3_1 = CellFace.FaceToPoint3(cellFace.Face);
+                CellFace cellFace = raycastResult.Value.CellFace;
+                Vector3i faceDirection = CellFace.FaceToPoint3(cellFace.Face);
                 // Canes go into the cell across the clicked face, not into the clicked block. That
                 // cell must hold content 0.
-                Vector3i targetCell = cellFace.Point + point3_1;
+                Vector3i targetCell = cellFace.Point + faceDirection;
                 if (!SubsystemTerrain.Terrain.IsCellValid(targetCell.X, targetCell.Y, targetCell.Z))
                     return false;
-                int cellValueFast1 = SubsystemTerrain.Terrain.GetCellValueFast(targetCell.X, targetCell.Y, targetCell.Z);
-                var itemId1 = (ItemId)(short)Terrain.ExtractContents(cellValueFast1);
-                if ((short)itemId1 != 0)
+                int targetValue = SubsystemTerrain.Terrain.GetCellValueFast(targetCell.X, targetCell.Y, targetCell.Z);
+                var targetItemId = (ItemId)(short)Terrain.ExtractContents(targetValue);
+                if ((short)targetItemId != 0)
                     return false;
                 Vector3i hostOfBlockBelow = targetCell;
                 --hostOfBlockBelow.Y;
@@ -359,20 +359,20 @@ namespace Craft
                     return false;
 
                 Tuple<Vector3i, int>[] cellValueAround = SubsystemTerrain.Terrain.GetCellValueAround(hostOfBlockBelow.X, hostOfBlockBelow.Y, hostOfBlockBelow.Z);
-                bool flag = false;
+                bool hasFlowingWaterAround = false;
                 for (int index = 0; index < cellValueAround.Length; ++index)
                 {
                     // Content 8 in any cell around the ground block below makes grass, dirt or
                     // sand valid ground.
                     if (Terrain.ExtractContents(cellValueAround[index].Item2) == 8)
                     {
-                        flag = true;
+                        hasFlowingWaterAround = true;
                         break;
                     }
                 }
-                int cellValueFast2 = SubsystemTerrain.Terrain.GetCellValueFast(hostOfBlockBelow.X, hostOfBlockBelow.Y, hostOfBlockBelow.Z);
-                var itemId2 = (ItemId)(short)Terrain.ExtractContents(cellValueFast2);
-                if ((itemId2 == ItemId.Grass_Block || itemId2 == ItemId.Dirt || itemId2 == ItemId.Sand) && flag)
+                int groundValue = SubsystemTerrain.Terrain.GetCellValueFast(hostOfBlockBelow.X, hostOfBlockBelow.Y, hostOfBlockBelow.Z);
+                var groundItemId = (ItemId)(short)Terrain.ExtractContents(groundValue);
+                if ((groundItemId == ItemId.Grass_Block || groundItemId == ItemId.Dirt || groundItemId == ItemId.Sand) && hasFlowingWaterAround)
                 {
                     PlaceSugarCanes(componentMiner, targetCell);
                     return true;
@@ -380,7 +380,7 @@ namespace Craft
 
                 // Cane stacked on cane skips the content 8 check, so a column can grow upward away
                 // from it.
-                if (itemId2 == ItemId.Sugar_Canes)
+                if (groundItemId == ItemId.Sugar_Canes)
                 {
                     PlaceSugarCanes(componentMiner, targetCell);
                     return true;
@@ -399,23 +399,23 @@ namespace Craft
 
         private bool PlaceCocoa(Core.Vector3 start, Core.Vector3 direction, ComponentMiner componentMiner)
         {
-            TerrainRaycastResult? nullable = componentMiner.PickTerrainForInteraction(start, direction);
-            if (nullable.HasValue)
+            TerrainRaycastResult? raycastResult = componentMiner.PickTerrainForInteraction(start, direction);
+            if (raycastResult.HasValue)
             {
-                CellFace cellFace = nullable.Value.CellFace;
-                Vector3i point3_1 = CellFace.FaceToPoint3(cellFace.Face);
+                CellFace cellFace = raycastResult.Value.CellFace;
+                Vector3i faceDirection = CellFace.FaceToPoint3(cellFace.Face);
                 int cellValueFast = SubsystemTerrain.Terrain.GetCellValueFast(cellFace.X, cellFace.Y, cellFace.Z);
-                int num = Terrain.ExtractContents(cellValueFast);
-                Block block1 = BlocksManager.Blocks[num];
-                Block block2 = BlocksManager.Blocks[127];
-                int type = block1.GetType(Terrain.ExtractData(cellValueFast));
+                int contents = Terrain.ExtractContents(cellValueFast);
+                Block block = BlocksManager.Blocks[contents];
+                Block cocoaBlock = BlocksManager.Blocks[127];
+                int type = block.GetType(Terrain.ExtractData(cellValueFast));
                 // Cocoa can only go on the side of content 17 whose type is 3. Top and bottom
                 // faces (Y != 0) are refused.
-                if ((ushort)num == 17 && point3_1.Y == 0 && type == 3)
+                if ((ushort)contents == 17 && faceDirection.Y == 0 && type == 3)
                 {
                     // The rotation is taken from the face normal, so the neighbor check can later
                     // find the supporting block again.
-                    SubsystemTerrain.ChangeCell(cellFace.X + point3_1.X, cellFace.Y + point3_1.Y, cellFace.Z + point3_1.Z, Terrain.MakeBlockValue(127, 0, block2.GetRotation(GetDirection(point3_1))));
+                    SubsystemTerrain.ChangeCell(cellFace.X + faceDirection.X, cellFace.Y + faceDirection.Y, cellFace.Z + faceDirection.Z, Terrain.MakeBlockValue(127, 0, cocoaBlock.GetRotation(GetDirection(faceDirection))));
                     componentMiner.Inventory.UseActiveItem();
                     return true;
                 }
@@ -425,14 +425,14 @@ namespace Craft
 
         private bool TryUseBoneMeal(Core.Vector3 start, Core.Vector3 direction, ComponentMiner componentMiner)
         {
-            TerrainRaycastResult? nullable = componentMiner.PickTerrainForInteraction(start, direction);
-            if (nullable.HasValue)
+            TerrainRaycastResult? raycastResult = componentMiner.PickTerrainForInteraction(start, direction);
+            if (raycastResult.HasValue)
             {
-                CellFace cellFace = nullable.Value.CellFace;
-                bool flag = ApplyBoneMeal(cellFace);
-                if (flag)
+                CellFace cellFace = raycastResult.Value.CellFace;
+                bool applied = ApplyBoneMeal(cellFace);
+                if (applied)
                     componentMiner.Inventory.UseActiveItem();
-                return flag;
+                return applied;
             }
             return false;
         }
