@@ -192,12 +192,12 @@ namespace Craft
 			{
 				return;
 			}
-			WorldInfo worldInfo2 = _worldInfos.SingleOrDefault(w => w != null && w.DirectoryName == worldInfo.DirectoryName);
-			if (worldInfo2 == null)
+			WorldInfo storedWorldInfo = _worldInfos.SingleOrDefault(w => w != null && w.DirectoryName == worldInfo.DirectoryName);
+			if (storedWorldInfo == null)
 			{
 				throw new Exception($"World with directory name {worldInfo.DirectoryName} doesn't exsit");
 			}
-			_worldInfos.Remove(worldInfo2);
+			_worldInfos.Remove(storedWorldInfo);
 			_worldInfos.Add(worldInfo);
 		}
 
@@ -235,12 +235,12 @@ namespace Craft
 						_logger.LogError(e, $"Error getting size of file \"{path}\".");
 					}
 				}
-				string text = Storage.CombinePaths(directoryName, "world");
+				string worldFilePath = Storage.CombinePaths(directoryName, "world");
 				try
 				{
-					if (Storage.FileExists(text))
+					if (Storage.FileExists(worldFilePath))
 					{
-						using (Stream stream = Storage.OpenFile(text, OpenFileMode.Read))
+						using (Stream stream = Storage.OpenFile(worldFilePath, OpenFileMode.Read))
 						{
 							XElement projectNode = XmlUtilities.XmlUtils.LoadXmlFromStream(stream, null, true);
 							XElement gameInfoNode = GetGameInfoNode(projectNode);
@@ -252,9 +252,9 @@ namespace Craft
 					}
 					return worldInfo;
 				}
-				catch (Exception ex3)
+				catch (Exception ex)
 				{
-					_logger.LogError(ex3, $"Error getting data from project file \"{text}\".");
+					_logger.LogError(ex, $"Error getting data from project file \"{worldFilePath}\".");
 					return worldInfo;
 				}
 			}
@@ -373,11 +373,11 @@ namespace Craft
 		/// </summary>
 		public static void ChangeWorld(string directoryName, WorldSettings worldSettings)
 		{
-			string text = Storage.CombinePaths(directoryName, "world");
-			if (Storage.FileExists(text))
+			string worldFilePath = Storage.CombinePaths(directoryName, "world");
+			if (Storage.FileExists(worldFilePath))
 			{
 				XElement xelement = null;
-				using (Stream stream = Storage.OpenFile(text, OpenFileMode.Read))
+				using (Stream stream = Storage.OpenFile(worldFilePath, OpenFileMode.Read))
 				{
 					xelement = XmlUtilities.XmlUtils.LoadXmlFromStream(stream, null, true);
 				}
@@ -389,9 +389,9 @@ namespace Craft
 				worldSettings.Save(valuesDictionary);
 				gameInfoNode.RemoveNodes();
 				valuesDictionary.Save(gameInfoNode);
-				using (Stream stream2 = Storage.OpenFile(text, OpenFileMode.Create))
+				using (Stream outputStream = Storage.OpenFile(worldFilePath, OpenFileMode.Create))
 				{
-					XmlUtilities.XmlUtils.SaveXmlToStream(xelement, stream2, null, true);
+					XmlUtilities.XmlUtils.SaveXmlToStream(xelement, outputStream, null, true);
 				}
 				// Re-read from disk so Size and LastSaveTime reflect the rewrite.
 				WorldInfo worldInfo = GetWorldInfo(directoryName);
@@ -475,12 +475,12 @@ namespace Craft
 
 			for (int i = 0; i < 1000; i++)
 			{
-				string text = Storage.CombinePaths(Storage.GetDirectoryName(root), Storage.GetFileNameWithoutExtension(root));
+				string basePath = Storage.CombinePaths(Storage.GetDirectoryName(root), Storage.GetFileNameWithoutExtension(root));
 				string extension = Storage.GetExtension(root);
-				string text2 = text + ((i > 0) ? i.ToString() : string.Empty) + extension;
-				if (!Storage.DirectoryExists(text2) && !Storage.FileExists(text2))
+				string candidatePath = basePath + ((i > 0) ? i.ToString() : string.Empty) + extension;
+				if (!Storage.DirectoryExists(candidatePath) && !Storage.FileExists(candidatePath))
 				{
-					return text2;
+					return candidatePath;
 				}
 			}
 			throw new InvalidOperationException("Out of filenames for root \"" + root + "\".");
@@ -495,20 +495,20 @@ namespace Craft
 		{
 			try
 			{
-				foreach (string text in Storage.ListDirectoryNames(directoryName))
+				foreach (string subdirectoryName in Storage.ListDirectoryNames(directoryName))
 				{
-					string text2 = Storage.CombinePaths(directoryName, text);
-					RecursiveEnumerateDirectory(text2, files, directories, filesFilter);
-					directories?.Add(text2);
+					string subdirectoryPath = Storage.CombinePaths(directoryName, subdirectoryName);
+					RecursiveEnumerateDirectory(subdirectoryPath, files, directories, filesFilter);
+					directories?.Add(subdirectoryPath);
 				}
 				if (files != null)
 				{
-					foreach (string text3 in Storage.ListFileNames(directoryName))
+					foreach (string fileName in Storage.ListFileNames(directoryName))
 					{
-						string text4 = Storage.CombinePaths(directoryName, text3);
-						if (filesFilter == null || filesFilter(text4))
+						string filePath = Storage.CombinePaths(directoryName, fileName);
+						if (filesFilter == null || filesFilter(filePath))
 						{
-							files.Add(text4);
+							files.Add(filePath);
 						}
 					}
 				}
@@ -533,18 +533,18 @@ namespace Craft
 
 		private static void DeleteWorldContents(string directoryName, Func<string, bool> filter)
 		{
-			List<string> list = new List<string>();
-			List<string> list2 = new List<string>();
+			List<string> files = new List<string>();
+			List<string> directories = new List<string>();
 			// Files go first, then folders deepest-first, so each non-recursive delete meets an
 			// empty folder.
-			RecursiveEnumerateDirectory(directoryName, list, list2, filter);
-			foreach (string path in list)
+			RecursiveEnumerateDirectory(directoryName, files, directories, filter);
+			foreach (string path in files)
 			{
 				Storage.DeleteFile(path);
 			}
-			foreach (string path2 in list2)
+			foreach (string directoryPath in directories)
 			{
-				Storage.DeleteDirectory(path2, false);
+				Storage.DeleteDirectory(directoryPath, false);
 			}
 		}
 
