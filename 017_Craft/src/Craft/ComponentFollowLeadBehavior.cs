@@ -54,11 +54,11 @@ namespace Craft
             }, delegate
             {
                 var count = _componentCreature.LeadKnot.Player == null ? 5 : 10;
-                var num = count * Range1;
-                var num2 = (_componentCreature.LeadKnot.Pos - _componentCreature.Body.Position).LengthSquared();
+                var followDistance = count * Range1;
+                var distanceSquared = (_componentCreature.LeadKnot.Pos - _componentCreature.Body.Position).LengthSquared();
                 // Beyond count × 0.5 (5 blocks if a player holds the knot, 2.5 if not) importance
                 // jumps to 300. Squared lengths avoid a square root.
-                if (num2 > num * num)
+                if (distanceSquared > followDistance * followDistance)
                     _importanceLevel = 300f;
 
                 if (IsActive)
@@ -78,23 +78,23 @@ namespace Craft
             _stateMachine.AddState("Follow", null, delegate
             {
                 var count = _componentCreature.LeadKnot.Player == null ? 5 : 10;
-                var num = count * Range2;
-                var num2 = count * Range1;
-                var vector = _componentCreature.LeadKnot.Pos - _componentCreature.Body.Position;
-                var num3 = vector.LengthSquared();
+                var runDistance = count * Range2;
+                var walkDistance = count * Range1;
+                var toKnot = _componentCreature.LeadKnot.Pos - _componentCreature.Body.Position;
+                var distanceSquared = toKnot.LengthSquared();
                 // Runs beyond count × 0.7 (7 or 3.5 blocks), walks between 0.5 and 0.7 of count,
                 // and goes Inactive when closer.
-                if (num3 > num * num)
+                if (distanceSquared > runDistance * runDistance)
                 {
                     // Flies only when the knot is nearly straight above, with a dot product above
                     // 0.9, about 26° from vertical.
-                    if (Vector3.Dot(Vector3.Normalize(vector), Vector3.Up) > .9f)
+                    if (Vector3.Dot(Vector3.Normalize(toKnot), Vector3.Up) > .9f)
                     {
                         _componentCreature.ComponentLocomotion.FlySpeed = 10f;
                     }
                     FollowKnot(true);
                 }
-                else if (num3 > num2 * num2)
+                else if (distanceSquared > walkDistance * walkDistance)
                 {
                     _componentCreature.ComponentLocomotion.FlySpeed = 0f;
                     FollowKnot(false);
