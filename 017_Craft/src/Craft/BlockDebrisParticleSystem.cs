@@ -34,30 +34,30 @@ namespace Craft
 			int z = Terrain.ToCell(position.Z);
 			// Only the six face neighbours are sampled, never the cell itself, and the brightest
 			// one wins.
-			int num = 0;
-			num = MathUtils.Max(num, terrain.Terrain.GetCellLight(x + 1, y, z));
-			num = MathUtils.Max(num, terrain.Terrain.GetCellLight(x - 1, y, z));
-			num = MathUtils.Max(num, terrain.Terrain.GetCellLight(x, y + 1, z));
-			num = MathUtils.Max(num, terrain.Terrain.GetCellLight(x, y - 1, z));
-			num = MathUtils.Max(num, terrain.Terrain.GetCellLight(x, y, z + 1));
-			num = MathUtils.Max(num, terrain.Terrain.GetCellLight(x, y, z - 1));
+			int light = 0;
+			light = MathUtils.Max(light, terrain.Terrain.GetCellLight(x + 1, y, z));
+			light = MathUtils.Max(light, terrain.Terrain.GetCellLight(x - 1, y, z));
+			light = MathUtils.Max(light, terrain.Terrain.GetCellLight(x, y + 1, z));
+			light = MathUtils.Max(light, terrain.Terrain.GetCellLight(x, y - 1, z));
+			light = MathUtils.Max(light, terrain.Terrain.GetCellLight(x, y, z + 1));
+			light = MathUtils.Max(light, terrain.Terrain.GetCellLight(x, y, z - 1));
 			TextureSlotsCount = 64;
-			float num2 = LightingManager.LightIntensityByLightValue[num];
-			color *= num2;
+			float lightIntensity = LightingManager.LightIntensityByLightValue[light];
+			color *= lightIntensity;
 			// The light scaling also touches alpha, so it is forced back to opaque.
 			color.A = byte.MaxValue;
 			// Size, lifetime and speed scale with sqrt(strength): strength 4 doubles them.
-			float num3 = MathUtils.Sqrt(strength);
+			float strengthScale = MathUtils.Sqrt(strength);
 			for (int i = 0; i < base.Particles.Length; i++)
 			{
 				Particle particle = Particles[i];
 				particle.IsActive = true;
-				Vector3 vector = new Vector3(m_random.UniformFloat(-1f, 1f), m_random.UniformFloat(-1f, 1f), m_random.UniformFloat(-1f, 1f));
-				particle.Position = position + strength * 0.45f * vector;
+				Vector3 offset = new Vector3(m_random.UniformFloat(-1f, 1f), m_random.UniformFloat(-1f, 1f), m_random.UniformFloat(-1f, 1f));
+				particle.Position = position + strength * 0.45f * offset;
 				particle.Color = Color.MultiplyColorOnly(color, m_random.UniformFloat(0.7f, 1f));
-				particle.Size = num3 * scale * new Vector2(m_random.UniformFloat(0.1f, 0.12f));
-				particle.TimeToLive = num3 * m_random.UniformFloat(1f, 3f);
-				particle.Velocity = num3 * 2f * (vector + new Vector3(m_random.UniformFloat(-0.2f, 0.2f), 0.6f, m_random.UniformFloat(-0.2f, 0.2f)));
+				particle.Size = strengthScale * scale * new Vector2(m_random.UniformFloat(0.1f, 0.12f));
+				particle.TimeToLive = strengthScale * m_random.UniformFloat(1f, 3f);
+				particle.Velocity = strengthScale * 2f * (offset + new Vector3(m_random.UniformFloat(-0.2f, 0.2f), 0.6f, m_random.UniformFloat(-0.2f, 0.2f)));
 				// Each 32-wide atlas slot maps to a 2x2 block of quarter tiles in a 64-wide grid;
 				// slot 33 gives column 2 or 3 and row 2 or 3.
 				particle.TextureSlot = textureSlot % 32 * 2 + m_random.UniformInt(0, 1) + 64 * (textureSlot / 32 * 2 + m_random.UniformInt(0, 1));
@@ -71,7 +71,7 @@ namespace Craft
 			dt = MathUtils.Clamp(dt, 0f, 0.1f);
 			// Velocity keeps 10% per simulated second whatever the frame rate; dt 0.05 gives about
 			// 0.89.
-			float num = MathUtils.Pow(0.1f, dt);
+			float damping = MathUtils.Pow(0.1f, dt);
 			bool result = false;
 			for (int i = 0; i < base.Particles.Length; i++)
 			{
@@ -83,15 +83,15 @@ namespace Craft
 					if (particle.TimeToLive > 0f)
 					{
 						Vector3 position = particle.Position;
-						Vector3 vector = position + particle.Velocity * dt;
-						TerrainRaycastResult? terrainRaycastResult = m_subsystemTerrain.Raycast(position, vector, useInteractionBoxes: false, skipAirBlocks: true, (int value, float distance, WELDAZO.CraftLib.Vector3i? blockPos) => BlocksManager.Blocks[Terrain.ExtractContents(value)].GetCollidable(value), false);
+						Vector3 newPosition = position + particle.Velocity * dt;
+						TerrainRaycastResult? terrainRaycastResult = m_subsystemTerrain.Raycast(position, newPosition, useInteractionBoxes: false, skipAirBlocks: true, (int value, float distance, WELDAZO.CraftLib.Vector3i? blockPos) => BlocksManager.Blocks[Terrain.ExtractContents(value)].GetCollidable(value), false);
 						if (terrainRaycastResult.HasValue)
 						{
-							TerrainRaycastResult value2 = terrainRaycastResult.Value;
-							Plane plane = value2.CellFace.CalculatePlane();
+							TerrainRaycastResult hit = terrainRaycastResult.Value;
+							Plane plane = hit.CellFace.CalculatePlane();
 							// On a hit the particle stays put this frame; the velocity component
 							// on the hit axis flips and every component drops to a quarter.
-							vector = position;
+							newPosition = position;
 							if (plane.Normal.X != 0f)
 							{
 								particle.Velocity *= new Vector3(-0.25f, 0.25f, 0.25f);
@@ -105,9 +105,9 @@ namespace Craft
 								particle.Velocity *= new Vector3(0.25f, 0.25f, -0.25f);
 							}
 						}
-						particle.Position = vector;
+						particle.Position = newPosition;
 						particle.Velocity.Y += -9.81f * dt;
-						particle.Velocity *= num;
+						particle.Velocity *= damping;
 						// Applied every frame, so the fade over the last second compounds.
 						particle.Color *= MathUtils.Saturate(particle.TimeToLive);
 					}
