@@ -136,16 +136,16 @@ namespace Craft
         private void Rotate(Vector2 angles)
         {
             float extra = MathUtils.DegToRad(1f);
-            Vector3 vector = Vector3.Normalize(Vector3.Cross(_direction, Vector3.UnitY));
+            Vector3 tiltAxis = Vector3.Normalize(Vector3.Cross(_direction, Vector3.UnitY));
             _direction = Vector3.TransformNormal(_direction, Matrix.CreateRotationY(angles.Y));
-            float num = MathUtils.Acos(Vector3.Dot(_direction, Vector3.UnitY));
-            float num2 = MathUtils.Acos(Vector3.Dot(_direction, -Vector3.UnitY));
+            float angleFromUp = MathUtils.Acos(Vector3.Dot(_direction, Vector3.UnitY));
+            float angleFromDown = MathUtils.Acos(Vector3.Dot(_direction, -Vector3.UnitY));
             // Tilt is limited to stop 1 degree short of straight up or down, where the cross
             // product with UnitY would vanish and the look-at up vector would be parallel to the
             // view.
-            angles.X = MathUtils.Min(angles.X, num - extra);
-            angles.X = MathUtils.Max(angles.X, -(num2 - extra));
-            _direction = Vector3.TransformNormal(_direction, Matrix.CreateFromAxisAngle(vector, angles.X));
+            angles.X = MathUtils.Min(angles.X, angleFromUp - extra);
+            angles.X = MathUtils.Max(angles.X, -(angleFromDown - extra));
+            _direction = Vector3.TransformNormal(_direction, Matrix.CreateFromAxisAngle(tiltAxis, angles.X));
             _direction = Vector3.Normalize(_direction);
         }
     }
