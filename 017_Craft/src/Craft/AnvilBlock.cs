@@ -68,7 +68,7 @@ namespace Craft
             var face = CellFace.FromTCraftFaceNorthSouth(bdata->FaceDirection);
             // Packs the data as type in bits 2 and up and rotation in bits 0 to 1. For example,
             // type 2 with rotation 1 gives data 9.
-            return Terrain.MakeBlockValue((int)(short)bdata->ItemId, 0, SetType(bdata->DecorId) | SetRotation(0, face), bdata->StateData);
+            return Terrain.MakeBlockValue((short)bdata->ItemId, 0, SetType(bdata->DecorId) | SetRotation(0, face), bdata->StateData);
         }
 
         public override unsafe void ToTCraft(int v, BlockData* bdata)
@@ -109,13 +109,13 @@ namespace Craft
             var data = Terrain.ExtractData(value);
             // The lookup needs the type to be below TypeCount. A larger type would fall outside
             // the mesh table.
-            generator.GenerateNewMeshVertices(x, y, z, value, _blockMesh[(int)GetType(data), GetRotation(data)], Color.White, null, geometry.SubsetOpaque);
+            generator.GenerateNewMeshVertices(x, y, z, value, _blockMesh[GetType(data), GetRotation(data)], Color.White, null, geometry.SubsetOpaque);
         }
 
         public override void DrawBlock(PrimitivesRenderer3D primitivesRenderer, int value, Color color, float size, ref Matrix matrix, DrawBlockEnvironmentData environmentData)
         {
             var data = Terrain.ExtractData(value);
-            BlocksManager.DrawMeshBlock(primitivesRenderer, _blockMesh[(int)GetType(data), GetRotation(data)], color, size, ref matrix, environmentData);
+            BlocksManager.DrawMeshBlock(primitivesRenderer, _blockMesh[GetType(data), GetRotation(data)], color, size, ref matrix, environmentData);
         }
 
         public override BlockPlacementData GetPlacementValue(SubsystemTerrain subsystemTerrain, ComponentMiner componentMiner, int value, TerrainRaycastResult raycastResult)

@@ -66,7 +66,7 @@ namespace Craft
         {
             var face = CellFace.FromTCraftFaceNorthSouth(bdata->FaceDirection);
             // For example, type 1 with rotation 2 gives data 6.
-            return Terrain.MakeBlockValue((int)(short)bdata->ItemId, 0, SetType(bdata->DecorId) | SetRotation(0, face), bdata->StateData);
+            return Terrain.MakeBlockValue((short)bdata->ItemId, 0, SetType(bdata->DecorId) | SetRotation(0, face), bdata->StateData);
         }
 
         public override unsafe void ToTCraft(int v, BlockData* bdata)

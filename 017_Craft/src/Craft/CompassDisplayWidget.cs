@@ -80,7 +80,7 @@ namespace Craft
                 // Saved vectors cannot be null, so Vector3i(-1) is stored to mean no portal. Save
                 // writes the same value.
                 Vector3i savedPortal = vdComponentGUI.GetValue("PortalToDisplay", new Vector3i(-1));
-                PortalToDisplay = savedPortal == new Vector3i(-1) ? (Vector3i?)null : savedPortal;
+                PortalToDisplay = savedPortal == new Vector3i(-1) ? null : savedPortal;
             }
             if (vdComponentGUI.TryGetValue<Vector2i>("VillageToDisplay", out var objVillageToDisplay)) VillageToDisplay = (Vector2i)objVillageToDisplay;
         }
@@ -122,7 +122,7 @@ namespace Craft
                 // Finishing is checked before each step and the margin is never clamped. The strip
                 // can therefore stop up to one 25-unit step beyond its target.
                 _moveCompassDisplay = !IsMovingFinished();
-                if (_moveCompassDisplay) Margin = new Vector2(Margin.X + (float)_signMoveDistance * 25f, Margin.Y);
+                if (_moveCompassDisplay) Margin = new Vector2(Margin.X + _signMoveDistance * 25f, Margin.Y);
             }
             // This starts the slide-out. When it ends, IsMovingFinished hides the widget and
             // raises CompassDisplayWasHidden.
@@ -283,7 +283,7 @@ namespace Craft
         {
             // Showing ends at the centred margin. Hiding ends once the strip is a full width past
             // the left edge.
-            var finishedMoving = _signMoveDistance == 1 ? (double)Margin.X >= (double)_marginShownCompas : (double)Margin.X <= -_widthCompass;
+            var finishedMoving = _signMoveDistance == 1 ? Margin.X >= (double)_marginShownCompas : (double)Margin.X <= -_widthCompass;
             // Only the end of a slide-out hides the widget and raises the event. A finished
             // slide-in changes nothing else.
             if ((finishedMoving == true) && _signMoveDistance == -1)

@@ -39,7 +39,7 @@ namespace Craft
             {
                 return;
             }
-            var maxDrawDistance = MathUtils.Min((float)SettingsManager.VisibilityRange, 30f);
+            var maxDrawDistance = MathUtils.Min(SettingsManager.VisibilityRange, 30f);
             var position = _pos;
             var viewDistance = Vector3.Dot(camera.ViewDirection, position - camera.ViewPosition);
             // Drawn only from slightly behind the camera out to the visibility range, capped at

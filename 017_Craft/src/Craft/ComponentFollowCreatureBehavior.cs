@@ -116,7 +116,7 @@ namespace Craft
 		    this._componentBreedBehavior = Entity.FindComponent<ComponentBreedBehavior>();
 			// A fraction taken from the hash code staggers the once-a-second target search across
 			// creatures.
-			this._timeOffsetToFindTarget = (double)((float)(this.GetHashCode() % 256) / 256f);
+			this._timeOffsetToFindTarget = this.GetHashCode() % 256 / 256f;
 			this._entityName = this.Entity.ValuesDictionary.DatabaseObject.Name;
 			this._isOwnerActive = valuesDictionary.TryGetValue<bool>("Owner", out object owner);
 			this._stateMachine.AddState("Inactive", delegate
@@ -214,7 +214,7 @@ namespace Craft
 						Core.Vector3 sideOffset = Core.Vector3.Normalize(Core.Vector3.Cross(Core.Vector3.UnitY, this.Target.Body.Position - this._creature.Body.Position));
 						// Side offset perpendicular to the line to the target. For non-negative
 						// hash codes it is 0.75, 1.5 or 2.25 to one side, fixed per instance.
-						sideOffset *= 0.75f * (float)((this.GetHashCode() % 2 != 0) ? 1 : -1) * (float)(1 + this.GetHashCode() % 3);
+						sideOffset *= 0.75f * ((this.GetHashCode() % 2 != 0) ? 1 : -1) * (1 + this.GetHashCode() % 3);
 						// The speed factor is 0.4 up to 5 blocks and 1 from 9 blocks on; at 7
 						// blocks it is 0.7.
 						float speed = Core.MathUtils.Lerp(0.4f, 1f, Core.MathUtils.Saturate(0.25f * (distance - 5f)));

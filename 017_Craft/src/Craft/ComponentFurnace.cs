@@ -301,7 +301,7 @@ namespace Craft
             // batch report the same fuel.
             if (Ingredient == null) _usedFuelForCurrentProduct = null;
 
-            componentPlayer.ComponentLevel.ChangeExperience((int) exp);
+            componentPlayer.ComponentLevel.ChangeExperience(exp);
             CheckSlot(componentPlayer, Product);
 
             if (Product.StackCount == 0)

@@ -48,7 +48,7 @@ namespace Craft
 
         public int? GetMaxHiddenSlot()
         {
-            return HiddenSlotsContent is { Count: > 0 } ? (int?)HiddenSlotsContent.Keys.Max() : null;
+            return HiddenSlotsContent is { Count: > 0 } ? HiddenSlotsContent.Keys.Max() : null;
         }
 
         public void RemoveItemsPack(IEnumerable<Item> itemsToRemove)

@@ -392,10 +392,10 @@ namespace Craft
             switch (SettingsManager.LevelDifficulty)
             {
                 case LevelDifficulty.Easy:
-                    m_minHealth = (float)10 / m_health.MaxHealth;
+                    m_minHealth = 10 / m_health.MaxHealth;
                     break;
                 case LevelDifficulty.Normal:
-                    m_minHealth = (float)1 / m_health.MaxHealth;
+                    m_minHealth = 1 / m_health.MaxHealth;
                     break;
                 case LevelDifficulty.Hard:
                     m_minHealth = 0;

@@ -74,7 +74,7 @@ namespace Craft
         {
             // AdditionalData is stored unchanged as the block's data field. ToTCraft reverses
             // this.
-            return Terrain.MakeBlockValue((int)(short)bdata->ItemId, 0, bdata->AdditionalData, bdata->StateData);
+            return Terrain.MakeBlockValue((short)bdata->ItemId, 0, bdata->AdditionalData, bdata->StateData);
         }
 
         public override unsafe void ToTCraft(int v, BlockData* bdata)

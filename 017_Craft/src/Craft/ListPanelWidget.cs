@@ -21,7 +21,7 @@ namespace Craft
 
         public int ToggleSelectedIndex
         {
-            set => SelectedIndex = SelectedIndex == value ? (int?)null : value;
+            set => SelectedIndex = SelectedIndex == value ? null : value;
         }
 
         public Widget SelectedWidget => SelectedIndex.HasValue ? Children[SelectedIndex.Value] : null;

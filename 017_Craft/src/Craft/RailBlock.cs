@@ -30,7 +30,7 @@ namespace Craft
 		{
 			base.Initialize();
 			_blockMesh = MeshBuilder.CreateMesh(new TCraft.BlockData[1] {
-				new TCraft.BlockData((ItemId)(short)BlockIndex, (byte)0, 1, (byte)0)
+				new TCraft.BlockData((ItemId)(short)BlockIndex, 0, 1, 0)
 			}, Vector3i.One, Core.Matrix.CreateTranslation(0.5f, 0.5f, 0.5f), false, true, false, false, Core.Color.White);
 			Hardness = 0.7f;
 			HarvestTools = new ToolType[2] {
@@ -73,7 +73,7 @@ namespace Craft
 		public override unsafe int FromTCraft(TCraft.BlockData* bdata)
 		{
 			// AdditionalData becomes the shape and ExtraData the power, the reverse of ToTCraft.
-			return Terrain.MakeBlockValue((int)(short)bdata->ItemId, 0, SetDir(0, bdata->AdditionalData) | SetPower(0, bdata->ExtraData), bdata->StateData);
+			return Terrain.MakeBlockValue((short)bdata->ItemId, 0, SetDir(0, bdata->AdditionalData) | SetPower(0, bdata->ExtraData), bdata->StateData);
 		}
 
 		public override unsafe void ToTCraft(int v, TCraft.BlockData* bdata)
@@ -609,7 +609,7 @@ namespace Craft
 				TCraft.BlockData bdata = Construct(itemId, decorId, pos);
 				if (force && bdata.AdditionalData == 0)
 				{
-					bdata.AdditionalData = (byte)10;
+					bdata.AdditionalData = 10;
 				}
 				// Power carries over from an existing rail and starts at 0 when the cell held
 				// something else.

@@ -82,7 +82,7 @@ namespace Craft
         /// </summary>
         public override unsafe int FromTCraft(BlockData* bdata)
         {
-            return Terrain.MakeBlockValue((int)bdata->ItemId, 0, (int)bdata->ExtraData, (int)bdata->StateData);
+            return Terrain.MakeBlockValue((int)bdata->ItemId, 0, bdata->ExtraData, bdata->StateData);
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace Craft
 		public override unsafe int FromTCraft(BlockData* bdata)
 		{
 			int i = CellFace.FromTCraftFaceNorthSouth(bdata->FaceDirection);
-			return Terrain.MakeBlockValue((short)bdata->ItemId, 0, i & 3 | SetIsUpsideDown(0, bdata->AdditionalData > 4) | SetType(bdata->DecorId), (int)bdata->StateData);
+			return Terrain.MakeBlockValue((short)bdata->ItemId, 0, i & 3 | SetIsUpsideDown(0, bdata->AdditionalData > 4) | SetType(bdata->DecorId), bdata->StateData);
 		}
 
 		/// <summary>
@@ -100,7 +100,7 @@ namespace Craft
 			}
 			float DivSize(int value)
 			{
-				return (float)value / 32.0f;
+				return value / 32.0f;
 			}
 
 			base.Initialize();

@@ -92,7 +92,7 @@ namespace Craft
             // Relies on a type-0 value having no type bits set, so the OR keeps the rotation and
             // yields type 1.
             value = Terrain.ReplaceData(value,
-                (int) this._bedBlock.SetType(1) | data);
+                this._bedBlock.SetType(1) | data);
             SubsystemTerrain subsystemTerrain = this.SubsystemTerrain;
             // The partner is one cell along the rotation's facing, on the same level; face.Y is
             // not used.
@@ -187,8 +187,8 @@ namespace Craft
                 if (componentCreature.EntityId != EntityId.Wolf
                     && Core.MathUtils.Abs(bedPosition.Y - componentCreature.Body.Position.Y) < 5f)
                 {
-                    float dx = (float) bedPosition.X - componentCreature.Body.Position.X;
-                    float dz = (float) bedPosition.Z - componentCreature.Body.Position.Z;
+                    float dx = bedPosition.X - componentCreature.Body.Position.X;
+                    float dz = bedPosition.Z - componentCreature.Body.Position.Z;
                     if (dx * dx + dz * dz <= 64f)
                         return true;
                 }

@@ -100,15 +100,15 @@ namespace Craft
 				Core.Vector2 cameraPositionXZ = new Core.Vector2(view.ActiveCamera.ViewPosition.X, view.ActiveCamera.ViewPosition.Z);
 				// The corners of the square around the camera, in the XZ plane, are turned into an
 				// inclusive range of 16-cell chunks.
-				Core.Vector2 minCorner = cameraPositionXZ - new Core.Vector2((float)EvolveRadius);
-				Core.Vector2 maxCorner = cameraPositionXZ + new Core.Vector2((float)EvolveRadius);
+				Core.Vector2 minCorner = cameraPositionXZ - new Core.Vector2(EvolveRadius);
+				Core.Vector2 maxCorner = cameraPositionXZ + new Core.Vector2(EvolveRadius);
 				Vector2i minChunk = Terrain.ToChunk(minCorner);
 				Vector2i maxChunk = Terrain.ToChunk(maxCorner);
 				for (int i = minChunk.X; i <= maxChunk.X; i++)
 				{
 					for (int j = minChunk.Y; j <= maxChunk.Y; j++)
 					{
-						Core.Vector2 chunkCenter = new Core.Vector2(((float)i + 0.5f) * 16f, ((float)j + 0.5f) * 16f);
+						Core.Vector2 chunkCenter = new Core.Vector2((i + 0.5f) * 16f, (j + 0.5f) * 16f);
 						// The distance from the camera to the chunk centre is squared and
 						// truncated to int. Chunks whose centre is at or beyond EvolveRadius are
 						// skipped.
@@ -124,7 +124,7 @@ namespace Craft
 						distanceSquared -= 1024;
 						if (distanceSquared > 0)
 						{
-							chance -= (float)distanceSquared * 5E-05f;
+							chance -= distanceSquared * 5E-05f;
 						}
 						if (!(_rand.UniformFloat() > chance))
 						{

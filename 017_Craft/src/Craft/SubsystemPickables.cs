@@ -172,7 +172,7 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 			Matrix basePickableRotation = Matrix.CreateRotationY((float)MathUtils.Remainder(totalElapsedGameTimeInSeconds, 6.2831854820251465));
 			// Only pickables from 0.5 behind the camera to min(visibility range, 60) ahead along
 			// the view direction are drawn.
-			float maxDrawDistance = MathUtils.Min((float)SettingsManager.VisibilityRange, 60f);
+			float maxDrawDistance = MathUtils.Min(SettingsManager.VisibilityRange, 60f);
 			foreach (Pickable pickable in _pickables)
 			{
 				Vector3 pickableR = pickable.Position;
@@ -195,7 +195,7 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 					// chunk or the height range, the last computed light is kept.
 					if (chunkAtCell != null && chunkAtCell.State >= TerrainChunkState.Valid && cellY >= 0 && cellY < 127)
 					{
-						float fractionY = pickableR.Y - (float)cellY;
+						float fractionY = pickableR.Y - cellY;
 						float light = (1f - fractionY) * _subsystemTerrain.Terrain.GetCellLightFast(cellX, cellY, cellZ) + fractionY * _subsystemTerrain.Terrain.GetCellLightFast(cellX, cellY + 1, cellZ);
 						pickable.Light = (int)light;
 					}
@@ -273,7 +273,7 @@ public class SubsystemPickables : Subsystem, IDrawable, IUpdateable
 				// Despawn age shrinks as the world fills: it lerps from 240 s with no pickables to
 				// 90 s at 40 or more still-live ones. For example, 20 live pickables give
 				// Saturate(0.5) and an age of 165 s. It only applies when MortalDrop is set.
-				float maxAge = MathUtils.Lerp(240f, 90f, MathUtils.Saturate((float)liveCount / 40f));
+				float maxAge = MathUtils.Lerp(240f, 90f, MathUtils.Saturate(liveCount / 40f));
 				double age = totalElapsedGameTimeInSeconds - pickable.CreationTime;
 				if (pickable.Position.Y < 0f || (_subsystemGameInfo.WorldSettings.MortalDrop && age > (double)maxAge))
 				{

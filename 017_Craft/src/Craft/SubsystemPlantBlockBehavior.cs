@@ -232,7 +232,7 @@ namespace Craft
                     for (int i = 0; i < cellValueAround.Length; i++)
                     {
                         var id = (ItemId)(short)Terrain.ExtractContents(cellValueAround[i].Item2);
-                        Block block = BlocksManager.Blocks[(int)(short)id];
+                        Block block = BlocksManager.Blocks[(short)id];
                         int type = block.GetType(Terrain.ExtractData(cellValueAround[i].Item2));
                         // Only stems of type 8 are considered. Type 8 is then swapped for type 6
                         // below.
@@ -350,7 +350,7 @@ namespace Craft
                     return false;
                 int targetValue = SubsystemTerrain.Terrain.GetCellValueFast(targetCell.X, targetCell.Y, targetCell.Z);
                 var targetItemId = (ItemId)(short)Terrain.ExtractContents(targetValue);
-                if ((short)targetItemId != 0)
+                if (targetItemId != 0)
                     return false;
                 Vector3i hostOfBlockBelow = targetCell;
                 --hostOfBlockBelow.Y;

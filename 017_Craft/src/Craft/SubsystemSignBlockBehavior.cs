@@ -322,7 +322,7 @@ namespace Craft
 		private static string FormatText(string text) //Вывод текста над знаками и у постов
 		{
 			StringBuilder sb = new StringBuilder();
-			Queue<string> words = new Queue<string>(text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).SelectMany((Func<string, IEnumerable<string>>)(s => CutLongWord(s))));
+			Queue<string> words = new Queue<string>(text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).SelectMany(s => CutLongWord(s)));
 			while (words.Count > 0)
 			{
 				string line = string.Empty;

@@ -72,7 +72,7 @@ namespace Craft
         {
             int overlay = CellFace.FromTCraftFaceNorthSouth(bdata->OverlayDirection);
             // The rotation is the face opposite the overlay. AdditionalData is stored in bits 3-4.
-            return Terrain.MakeBlockValue((int)bdata->ItemId, 0, SetState(SetRotation(0, CellFace.OppositeFace(overlay)), (int)bdata->AdditionalData), bdata->StateData);
+            return Terrain.MakeBlockValue((int)bdata->ItemId, 0, SetState(SetRotation(0, CellFace.OppositeFace(overlay)), bdata->AdditionalData), bdata->StateData);
         }
 
         public override unsafe void ToTCraft(int v, BlockData* bdata)

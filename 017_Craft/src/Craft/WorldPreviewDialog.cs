@@ -50,7 +50,7 @@ namespace Craft
             // MultiplayerType.None rather than a null type.
             _spectatorWorldInfo = WorldsManager.GetLastMatchedSharedWorldInfo(_gameData, MultiplayerType.Spectator);
             _localWorldInfo = WorldsManager.GetLastMatchedSharedWorldInfo(_gameData,
-                _spectatorWorldInfo != null ? MultiplayerType.None : (MultiplayerType?)null);
+                _spectatorWorldInfo != null ? MultiplayerType.None : null);
             _worldCategory = worldCategory;
             _downloadNewWorldButton = Children.Find<ButtonWidget>("DownloadNewWorldButton");
             _multiplyerModeButton = Children.Find<ButtonWidget>("MultiplyerModeButton");

@@ -140,7 +140,7 @@ namespace WELDAZO.TCraft
 				if ( items == null )
 					return CachedBlocksCount;
 
-				return items.Count ( p => ( short ) p.ItemId != 0 );
+				return items.Count ( p => p.ItemId != 0 );
 			}
 		}
 
@@ -366,7 +366,7 @@ namespace WELDAZO.TCraft
 			for ( int i = 0; i < yMultiplier; i++ ) {
 				bool isLinited = false;
 				for ( int y = Size.Y - 1; y >= 0; y-- ) {
-					if ( ( short ) Items [ y * yMultiplier2 + i ].ItemId != 0 ) {
+					if ( Items [ y * yMultiplier2 + i ].ItemId != 0 ) {
 						if ( IsTopBlockInMarkerCorrect ( ref Items [ y * yMultiplier2 + i ] ) ) {
 							_baseBlocks [ i ] = Items [ y * yMultiplier2 + i ];
 							isLinited = true;

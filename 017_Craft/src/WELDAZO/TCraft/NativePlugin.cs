@@ -205,7 +205,7 @@ namespace WELDAZO.TCraft
 							continue;
 						}
 						int value = BlocksManager.Blocks[id].FromTCraft(block);
-						List<ushort> indices = mesh.Indices[Math.Min((int)config[id].sub_mesh_id, mesh.Indices.Length - 1)];
+						List<ushort> indices = mesh.Indices[Math.Min(config[id].sub_mesh_id, mesh.Indices.Length - 1)];
 						for (int face = 0; face < 6; face++)
 						{
 							Vector3i n = new Vector3i(x, y, z) + Vector3i.Directions6[face];

@@ -80,7 +80,7 @@ namespace Core.Network.SocketDefinition
 			return SetFlag(f, b);
 		}
 
-		private static byte SetFlag(HeaderBits f, byte b) => (byte)((byte)b | (byte)f);
+		private static byte SetFlag(HeaderBits f, byte b) => (byte)(b | (byte)f);
 
 		private bool IsFlagSet(byte b, HeaderBits f) => (b & (byte)f) > 0;
 

@@ -279,7 +279,7 @@ namespace WELDAZO.TCraft.Mesh
 				v.TextureCoordinates = Vector2.One;
 				var c1 = WorldPalette.DefaultColors[1];
 				var c2 = WorldPalette.DefaultColors[2];
-				var avg = (new Vector3i((int)c1.R, (int)c1.G, (int)c1.B) + new Vector3i((int)c2.R, (int)c2.G, (int)c2.B)) / 2;
+				var avg = (new Vector3i(c1.R, c1.G, c1.B) + new Vector3i(c2.R, c2.G, c2.B)) / 2;
 				v.Color = new Color(avg.X, avg.Y, avg.Z);
 				v.Face = BlockFaceDirection.XIncreasing;
 				mesh.Vertices.Add(v);

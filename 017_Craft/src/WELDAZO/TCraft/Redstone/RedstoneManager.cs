@@ -148,7 +148,7 @@ namespace WELDAZO.TCraft.Redstone {
             var changed = oldBlock.ItemId == ItemId.Redstone_Comparator &&
                 newBlock.ItemId == ItemId.Redstone_Comparator;
             // A comparator change is ignored when bit 0 is equal, whatever the other bits are.
-            return changed && (oldBlock.AdditionalData & (byte)0x1) == (newBlock.AdditionalData & (byte)0x1);
+            return changed && (oldBlock.AdditionalData & 0x1) == (newBlock.AdditionalData & 0x1);
         }
 
         private bool IsRedstoneOpaqueBlock(Vector3i worldPos) {

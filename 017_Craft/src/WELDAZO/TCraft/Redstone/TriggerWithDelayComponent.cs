@@ -20,9 +20,9 @@ namespace WELDAZO.TCraft.Redstone
         {
             // The activated and deactivated looks differ only in the fourth argument, 1 versus 2.
             ActivatedBlockData = new BlockData(settings.BlockData.ItemId, settings.BlockData.DecorId, 
-                settings.BlockData.FaceDirection, 1, (int)settings.BlockData.DecodeWidth(), settings.BlockData.OverlayDirection, 0);
+                settings.BlockData.FaceDirection, 1, settings.BlockData.DecodeWidth(), settings.BlockData.OverlayDirection, 0);
             DeactivatedBlockData = new BlockData(settings.BlockData.ItemId, settings.BlockData.DecorId, 
-                settings.BlockData.FaceDirection, 2, (int)settings.BlockData.DecodeWidth(), settings.BlockData.OverlayDirection, 0);
+                settings.BlockData.FaceDirection, 2, settings.BlockData.DecodeWidth(), settings.BlockData.OverlayDirection, 0);
             HasDelay = true;
             ActivatedDelay = delay;
             // If an output is already active on load, the trigger starts pressed. Its release is

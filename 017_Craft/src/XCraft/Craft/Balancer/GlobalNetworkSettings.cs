@@ -114,7 +114,7 @@ namespace XCraft.Craft.Balancer
             {
                 using (StreamWriter writer = new StreamWriter(Storage.OpenFile("data:/NetworkSettings.json", OpenFileMode.Create)))
                 {
-                    string savedata = JsonConvert.SerializeObject((object)this);
+                    string savedata = JsonConvert.SerializeObject(this);
                     writer.Write(savedata);
                 }
 

@@ -53,7 +53,7 @@ namespace XCraft.Craft.Items
         public static Item GetItemClone(this ShopItem shopItem)
         {
             // Shop offers carry no enchantment or stack limit, so those keep their defaults.
-            return GetItemClone(shopItem.ItemId, shopItem.DecorId, shopItem.Count, (int)shopItem.PotionLvl);
+            return GetItemClone(shopItem.ItemId, shopItem.DecorId, shopItem.Count, shopItem.PotionLvl);
         }
 
         /// <summary>

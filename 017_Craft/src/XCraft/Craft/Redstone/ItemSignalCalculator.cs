@@ -133,7 +133,7 @@ namespace XCraft.Craft.Redstone
 			float fullness = dropper.Sum( item => GetFullness( item ) );
 
 			if( fullness != 0 )
-				return (byte)MathUtils.Floor( 1 + fullness / (float)dropper.StoreSlotsCount * 14 );
+				return (byte)MathUtils.Floor( 1 + fullness / dropper.StoreSlotsCount * 14 );
 			return 0;
 		}
 

@@ -19,7 +19,7 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 			Color color = Color.White;
 			int light = Terrain.ExtractLight(blockValue);
 			float lightIntensity = LightingManager.LightIntensityByLightValueAndFace[light + 64];
-			color = new Color((byte)((float)color.R * lightIntensity), (byte)((float)color.G * lightIntensity), (byte)((float)color.B * lightIntensity), color.A);
+			color = new Color((byte)(color.R * lightIntensity), (byte)(color.G * lightIntensity), (byte)(color.B * lightIntensity), color.A);
 			int railTextureSlot = textureSlot;
 			int rotation = 0;
 			// All corners start at height 0. Entries match the vertex order below: (x, z), (x + 1,
@@ -85,10 +85,10 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 			bottomVertices.Count += 4;
 			// Each corner gets its own height plus 0.01, so a sloped rail stays just above the
 			// surface it rests on.
-			BlockGeometryGeneratorBase.SetupCornerVertex(x, (float)y + (float)heights[0] + 0.01f, z, ref color, bottomTextureSlot, rotation, ref bottomVertices[bottomVertexStart]);
-			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, (float)y + (float)heights[1] + 0.01f, z, ref color, bottomTextureSlot, 1 + rotation, ref bottomVertices[bottomVertexStart + 1]);
-			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, (float)y + (float)heights[2] + 0.01f, z + 1, ref color, bottomTextureSlot, 2 + rotation, ref bottomVertices[bottomVertexStart + 2]);
-			BlockGeometryGeneratorBase.SetupCornerVertex(x, (float)y + (float)heights[3] + 0.01f, z + 1, ref color, bottomTextureSlot, 3 + rotation, ref bottomVertices[bottomVertexStart + 3]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x, y + (float)heights[0] + 0.01f, z, ref color, bottomTextureSlot, rotation, ref bottomVertices[bottomVertexStart]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, y + (float)heights[1] + 0.01f, z, ref color, bottomTextureSlot, 1 + rotation, ref bottomVertices[bottomVertexStart + 1]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, y + (float)heights[2] + 0.01f, z + 1, ref color, bottomTextureSlot, 2 + rotation, ref bottomVertices[bottomVertexStart + 2]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x, y + (float)heights[3] + 0.01f, z + 1, ref color, bottomTextureSlot, 3 + rotation, ref bottomVertices[bottomVertexStart + 3]);
 			int bottomIndexStart = bottomIndices.Count;
 			bottomIndices.Count += 6;
 			bottomIndices[bottomIndexStart] = (ushort)bottomVertexStart;
@@ -104,10 +104,10 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 			int topTextureSlot = railTextureSlot;
 			int topVertexStart = topVertices.Count;
 			topVertices.Count += 4;
-			BlockGeometryGeneratorBase.SetupCornerVertex(x, (float)y + (float)heights[0] + 0.01f, z, ref color, topTextureSlot, rotation, ref topVertices[topVertexStart]);
-			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, (float)y + (float)heights[1] + 0.01f, z, ref color, topTextureSlot, 1 + rotation, ref topVertices[topVertexStart + 1]);
-			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, (float)y + (float)heights[2] + 0.01f, z + 1, ref color, topTextureSlot, 2 + rotation, ref topVertices[topVertexStart + 2]);
-			BlockGeometryGeneratorBase.SetupCornerVertex(x, (float)y + (float)heights[3] + 0.01f, z + 1, ref color, topTextureSlot, 3 + rotation, ref topVertices[topVertexStart + 3]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x, y + (float)heights[0] + 0.01f, z, ref color, topTextureSlot, rotation, ref topVertices[topVertexStart]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, y + (float)heights[1] + 0.01f, z, ref color, topTextureSlot, 1 + rotation, ref topVertices[topVertexStart + 1]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, y + (float)heights[2] + 0.01f, z + 1, ref color, topTextureSlot, 2 + rotation, ref topVertices[topVertexStart + 2]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x, y + (float)heights[3] + 0.01f, z + 1, ref color, topTextureSlot, 3 + rotation, ref topVertices[topVertexStart + 3]);
 			int topIndexStart = topIndices.Count;
 			topIndices.Count += 6;
 			topIndices[topIndexStart] = (ushort)topVertexStart;

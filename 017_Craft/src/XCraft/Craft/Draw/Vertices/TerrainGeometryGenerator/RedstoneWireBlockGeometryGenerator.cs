@@ -31,7 +31,7 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 			// gives (12 + 4) >> 1 = 8.
 			int light = (Terrain.ExtractLight(blockValue) + (Terrain.ExtractData(blockValue) & 15)) >> 1;
 			float lightIntensity = LightingManager.LightIntensityByLightValueAndFace[light + 64];
-			color = new Color((byte)((float)color.R * lightIntensity), (byte)((float)color.G * lightIntensity), (byte)((float)color.B * lightIntensity), color.A);
+			color = new Color((byte)(color.R * lightIntensity), (byte)(color.G * lightIntensity), (byte)(color.B * lightIntensity), color.A);
 			int westValue = westChunk.GetCellValueFast(x - 1 & 15, y, z & 15);
 			int eastValue = eastChunk.GetCellValueFast(x + 1 & 15, y, z & 15);
 			int northValue = northChunk.GetCellValueFast(x & 15, y, z + 1 & 15);
@@ -257,10 +257,10 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 			int bottomTextureSlot = flatTextureSlot;
 			int bottomVertexStart = bottomVertices.Count;
 			bottomVertices.Count += 4;
-			BlockGeometryGeneratorBase.SetupCornerVertex(x, (float)y + 0.01f, z, ref color, bottomTextureSlot, rotation, ref bottomVertices[bottomVertexStart]);
-			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, (float)y + 0.01f, z, ref color, bottomTextureSlot, 1 + rotation, ref bottomVertices[bottomVertexStart + 1]);
-			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, (float)y + 0.01f, z + 1, ref color, bottomTextureSlot, 2 + rotation, ref bottomVertices[bottomVertexStart + 2]);
-			BlockGeometryGeneratorBase.SetupCornerVertex(x, (float)y + 0.01f, z + 1, ref color, bottomTextureSlot, 3 + rotation, ref bottomVertices[bottomVertexStart + 3]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x, y + 0.01f, z, ref color, bottomTextureSlot, rotation, ref bottomVertices[bottomVertexStart]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, y + 0.01f, z, ref color, bottomTextureSlot, 1 + rotation, ref bottomVertices[bottomVertexStart + 1]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, y + 0.01f, z + 1, ref color, bottomTextureSlot, 2 + rotation, ref bottomVertices[bottomVertexStart + 2]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x, y + 0.01f, z + 1, ref color, bottomTextureSlot, 3 + rotation, ref bottomVertices[bottomVertexStart + 3]);
 			int bottomIndexStart = bottomIndices.Count;
 			bottomIndices.Count += 6;
 			bottomIndices[bottomIndexStart] = (ushort)bottomVertexStart;

@@ -30,7 +30,7 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 			float lightIntensity = LightingManager.LightIntensityByLightValueAndFace[light + 64];
 			// Each white channel is scaled by the intensity. For example, 0.5 gives 127 (255 × 0.5
 			// = 127.5, truncated by the byte cast). Alpha is left as it is.
-			color = new Color((byte)((float)color.R * lightIntensity), (byte)((float)color.G * lightIntensity), (byte)((float)color.B * lightIntensity), color.A);
+			color = new Color((byte)(color.R * lightIntensity), (byte)(color.G * lightIntensity), (byte)(color.B * lightIntensity), color.A);
 			int connections = 0;
 			int rotation = 0;
 			int textureSlot = baseTextureSlot;
@@ -112,10 +112,10 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 			bottomVertices.Count += 4;
 			// The quad is lifted 0.01 above the floor of the cell so it does not z-fight the top
 			// face of the block underneath.
-			BlockGeometryGeneratorBase.SetupCornerVertex(x, (float)y + 0.01f, z, ref color, bottomTextureSlot, rotation, ref bottomVertices[bottomVertexStart]);
-			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, (float)y + 0.01f, z, ref color, bottomTextureSlot, 1 + rotation, ref bottomVertices[bottomVertexStart + 1]);
-			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, (float)y + 0.01f, z + 1, ref color, bottomTextureSlot, 2 + rotation, ref bottomVertices[bottomVertexStart + 2]);
-			BlockGeometryGeneratorBase.SetupCornerVertex(x, (float)y + 0.01f, z + 1, ref color, bottomTextureSlot, 3 + rotation, ref bottomVertices[bottomVertexStart + 3]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x, y + 0.01f, z, ref color, bottomTextureSlot, rotation, ref bottomVertices[bottomVertexStart]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, y + 0.01f, z, ref color, bottomTextureSlot, 1 + rotation, ref bottomVertices[bottomVertexStart + 1]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, y + 0.01f, z + 1, ref color, bottomTextureSlot, 2 + rotation, ref bottomVertices[bottomVertexStart + 2]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x, y + 0.01f, z + 1, ref color, bottomTextureSlot, 3 + rotation, ref bottomVertices[bottomVertexStart + 3]);
 			int bottomIndexStart = bottomIndices.Count;
 			// These form triangles 0-1-2 and 2-3-0. Indices are ushort, so a subset's vertex count
 			// must stay below 65536.
@@ -131,10 +131,10 @@ namespace XCraft.Craft.Draw.Vertices.TerrainGeometryGenerator
 			int topTextureSlot = textureSlot;
 			int topVertexStart = topVertices.Count;
 			topVertices.Count += 4;
-			BlockGeometryGeneratorBase.SetupCornerVertex(x, (float)y + 0.01f, z, ref color, topTextureSlot, rotation, ref topVertices[topVertexStart]);
-			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, (float)y + 0.01f, z, ref color, topTextureSlot, 1 + rotation, ref topVertices[topVertexStart + 1]);
-			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, (float)y + 0.01f, z + 1, ref color, topTextureSlot, 2 + rotation, ref topVertices[topVertexStart + 2]);
-			BlockGeometryGeneratorBase.SetupCornerVertex(x, (float)y + 0.01f, z + 1, ref color, topTextureSlot, 3 + rotation, ref topVertices[topVertexStart + 3]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x, y + 0.01f, z, ref color, topTextureSlot, rotation, ref topVertices[topVertexStart]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, y + 0.01f, z, ref color, topTextureSlot, 1 + rotation, ref topVertices[topVertexStart + 1]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x + 1, y + 0.01f, z + 1, ref color, topTextureSlot, 2 + rotation, ref topVertices[topVertexStart + 2]);
+			BlockGeometryGeneratorBase.SetupCornerVertex(x, y + 0.01f, z + 1, ref color, topTextureSlot, 3 + rotation, ref topVertices[topVertexStart + 3]);
 			int topIndexStart = topIndices.Count;
 			topIndices.Count += 6;
 			// The winding is reversed relative to the face 5 quad.

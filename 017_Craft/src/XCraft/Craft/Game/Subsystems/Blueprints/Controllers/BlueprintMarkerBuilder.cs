@@ -53,7 +53,7 @@ namespace XCraft.Craft.Game.Subsystems.Blueprints.Controllers
             // Horizontal look vector times 1 plus half the footprint diagonal: a 4x3 footprint
             // gives 1 + 5/2 = 3.5. The vector is not renormalised after zeroing Y, so looking up
             // or down brings the marker closer.
-            var offset = viewDir * (1 + Core.MathUtils.Sqrt((float) (blueprint.Size.X * blueprint.Size.X + blueprint.Size.Z * blueprint.Size.Z)) / 2);
+            var offset = viewDir * (1 + Core.MathUtils.Sqrt(blueprint.Size.X * blueprint.Size.X + blueprint.Size.Z * blueprint.Size.Z) / 2);
             var position = (player.Body.Position + offset).ToV3i();
             position.Y = SubsystemTerrain.Terrain.GetTopHeight(position.X, position.Z) + 1;
 
@@ -364,7 +364,7 @@ namespace XCraft.Craft.Game.Subsystems.Blueprints.Controllers
 
             // Returns null when the target chunk is missing or unstable. The caller then ignores
             // the move.
-            return World.GetBlockDataPosition(newPos).Chunk?.IsStable == true ? newPos : (Vector3i?) null;
+            return World.GetBlockDataPosition(newPos).Chunk?.IsStable == true ? newPos : null;
         }
 
         #endregion
