@@ -148,6 +148,25 @@ namespace Tests
             Assert.Equal((int)ItemId.Crops, terrain.Terrain.GetCellContents(3, 11, 3));
         }
 
+        // The chunk's cells below height 120.
+        private static void FillLowCells(TerrainChunk chunk, int value)
+        {
+            for (int i = 0; i < 16 * 16 * 120; i++)
+            {
+                chunk.SetCellValueFast(i & 15, i >> 8, (i >> 4) & 15, value);
+            }
+        }
+
+        private static int CountLowCells(TerrainChunk chunk, int value)
+        {
+            int count = 0;
+            for (int i = 0; i < 16 * 16 * 120; i++)
+            {
+                count += chunk.GetCellValueFast(i & 15, i >> 8, (i >> 4) & 15) == value ? 1 : 0;
+            }
+            return count;
+        }
+
         [Fact]
         public void LeavesFarFromWoodFallAwayAsThePlayedWorldEvolves()
         {
@@ -156,25 +175,13 @@ namespace Tests
                 Vector3 position = project.MainPlayer.Body.Position;
                 TerrainChunk chunk = project.SSTerrain.Terrain.GetChunkAtCell(Terrain.ToCell(position.X), Terrain.ToCell(position.Z));
                 int leaves = Terrain.MakeBlockValue((int)ItemId.Leaves);
-                int Leaves()
-                {
-                    int count = 0;
-                    for (int i = 0; i < 16 * 16 * 120; i++)
-                    {
-                        count += chunk.GetCellValueFast(i & 15, i >> 8, (i >> 4) & 15) == leaves ? 1 : 0;
-                    }
-                    return count;
-                }
-                for (int i = 0; i < 16 * 16 * 120; i++)
-                {
-                    chunk.SetCellValueFast(i & 15, i >> 8, (i >> 4) & 15, leaves);
-                }
+                FillLowCells(chunk, leaves);
 
-                for (int i = 0; i < 100 && Leaves() == 16 * 16 * 120; i++)
+                for (int i = 0; i < 100 && CountLowCells(chunk, leaves) == 16 * 16 * 120; i++)
                 {
                     GameFrame(project, 0.05f);
                 }
-                Assert.True(Leaves() < 16 * 16 * 120);
+                Assert.True(CountLowCells(chunk, leaves) < 16 * 16 * 120);
             });
         }
 
@@ -187,21 +194,9 @@ namespace Tests
                 TerrainChunk chunk = project.SSTerrain.Terrain.GetChunkAtCell(Terrain.ToCell(position.X), Terrain.ToCell(position.Z));
                 int leaves = Terrain.MakeBlockValue((int)ItemId.Leaves);
                 int stone = Terrain.MakeBlockValue((int)ItemId.Stone);
-                int Count(int value)
-                {
-                    int count = 0;
-                    for (int i = 0; i < 16 * 16 * 120; i++)
-                    {
-                        count += chunk.GetCellValueFast(i & 15, i >> 8, (i >> 4) & 15) == value ? 1 : 0;
-                    }
-                    return count;
-                }
-                for (int i = 0; i < 16 * 16 * 120; i++)
-                {
-                    chunk.SetCellValueFast(i & 15, i >> 8, (i >> 4) & 15, leaves);
-                }
+                FillLowCells(chunk, leaves);
                 // The first leaves fall at once; those sampled in the next 2 s wait for the next batch.
-                for (int i = 0; i < 100 && Count(leaves) == 16 * 16 * 120; i++)
+                for (int i = 0; i < 100 && CountLowCells(chunk, leaves) == 16 * 16 * 120; i++)
                 {
                     GameFrame(project, 0.05f);
                 }
@@ -218,12 +213,12 @@ namespace Tests
                         chunk.SetCellValueFast(i & 15, i >> 8, (i >> 4) & 15, stone);
                     }
                 }
-                int stones = Count(stone);
+                int stones = CountLowCells(chunk, stone);
                 for (int i = 0; i < 20; i++)
                 {
                     GameFrame(project, 0.05f);
                 }
-                Assert.Equal(stones, Count(stone));
+                Assert.Equal(stones, CountLowCells(chunk, stone));
             });
         }
 
