@@ -32,10 +32,9 @@ namespace Craft
                 {
                     // Each rotation index is read back through ToTCraft so every slot gets the
                     // mesh for the facing that terrain value will show.
-                    var r = f;
-                    ToTCraft(Terrain.MakeBlockValue(BlockIndex, 0, SetRotation(0, r)), &bdata);
+                    ToTCraft(Terrain.MakeBlockValue(BlockIndex, 0, SetRotation(0, f)), &bdata);
                     bdata.DecorId = (byte) i;
-                    _blockMesh[i, r] = MeshBuilder.CreateMesh(
+                    _blockMesh[i, f] = MeshBuilder.CreateMesh(
                         new[] {bdata}, Vector3i.One,
                         Matrix.CreateTranslation(0.5f, 0.5f, 0.5f),
                         false, true, false, false,
