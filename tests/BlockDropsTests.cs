@@ -61,27 +61,20 @@ namespace Tests
         [Fact]
         public void ClayDugWithALootingSwordDropsItsFourBallsAndOneMore()
         {
-            WorldInfo world = PlayTests.NewWorld("BlockDropsLooting");
-            try
+            EntitiesTests.InPlayedWorld("BlockDropsLooting", project =>
             {
-                GameManager.LoadProject(world);
-                ComponentPlayer player = GameManager.Project.MainPlayer;
+                ComponentPlayer player = project.MainPlayer;
                 Item sword = ItemSet.GetItemClone(ItemId.Iron_Sword, 0, 1);
                 sword.ItemProperties.Enchantment.Enchantments.Add(new EnchantElement(1, EnchantmentType.Looting));
                 player.ComponentMiner.Inventory.AddItem(sword);
-                var terrain = GameManager.Project.SSTerrain;
+                var terrain = project.SSTerrain;
                 terrain.ChangeCell(2, 70, 2, Terrain.MakeBlockValue((int)ItemId.Clay_Block));
                 terrain.DestroyCell(2, 70, 2, destroyer: player.ComponentMiner);
 
                 // Clay drops 4; looting I adds up to its level, which is below that.
-                Pickable drop = Assert.Single(GameManager.Project.SSPickables.Pickables);
+                Pickable drop = Assert.Single(project.SSPickables.Pickables);
                 Assert.Equal((ItemId.Clay, 5), (drop.ItemId, drop.Count));
-            }
-            finally
-            {
-                GameManager.DisposeProject();
-                WorldsManager.DeleteWorld(world.DirectoryName);
-            }
+            });
         }
 
         [Fact]

@@ -17,6 +17,21 @@ namespace Tests
     /// </summary>
     public partial class EntitiesTests
     {
+        // A frame 4 wide and 5 high across X, its opening from (5, 11, 8).
+        private static void ObsidianFrame(SubsystemTerrain terrain)
+        {
+            for (int i = 0; i < 4; i++)
+            {
+                for (int j = 0; j < 5; j++)
+                {
+                    if (i == 0 || i == 3 || j == 0 || j == 4)
+                    {
+                        terrain.ChangeCell(4 + i, 10 + j, 8, Terrain.MakeBlockValue((int)ItemId.Obsidian));
+                    }
+                }
+            }
+        }
+
         [Fact]
         public void FireLitInAnObsidianFrameOpensAPortalThatItsPartnerFinds()
         {
@@ -29,17 +44,7 @@ namespace Tests
                     terrain.ChangeCell(x, 10, z, Terrain.MakeBlockValue((int)ItemId.Dirt));
                 }
             }
-            // A frame 4 wide and 5 high across X, its opening from (5, 11, 8).
-            for (int i = 0; i < 4; i++)
-            {
-                for (int j = 0; j < 5; j++)
-                {
-                    if (i == 0 || i == 3 || j == 0 || j == 4)
-                    {
-                        terrain.ChangeCell(4 + i, 10 + j, 8, Terrain.MakeBlockValue((int)ItemId.Obsidian));
-                    }
-                }
-            }
+            ObsidianFrame(terrain);
             PortalManager portals = project.FindSubsystem<SubsystemObsidianBlockBehavior>(true).PortalManager;
 
             terrain.ChangeCell(5, 11, 8, Terrain.MakeBlockValue((int)ItemId.Fire));
@@ -80,20 +85,7 @@ namespace Tests
             Project project = NewWorld((int)ItemId.Dirt, out _, "Player");
             SubsystemTerrain terrain = project.SSTerrain;
             PortalManager portals = project.FindSubsystem<SubsystemObsidianBlockBehavior>(true).PortalManager;
-            void Frame()
-            {
-                for (int i = 0; i < 4; i++)
-                {
-                    for (int j = 0; j < 5; j++)
-                    {
-                        if (i == 0 || i == 3 || j == 0 || j == 4)
-                        {
-                            terrain.ChangeCell(4 + i, 10 + j, 8, Terrain.MakeBlockValue((int)ItemId.Obsidian));
-                        }
-                    }
-                }
-            }
-            Frame();
+            ObsidianFrame(terrain);
             terrain.ChangeCell(5, 11, 8, Terrain.MakeBlockValue((int)ItemId.Fire));
             PortalData portal = Assert.Single(portals.WorldSettings.WorldData.Portals);
 
@@ -106,7 +98,7 @@ namespace Tests
             Assert.Equal((int)ItemId.Portal, terrain.Terrain.GetCellContents(2, 14, 1));
             terrain.ChangeDimension(DimensionType.Upper);
             terrain.LoadChunk(0, 0);
-            Frame();
+            ObsidianFrame(terrain);
             portals.EnablePortal(portal);
             Assert.Equal(((int)ItemId.Portal, 0), (terrain.Terrain.GetCellContents(5, 11, 8), terrain.Terrain.GetCellContents(2, 14, 1)));
         }
@@ -159,7 +151,7 @@ namespace Tests
         /// <summary>
         /// Plays a new world of the game, loaded as the game loads it, then deletes it.
         /// </summary>
-        private static void InPlayedWorld(string name, Action<Project> play)
+        internal static void InPlayedWorld(string name, Action<Project> play)
         {
             WorldInfo world = PlayTests.NewWorld(name);
             try
