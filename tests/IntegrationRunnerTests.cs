@@ -86,7 +86,11 @@ namespace Tests
 
             Assert.Equal(1u, stats.Failed);
             Assert.Equal(1u, stats.Inconclusive);
-            Assert.Contains("time limit", stats.Fixtures[nameof(SlowFixture)].DetailInformation["Hangs"][0].FailReason);
+            var hangs = stats.Fixtures[nameof(SlowFixture)].DetailInformation["Hangs"][0];
+            Assert.Contains("time limit", hangs.FailReason);
+            // the abandoned case ends later, and leaves the timeout as its outcome
+            Thread.Sleep(1500);
+            Assert.Equal(TestCaseState.Inconclusive, hangs.TestCaseResult);
         }
 
         [Fact]

@@ -41,6 +41,7 @@ namespace TorvaLin.Test.Integration.Core
                     CaseStatistics = caseResultData;
                     Assert = new DefaultAssertion(caseResultData);
                     BeginRunning();
+                    var timedOut = false;
                     var task = Task.Run(() =>
                     {
                         caseResultData.StartTime = DateTime.UtcNow;
@@ -52,26 +53,38 @@ namespace TorvaLin.Test.Integration.Core
                                 caseTask.GetAwaiter().GetResult();
                                 caseResult = null;
                             }
-                            if (caseResult != null)
+                            lock (caseResultData)
                             {
-                                caseResultData.WriteActionResult((caseResult as ITestCaseResult)?.GenerateResult() ?? caseResult.ToString());
+                                if (timedOut) return;
+                                if (caseResult != null)
+                                {
+                                    caseResultData.WriteActionResult((caseResult as ITestCaseResult)?.GenerateResult() ?? caseResult.ToString());
+                                }
+                                caseResultData.MarkPassedSuccessfully();
                             }
-                            caseResultData.MarkPassedSuccessfully();
                         }
                         catch (System.Exception exception)
                         {
-                            MarkException(exception, caseResultData);
+                            lock (caseResultData)
+                            {
+                                if (timedOut) return;
+                                MarkException(exception, caseResultData);
+                            }
                         }
 
                         caseResultData.EndTime = DateTime.UtcNow;
                     });
 
                     // On timeout the case task is not cancelled; it can keep running while the
-                    // next case starts and may later mark the same statistics again.
+                    // next case starts, but it no longer marks these statistics.
                     var completed = task.Wait(timeout);
                     if (!completed)
                     {
-                        caseResultData.MarkFailedWithTimeout();
+                        lock (caseResultData)
+                        {
+                            timedOut = true;
+                            caseResultData.MarkFailedWithTimeout();
+                        }
                     }
                     // Recorded under the method name, so all parameter sets of a method form one
                     // group.
