@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Xml.Linq;
 using Craft;
 using CoreEntity;
@@ -46,6 +48,24 @@ namespace Tests
             Assert.Equal(0, lamp.CompareTo(furniture.FurnitureDesigns[0]));
             Assert.Equal(ItemId.Glass, lamp.FurnitureInfo.Blocks[1].ItemId);
             Assert.Equal(0, lamp.FurnitureItem.DecorId);
+        }
+
+        [Fact]
+        public void FlippedDesignAtAngleZeroIsKeptInsideItsBoxAlongX()
+        {
+            DatabaseManager.Initialize();
+            var plank = new BlockData(ItemId.Wooden_Planks);
+            var info = new FurnitureInfo { Id = -1, Dimensions = new Vector3i(3, 1, 1), BoxSize = 4, Offset = new Vector2i(-3, 0), Flip = true, Blocks = new[] { plank, plank, plank } };
+            // The editor is taken without its layout: only what OnValuesUpdate touches is set.
+            var editor = typeof(FurnitureDesignWidget).Assembly.GetType("Craft.FurnitureWidget");
+            var widget = RuntimeHelpers.GetUninitializedObject(editor);
+            foreach (var (field, value) in new (string, object)[] { ("_furnitureInfo", info), ("_resolutionLabel", new LabelWidget()), ("_increaseResolutionButton", new BitmapButtonWidget()),
+                         ("_decreaseResolutionButton", new BitmapButtonWidget()), ("_buildCustomItemButton", new BitmapButtonWidget()), ("_designWidget3D", new FurnitureDesignWidget()) })
+                editor.GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(widget, value);
+
+            editor.GetMethod("OnValuesUpdate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(widget, null);
+
+            Assert.Equal(-1, info.Offset.X);
         }
     }
 }

@@ -356,7 +356,7 @@ namespace Craft
                 case 0:
                     _furnitureInfo.Offset.X = !_furnitureInfo.Flip
                         ? MathUtils.Clamp(_furnitureInfo.Offset.X, 0, _furnitureInfo.BoxSize - _furnitureInfo.Dimensions.X)
-                        : MathUtils.Clamp(_furnitureInfo.Offset.X, -_furnitureInfo.BoxSize + _furnitureInfo.Dimensions.Z, 0);
+                        : MathUtils.Clamp(_furnitureInfo.Offset.X, -_furnitureInfo.BoxSize + _furnitureInfo.Dimensions.X, 0);
                     _furnitureInfo.Offset.Y = MathUtils.Clamp(_furnitureInfo.Offset.Y, 0, _furnitureInfo.BoxSize - _furnitureInfo.Dimensions.Z);
                     break;
                 case 1:
