@@ -116,5 +116,17 @@ namespace Tests
                 Assert.True(geometry.SubsetAlphaTest.Vertices.Count > 0);
             }
         }
+
+        [Fact]
+        public void StickyPistonShowsItsFrontOnlyOnTheFaceItLooksTo()
+        {
+            foreach (var load in BlocksManager.Initialize()) load();
+            var piston = (PistonBlock)BlocksManager.Blocks[(int)ItemId.Sticky_Piston];
+            for (int rotation = 0; rotation < 6; rotation++)
+            {
+                int value = Terrain.MakeBlockValue(piston.BlockIndex, 0, piston.SetRotation(0, rotation));
+                Assert.Equal(Enumerable.Range(0, 6).Select(face => face == rotation ? 327 : 325), Enumerable.Range(0, 6).Select(face => piston.GetFaceTextureSlot(face, value)));
+            }
+        }
     }
 }

@@ -2,7 +2,6 @@ using Core;
 using Core.Graphics;
 using WELDAZO.CraftLib;
 using WELDAZO.TCraft.Blocks;
-using XCraft.Craft.Helpers;
 
 namespace Craft
 {
@@ -12,12 +11,11 @@ namespace Craft
 
         public override ItemId ItemId => WELDAZO.CraftLib.ItemId.Sticky_Piston;
         /// <summary>
-        /// Picks one of the two slots at random on each call, so a face's texture can differ
-        /// between calls.
+        /// The face the piston looks to takes the sticky front's slot; every other face the side's.
         /// </summary>
         public override int GetFaceTextureSlot(int face, int value)
         {
-            return m_textCoords[RandomManager.Next(0, 2)];
+            return m_textCoords[face == GetFace(Terrain.ExtractData(value)) ? 1 : 0];
         }
     }
 }
