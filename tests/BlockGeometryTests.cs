@@ -118,14 +118,17 @@ namespace Tests
         }
 
         [Fact]
-        public void StickyPistonShowsItsFrontOnlyOnTheFaceItLooksTo()
+        public void PistonsShowTheirFrontOnlyOnTheFaceTheyLookTo()
         {
             foreach (var load in BlocksManager.Initialize()) load();
-            var piston = (PistonBlock)BlocksManager.Blocks[(int)ItemId.Sticky_Piston];
-            for (int rotation = 0; rotation < 6; rotation++)
+            foreach (var (itemId, front) in new[] { (ItemId.Piston, 326), (ItemId.Sticky_Piston, 327) })
             {
-                int value = Terrain.MakeBlockValue(piston.BlockIndex, 0, piston.SetRotation(0, rotation));
-                Assert.Equal(Enumerable.Range(0, 6).Select(face => face == rotation ? 327 : 325), Enumerable.Range(0, 6).Select(face => piston.GetFaceTextureSlot(face, value)));
+                var piston = (PistonBlock)BlocksManager.Blocks[(int)itemId];
+                for (int rotation = 0; rotation < 6; rotation++)
+                {
+                    int value = Terrain.MakeBlockValue(piston.BlockIndex, 0, piston.SetRotation(0, rotation));
+                    Assert.Equal(Enumerable.Range(0, 6).Select(face => face == rotation ? front : 325), Enumerable.Range(0, 6).Select(face => piston.GetFaceTextureSlot(face, value)));
+                }
             }
         }
     }

@@ -4,7 +4,6 @@ using WELDAZO.CraftLib;
 using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Headers;
 using WELDAZO.TCraft.Mesh;
-using XCraft.Craft.Helpers;
 
 namespace Craft
 {
@@ -210,11 +209,11 @@ namespace Craft
         }
 
         /// <summary>
-        /// Random per call, as in StickyPistonBlock.
+        /// The face the piston looks to takes the front's slot; every other face the side's.
         /// </summary>
         public override int GetFaceTextureSlot(int face, int value)
         {
-            return _textCoords[RandomManager.Next(0, 2)];
+            return _textCoords[face == GetFace(Terrain.ExtractData(value)) ? 1 : 0];
         }
         
     }
