@@ -1,8 +1,10 @@
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
 using Core;
 using Craft;
 using WELDAZO.CraftLib;
+using WELDAZO.CraftLibCore.Helpers;
 using WELDAZO.TCraft;
 using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Serialization;
@@ -89,6 +91,19 @@ namespace Tests
             // Only the metadata: version, origin, dimension and four ints.
             File.WriteAllBytes(path, bytes.AsSpan(0, 30).ToArray());
             Assert.Equal(SerializationResult.Failed, SafeChunkSerializer.Deserialize(new Chunk { ChunkPath = path }));
+        }
+
+        [Fact]
+        public void ChunkDiffIsReadWithItsPositionAndBlock()
+        {
+            var buffer = new byte[20];
+            var block = new BlockData(ItemId.Cobblestone, 2) { StateData = 9 };
+            new Vector3i(17, 70, -3).ToByteArray(buffer, 0);
+            MemoryMarshal.Write(buffer.AsSpan(12), in block);
+
+            Assert.Equal(20, DiffController.ReadDiff(buffer, 0, out ChunkDiff diff));
+            Assert.Equal(new Vector3i(17, 70, -3), diff.WorldPos);
+            Assert.Equal(block, diff.Block);
         }
     }
 }

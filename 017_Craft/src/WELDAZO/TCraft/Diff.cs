@@ -23,13 +23,16 @@ namespace WELDAZO.TCraft
             return dOffset - offset;
         }
 
-        public static int ReadDiff(byte[] source, int offset, out ChunkDiff diff)
+        public static unsafe int ReadDiff(byte[] source, int offset, out ChunkDiff diff)
         {
             diff = new ChunkDiff();
 
             offset += source.FromByteArray(offset, out Vector3i p);
+            diff.WorldPos = p;
+            offset += source.FromByteArray(offset, out long block);
+            diff.Block = *(BlockData*)&block;
 
-            return offset + 8; // sizeof(ulong)
+            return offset;
         }
 
         public int DeserializeTileEntities(byte[] buffer, int offset)
