@@ -94,6 +94,33 @@ namespace Tests
         }
 
         [Fact]
+        public void DamagedOldChunkFileIsNotConverted()
+        {
+            WorldInfo world = PlayTests.NewWorld("ConverterTestsDamaged");
+            string unity = Storage.GetSystemPath(world.GetUnityPath());
+            try
+            {
+                var chunk = new Chunk { ChunkPath = Path.Combine(unity, "c.1600.-1600.scs") };
+                chunk.Blocks[120 * 256 + 4 * 16 + 12] = new BlockData(ItemId.Dirt);
+                SafeChunkSerializer.Serialize(chunk);
+                // A second file cut short: the safe reader refuses it, and no chunk is made from it.
+                var bytes = File.ReadAllBytes(chunk.ChunkPath);
+                File.WriteAllBytes(Path.Combine(unity, "c.1616.-1600.scs"), bytes.AsSpan(0, bytes.Length / 2).ToArray());
+                GameManager.LoadProject(world);
+
+                TCraftWorldConverter.ConvertFromTCraft(GameManager.Project.SSTerrain);
+
+                Assert.True(File.Exists(Storage.GetSystemPath(Storage.CombinePaths(world.DirectoryName, "c.1600.-1600.xc"))));
+                Assert.False(File.Exists(Storage.GetSystemPath(Storage.CombinePaths(world.DirectoryName, "c.1616.-1600.xc"))));
+            }
+            finally
+            {
+                GameManager.DisposeProject();
+                WorldsManager.DeleteWorld(world.DirectoryName);
+            }
+        }
+
+        [Fact]
         public void ChunkDiffIsReadWithItsPositionAndBlock()
         {
             var buffer = new byte[20];

@@ -7,6 +7,7 @@ using Craft;
 using WELDAZO.CraftLib;
 using WELDAZO.CraftLib.Network;
 using WELDAZO.CraftLibCore.Helpers;
+using WELDAZO.TCraft;
 using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Chunks;
 using WELDAZO.TCraft.Serialization;
@@ -106,11 +107,15 @@ namespace XCraft.Craft.WorldConverter
                     }
                     else
                     {
-                        // A failure in the safe reader is only logged. This file is still
-                        // converted and saved with whatever the source chunk holds.
+                        // A file the safe reader refuses is logged and skipped, so no chunk is
+                        // saved from what the source chunk held before.
                         try
                         {
-                            SafeChunkSerializer.Deserialize(source);
+                            if (SafeChunkSerializer.Deserialize(source) == SerializationResult.Failed)
+                            {
+                                _logger.LogError("Error convert chunk");
+                                continue;
+                            }
                         }
                         catch (Exception ex)
                         {
