@@ -7,9 +7,11 @@ using Core;
 using Craft;
 using CoreEntity;
 using WELDAZO.CraftLib;
+using WELDAZO.CraftLibCore.Helpers;
 using WELDAZO.TCraft;
 using WELDAZO.TCraft.Blocks;
 using WELDAZO.TCraft.Helpers;
+using WELDAZO.TCraft.Serialization.Extensions;
 using XCraft.Craft.Controllers.Blueprints;
 using XCraft.Craft.Game.Subsystems.Blueprints.Controllers;
 using Xunit;
@@ -233,6 +235,32 @@ namespace Tests
 
             var error = Assert.ThrowsAny<Exception>(() => new Blueprint(path, false, true));
             Assert.Contains("corrupted", error.Message);
+        }
+
+        /// <summary> An old level's blueprints section: one blueprint (data version 2) with two LZ4-coded blocks </summary>
+        [Fact]
+        public void LevelBlueprintWithBlocksIsReadToItsEnd()
+        {
+            var blocks = new[] { new BlockData(ItemId.Cobblestone), new BlockData(ItemId.Glass) };
+            var raw = new byte[blocks.Length.GetBlocksArraySize()];
+            blocks.CopyFromBlocksArray(raw, 0);
+            var guid = Guid.NewGuid().ToString();
+            var source = new byte[256];
+            var offset = 0L.ToByteArray(source, 0);
+            offset += 1.ToByteArray(source, offset);
+            offset += ((short)2).ToByteArray(source, offset);
+            offset += guid.Length.ToByteArray(source, offset);
+            offset += guid.ToByteArray(source, offset);
+            for (var i = 0; i < 7; i++)
+                offset += 0.ToByteArray(source, offset); // dimension, start blocks, positions, basement, initial count, name, uid
+            offset += new Vector3i(4, 10, 8).ToByteArray(source, offset);
+            offset += 0x010201.ToByteArray(source, offset);
+            source[offset++] = 0;
+            offset += blocks.Length.ToByteArray(source, offset);
+            var encodedSize = LZ4Helper.EncodeBytes(source, offset + 4, raw, raw.Length);
+            offset += encodedSize.ToByteArray(source, offset) + encodedSize;
+
+            Assert.Equal(offset, BlueprintManager.Deserialize(source, 0, new GameData()));
         }
 
         /// <summary>

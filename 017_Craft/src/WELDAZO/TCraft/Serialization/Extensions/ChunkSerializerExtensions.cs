@@ -10,7 +10,8 @@ namespace WELDAZO.TCraft.Serialization.Extensions
     /// <summary>
     /// The sections of a safe chunk file, written one after another into a buffer. Each writer and
     /// reader returns the bytes it took. Blocks and lights are LZ4 blocks after their encoded size;
-    /// a reader never reads past the file's byte count and throws on a section that does not fit.
+    /// a reader never reads past the file's byte count and throws on a section that does not fit
+    /// (a count of -1, as a level's blueprint passes, gives no bound).
     /// </summary>
     public static class ChunkSerializerExtensions
     {
@@ -137,7 +138,7 @@ namespace WELDAZO.TCraft.Serialization.Extensions
 
         private static void CheckFits(int offset, int length, int read)
         {
-            if (length < 0 || length > read - offset)
+            if (length < 0 || read >= 0 && length > read - offset)
                 throw new InvalidDataException("File is corrupted. A section runs past the end of the file");
         }
     }
