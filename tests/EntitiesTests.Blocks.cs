@@ -37,6 +37,22 @@ namespace Tests
             Assert.Equal(5, apples.Count);
         }
 
+        [Theory]
+        [InlineData(2, 1, 0)]
+        [InlineData(3, 0, 1)]
+        public void ChestsFacingTheSameWayPairBesideEachOther(int face, int dx, int dz)
+        {
+            // Facing south they stand side by side along X (as facing north, in the test above),
+            // facing west or east along Z.
+            Project project = NewWorld((int)ItemId.Dirt, out _, "Player");
+            var blockEntities = project.FindSubsystem<SubsystemBlockEntities>(true);
+            project.SSTerrain.ChangeCell(5, 11, 5, Terrain.MakeBlockValue((int)ItemId.Chest, 0, face));
+            project.SSTerrain.ChangeCell(5 + dx, 11, 5 + dz, Terrain.MakeBlockValue((int)ItemId.Chest, 0, face));
+            var first = blockEntities.GetBlockEntity(5, 11, 5).Entity.FindComponent<ComponentChest>(true);
+            var second = blockEntities.GetBlockEntity(5 + dx, 11, 5 + dz).Entity.FindComponent<ComponentChest>(true);
+            Assert.Same(second, first.DupleNeighbor);
+        }
+
         [Fact]
         public void BucketGathersAWaterSourceAndPoursItOutElsewhere()
         {

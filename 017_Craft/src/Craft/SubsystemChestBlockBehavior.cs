@@ -272,9 +272,9 @@ public class SubsystemChestBlockBehavior : SubsystemBlockBehavior
                 return;
             }
 
-            // North- and Unknown-facing chests pair only along X (west/east neighbor). West- and
-            // East-facing chests pair only along Z.
-            if (chest.FaceDirection == Direction.Unknown || chest.FaceDirection == Direction.North)
+            // North-, South- and Unknown-facing chests pair only along X (west/east neighbor).
+            // West- and East-facing chests pair only along Z.
+            if (chest.FaceDirection == Direction.Unknown || chest.FaceDirection == Direction.North || chest.FaceDirection == Direction.South)
             {
                 var westPosition = new Vector3i(x - 1, y, z);
                 var eastPosition = new Vector3i(x + 1, y, z);
