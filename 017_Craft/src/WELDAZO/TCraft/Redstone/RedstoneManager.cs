@@ -421,14 +421,13 @@ namespace WELDAZO.TCraft.Redstone {
             if (component == null)
                 return null;
 
+            // An occupied position makes this return null without linking or adding.
+            if (_components.ContainsKey(component.WorldPos))
+                return null;
             var neighbours = GetRedstoneNeighbours(component.WorldPos, Vector3i.Directions27);
-            // Neighbours are linked before the occupancy check, and an occupied position makes
-            // this return null without adding.
             foreach (var neighbour in neighbours) {
                 neighbour.AddNeighbour(component);
             }
-            if (_components.ContainsKey(component.WorldPos))
-                return null;
             _components.Add(component);
 
 
