@@ -47,6 +47,9 @@ namespace Tests
                 // Cells are y*256 + x*16 + z: x 4, y 120, z 12 of the chunk at 16, -16; all else is air.
                 chunk.Blocks[120 * 256 + 4 * 16 + 12] = new BlockData(ItemId.Dirt);
                 SafeChunkSerializer.Serialize(chunk);
+                // A second file cut short: the safe reader refuses it, and no chunk is made from it.
+                var bytes = File.ReadAllBytes(chunk.ChunkPath);
+                File.WriteAllBytes(Path.Combine(unity, "c.32.-16.scs"), bytes.AsSpan(0, bytes.Length / 2).ToArray());
                 GameManager.LoadProject(world);
                 SubsystemTerrain terrain = GameManager.Project.SSTerrain;
 
@@ -55,6 +58,7 @@ namespace Tests
                 TerrainChunk converted = terrain.LoadChunk(1, -1);
                 Assert.Equal((int)ItemId.Dirt, Terrain.ExtractContents(converted.GetCellValueFast(4, 120, 12)));
                 Assert.Equal(0, Terrain.ExtractContents(converted.GetCellValueFast(4, 1, 12)));
+                Assert.False(File.Exists(Storage.GetSystemPath(Storage.CombinePaths(world.DirectoryName, "c.32.-16.xc"))));
                 Assert.Empty(Directory.GetFiles(unity));
             }
             finally
@@ -91,33 +95,6 @@ namespace Tests
             // Only the metadata: version, origin, dimension and four ints.
             File.WriteAllBytes(path, bytes.AsSpan(0, 30).ToArray());
             Assert.Equal(SerializationResult.Failed, SafeChunkSerializer.Deserialize(new Chunk { ChunkPath = path }));
-        }
-
-        [Fact]
-        public void DamagedOldChunkFileIsNotConverted()
-        {
-            WorldInfo world = PlayTests.NewWorld("ConverterTestsDamaged");
-            string unity = Storage.GetSystemPath(world.GetUnityPath());
-            try
-            {
-                var chunk = new Chunk { ChunkPath = Path.Combine(unity, "c.1600.-1600.scs") };
-                chunk.Blocks[120 * 256 + 4 * 16 + 12] = new BlockData(ItemId.Dirt);
-                SafeChunkSerializer.Serialize(chunk);
-                // A second file cut short: the safe reader refuses it, and no chunk is made from it.
-                var bytes = File.ReadAllBytes(chunk.ChunkPath);
-                File.WriteAllBytes(Path.Combine(unity, "c.1616.-1600.scs"), bytes.AsSpan(0, bytes.Length / 2).ToArray());
-                GameManager.LoadProject(world);
-
-                TCraftWorldConverter.ConvertFromTCraft(GameManager.Project.SSTerrain);
-
-                Assert.True(File.Exists(Storage.GetSystemPath(Storage.CombinePaths(world.DirectoryName, "c.1600.-1600.xc"))));
-                Assert.False(File.Exists(Storage.GetSystemPath(Storage.CombinePaths(world.DirectoryName, "c.1616.-1600.xc"))));
-            }
-            finally
-            {
-                GameManager.DisposeProject();
-                WorldsManager.DeleteWorld(world.DirectoryName);
-            }
         }
 
         [Fact]
